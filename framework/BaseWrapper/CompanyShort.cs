@@ -1,0 +1,31 @@
+using System.Collections.Generic;
+
+namespace BaseWrapper
+{
+    /// <summary>
+    /// A company (client) of the program, as the documents select it.
+    /// </summary>
+    public class CompanyShort : BusinessObject
+    {
+        public string Code { get; set; }
+
+        public string ShortName { get; set; }
+
+        public Language Language { get; set; }
+
+        /// <summary>
+        /// All companies, by code.
+        /// </summary>
+        public static List<CompanyShort> GetCompanies()
+        {
+            List<CompanyShort> companies = DataStore.Current.Select<CompanyShort>();
+            companies.Sort((a, b) => string.CompareOrdinal(a.Code, b.Code));
+            return companies;
+        }
+
+        public override string ToString()
+        {
+            return Code + " " + ShortName;
+        }
+    }
+}

@@ -1,0 +1,62 @@
+using System;
+
+namespace BaseWrapper
+{
+    /// <summary>
+    /// A job that the business layer hands to the user interface (a print, an export, a batch
+    /// run). Run() does the work and then raises EventFinish with the count of handled objects,
+    /// or EventException when the work failed with a VException.
+    /// </summary>
+    public class VPrintCallback : IDisposable
+    {
+        private readonly Func<VPrintCallback, int> mWork;
+        private volatile bool mStopped;
+
+        public event FinishHandler EventFinish;
+        public event ExceptionHandler EventException;
+
+        public VPrintCallback(Func<VPrintCallback, int> work)
+        {
+            mWork = work;
+        }
+
+        /// <summary>
+        /// Does the work; returns the count of handled objects (0 after a failure).
+        /// </summary>
+        public int Run()
+        {
+            int count;
+            try
+            {
+                count = mWork(this);
+            }
+            catch (VException e)
+            {
+                if (EventException == null)
+                    throw;
+                EventException(e);
+                return 0;
+            }
+            if (EventFinish != null)
+                EventFinish(count);
+            return count;
+        }
+
+        /// <summary>
+        /// Asks a running job to stop; the work looks at IsStopped between its steps.
+        /// </summary>
+        public void Stop()
+        {
+            mStopped = true;
+        }
+
+        public bool IsStopped()
+        {
+            return mStopped;
+        }
+
+        public virtual void Dispose()
+        {
+        }
+    }
+}

@@ -1,0 +1,46 @@
+using System;
+
+namespace BaseWrapper
+{
+    /// <summary>
+    /// A string value of the business layer.
+    /// </summary>
+    public class VString : IDisposable
+    {
+        private string mValue;
+
+        public VString()
+        {
+            mValue = "";
+        }
+
+        public VString(string value)
+        {
+            mValue = value ?? "";
+        }
+
+        public string op_Implicit()
+        {
+            return mValue;
+        }
+
+        public void op_Assign(string value)
+        {
+            mValue = value ?? "";
+        }
+
+        public override string ToString()
+        {
+            return mValue;
+        }
+
+        public static implicit operator string(VString value)
+        {
+            return value == null ? null : value.mValue;
+        }
+
+        public void Dispose()
+        {
+        }
+    }
+}

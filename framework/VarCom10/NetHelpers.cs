@@ -1,0 +1,46 @@
+using System.Collections.Generic;
+using System.Windows.Forms;
+using Burkovsky.Controls;
+
+namespace VarCom10
+{
+    /// <summary>
+    /// Helpers of the forms.
+    /// </summary>
+    public static class NetHelpers
+    {
+        /// <summary>
+        /// The action with the given ID in an action list of the form (or control), or null.
+        /// The search goes level by level, so the form's own lists come before those of the
+        /// frames and documents inside it.
+        /// </summary>
+        public static TTntAction FindActionByName(Control root, string name)
+        {
+            Queue<Control> pending = new Queue<Control>();
+            if (root != null)
+                pending.Enqueue(root);
+            while (pending.Count > 0)
+            {
+                Control control = pending.Dequeue();
+                TTntActionList list = control as TTntActionList;
+                if (list != null)
+                {
+                    foreach (TTntAction action in list.Actions)
+                        if (action.ID == name)
+                            return action;
+                }
+                foreach (Control child in control.Controls)
+                    pending.Enqueue(child);
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// True while a designer hosts the control; the program never runs in one.
+        /// </summary>
+        public static bool Designing()
+        {
+            return false;
+        }
+    }
+}

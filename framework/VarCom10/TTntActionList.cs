@@ -1,0 +1,144 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Windows.Forms;
+using Burkovsky.Controls;
+
+namespace VarCom10
+{
+    /// <summary>
+    /// Holds a form's actions (an invisible control of the form) and binds menu items, tool
+    /// buttons and buttons to them.
+    /// </summary>
+    public class TTntActionList : Control, ISupportInitialize
+    {
+        private static readonly Dictionary<object, Binding> sBindings = new Dictionary<object, Binding>();
+
+        public TTntActionList()
+        {
+            Actions = new ActionCollection(this);
+        }
+
+        public TTntActionList(IContainer container)
+            : this()
+        {
+            if (container != null)
+                container.Add(this);
+        }
+
+        public ActionCollection Actions { get; private set; }
+
+        public ImageList ActionImages { get; set; }
+
+        /// <summary>
+        /// Binds component (a ToolStripItem or a Control) to action; null unbinds it.
+        /// </summary>
+        public void SetAction(object component, TTntAction action)
+        {
+            if (component == null)
+                return;
+            Binding old;
+            if (sBindings.TryGetValue(component, out old))
+            {
+                old.Release();
+                sBindings.Remove(component);
+            }
+            if (action != null)
+                sBindings[component] = new Binding(component, action);
+        }
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
+
+        /// <summary>
+        /// The actions of a list; each added action knows its list.
+        /// </summary>
+        public class ActionCollection : List<TTntAction>
+        {
+            private readonly TTntActionList mOwner;
+
+            public ActionCollection(TTntActionList owner)
+            {
+                mOwner = owner;
+            }
+
+            public new void Add(TTntAction action)
+            {
+                action.ActionList = mOwner;
+                base.Add(action);
+            }
+        }
+
+        /// <summary>
+        /// One item bound to one action.
+        /// </summary>
+        private sealed class Binding
+        {
+            private readonly object mComponent;
+            private readonly TTntAction mAction;
+
+            public Binding(object component, TTntAction action)
+            {
+                mComponent = component;
+                mAction = action;
+                mAction.StateChanged += ActionStateChanged;
+                ToolStripSplitButton split = component as ToolStripSplitButton;
+                if (split != null)
+                    split.ButtonClick += Clicked;
+                else if (component is ToolStripItem)
+                    ((ToolStripItem)component).Click += Clicked;
+                else if (component is Control)
+                    ((Control)component).Click += Clicked;
+                IComponent disposable = component as IComponent;
+                if (disposable != null)
+                    disposable.Disposed += ComponentDisposed;
+                ActionStateChanged(null, EventArgs.Empty);
+            }
+
+            public void Release()
+            {
+                mAction.StateChanged -= ActionStateChanged;
+                ToolStripSplitButton split = mComponent as ToolStripSplitButton;
+                if (split != null)
+                    split.ButtonClick -= Clicked;
+                else if (mComponent is ToolStripItem)
+                    ((ToolStripItem)mComponent).Click -= Clicked;
+                else if (mComponent is Control)
+                    ((Control)mComponent).Click -= Clicked;
+                IComponent disposable = mComponent as IComponent;
+                if (disposable != null)
+                    disposable.Disposed -= ComponentDisposed;
+            }
+
+            private void ComponentDisposed(object sender, EventArgs e)
+            {
+                Release();
+                sBindings.Remove(mComponent);
+            }
+
+            private void Clicked(object sender, EventArgs e)
+            {
+                mAction.DoExecute();
+            }
+
+            private void ActionStateChanged(object sender, EventArgs e)
+            {
+                ToolStripMenuItem menuItem = mComponent as ToolStripMenuItem;
+                if (menuItem != null)
+                    menuItem.Checked = mAction.Checked;
+                ToolStripButton button = mComponent as ToolStripButton;
+                if (button != null)
+                    button.Checked = mAction.Checked;
+                if (mComponent is ToolStripItem)
+                    ((ToolStripItem)mComponent).Enabled = mAction.Enabled;
+                else if (mComponent is Control)
+                    ((Control)mComponent).Enabled = mAction.Enabled;
+            }
+        }
+    }
+}

@@ -1,0 +1,182 @@
+using System.Collections.Generic;
+using System.Windows.Forms;
+using Burkovsky.Controls;
+
+namespace VarCom10
+{
+    /// <summary>
+    /// A document of the program, shown inside the main window. The main window's toolbar
+    /// commands (SaveAction, NewAction, ...) run on the active document (DoSave, DoNew, ...),
+    /// which hands them to its controller; the document tells the main window which of them
+    /// are possible (SetSave, SetNew, ...).
+    /// </summary>
+    public class TVDocument : TVForm
+    {
+        private readonly Dictionary<string, bool> mActionStates = new Dictionary<string, bool>();
+
+        /// <summary>
+        /// The start parameter the program opened the document with (another module's request).
+        /// </summary>
+        public string Parameter { get; set; }
+
+        public virtual VDocumentController GetDocumentController()
+        {
+            return null;
+        }
+
+        /// <summary>
+        /// Creates the controller and the states; the program calls it once before the document
+        /// is shown.
+        /// </summary>
+        public virtual void Initialize()
+        {
+        }
+
+        /// <summary>
+        /// Sets which of the main window's commands are possible now.
+        /// </summary>
+        public virtual void UpdateVActions()
+        {
+        }
+
+        public virtual void SetActivePageIndex(int index)
+        {
+        }
+
+        #region Main window commands
+
+        public virtual void DoSave()
+        {
+            if (GetDocumentController() != null)
+                GetDocumentController().Save();
+        }
+
+        public virtual void DoNew()
+        {
+            if (GetDocumentController() != null)
+                GetDocumentController().Create();
+        }
+
+        public virtual void DoDelete()
+        {
+            if (GetDocumentController() != null)
+                GetDocumentController().Delete();
+        }
+
+        public virtual void DoPrint()
+        {
+            if (GetDocumentController() != null)
+                GetDocumentController().Print();
+        }
+
+        public virtual void DoReload()
+        {
+            if (GetDocumentController() != null)
+                GetDocumentController().Reload();
+        }
+
+        public virtual void DoDetail()
+        {
+            if (GetDocumentController() != null)
+                GetDocumentController().NextPage();
+        }
+
+        public virtual void DoBack()
+        {
+            if (GetDocumentController() != null)
+                GetDocumentController().PreviousPage();
+        }
+
+        public virtual void DoFirst()
+        {
+            if (GetDocumentController() != null)
+                GetDocumentController().FirstItem();
+        }
+
+        public virtual void DoPrevious()
+        {
+            if (GetDocumentController() != null)
+                GetDocumentController().PreviousItem();
+        }
+
+        public virtual void DoNext()
+        {
+            if (GetDocumentController() != null)
+                GetDocumentController().NextItem();
+        }
+
+        public virtual void DoLast()
+        {
+            if (GetDocumentController() != null)
+                GetDocumentController().LastItem();
+        }
+
+        #endregion
+
+        #region Command states
+
+        protected void SetSave(bool enabled) { SetActionState("SaveAction", enabled); }
+
+        protected void SetNew(bool enabled) { SetActionState("NewAction", enabled); }
+
+        protected void SetDelete(bool enabled) { SetActionState("DeleteAction", enabled); }
+
+        protected void SetPrint(bool enabled) { SetActionState("PrintAction", enabled); }
+
+        protected void SetReload(bool enabled) { SetActionState("ReloadAction", enabled); }
+
+        protected void SetDetail(bool enabled) { SetActionState("DetailAction", enabled); }
+
+        protected void SetBack(bool enabled) { SetActionState("BackAction", enabled); }
+
+        protected void SetFirst(bool enabled) { SetActionState("FirstAction", enabled); }
+
+        protected void SetPrevious(bool enabled) { SetActionState("PreviousAction", enabled); }
+
+        protected void SetNext(bool enabled) { SetActionState("NextAction", enabled); }
+
+        protected void SetLast(bool enabled) { SetActionState("LastAction", enabled); }
+
+        /// <summary>
+        /// Whether the main window's command with the given action ID is possible for this
+        /// document.
+        /// </summary>
+        public bool GetActionState(string actionId)
+        {
+            bool enabled;
+            return mActionStates.TryGetValue(actionId, out enabled) && enabled;
+        }
+
+        private void SetActionState(string actionId, bool enabled)
+        {
+            mActionStates[actionId] = enabled;
+            if (MdiParent != null && (MdiParent.ActiveMdiChild == this || MdiParent.ActiveMdiChild == null))
+                ApplyActionState(actionId);
+        }
+
+        private void ApplyActionState(string actionId)
+        {
+            TTntAction action = NetHelpers.FindActionByName(MdiParent, actionId);
+            if (action != null)
+                action.Enabled = GetActionState(actionId);
+        }
+
+        /// <summary>
+        /// The document became the active one: the main window's commands follow it.
+        /// </summary>
+        public void ApplyActionStates()
+        {
+            UpdateVActions();
+            foreach (string actionId in new List<string>(mActionStates.Keys))
+                ApplyActionState(actionId);
+        }
+
+        protected override void OnActivated(System.EventArgs e)
+        {
+            base.OnActivated(e);
+            ApplyActionStates();
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,27 @@
+using System.ComponentModel;
+using System.Windows.Forms;
+
+namespace VarCom10
+{
+    /// <summary>
+    /// Names the help file and page of a form; an invisible control of its form.
+    /// </summary>
+    public class TVHelpInfo : Control
+    {
+        public TVHelpInfo()
+        {
+            Visible = false;
+        }
+
+        public TVHelpInfo(IContainer container)
+            : this()
+        {
+            if (container != null)
+                container.Add(this);
+        }
+
+        public string HelpFile { get; set; }
+
+        public string HelpPage { get; set; }
+    }
+}

@@ -1,0 +1,40 @@
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Windows.Forms;
+
+namespace VarCom10
+{
+    /// <summary>
+    /// Translates the texts of a form or frame (Module) and the string lists registered with
+    /// it into the user's language. The program has no translations beside its own texts, so
+    /// the texts stay as they are; the translator is an invisible control of its form.
+    /// </summary>
+    public class TVTranslator : Control, ISupportInitialize
+    {
+        private readonly Dictionary<string, TTntStringList> mLists = new Dictionary<string, TTntStringList>();
+
+        public TVTranslator()
+        {
+            Visible = false;
+        }
+
+        public string Module { get; set; }
+
+        public string DifferentParent { get; set; }
+
+        public Control ParentControl { get; set; }
+
+        public void Register(TTntStringList list, string name)
+        {
+            mLists[name] = list;
+        }
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
+    }
+}

@@ -1,0 +1,42 @@
+using System;
+
+namespace VarCom10
+{
+    /// <summary>
+    /// How a grid cell shows its value and which keys it takes while edited; the plain one
+    /// shows the value's text.
+    /// </summary>
+    public class VCellFormatter : IDisposable
+    {
+        public virtual string FormatValue(object value)
+        {
+            return value == null ? "" : value.ToString();
+        }
+
+        /// <summary>
+        /// Whether the key may be typed at pos into the cell's text.
+        /// </summary>
+        public virtual bool IsKeyValid(int key, string text, int pos)
+        {
+            return true;
+        }
+
+        /// <summary>
+        /// A click on the cell toggles its value (a check box) instead of editing it.
+        /// </summary>
+        public virtual bool IsCheckBox()
+        {
+            return false;
+        }
+
+        public void Dispose()
+        {
+            Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+
+        protected virtual void Dispose(bool disposing)
+        {
+        }
+    }
+}

@@ -1,0 +1,183 @@
+using BaseWrapper;
+
+namespace VarCom10
+{
+    /// <summary>
+    /// Shows one business object (the one selected in its data source, mostly the list state)
+    /// in a frame: Initialize takes it, FillData shows it, Save checks and takes the frame's
+    /// values (CheckValues, RetrieveData) and stores them (SaveImpl). With a navigator (the
+    /// list) the detail steps through the list's objects.
+    /// </summary>
+    public abstract class VDetailState<T, D> : VState
+    {
+        protected T mBo;
+        protected DataSource<T, D> mDataSource;
+        protected VBaseListState mNavigator;
+
+        protected VDetailState(VDocumentController controller, DataSource<T, D> dataSource)
+            : base(controller)
+        {
+            mDataSource = dataSource;
+        }
+
+        public void SetNavigator(VBaseListState navigator)
+        {
+            mNavigator = navigator;
+        }
+
+        public T GetSelected()
+        {
+            return mBo;
+        }
+
+        public override void Initialize()
+        {
+            mBo = mDataSource.GetSelected();
+            mDocumentController.SetBoInterface(mBo as BWBoInterface);
+            using (new Guard(mDocumentController))
+                FillData();
+            mDocumentController.UpdateActions();
+        }
+
+        public override bool IsValid()
+        {
+            return mBo != null;
+        }
+
+        #region Save
+
+        /// <summary>
+        /// Checks the frame's values, takes them into the object, stores it and hands the stored
+        /// object back to the data source.
+        /// </summary>
+        public override void Save()
+        {
+            if (!IsValid())
+                return;
+            CheckValues();
+            RetrieveData();
+            SaveImpl();
+            SetChanged(false);
+            mDataSource.SetSelectedBo(mBo);
+            mDocumentController.SetBoInterface(mBo as BWBoInterface);
+            mDocumentController.UpdateActions();
+        }
+
+        /// <summary>
+        /// Stores the object.
+        /// </summary>
+        public virtual void SaveImpl()
+        {
+            BusinessObject bo = mBo as BusinessObject;
+            if (bo != null)
+                bo.Commit();
+        }
+
+        #endregion
+
+        #region Create and delete
+
+        public override bool IsCreateable()
+        {
+            VState list = GetState(StateNavigation.PREVIOUS_STATE);
+            return list != null && list.IsCreateable();
+        }
+
+        /// <summary>
+        /// A new object is created by the list this detail came from, which then opens it here.
+        /// </summary>
+        public override void Create()
+        {
+            VState list = GetState(StateNavigation.PREVIOUS_STATE);
+            if (list == null || !LeaveState())
+                return;
+            mDocumentController.SetState(list);
+            list.Create();
+        }
+
+        public override bool IsDeleteable()
+        {
+            BusinessObject bo = mBo as BusinessObject;
+            return bo != null && !bo.IsNew();
+        }
+
+        /// <summary>
+        /// Deletes the object after the user confirmed it and goes back to the list, which loads
+        /// anew.
+        /// </summary>
+        public override void Delete()
+        {
+            if (!IsDeleteable())
+                return;
+            if (TVMessageDialog.MessageDlg("Delete the selected entry?", System.Windows.Forms.MessageBoxIcon.Question, System.Windows.Forms.MessageBoxButtons.YesNo, 0) != System.Windows.Forms.DialogResult.Yes)
+                return;
+            try
+            {
+                DeleteImpl();
+            }
+            catch (VException e)
+            {
+                mDocumentController.ShowException(e);
+                return;
+            }
+            SetChanged(false);
+            VBaseListState list = GetState(StateNavigation.PREVIOUS_STATE) as VBaseListState;
+            if (list != null)
+            {
+                list.Load();
+                mDocumentController.SetState(list);
+            }
+        }
+
+        public virtual void DeleteImpl()
+        {
+            BusinessObject bo = mBo as BusinessObject;
+            if (bo != null)
+                bo.Delete();
+        }
+
+        #endregion
+
+        #region Items
+
+        public override bool IsFirstItem()
+        {
+            return mNavigator == null || mNavigator.IsFirstItem();
+        }
+
+        public override bool IsLastItem()
+        {
+            return mNavigator == null || mNavigator.IsLastItem();
+        }
+
+        public override void FirstItem()
+        {
+            MoveTo(() => mNavigator.FirstItem());
+        }
+
+        public override void PreviousItem()
+        {
+            MoveTo(() => mNavigator.PreviousItem());
+        }
+
+        public override void NextItem()
+        {
+            MoveTo(() => mNavigator.NextItem());
+        }
+
+        public override void LastItem()
+        {
+            MoveTo(() => mNavigator.LastItem());
+        }
+
+        private void MoveTo(System.Action move)
+        {
+            if (mNavigator == null || !LeaveState())
+                return;
+            move();
+            Initialize();
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,332 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using BaseWrapper;
+
+namespace VarCom10
+{
+    /// <summary>
+    /// One state (page) of a document: a list, a detail, a history... The document controller
+    /// makes one state the current one; the state fills its frame (FillData), writes the frame
+    /// back into its object (RetrieveData) and answers what the toolbar may do. States are
+    /// linked by the numbers of StateNavigation.
+    /// </summary>
+    public abstract class VState : IDisposable
+    {
+        protected VDocumentController mDocumentController;
+
+        private readonly Dictionary<int, VState> mStates = new Dictionary<int, VState>();
+        private int mPageIndex = -1;
+        private bool mChanged;
+        private VPrintHelper mPrintHelper;
+
+        protected VState(VDocumentController controller)
+        {
+            mDocumentController = controller;
+        }
+
+        public VDocumentController GetController()
+        {
+            return mDocumentController;
+        }
+
+        public abstract string GetId();
+
+        #region State navigation
+
+        public void AddState(int stateId, VState state)
+        {
+            mStates[stateId] = state;
+        }
+
+        public VState GetState(int stateId)
+        {
+            VState state;
+            return mStates.TryGetValue(stateId, out state) ? state : null;
+        }
+
+        /// <summary>
+        /// A link may be followed when it exists; the list states add that a row is selected.
+        /// </summary>
+        public virtual bool IsStateEnabled(int stateId)
+        {
+            return GetState(stateId) != null;
+        }
+
+        /// <summary>
+        /// Leaves this state for the one linked under stateId, after pending changes were saved
+        /// or dropped (see LeaveState).
+        /// </summary>
+        public virtual void NextState(int stateId)
+        {
+            VState next = GetState(stateId);
+            if (next == null || !IsStateEnabled(stateId))
+                return;
+            if (LeaveState())
+                mDocumentController.SetState(next);
+        }
+
+        /// <summary>
+        /// Before this state is left: asks whether changes are to be saved and saves them. False
+        /// when the user cancelled or saving failed; the state then stays.
+        /// </summary>
+        public bool LeaveState()
+        {
+            try
+            {
+                if (ShouldSave())
+                    Save();
+                else
+                    SetChanged(false);
+            }
+            catch (VException e)
+            {
+                mDocumentController.ShowException(e);
+                return false;
+            }
+            catch (InternalException)
+            {
+                return false;
+            }
+            return true;
+        }
+
+        public void SetPageIndex(int index)
+        {
+            mPageIndex = index;
+        }
+
+        public int GetPageIndex()
+        {
+            return mPageIndex;
+        }
+
+        public bool IsCurrentState()
+        {
+            return mDocumentController != null && mDocumentController.GetState() == this;
+        }
+
+        /// <summary>
+        /// Called by the controller just before Initialize when this state becomes the current one.
+        /// </summary>
+        public virtual void Enter()
+        {
+        }
+
+        /// <summary>
+        /// Called by the controller when another state becomes the current one.
+        /// </summary>
+        public virtual void Exit()
+        {
+        }
+
+        #endregion
+
+        #region Data
+
+        public virtual void Initialize()
+        {
+        }
+
+        public virtual void FillData()
+        {
+        }
+
+        public virtual void RetrieveData()
+        {
+        }
+
+        /// <summary>
+        /// Checks the values of the frame before they are taken; throws a VException to refuse.
+        /// </summary>
+        public virtual void CheckValues()
+        {
+        }
+
+        public virtual bool IsValid()
+        {
+            return false;
+        }
+
+        public bool IsChanged()
+        {
+            return mChanged;
+        }
+
+        public void SetChanged(bool changed)
+        {
+            mChanged = changed;
+        }
+
+        /// <summary>
+        /// An edit in the frame: the state has unsaved changes now.
+        /// </summary>
+        public virtual void EnableSave()
+        {
+            if (mDocumentController != null && mDocumentController.IsInUpdate())
+                return;
+            mChanged = true;
+            if (mDocumentController != null)
+                mDocumentController.UpdateActions();
+        }
+
+        /// <summary>
+        /// Whether the pending changes are to be saved before the state is left: asks the user;
+        /// "No" drops them, "Cancel" throws an InternalException so the state stays.
+        /// </summary>
+        public virtual bool ShouldSave()
+        {
+            if (!IsChanged() || !IsSaveable())
+                return false;
+            DialogResult answer = TVMessageDialog.MessageDlg("Save the changes?", MessageBoxIcon.Question, MessageBoxButtons.YesNoCancel, 0);
+            if (answer == DialogResult.Cancel)
+                throw new InternalException("cancelled");
+            if (answer == DialogResult.No)
+                SetChanged(false);
+            return answer == DialogResult.Yes;
+        }
+
+        #endregion
+
+        #region Actions
+
+        public virtual void UpdateActions()
+        {
+        }
+
+        public virtual bool IsSaveable()
+        {
+            return IsChanged();
+        }
+
+        public virtual bool IsCreateable()
+        {
+            return false;
+        }
+
+        public virtual bool IsDeleteable()
+        {
+            return false;
+        }
+
+        public virtual bool IsPrintable()
+        {
+            return mPrintHelper != null && IsValid();
+        }
+
+        public virtual bool IsReloadable()
+        {
+            return true;
+        }
+
+        public virtual void Save()
+        {
+        }
+
+        public virtual void Create()
+        {
+        }
+
+        public virtual void Delete()
+        {
+        }
+
+        public virtual void Reload()
+        {
+            SetChanged(false);
+            Initialize();
+        }
+
+        public virtual void Print()
+        {
+            if (mPrintHelper != null)
+                mPrintHelper.Print();
+        }
+
+        public virtual VPrintCallback GetPrintCallback()
+        {
+            return null;
+        }
+
+        public void SetPrintHelper(VPrintHelper helper)
+        {
+            mPrintHelper = helper;
+        }
+
+        public VPrintHelper GetPrintHelper()
+        {
+            return mPrintHelper;
+        }
+
+        #endregion
+
+        #region Items
+
+        public virtual bool IsFirstItem()
+        {
+            return true;
+        }
+
+        public virtual bool IsLastItem()
+        {
+            return true;
+        }
+
+        public virtual void FirstItem()
+        {
+        }
+
+        public virtual void PreviousItem()
+        {
+        }
+
+        public virtual void NextItem()
+        {
+        }
+
+        public virtual void LastItem()
+        {
+        }
+
+        #endregion
+
+        #region Company
+
+        public virtual bool IsCompanySelectable()
+        {
+            return false;
+        }
+
+        /// <summary>
+        /// Another company was chosen in the document's company box.
+        /// </summary>
+        public virtual void CompanySelectionChanged(int index)
+        {
+        }
+
+        #endregion
+
+        #region Translation
+
+        public virtual TVTranslator GetTranslator()
+        {
+            return null;
+        }
+
+        public virtual void TranslationStarted()
+        {
+        }
+
+        #endregion
+
+        public void Dispose()
+        {
+            Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+
+        protected virtual void Dispose(bool disposing)
+        {
+        }
+    }
+}

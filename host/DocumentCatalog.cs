@@ -1,0 +1,33 @@
+using System;
+using VarCom10;
+
+namespace Enterprise
+{
+    /// <summary>
+    /// The documents of the parts that the program opens: the menu's title, the module
+    /// (package) other modules name to open it, and how it is created.
+    /// </summary>
+    public static class DocumentCatalog
+    {
+        public sealed class Entry
+        {
+            public Entry(string title, string package, Func<TVDocument> create)
+            {
+                Title = title;
+                Package = package;
+                Create = create;
+            }
+
+            public string Title { get; private set; }
+
+            public string Package { get; private set; }
+
+            public Func<TVDocument> Create { get; private set; }
+        }
+
+        public static readonly Entry[] Entries =
+        {
+
+        };
+    }
+}
