@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Specialized;
 using System.ComponentModel;
+using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 using BaseWrapper;
 
@@ -13,6 +15,22 @@ namespace VarCom10
     /// </summary>
     public class VGrid : DataGridView
     {
+        private string mValidatedValue;
+
+        public event OnCanEditCellEvent OnCanEditCell;
+        public event OnGetEditorTypeEvent OnGetEditorType;
+        public event OnGetFormatTypeEvent OnGetFormatType;
+        public event OnFormatCellEvent OnFormatCell;
+        public event OnCellValidateEvent OnCellValidate;
+        public event OnCheckBoxClickEvent OnCheckBoxClick;
+        public event OnDetailInvokedEvent OnDetailInvoked;
+        public event OnComboChangeEvent OnComboChange;
+        public event OnCellChangingEvent OnCellChanging;
+        public event OnRowChangingEvent OnRowChanging;
+        public event OnGetCellColorEvent OnGetCellColor;
+        public event OnGetAlignmentEvent OnGetAlignment;
+        public event OnAutoAddRowEvent OnAutoAddRow;
+
         public VGrid()
         {
             AllowUserToAddRows = false;
@@ -204,6 +222,200 @@ namespace VarCom10
                 if (column.Visible)
                     return Rows[row].Cells[column.Index];
             return null;
+        }
+
+        #endregion
+
+        #region Events
+
+        /// <summary>
+        /// The editor the cell opens (OnGetEditorType); TEditorType.String when nobody says.
+        /// </summary>
+        public TEditorType GetEditorType(int col, int row)
+        {
+            TEditorType editor = TEditorType.String;
+            OnGetEditorType?.Invoke(col, row, ref editor);
+            return editor;
+        }
+
+        /// <summary>
+        /// Reports the choice of item itemIndex in the combo cell; value is what the cell takes.
+        /// </summary>
+        public void ComboChanged(int col, int row, int itemIndex, ref string value)
+        {
+            OnComboChange?.Invoke(this, col, row, itemIndex, ref value);
+        }
+
+        /// <summary>
+        /// The formatter for a cell: OnFormatCell, else the one for OnGetFormatType, else null.
+        /// </summary>
+        protected virtual VCellFormatter GetCellFormatter(int col, int row)
+        {
+            VCellFormatter formatter = null;
+            OnFormatCell?.Invoke(col, row, ref formatter);
+            if (formatter != null || OnGetFormatType == null)
+                return formatter;
+            VFormatType format = VFormatType.None;
+            int decimals = 0;
+            OnGetFormatType(col, row, ref format, ref decimals);
+            switch (format)
+            {
+                case VFormatType.Checkbox:
+                    return new VBoolCellFormatter();
+                case VFormatType.Date:
+                    return new VDateCellFormatter();
+                case VFormatType.Integer:
+                    return new VIntCellFormatter();
+                case VFormatType.Numeric:
+                case VFormatType.Currency:
+                    return new NumberFormatter(decimals);
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// Whether the cell may be edited: not read-only, and OnCanEditCell agrees.
+        /// </summary>
+        public virtual bool CanEditCell(int col, int row)
+        {
+            bool canEdit = !ReadOnly && !Columns[col].ReadOnly;
+            OnCanEditCell?.Invoke(this, col, row, ref canEdit);
+            return canEdit;
+        }
+
+        protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
+        {
+            base.OnCellFormatting(e);
+            if (e.RowIndex < 0 || e.ColumnIndex < 0)
+                return;
+            VCellFormatter formatter = GetCellFormatter(e.ColumnIndex, e.RowIndex);
+            if (formatter != null)
+            {
+                e.Value = formatter.FormatValue(e.Value);
+                e.FormattingApplied = true;
+            }
+            if (OnGetCellColor != null)
+            {
+                Pen pen = new Pen(e.CellStyle.BackColor);
+                Font font = e.CellStyle.Font;
+                OnGetCellColor(this, e.ColumnIndex, e.RowIndex, Rows[e.RowIndex].Cells[e.ColumnIndex].State, ref pen, ref font);
+                e.CellStyle.BackColor = pen.Color;
+                e.CellStyle.Font = font;
+            }
+            if (OnGetAlignment != null)
+            {
+                DataGridViewContentAlignment align = e.CellStyle.Alignment;
+                OnGetAlignment(this, e.ColumnIndex, e.RowIndex, ref align);
+                e.CellStyle.Alignment = align;
+            }
+        }
+
+        protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
+        {
+            base.OnCellBeginEdit(e);
+            VCellFormatter formatter = GetCellFormatter(e.ColumnIndex, e.RowIndex);
+            if (!e.Cancel && (!CanEditCell(e.ColumnIndex, e.RowIndex) || (formatter != null && formatter.IsCheckBox())))
+                e.Cancel = true;
+        }
+
+        protected override void OnCellValidating(DataGridViewCellValidatingEventArgs e)
+        {
+            base.OnCellValidating(e);
+            mValidatedValue = null;
+            if (OnCellValidate == null || !IsCurrentCellInEditMode)
+                return;
+            string value = Convert.ToString(e.FormattedValue);
+            bool valid = true;
+            OnCellValidate(this, e.ColumnIndex, e.RowIndex, ref value, ref valid);
+            if (!valid)
+                e.Cancel = true;
+            else
+                mValidatedValue = value;
+        }
+
+        protected override void OnCellEndEdit(DataGridViewCellEventArgs e)
+        {
+            base.OnCellEndEdit(e);
+            if (mValidatedValue != null && GetCellValueAsString(e.ColumnIndex, e.RowIndex) != mValidatedValue)
+                SetCellValue(e.ColumnIndex, e.RowIndex, mValidatedValue);
+            mValidatedValue = null;
+        }
+
+        /// <summary>
+        /// A click on an editable check-box cell toggles it and reports OnCheckBoxClick.
+        /// </summary>
+        protected override void OnCellClick(DataGridViewCellEventArgs e)
+        {
+            base.OnCellClick(e);
+            if (e.RowIndex < 0 || e.ColumnIndex < 0)
+                return;
+            VCellFormatter formatter = GetCellFormatter(e.ColumnIndex, e.RowIndex);
+            if (formatter == null || !formatter.IsCheckBox() || !CanEditCell(e.ColumnIndex, e.RowIndex))
+                return;
+            bool state = !GetCellValueAsBool(e.ColumnIndex, e.RowIndex);
+            SetCellValue(e.ColumnIndex, e.RowIndex, state);
+            OnCheckBoxClick?.Invoke(this, e.ColumnIndex, e.RowIndex, state);
+        }
+
+        protected override void OnCellDoubleClick(DataGridViewCellEventArgs e)
+        {
+            base.OnCellDoubleClick(e);
+            if (e.RowIndex >= 0 && e.ColumnIndex >= 0)
+                OnDetailInvoked?.Invoke(e.ColumnIndex, e.RowIndex, true);
+        }
+
+        /// <summary>
+        /// F4 asks for the details of the current cell; Down on the last row adds a row when
+        /// somebody listens to OnAutoAddRow.
+        /// </summary>
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            if (CurrentCell != null && e.KeyCode == Keys.F4 && OnDetailInvoked != null)
+            {
+                OnDetailInvoked(CurrentCell.ColumnIndex, CurrentCell.RowIndex, true);
+                e.Handled = true;
+            }
+            else if (CurrentCell != null && e.KeyCode == Keys.Down && CurrentCell.RowIndex == RowCount - 1 && OnAutoAddRow != null)
+            {
+                AppendRow(false);
+                OnAutoAddRow(this, RowCount - 1);
+            }
+            base.OnKeyDown(e);
+        }
+
+        /// <summary>
+        /// Asks OnCellChanging and OnRowChanging before the current cell moves.
+        /// </summary>
+        protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
+        {
+            Point current = CurrentCellAddress;
+            bool allow = true;
+            if (current.X >= 0 && (current.X != columnIndex || current.Y != rowIndex))
+                OnCellChanging?.Invoke(this, current.Y, current.X, rowIndex, columnIndex, ref allow);
+            if (allow && current.Y >= 0 && current.Y != rowIndex)
+                OnRowChanging?.Invoke(this, current.Y, rowIndex, ref allow);
+            return allow && base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+        }
+
+        /// <summary>
+        /// Shows a number with a fixed count of decimal places.
+        /// </summary>
+        private sealed class NumberFormatter : VCellFormatter
+        {
+            private readonly int mDecimals;
+
+            public NumberFormatter(int decimals)
+            {
+                mDecimals = decimals;
+            }
+
+            public override string FormatValue(object value)
+            {
+                decimal number;
+                if (value != null && decimal.TryParse(Convert.ToString(value, CultureInfo.CurrentCulture), NumberStyles.Any, CultureInfo.CurrentCulture, out number))
+                    return number.ToString("N" + mDecimals, CultureInfo.CurrentCulture);
+                return base.FormatValue(value);
+            }
         }
 
         #endregion
