@@ -27,6 +27,7 @@ namespace Enterprise
 
         public static readonly Entry[] Entries =
         {
+            new Entry("003 Bank Statement Import", "VBankStatementImport.bpl", () => new VBankStatementImport.TVBankStatementImportForm()),
 
         };
     }

@@ -1,8 +1,5 @@
 using BaseWrapper;
 using CashbookWrapper;
-using DataSourceAdapters;
-using FileExporterHelpers;
-using FrameworkStringLists;
 using FrameworkWrapper;
 using NomledgerWrapper;
 using PersonalAccWrapper;
@@ -11,9 +8,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
 using VarCom10;
-using VarietyClasses;
 using VCashbookStringLists;
-using VPersonalAccStringLists;
 
 
 
@@ -25,7 +20,7 @@ namespace VBankStatementImport
   /// Detail state for one bank statement import session. It moves data between the frame's controls
   /// and mBo, and shows the posting sessions once the session has been imported.
   /// </summary>
-  public class BankStatementImportSessionDetailState : VDetailState<BankStatementImportSession, EmptyData>
+  public partial class BankStatementImportSessionDetailState : VDetailState<BankStatementImportSession, EmptyData>
   {
     private TVBankStatementImportSessionDetailFrame mFrame;
     private BankStatementImportController mController;

@@ -14,6 +14,14 @@ namespace VBankStatementImport
 		private TVBankStatementImportSessionListFrame mFrame;
 		private BankStatementImportController mController;
 
+		public BankStatementImportSessionListState(TVBankStatementImportSessionListFrame frame, BankStatementImportController controller)
+			: base(controller)
+		{
+			this.mFrame = frame;
+			this.mController = controller;
+			this.mGrid = frame.Grid;
+		}
+
 		private void DetachFrame()
 		{
 			this.mFrame.SetState(null);
@@ -149,11 +157,11 @@ namespace VBankStatementImport
 
 		public override void GridGetFormat(int col, int row, ref VFormatType Format, ref int DecimalPlaces)
 		{
-			Format = VFormatType.Default;
+			Format = VFormatType.None;
 			if (col == 3)
 				Format = VFormatType.Date;
 			else if (col == 4)
-				Format = VFormatType.Boolean;
+				Format = VFormatType.Checkbox;
 		}
 
 		[return: MarshalAs(UnmanagedType.U1)]

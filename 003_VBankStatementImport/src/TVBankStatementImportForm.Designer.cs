@@ -555,7 +555,6 @@ public partial class TVBankStatementImportForm
         //
         this.ActionList1.ActionImages = this.BaseImageListSmall;
         this.ActionList1.Actions.Add(this.ImportAction);
-        this.ActionList1.Actions.Add(this.ImportAction);
         this.ActionList1.BackgroundImage = (Image)resources.GetObject("ActionList1.BackgroundImage");
         this.ActionList1.BackgroundImageLayout = ImageLayout.Center;
         this.ActionList1.Location = new Point(316, 32697);

@@ -36,6 +36,17 @@ namespace VarCom10
         }
 
         /// <summary>
+        /// Disposes the objects of a list that a business call handed over and drops the list.
+        /// </summary>
+        public static void delVec<T>(ref List<T> list)
+        {
+            if (list != null)
+                foreach (T item in list)
+                    (item as System.IDisposable)?.Dispose();
+            list = null;
+        }
+
+        /// <summary>
         /// True while a designer hosts the control; the program never runs in one.
         /// </summary>
         public static bool Designing()

@@ -7,7 +7,7 @@ namespace VarCom10
     /// The program's shared images (the action and toolbar icons), from which a form takes its
     /// own image lists. The icons are not part of this program: the lists are empty.
     /// </summary>
-    public class SharedImageList1 : Component
+    public class SharedImageList1 : ForwardSoftware.Windows.Forms.SharedImageLists
     {
         private static SharedImageList1 sShared;
 
@@ -30,18 +30,6 @@ namespace VarCom10
             if (sShared == null)
                 sShared = new SharedImageList1();
             return sShared;
-        }
-
-        /// <summary>
-        /// A copy of source for one form, owned by container.
-        /// </summary>
-        public ImageList NewImageList(IContainer container, ImageList source)
-        {
-            ImageList list = container == null ? new ImageList() : new ImageList(container);
-            list.ImageSize = source.ImageSize;
-            foreach (System.Drawing.Image image in source.Images)
-                list.Images.Add(image);
-            return list;
         }
     }
 }

@@ -23,5 +23,7 @@ namespace VarCom10
         public string HelpFile { get; set; }
 
         public string HelpPage { get; set; }
+
+        public BorderStyle BorderStyle { get; set; }
     }
 }

@@ -24,6 +24,8 @@ namespace VarCom10
 
         public Control ParentControl { get; set; }
 
+        public BorderStyle BorderStyle { get; set; }
+
         public void Register(TTntStringList list, string name)
         {
             mLists[name] = list;

@@ -153,6 +153,13 @@ namespace VarCom10
         }
 
         /// <summary>
+        /// How the cell's value is shown, where the state names no formatter of its own.
+        /// </summary>
+        public virtual void GridGetFormat(int col, int row, ref VFormatType Format, ref int DecimalPlaces)
+        {
+        }
+
+        /// <summary>
         /// The user changed the value of a cell.
         /// </summary>
         public virtual void GridDataChanged(int col, int row)

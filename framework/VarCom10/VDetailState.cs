@@ -75,6 +75,28 @@ namespace VarCom10
 
         #endregion
 
+        #region Reload
+
+        /// <summary>
+        /// Reads the object anew from the store (the details that have it say how).
+        /// </summary>
+        public virtual void ReloadImpl()
+        {
+        }
+
+        /// <summary>
+        /// Drops the pending changes, reads the object anew and shows it.
+        /// </summary>
+        public override void Reload()
+        {
+            SetChanged(false);
+            if (IsValid())
+                ReloadImpl();
+            Initialize();
+        }
+
+        #endregion
+
         #region Create and delete
 
         public override bool IsCreateable()

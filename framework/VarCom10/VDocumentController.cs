@@ -20,6 +20,7 @@ namespace VarCom10
         private TVCompanyComboBox mCompanyComboBox;
         private BWBoInterface mBoInterface;
         private bool mPrintJobRunning;
+        private readonly Dictionary<string, TTntStringList> mStringLists = new Dictionary<string, TTntStringList>();
 
         public VDocumentController(TVDocument document)
         {
@@ -166,6 +167,11 @@ namespace VarCom10
             Run(() => mState.Delete());
         }
 
+        public void Duplicate()
+        {
+            Run(() => mState.Duplicate());
+        }
+
         public void Print()
         {
             Run(() => mState.Print());
@@ -247,6 +253,25 @@ namespace VarCom10
         public void SetPrintJobRunning(bool running)
         {
             mPrintJobRunning = running;
+        }
+
+        #endregion
+
+        #region String lists
+
+        /// <summary>
+        /// A string list that a state of the document registered under key (so that the states
+        /// share one), or null.
+        /// </summary>
+        public TTntStringList GetStringList(ref string key)
+        {
+            TTntStringList list;
+            return mStringLists.TryGetValue(key, out list) ? list : null;
+        }
+
+        public void AddStringList(ref string key, TTntStringList list)
+        {
+            mStringLists[key] = list;
         }
 
         #endregion

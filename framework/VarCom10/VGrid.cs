@@ -69,6 +69,11 @@ namespace VarCom10
         public bool ShowZero { get; set; }
 
         /// <summary>
+        /// Whether a click on a column's header sorts the rows.
+        /// </summary>
+        public bool Sortable { get; set; }
+
+        /// <summary>
         /// Whether a click selects the whole row.
         /// </summary>
         public bool VRowSelection
@@ -125,6 +130,19 @@ namespace VarCom10
         {
             if (IsRowIndexValid(row))
                 Rows.RemoveAt(row);
+        }
+
+        /// <summary>
+        /// Many rows are written: the grid lays itself out once at EndUpdate.
+        /// </summary>
+        public void BeginUpdate()
+        {
+            SuspendLayout();
+        }
+
+        public void EndUpdate()
+        {
+            ResumeLayout();
         }
 
         /// <summary>
@@ -258,6 +276,14 @@ namespace VarCom10
             VFormatType format = VFormatType.None;
             int decimals = 0;
             OnGetFormatType(col, row, ref format, ref decimals);
+            return GetFormatter(format, decimals);
+        }
+
+        /// <summary>
+        /// The formatter that shows values in the given format, or null for plain text.
+        /// </summary>
+        protected static VCellFormatter GetFormatter(VFormatType format, int decimals)
+        {
             switch (format)
             {
                 case VFormatType.Checkbox:

@@ -17,7 +17,7 @@ namespace VarCom10
 
         private readonly Dictionary<int, VState> mStates = new Dictionary<int, VState>();
         private int mPageIndex = -1;
-        private bool mChanged;
+        protected bool mChanged;
         private VPrintHelper mPrintHelper;
 
         protected VState(VDocumentController controller)
@@ -186,6 +186,26 @@ namespace VarCom10
             return answer == DialogResult.Yes;
         }
 
+        /// <summary>
+        /// Whether the pending changes are to be saved before the state is left: with ask, the
+        /// user is asked (ShouldSave); without, pending changes are saved without a question.
+        /// </summary>
+        protected bool _ShouldSave(bool ask)
+        {
+            if (ask)
+                return ShouldSave();
+            return IsChanged() && IsSaveable();
+        }
+
+        /// <summary>
+        /// Shows an error of the business layer to the user.
+        /// </summary>
+        public void GeneralExceptionHandler(VException e)
+        {
+            if (mDocumentController != null)
+                mDocumentController.ShowException(e);
+        }
+
         #endregion
 
         #region Actions
@@ -228,6 +248,13 @@ namespace VarCom10
         }
 
         public virtual void Delete()
+        {
+        }
+
+        /// <summary>
+        /// Creates a new object as a copy of the selected one ("New Using Preset").
+        /// </summary>
+        public virtual void Duplicate()
         {
         }
 
