@@ -178,6 +178,7 @@ namespace VBankStatementImport
         this.mFrame.BackupDirEditPanel.Text = mBo.GetBackupDirectory().ToString();
         this.mFrame.TransactionDateVComboBox.SelectedIndex = this.mTransactionDateTypeStrings.GetIndex(mBo.GetTransactionDateType());
         this.mFrame.BankStatementTransferFormatVComboBox.SelectedIndex = this.mBankStatementTransferFormatTypeStrings.GetIndex(mBo.GetBankStatementTransferFormatType());
+        AsciiTransferFormatVComboBoxChange();
         // The ASCII format wins over the importer format when both are set. With neither set, the
         // combo falls back to index 0.
         if (mBo.HasASCIITransferFormat())

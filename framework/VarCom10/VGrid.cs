@@ -146,11 +146,13 @@ namespace VarCom10
         }
 
         /// <summary>
-        /// Removes all rows.
+        /// Removes all rows but one, which is left empty: the grid always holds a row, and the
+        /// first values written after Empty go into it (the next rows are appended).
         /// </summary>
         public void Empty()
         {
             RowCount = 0;
+            RowCount = 1;
         }
 
         public void SetCellValue(int col, int row, object value)
