@@ -50,6 +50,14 @@ namespace VarCom10
             return mChanged;
         }
 
+        /// <summary>
+        /// The text counts as unchanged from now on.
+        /// </summary>
+        public void ResetChanged()
+        {
+            mChanged = false;
+        }
+
         protected override void OnTextChanged(EventArgs e)
         {
             if (!mSetting)

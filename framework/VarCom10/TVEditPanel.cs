@@ -23,7 +23,7 @@ namespace VarCom10
             mEdit = new TVEdit { Dock = DockStyle.Fill };
             Controls.Add(mEdit);
             Controls.Add(mButton);
-            mButton.Click += (s, e) => OnButtonClick?.Invoke(this);
+            mButton.Click += (s, e) => ButtonClicked();
             mEdit.TextChanged += (s, e) => OnEditChange?.Invoke(this);
         }
 
@@ -75,10 +75,27 @@ namespace VarCom10
             return mEdit.IsChanged();
         }
 
+        /// <summary>
+        /// The button was clicked: OnButtonClick is told.
+        /// </summary>
+        protected virtual void ButtonClicked()
+        {
+            OnButtonClick?.Invoke(this);
+        }
+
+        /// <summary>
+        /// The user left the panel: OnPanelExit is told.
+        /// </summary>
+        protected virtual void PanelExited()
+        {
+            OnPanelExit?.Invoke(this);
+        }
+
         protected override void OnLeave(EventArgs e)
         {
             base.OnLeave(e);
-            OnPanelExit?.Invoke(this);
+            PanelExited();
+            mEdit.ResetChanged();
         }
     }
 }

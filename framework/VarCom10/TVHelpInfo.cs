@@ -6,7 +6,7 @@ namespace VarCom10
     /// <summary>
     /// Names the help file and page of a form; an invisible control of its form.
     /// </summary>
-    public class TVHelpInfo : Control
+    public class TVHelpInfo : UserControl
     {
         public TVHelpInfo()
         {

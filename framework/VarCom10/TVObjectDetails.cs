@@ -8,7 +8,7 @@ namespace VarCom10
     /// exchanges messages with it. The program that hosts the documents opens them
     /// (ModuleOpener); a module it does not have is answered "not installed".
     /// </summary>
-    public class TVObjectDetails : Control
+    public class TVObjectDetails : UserControl
     {
         private TVDocument mTarget;
 

@@ -9,7 +9,7 @@ namespace VarCom10
     /// it into the user's language. The program has no translations beside its own texts, so
     /// the texts stay as they are; the translator is an invisible control of its form.
     /// </summary>
-    public class TVTranslator : Control, ISupportInitialize
+    public class TVTranslator : UserControl, ISupportInitialize
     {
         private readonly Dictionary<string, TTntStringList> mLists = new Dictionary<string, TTntStringList>();
 
