@@ -27,7 +27,7 @@ namespace Enterprise
 
         public static readonly Entry[] Entries =
         {
-
+            new Entry("017 Representatives", "WeltaTo.bpl", () => new WeltaTo.TWeltaToForm()),
         };
     }
 }

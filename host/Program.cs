@@ -16,7 +16,7 @@ namespace Enterprise
             Application.SetCompatibleTextRenderingDefault(false);
             for (int i = 0; i + 1 < args.Length; i++)
                 if (args[i] == "-data")
-                    DataStore.Open(args[i + 1], DataStore.GetSetting("InitialDataFile", null));
+                    DataStore.Open(args[i + 1], DataStore.GetSetting("InitialData", null));
             using (MainForm main = new MainForm())
             {
                 if (!main.Login())

@@ -12,7 +12,7 @@ namespace BaseWrapper
     /// The one store of all business objects: a readable JSON file with one table per type
     /// (keyed by the type's full name). The path comes from the setting "DataFile" (or the
     /// environment variable ENTERPRISE_DATA); a missing file is started from the shipped
-    /// initial file named by "InitialDataFile". Callers always get copies, so edits reach the
+    /// initial data named by "InitialData". Callers always get copies, so edits reach the
     /// store only through Commit.
     /// </summary>
     public sealed class DataStore
@@ -46,21 +46,21 @@ namespace BaseWrapper
                 lock (sLock)
                 {
                     if (sCurrent == null)
-                        sCurrent = new DataStore(PrepareFile(GetSetting("DataFile", "ENTERPRISE_DATA"), GetSetting("InitialDataFile", null)));
+                        sCurrent = new DataStore(PrepareFile(GetSetting("DataFile", "ENTERPRISE_DATA"), GetSetting("InitialData", null)));
                     return sCurrent;
                 }
             }
         }
 
         /// <summary>
-        /// Opens the store on the given file; when it does not exist yet it starts as a copy of
-        /// initialFile, or empty.
+        /// Opens the store on the given file; when it does not exist yet it starts from the
+        /// initial data (see PrepareFile), or empty.
         /// </summary>
-        public static DataStore Open(string path, string initialFile = null)
+        public static DataStore Open(string path, string initial = null)
         {
             lock (sLock)
             {
-                sCurrent = new DataStore(PrepareFile(path, initialFile));
+                sCurrent = new DataStore(PrepareFile(path, initial));
                 return sCurrent;
             }
         }
@@ -96,16 +96,35 @@ namespace BaseWrapper
             return folder;
         }
 
-        private static string PrepareFile(string path, string initialFile)
+        /// <summary>
+        /// The full path of the data file; one that does not exist yet starts from the initial
+        /// data: a file, or a folder whose *.json files (each a set of tables) are joined in the
+        /// order of their names.
+        /// </summary>
+        private static string PrepareFile(string path, string initial)
         {
             if (string.IsNullOrEmpty(path))
                 throw new VException("DataStore", "No data file is set (setting DataFile or ENTERPRISE_DATA).", 0);
             path = Path.GetFullPath(path);
-            if (!File.Exists(path) && !string.IsNullOrEmpty(initialFile) && File.Exists(initialFile))
+            if (File.Exists(path) || string.IsNullOrEmpty(initial))
+                return path;
+            string[] files = Directory.Exists(initial) ? Directory.GetFiles(initial, "*.json") : File.Exists(initial) ? new[] { initial } : new string[0];
+            Array.Sort(files, StringComparer.Ordinal);
+            JObject tables = new JObject();
+            foreach (string file in files)
             {
-                Directory.CreateDirectory(Path.GetDirectoryName(path));
-                File.Copy(initialFile, path);
+                foreach (JProperty table in JObject.Parse(File.ReadAllText(file)).Properties())
+                {
+                    JArray rows = tables[table.Name] as JArray;
+                    if (rows == null)
+                        tables[table.Name] = table.Value;
+                    else
+                        foreach (JToken row in (JArray)table.Value)
+                            rows.Add(row);
+                }
             }
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            File.WriteAllText(path, tables.ToString(Formatting.Indented));
             return path;
         }
 
