@@ -74,6 +74,47 @@ namespace Tests
             return done;
         }
 
+        /// <summary>
+        /// A click of the user on control (a check box toggles).
+        /// </summary>
+        public static void Click(Control control)
+        {
+            typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(control, new object[] { EventArgs.Empty });
+            Application.DoEvents();
+        }
+
+        /// <summary>
+        /// The user leaves control (its exit handling runs).
+        /// </summary>
+        public static void Leave(Control control)
+        {
+            typeof(Control).GetMethod("OnLeave", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(control, new object[] { EventArgs.Empty });
+            Application.DoEvents();
+        }
+
+        /// <summary>
+        /// The user types text into an edit panel and leaves it.
+        /// </summary>
+        public static void Type(TVEditPanel panel, string text)
+        {
+            panel.EditControl.SelectAll();
+            panel.EditControl.SelectedText = text;
+            Leave(panel);
+        }
+
+        /// <summary>
+        /// The user chooses item index of a combo box.
+        /// </summary>
+        public static void Choose(ComboBox combo, int index)
+        {
+            combo.SelectedIndex = index;
+            typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(combo, new object[] { EventArgs.Empty });
+            Application.DoEvents();
+        }
+
         public void Dispose()
         {
             foreach (Form child in Main.MdiChildren)
@@ -82,6 +123,7 @@ namespace Tests
             Main.Dispose();
             Application.DoEvents();
             TVMessageDialog.Responder = null;
+            TVSelectListForm.Responder = null;
             Environment.SetEnvironmentVariable("ENTERPRISE_OUTPUT", null);
         }
     }

@@ -2,7 +2,6 @@ using System.Windows.Forms;
 
 using PersonalAccWrapper;
 
-using XLSExporter;
 
 using VarCom10;
 

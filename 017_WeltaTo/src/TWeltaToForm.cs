@@ -623,6 +623,13 @@ public class TWeltaToForm : VarCom10.TVDocument {
 	}
 
 	/// <summary>
+	/// This document keeps the representatives.
+	/// </summary>
+	private PersonalAccWrapper.AddressTypeEnum GetAddressType () {
+		return PersonalAccWrapper.AddressTypeEnum.Representative;
+	}
+
+	/// <summary>
 	/// Reuses DoPrint with the controller switched to CSV output.
 	/// </summary>
 	private void ActionExport_Execute (object sender, System.EventArgs e) {
