@@ -59,7 +59,10 @@ namespace VarCom10
         public override void Enter()
         {
             if (mBos != null && mBos.RemoveAll(bo => bo is BusinessObject && ((BusinessObject)(object)bo).IsNew()) > 0)
+            {
                 mPos = Math.Min(mPos, mBos.Count - 1);
+                FillGrid();
+            }
         }
 
         public override void Reload()

@@ -101,7 +101,8 @@ namespace Tests
             using (Shell shell = new Shell())
             {
                 Rep(shell, "R1", "Anton");
-                TWeltaToDetailFrame frame = Open(shell).WeltaToDetailFrame1;
+                TWeltaToForm doc = Open(shell);
+                TWeltaToDetailFrame frame = doc.WeltaToDetailFrame1;
                 Assert.True(shell.Command("NewAction"));
                 frame.NameVMemo.Text = "Without code";
                 shell.Command("SaveAction");
@@ -110,6 +111,9 @@ namespace Tests
                 shell.Command("SaveAction");
                 Assert.Contains("The code R1 is in use already.", shell.Messages);
                 Assert.Single(DataStore.Current.Select<Representative>());
+                shell.Answers.Enqueue(DialogResult.No);
+                Assert.True(shell.Command("BackAction"));
+                Assert.Equal(1, doc.WeltaToListFrame1.Grid.GetRowCount());
             }
         }
 
