@@ -28,7 +28,7 @@ namespace Enterprise
         public static readonly Entry[] Entries =
         {
             new Entry("003 Bank Statement Import", "VBankStatementImport.bpl", () => new VBankStatementImport.TVBankStatementImportForm()),
-
+            new Entry("017 Representatives", "WeltaTo.bpl", () => new WeltaTo.TWeltaToForm()),
         };
     }
 }

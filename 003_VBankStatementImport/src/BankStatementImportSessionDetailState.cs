@@ -1,5 +1,6 @@
 using BaseWrapper;
 using CashbookWrapper;
+using FrameworkStringLists;
 using FrameworkWrapper;
 using NomledgerWrapper;
 using PersonalAccWrapper;
@@ -9,6 +10,7 @@ using System.IO;
 using System.Windows.Forms;
 using VarCom10;
 using VCashbookStringLists;
+using VPersonalAccStringLists;
 
 
 

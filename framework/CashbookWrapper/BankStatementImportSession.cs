@@ -373,11 +373,11 @@ namespace CashbookWrapper
             line.PostingText = mPostingText.Length > 0 ? mPostingText : line.Purpose;
             if (mRecognitionOfBankDetails)
             {
-                PersonalAccountBankDetail detail = PersonalAccountBankDetail.FindByIBAN(account.CompanyID, line.CounterpartyAccount);
-                if (detail != null)
+                PersonalAccountShort personalAccount = PersonalAccountBankDetail.FindAccountByIBAN(account.CompanyID, line.CounterpartyAccount);
+                if (personalAccount != null)
                 {
-                    line.PersonalAccountID = detail.PersonalAccountID;
-                    line.PersonalAccountNumber = detail.AccountNumber;
+                    line.PersonalAccountID = personalAccount.ObjectID;
+                    line.PersonalAccountNumber = personalAccount.Code;
                 }
             }
             return line;

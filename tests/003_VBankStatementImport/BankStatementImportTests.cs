@@ -29,7 +29,9 @@ namespace Tests
             second.Commit();
             new BankAccount { CompanyID = shell.Company.ObjectID, Code = "1200", ShortName = "Main Bank", IBAN = OWN_IBAN, BankCode = "37040044", AccountNumber = "0532013000" }.Commit();
             new BankAccount { CompanyID = second.ObjectID, Code = "1210", ShortName = "Savings", IBAN = "DE02120300000000202051" }.Commit();
-            new PersonalAccountBankDetail { CompanyID = shell.Company.ObjectID, PersonalAccountID = "PA-1", AccountNumber = "10001", Name = "Miller Ltd", IBAN = CUSTOMER_IBAN }.Commit();
+            PersonalAccountShort customer = new PersonalAccountShort { OidCompany = shell.Company.ObjectID, Code = "10001", IsCustomer = true };
+            customer.Commit();
+            new PersonalAccountBankDetail { PersonalAccountID = customer.ObjectID, IBAN = CUSTOMER_IBAN }.Commit();
             new ASCIITransferFormat
             {
                 Code = "CSV", Name = "Bank CSV", Type = AsciiFormatTypeEnum.AFT_DELIMITED, HeaderLines = 1,
