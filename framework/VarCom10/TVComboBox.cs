@@ -18,6 +18,13 @@ namespace VarCom10
 
         public int ItemIndex { get; set; }
 
+        /// <summary>
+        /// The height the designer gives the items. A combo that draws its items itself sizes
+        /// them so; this one leaves them to the system (Mono draws no item text in a list whose
+        /// item height was set).
+        /// </summary>
+        public new int ItemHeight { get; set; }
+
         public string LicenseCode { get; set; }
 
         public bool Required { get; set; }
