@@ -27,6 +27,7 @@ namespace Enterprise
 
         public static readonly Entry[] Entries =
         {
+            new Entry("001 Key Performance Indicators", "VKeyPerformanceIndicators.bpl", () => new KeyPerformanceIndicators.TVKeyPerformanceIndicatorsForm()),
 
         };
     }

@@ -1,4 +1,4 @@
-using NorraTix10;
+using VarCom10;
 using BaseWrapper;
 using System.Collections.Generic;
 using InformationWrapper;
@@ -439,11 +439,11 @@ namespace KeyPerformanceIndicators
             mFrame.ToValueNumberField5.DecimalPlaces = 2;
 
             // The mVarTexts indices depend on the order the texts were added in the constructor.
-            if (id == InformationWrapper.KPIForumlaUnitIdlEnum.Percent)
+            if (id == InformationWrapper.KPIForumlaUnitIdlEnum.K_P_I_FORUMLA_UNIT_IDL_REAL)
                 mFrame.ValuesLabel.Text = "";
-            else if (id == InformationWrapper.KPIForumlaUnitIdlEnum.Amount)
+            else if (id == InformationWrapper.KPIForumlaUnitIdlEnum.K_P_I_FORUMLA_UNIT_IDL_AMOUNT)
                 mFrame.ValuesLabel.Text = mVarTexts.Strings[0];
-            else if (id == InformationWrapper.KPIForumlaUnitIdlEnum.Days)
+            else if (id == InformationWrapper.KPIForumlaUnitIdlEnum.K_P_I_FORUMLA_UNIT_IDL_NUMBER)
             {
                 mFrame.ThresholdNumberField.DecimalPlaces = 0;
                 mFrame.ToValueNumberField1.DecimalPlaces = 0;
@@ -453,7 +453,7 @@ namespace KeyPerformanceIndicators
                 mFrame.ToValueNumberField5.DecimalPlaces = 0;
                 mFrame.ValuesLabel.Text = mVarTexts.Strings[1];
             }
-            else if (id == InformationWrapper.KPIForumlaUnitIdlEnum.AnnualValue)
+            else if (id == InformationWrapper.KPIForumlaUnitIdlEnum.K_P_I_FORUMLA_UNIT_IDL_PERCENT)
                 mFrame.ValuesLabel.Text = mVarTexts.Strings[2];
         }
 

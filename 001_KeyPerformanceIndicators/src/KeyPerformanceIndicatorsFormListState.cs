@@ -1,5 +1,4 @@
 using BaseWrapper;
-using ForwardSoftware.Windows.Forms.SharedImageLists;
 using InformationWrapper;
 using NomledgerHelpers;
 using System;
@@ -18,6 +17,18 @@ namespace KeyPerformanceIndicators
     private VAccountingStateHelper mStateHelper;
     private TTntStringList mMessages;
     private bool mVariablesExist;
+
+    public KeyPerformanceIndicatorsFormListState(TVKeyPerformanceIndicatorsFormListFrame frame, KeyPerformanceIndicatorsController controller)
+      : base(controller)
+    {
+      this.mController = controller;
+      this.mFrame = frame;
+      this.mGrid = frame.Grid;
+      this.mStateHelper = new VAccountingStateHelper();
+      this.mMessages = new TTntStringList();
+      this.mMessages.Add("There are no formulas yet. Please enter the first formula.");
+      this.GetTranslator().Register(this.mMessages, "Messages");
+    }
 
     [HandleProcessCorruptedStateExceptions]
     protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
@@ -40,7 +51,7 @@ namespace KeyPerformanceIndicators
     private void ReleaseResources()
     {
       // Detaches the frame and grid from this state before the helper and messages are disposed.
-      this.mFrame.SetState((VBaseListFrameState) null);
+      this.mFrame.SetState(null);
       this.mGrid.SetState((VarCom10.VBaseListState) null);
       VAccountingStateHelper accountingStateHelper = this.mStateHelper;
       if (accountingStateHelper != null)
@@ -53,7 +64,7 @@ namespace KeyPerformanceIndicators
 
     public override void Initialize()
     {
-      this.mFrame.SetState((VBaseListFrameState) this);
+      this.mFrame.SetState(this);
       this.mGrid.SetState((VarCom10.VBaseListState) this);
       this.CheckCompany();
       // A null mBos means no list is held yet (CalledFromList clears it), so a full Load runs;
@@ -124,6 +135,8 @@ namespace KeyPerformanceIndicators
     public override VCellFormatter GridGetCellFormatter(int col, int row) => (VCellFormatter) null;
 
     public override void CompanySelectionChanged(int A_0) => this.CheckCompany();
+
+    public override KPIFormula CreateImpl() => new KPIFormula();
 
     public override void Create()
     {

@@ -32,6 +32,21 @@ namespace KeyPerformanceIndicators
 
         #region Class Methods
 
+        public KeyPerformanceIndicatorsListState(TVKeyPerformanceIndicatorsListFrame frame, KeyPerformanceIndicatorsController controller)
+            : base(controller)
+        {
+            mController = controller;
+            mFrame = frame;
+            mGrid = frame.Grid;
+            mStateHelper = new VAccountingStateHelper();
+            mKPIForumlaUnitIdlEnumStringList = new KPIForumlaUnitIdlEnumStringList();
+            GetTranslator().Register(mKPIForumlaUnitIdlEnumStringList, "KPIForumlaUnitIdlEnumStringList");
+            mTVSelectFormulaForm = new TVSelectFormulaForm();
+            mTVKeyPerformanceIndicatorsPrintOptionsDlg = new TVKeyPerformanceIndicatorsPrintOptionsDlg();
+            SetPrintHelper(new VPrintHelper(this, controller));
+            SetPrintServiceHelper(new VPrintServiceHelper(this, controller));
+        }
+
         /// <summary>
         /// The frame and grid are only detached, since this state does not own them; the helper,
         /// string list and both dialogs are owned and disposed here.
@@ -310,7 +325,7 @@ namespace KeyPerformanceIndicators
                         {
                             Int32 decimalPlaces = 0;
                             // Money thresholds show no decimals; every other unit shows 2.
-                            decimalPlaces = GetPos(row).GetShort().GetFormula().GetUnit() == KPIForumlaUnitIdlEnum.KPI_FORMULA_UNIT_IDL_ENUM_MONEY ? 0 : 2;
+                            decimalPlaces = GetPos(row).GetShort().GetFormula().GetUnit() == KPIForumlaUnitIdlEnum.K_P_I_FORUMLA_UNIT_IDL_AMOUNT ? 0 : 2;
 
                             VFixedCellFormatter cellFormatter = new VFixedCellFormatter();
                             cellFormatter.SetDecimalPlaces(decimalPlaces);
@@ -422,7 +437,7 @@ namespace KeyPerformanceIndicators
                 fileName = GetPrintServiceHelper().GetFileName();
             }
             GetPrintHelper().SetFileName(fileName);
-            GetPrintHelper().ChangeReportExportFormat(ReportExportFormatEnum.Txt, show);
+            GetPrintHelper().ChangeReportExportFormat(ReportExportFormatEnum.AS_TEXT, show);
             // Regional settings are saved before printing the text report.
             VPrintHelper.SaveRegionalSettings();
             Print();

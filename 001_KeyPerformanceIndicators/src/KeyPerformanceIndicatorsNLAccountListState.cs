@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 
-using ActionListProvider;
 
 using VarCom10;
 
@@ -10,11 +9,9 @@ using BaseWrapper;
 
 using NomledgerWrapper;
 
-using AW = ActionListProvider.ActionListProvider.Actions;
 
 namespace KeyPerformanceIndicators
 {
-    using BWC = BaseWrapper.VConstants;
 
     /// <summary>
     /// List state for the ledger accounts behind one KPI variable, shown inside the variable's
@@ -38,6 +35,21 @@ namespace KeyPerformanceIndicators
         private NomledgerStringLists.LiabilityStringList mLiabilityStringList;
         private NomledgerStringLists.ProfitStringList mProfitStringList;
         private NomledgerStringLists.LossStringList mLossStringList;
+
+        public KeyPerformanceIndicatorsNLAccountListState(TVKeyPerformanceIndicatorsNLAccountListFrame frame, KeyPerformanceIndicatorsController controller, KeyPerformanceIndicatorsVarShortDetailState parent)
+            : base(controller)
+        {
+            mFrame = frame;
+            mController = controller;
+            mParent = parent;
+            mGrid = frame.Grid;
+            mStateHelper = new NomledgerHelpers.VAccountingStateHelper();
+            mAccountTypeStringList = new NomledgerStringLists.AccountTypeStringList();
+            mAssetStringList = new NomledgerStringLists.AssetStringList();
+            mLiabilityStringList = new NomledgerStringLists.LiabilityStringList();
+            mProfitStringList = new NomledgerStringLists.ProfitStringList();
+            mLossStringList = new NomledgerStringLists.LossStringList();
+        }
 
         /// <summary>
         /// When disposing, the frame and grid are detached and the owned helpers released before

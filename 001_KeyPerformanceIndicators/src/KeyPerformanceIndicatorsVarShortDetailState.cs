@@ -1,6 +1,5 @@
 using System;
 
-using ActionListProvider;
 
 using VarCom10;
 

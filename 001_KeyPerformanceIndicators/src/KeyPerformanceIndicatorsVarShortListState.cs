@@ -5,7 +5,6 @@ using System.Linq;
 using System.Runtime.ExceptionServices;
 using System.Security.Permissions;
 using VarCom10;
-using VarCom10.Getters;
 
 namespace KeyPerformanceIndicators
 {
@@ -24,6 +23,16 @@ namespace KeyPerformanceIndicators
 		internal KeyPerformanceIndicatorsDetailStateInterface mParent;
 
 		public static string STATE_ID = "KeyPerformanceIndicatorsVarShortListState";
+
+        public KeyPerformanceIndicatorsVarShortListState(TVKeyPerformanceIndicatorsVarShortListFrame frame, KeyPerformanceIndicatorsController controller, KeyPerformanceIndicatorsDetailStateInterface parent)
+            : base(controller)
+        {
+            mFrame = frame;
+            mController = controller;
+            mParent = parent;
+            mGrid = frame.Grid;
+            mStateHelper = new NomledgerHelpers.VAccountingStateHelper();
+        }
 
         private void ev()
         {

@@ -584,7 +584,7 @@ namespace KeyPerformanceIndicators
 		/// OnComparisonChange.
 		/// </summary>
 		void ComparisonComboBoxChange(object sender, EventArgs e) {
-			bool compBudg = (this.mKPIComparisonEnumStringList.GetEnum(this.ComparisonComboBox.SelectedIndex) == InformationWrapper.KPIComparisonEnum.KPICE_COMPARE_BUDGET) ? true : false;
+			bool compBudg = (this.mKPIComparisonEnumStringList.GetEnum(this.ComparisonComboBox.SelectedIndex) == InformationWrapper.KPIComparisonEnum.KPI_COMPARISON_ENUM_T_BUDGET) ? true : false;
 			this.BudgetComboBox.Enabled = compBudg;
 			if(!this.BudgetComboBox.Enabled) {
 				this.BudgetComboBox.SelectedIndex = 0;

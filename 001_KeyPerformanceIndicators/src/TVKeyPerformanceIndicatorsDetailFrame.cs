@@ -5,15 +5,7 @@ using System.Windows.Forms;
 
 using VarCom10;
 
-using InformationInterfaces;
-using InformationConstants;
-using FrameworkInterfaces;
-using FrameworkConstants;
-using NomledgerInterfaces;
-using NomledgerConstants;
-using ActionListProvider;
 
-using VDontAskHandler = VBaseCarbon.VDontAskHandler;
 using VBusinessGraphics;
 using System.Windows.Forms.DataVisualization.Charting;
 
@@ -539,7 +531,7 @@ namespace KeyPerformanceIndicators
             this.PeriodsGrid.TabIndex = 3;
             this.PeriodsGrid.VFixedColumns = 0;
             this.PeriodsGrid.VRowSelection = false;
-            this.PeriodsGrid.VOnFormatCell += new OnFormatCellEvent(this.PeriodsGrid_VOnFormatCell);
+            this.PeriodsGrid.OnFormatCell += new OnFormatCellEvent(this.PeriodsGrid_VOnFormatCell);
             // 
             // Column1
             // 

@@ -8,9 +8,7 @@ using InformationWrapper;
 using NomledgerWrapper;
 using ForwardSoftware.Windows.Forms;
 using VarCom10;
-using VFrameworkDialogs;
-using VNomledgerStringLists;
-using VNomledgerHelpers.lcsHelpers;
+using NomledgerStringLists;
 
 namespace KeyPerformanceIndicators
 {

@@ -6,11 +6,9 @@ using System.Drawing;
 using System.IO;
 using Burkovsky.Controls;
 using VarCom10;
-using VFrameworkDialogs;
 using VBusinessGraphics;
 using System.Data.SqlClient;
 using System.Windows.Forms.DataVisualization.Charting;
-using XLSExporter;
 #pragma warning disable 108, 114
 
 namespace KeyPerformanceIndicators {

@@ -6,7 +6,7 @@ namespace KeyPerformanceIndicators {
 		/// </summary>
 		private System.ComponentModel.IContainer components = null;
 
-		public Dalvador.Controls.TTntAction DetailAction;
+		public Burkovsky.Controls.TTntAction DetailAction;
 		private VarCom10.TVPanel tvPanel1;
 		private VarCom10.TVPanel tvPanel2;
 		public System.Windows.Forms.ContextMenuStrip TablePopupMenu;
@@ -14,8 +14,8 @@ namespace KeyPerformanceIndicators {
 		public System.Windows.Forms.ToolStripMenuItem Detail1;
 		public System.Windows.Forms.ToolStripMenuItem Delete1;
 		public VarCom10.TTntActionList ActionList1;
-		public Dalvador.Controls.TTntAction NewAction;
-		public Dalvador.Controls.TTntAction DeleteAction;
+		public Burkovsky.Controls.TTntAction NewAction;
+		public Burkovsky.Controls.TTntAction DeleteAction;
 		public VarCom10.TVTranslator ListTranslator;
 		public VarCom10.TVPanel Panel_Aligner;
 		public VarCom10.TVDateField BudgetDateField;
@@ -86,7 +86,7 @@ namespace KeyPerformanceIndicators {
 			this.Detail1 = new System.Windows.Forms.ToolStripMenuItem();
 			this.Delete1 = new System.Windows.Forms.ToolStripMenuItem();
 			this.sharedImageList11 = new VarCom10.SharedImageList1(this.components);
-			this.BaseImageListSmall = ((SelreRen.Windows.Forms.SharedImageLists)(object)this.sharedImageList11).NewImageList(this.components, ((VarCom10.SharedImageList1)(object)this.sharedImageList11.GetSharedImageLists()).BaseImageListSmall);
+			this.BaseImageListSmall = ((ForwardSoftware.Windows.Forms.SharedImageLists)(object)this.sharedImageList11).NewImageList(this.components, ((VarCom10.SharedImageList1)(object)this.sharedImageList11.GetSharedImageLists()).BaseImageListSmall);
 			this.tvPanel1 = new VarCom10.TVPanel();
 			this.tvPanel2 = new VarCom10.TVPanel();
 			this.BudgetDateLabel = new VarCom10.TVLabel();
@@ -97,9 +97,9 @@ namespace KeyPerformanceIndicators {
 			this.AllCheckBox = new VarCom10.TVCheckBox();
 			this.AllLabel = new VarCom10.TVLabel();
 			this.ActionList1 = new VarCom10.TTntActionList(this.components);
-			this.NewAction = new Dalvador.Controls.TTntAction();
-			this.DetailAction = new Dalvador.Controls.TTntAction();
-			this.DeleteAction = new Dalvador.Controls.TTntAction();
+			this.NewAction = new Burkovsky.Controls.TTntAction();
+			this.DetailAction = new Burkovsky.Controls.TTntAction();
+			this.DeleteAction = new Burkovsky.Controls.TTntAction();
 			this.ListTranslator = new VarCom10.TVTranslator();
 			this.tvEnterPresetPanel1 = new TVEnterPresetPanel();
 			this.Panel_Aligner.SuspendLayout();

@@ -7,9 +7,8 @@ namespace KeyPerformanceIndicators {
 
    using VarCom10;
 
-   using VFrameworkStringLists;
-   using VFrameworkDialogs;
-   using VNomledgerStringLists;
+   using FrameworkStringLists;
+   using NomledgerStringLists;
    using NomledgerWrapper;
    using VBusinessGraphics;
 

@@ -1,7 +1,6 @@
 namespace KeyPerformanceIndicators
 {
     using Burkovsky.Controls;
-    using ForwardSoftware.Windows.Forms.SharedImageLists;
     using System;
     using System.Collections.Specialized;
     using System.ComponentModel;

@@ -19,6 +19,11 @@ namespace BaseWrapper
             mValue = value ?? "";
         }
 
+        public string Value
+        {
+            get { return mValue; }
+        }
+
         public string op_Implicit()
         {
             return mValue;

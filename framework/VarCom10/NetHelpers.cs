@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Burkovsky.Controls;
@@ -33,6 +34,21 @@ namespace VarCom10
                     pending.Enqueue(child);
             }
             return null;
+        }
+
+        /// <summary>
+        /// Disposes the objects of list and lets list go (null).
+        /// </summary>
+        public static void delVec<T>(ref List<T> list)
+        {
+            if (list != null)
+                foreach (T item in list)
+                {
+                    IDisposable disposable = item as IDisposable;
+                    if (disposable != null)
+                        disposable.Dispose();
+                }
+            list = null;
         }
 
         /// <summary>

@@ -1,14 +1,20 @@
 using System.ComponentModel;
+using System.Drawing;
 using System.Windows.Forms;
+using ForwardSoftware.Windows.Forms;
 
 namespace VarCom10
 {
     /// <summary>
     /// The program's shared images (the action and toolbar icons), from which a form takes its
-    /// own image lists. The icons are not part of this program: the lists are empty.
+    /// own image lists. The icons are not part of this program: the list holds blank
+    /// placeholders, except the signal-light colours (blue 144, green 110, yellow 111, orange
+    /// 143, red 112), which some forms use as colour codes as well as images.
     /// </summary>
-    public class SharedImageList1 : Component
+    public class SharedImageList1 : SharedImageLists
     {
+        private const int ImageCount = 150;
+
         private static SharedImageList1 sShared;
 
         public SharedImageList1()
@@ -25,23 +31,34 @@ namespace VarCom10
 
         public ImageList BaseImageListSmall { get; private set; }
 
-        public object GetSharedImageLists()
+        public SharedImageList1 GetSharedImageLists()
         {
             if (sShared == null)
+            {
                 sShared = new SharedImageList1();
+                for (int i = 0; i < ImageCount; i++)
+                    sShared.BaseImageListSmall.Images.Add(Placeholder(i));
+            }
             return sShared;
         }
 
-        /// <summary>
-        /// A copy of source for one form, owned by container.
-        /// </summary>
-        public ImageList NewImageList(IContainer container, ImageList source)
+        private static Image Placeholder(int index)
         {
-            ImageList list = container == null ? new ImageList() : new ImageList(container);
-            list.ImageSize = source.ImageSize;
-            foreach (System.Drawing.Image image in source.Images)
-                list.Images.Add(image);
-            return list;
+            Bitmap image = new Bitmap(16, 16);
+            Color color;
+            switch (index)
+            {
+                case 110: color = Color.Green; break;
+                case 111: color = Color.Gold; break;
+                case 112: color = Color.Red; break;
+                case 143: color = Color.Orange; break;
+                case 144: color = Color.RoyalBlue; break;
+                default: return image;
+            }
+            using (Graphics g = Graphics.FromImage(image))
+            using (Brush brush = new SolidBrush(color))
+                g.FillEllipse(brush, 2, 2, 12, 12);
+            return image;
         }
     }
 }

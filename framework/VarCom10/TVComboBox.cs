@@ -27,6 +27,15 @@ namespace VarCom10
         public int OldIndex { get; set; }
 
         /// <summary>
+        /// The selected item; an index outside the items selects none (as -1 does).
+        /// </summary>
+        public override int SelectedIndex
+        {
+            get { return base.SelectedIndex; }
+            set { base.SelectedIndex = value >= 0 && value < Items.Count ? value : -1; }
+        }
+
+        /// <summary>
         /// The list whose texts are the items.
         /// </summary>
         public VStringList VItems

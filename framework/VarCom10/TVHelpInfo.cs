@@ -20,6 +20,8 @@ namespace VarCom10
                 container.Add(this);
         }
 
+        public BorderStyle BorderStyle { get; set; }
+
         public string HelpFile { get; set; }
 
         public string HelpPage { get; set; }

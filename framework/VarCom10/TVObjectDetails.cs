@@ -25,6 +25,8 @@ namespace VarCom10
             Visible = false;
         }
 
+        public BorderStyle BorderStyle { get; set; }
+
         public string PackageName { get; set; }
 
         public string FormClassName { get; set; }

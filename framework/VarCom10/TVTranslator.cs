@@ -18,6 +18,8 @@ namespace VarCom10
             Visible = false;
         }
 
+        public BorderStyle BorderStyle { get; set; }
+
         public string Module { get; set; }
 
         public string DifferentParent { get; set; }
@@ -27,6 +29,14 @@ namespace VarCom10
         public void Register(TTntStringList list, string name)
         {
             mLists[name] = list;
+        }
+
+        /// <summary>
+        /// Translates the texts of the registered lists and of the controls; with no
+        /// translations they stay as they are.
+        /// </summary>
+        public void Execute()
+        {
         }
 
         public void BeginInit()

@@ -64,10 +64,17 @@ namespace VarCom10
         }
 
         /// <summary>
-        /// Stores the object.
+        /// Stores the object: through the list it came from when the list holds it (the list
+        /// knows how its objects are stored), else by itself.
         /// </summary>
         public virtual void SaveImpl()
         {
+            VListState<T, D> list = mDataSource as VListState<T, D>;
+            if (list != null && mBo != null && ReferenceEquals(list.GetSelected(), mBo))
+            {
+                list.SaveImpl();
+                return;
+            }
             BusinessObject bo = mBo as BusinessObject;
             if (bo != null)
                 bo.Commit();

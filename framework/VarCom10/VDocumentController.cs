@@ -43,6 +43,11 @@ namespace VarCom10
             return mState;
         }
 
+        public VState GetCurrentState()
+        {
+            return mState;
+        }
+
         /// <summary>
         /// Makes state the current one: its page is shown and it is initialized.
         /// </summary>

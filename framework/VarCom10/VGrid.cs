@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.ComponentModel;
 using System.Drawing;
@@ -16,6 +17,7 @@ namespace VarCom10
     public class VGrid : DataGridView
     {
         private string mValidatedValue;
+        private readonly Dictionary<DataGridViewCell, List<int>> mCellImages = new Dictionary<DataGridViewCell, List<int>>();
 
         public event OnCanEditCellEvent OnCanEditCell;
         public event OnGetEditorTypeEvent OnGetEditorType;
@@ -48,6 +50,11 @@ namespace VarCom10
         public string AdditionalExcelInfo { get; set; }
 
         public bool AdvanceOnEnter { get; set; }
+
+        /// <summary>
+        /// Whether Insert adds a row where the cursor is.
+        /// </summary>
+        public bool AdvancedInsert { get; set; }
 
         public StringCollection ColumnHidden { get; set; }
 
@@ -89,6 +96,16 @@ namespace VarCom10
 
         #endregion
 
+        public void BeginInit()
+        {
+            ((ISupportInitialize)this).BeginInit();
+        }
+
+        public void EndInit()
+        {
+            ((ISupportInitialize)this).EndInit();
+        }
+
         #region Rows and cells
 
         public int GetRowCount()
@@ -111,6 +128,11 @@ namespace VarCom10
             return col >= 0 && col < ColumnCount;
         }
 
+        public void AppendRow()
+        {
+            AppendRow(false);
+        }
+
         /// <summary>
         /// Adds an empty row at the end; select moves the selection onto it.
         /// </summary>
@@ -128,12 +150,64 @@ namespace VarCom10
         }
 
         /// <summary>
-        /// Removes all rows.
+        /// Inserts an empty row at row.
+        /// </summary>
+        public void InsertRow(int row)
+        {
+            if (row >= 0 && row <= RowCount)
+                Rows.Insert(row, 1);
+        }
+
+        /// <summary>
+        /// Removes all rows but one empty row, which the first value set fills.
         /// </summary>
         public void Empty()
         {
+            mCellImages.Clear();
             RowCount = 0;
+            RowCount = 1;
         }
+
+        public void BeginUpdate()
+        {
+            SuspendLayout();
+        }
+
+        public void EndUpdate()
+        {
+            ResumeLayout();
+        }
+
+        /// <summary>
+        /// Ends the editing of the current cell, keeping the value typed.
+        /// </summary>
+        public void HideInplaceEdit()
+        {
+            if (IsCurrentCellInEditMode)
+                EndEdit();
+        }
+
+        public string GetHeaderText(int col)
+        {
+            return IsColumnIndexValid(col) ? Columns[col].HeaderText : "";
+        }
+
+        public bool IsSelected(int col, int row)
+        {
+            return IsRowIndexValid(row) && IsColumnIndexValid(col) && (Rows[row].Selected || Rows[row].Cells[col].Selected);
+        }
+
+        /// <summary>
+        /// The row of the current cell (else of the first selected row), or -1.
+        /// </summary>
+        public int GetSelectedRowIndex()
+        {
+            if (CurrentCell != null)
+                return CurrentCell.RowIndex;
+            return SelectedRows.Count > 0 ? SelectedRows[0].Index : -1;
+        }
+
+
 
         public void SetCellValue(int col, int row, object value)
         {
@@ -222,6 +296,100 @@ namespace VarCom10
                 if (column.Visible)
                     return Rows[row].Cells[column.Index];
             return null;
+        }
+
+        #endregion
+
+        #region Data and shown positions
+
+        // The grid's columns are not sorted and keep their order, so a row or column of the data
+        // is shown at the same position.
+
+        public int DataToCellRowIndex(int row)
+        {
+            return row;
+        }
+
+        public int DataToCellColumnIndex(int col)
+        {
+            return col;
+        }
+
+        public int CellToDataRowIndex(int row)
+        {
+            return row;
+        }
+
+        public int CellToDataColumnIndex(int col)
+        {
+            return col;
+        }
+
+        public int ViewToDataRowIndex(int row)
+        {
+            return row;
+        }
+
+        protected override void OnColumnAdded(DataGridViewColumnEventArgs e)
+        {
+            base.OnColumnAdded(e);
+            e.Column.SortMode = DataGridViewColumnSortMode.NotSortable;
+        }
+
+        #endregion
+
+        #region Cell images
+
+        /// <summary>
+        /// Makes the cell show images of GridImages (AddCellImage), side by side; the cell's
+        /// earlier images are dropped.
+        /// </summary>
+        public void AddMultiImage(int col, int row, int spacing, CellHAlign hAlign, CellVAlign vAlign)
+        {
+            if (IsRowIndexValid(row) && IsColumnIndexValid(col))
+                mCellImages[Rows[row].Cells[col]] = new List<int>();
+        }
+
+        public void AddCellImage(int col, int row, int imageIndex)
+        {
+            if (!IsRowIndexValid(row) || !IsColumnIndexValid(col))
+                return;
+            List<int> images;
+            DataGridViewCell cell = Rows[row].Cells[col];
+            if (!mCellImages.TryGetValue(cell, out images))
+                mCellImages[cell] = images = new List<int>();
+            images.Add(imageIndex);
+            InvalidateCell(cell);
+        }
+
+        /// <summary>
+        /// The image indexes the cell shows.
+        /// </summary>
+        public List<int> GetCellImages(int col, int row)
+        {
+            List<int> images;
+            if (IsRowIndexValid(row) && IsColumnIndexValid(col) && mCellImages.TryGetValue(Rows[row].Cells[col], out images))
+                return new List<int>(images);
+            return new List<int>();
+        }
+
+        protected override void OnCellPainting(DataGridViewCellPaintingEventArgs e)
+        {
+            base.OnCellPainting(e);
+            List<int> images;
+            if (e.RowIndex < 0 || e.ColumnIndex < 0 || GridImages == null || !mCellImages.TryGetValue(Rows[e.RowIndex].Cells[e.ColumnIndex], out images) || images.Count == 0)
+                return;
+            e.Paint(e.CellBounds, DataGridViewPaintParts.All);
+            Size size = GridImages.ImageSize;
+            int x = e.CellBounds.Left + (e.CellBounds.Width - images.Count * size.Width) / 2;
+            int y = e.CellBounds.Top + (e.CellBounds.Height - size.Height) / 2;
+            foreach (int index in images)
+            {
+                if (index >= 0 && index < GridImages.Images.Count)
+                    e.Graphics.DrawImage(GridImages.Images[index], x, y, size.Width, size.Height);
+                x += size.Width;
+            }
+            e.Handled = true;
         }
 
         #endregion

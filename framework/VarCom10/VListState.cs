@@ -74,6 +74,52 @@ namespace VarCom10
             base.SelectionChanged();
         }
 
+        /// <summary>
+        /// Whether pos is the index of one of the list's objects.
+        /// </summary>
+        public bool IsValid(int pos)
+        {
+            return mBos != null && pos >= 0 && pos < mBos.Count;
+        }
+
+        /// <summary>
+        /// The object at pos (a row of the grid).
+        /// </summary>
+        public T GetPos(int pos)
+        {
+            return IsValid(pos) ? mBos[pos] : default(T);
+        }
+
+        #region Save
+
+        /// <summary>
+        /// Takes the edits of the grid into the selected object and stores it.
+        /// </summary>
+        public override void Save()
+        {
+            if (!IsValid())
+                return;
+            CheckValues();
+            RetrieveData();
+            SaveImpl();
+            SetChanged(false);
+            using (new Guard(mDocumentController))
+                FillData();
+            SelectionChanged();
+        }
+
+        /// <summary>
+        /// Stores the selected object (the detail states of the list save through it too).
+        /// </summary>
+        public virtual void SaveImpl()
+        {
+            BusinessObject bo = GetSelected() as BusinessObject;
+            if (bo != null)
+                bo.Commit();
+        }
+
+        #endregion
+
         #region DataSource
 
         public virtual T GetSelected()

@@ -17,8 +17,9 @@ namespace VarCom10
 
         private readonly Dictionary<int, VState> mStates = new Dictionary<int, VState>();
         private int mPageIndex = -1;
-        private bool mChanged;
+        protected bool mChanged;
         private VPrintHelper mPrintHelper;
+        private VPrintServiceHelper mPrintServiceHelper;
 
         protected VState(VDocumentController controller)
         {
@@ -37,6 +38,11 @@ namespace VarCom10
         public void AddState(int stateId, VState state)
         {
             mStates[stateId] = state;
+        }
+
+        public void RemoveState(int stateId)
+        {
+            mStates.Remove(stateId);
         }
 
         public VState GetState(int stateId)
@@ -231,10 +237,22 @@ namespace VarCom10
         {
         }
 
+        /// <summary>
+        /// Drops the changes and shows the object anew: ReloadImpl fetches it again, Initialize
+        /// shows it.
+        /// </summary>
         public virtual void Reload()
         {
             SetChanged(false);
+            ReloadImpl();
             Initialize();
+        }
+
+        /// <summary>
+        /// Fetches the state's object anew from the store before Reload shows it.
+        /// </summary>
+        public virtual void ReloadImpl()
+        {
         }
 
         public virtual void Print()
@@ -256,6 +274,33 @@ namespace VarCom10
         public VPrintHelper GetPrintHelper()
         {
             return mPrintHelper;
+        }
+
+        /// <summary>
+        /// The job that hands the state's report to the reporting service; null for none.
+        /// </summary>
+        public virtual VPrintServiceCallback GetPrintServiceCallback()
+        {
+            return null;
+        }
+
+        public void SetPrintServiceHelper(VPrintServiceHelper helper)
+        {
+            mPrintServiceHelper = helper;
+        }
+
+        public VPrintServiceHelper GetPrintServiceHelper()
+        {
+            return mPrintServiceHelper;
+        }
+
+        /// <summary>
+        /// Sends the state's report to the reporting service.
+        /// </summary>
+        public void DoPrintService()
+        {
+            if (mPrintServiceHelper != null)
+                mPrintServiceHelper.Send();
         }
 
         #endregion

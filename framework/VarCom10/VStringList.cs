@@ -19,6 +19,15 @@ namespace VarCom10
         }
 
         /// <summary>
+        /// Removes all texts and their objects.
+        /// </summary>
+        public new void Clear()
+        {
+            base.Clear();
+            mObjects.Clear();
+        }
+
+        /// <summary>
         /// The object at index; an index outside the list throws an InternalException.
         /// </summary>
         protected object GetObjectAt(int index)

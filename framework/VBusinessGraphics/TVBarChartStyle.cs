@@ -1,0 +1,11 @@
+namespace VBusinessGraphics
+{
+    /// <summary>
+    /// How a chart series is drawn.
+    /// </summary>
+    public enum TVBarChartStyle
+    {
+        BAR,
+        LINE,
+    }
+}

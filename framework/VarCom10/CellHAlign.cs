@@ -1,0 +1,12 @@
+namespace VarCom10
+{
+    /// <summary>
+    /// Horizontal place of an image in a grid cell.
+    /// </summary>
+    public enum CellHAlign
+    {
+        Left,
+        Center,
+        Right,
+    }
+}
