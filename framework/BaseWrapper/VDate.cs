@@ -31,9 +31,12 @@ namespace BaseWrapper
             mDate = date == null ? EMPTYDATE : date.mDate;
         }
 
+        /// <summary>
+        /// A date from its parts; the month counts from 0 (January) to 11 (December).
+        /// </summary>
         public VDate(int day, int month, int year)
         {
-            mDate = new DateTime(year, month, day);
+            mDate = new DateTime(year, month + 1, day);
         }
 
         public bool IsEmpty()
@@ -49,6 +52,24 @@ namespace BaseWrapper
         public DateTime ToDateTime()
         {
             return mDate;
+        }
+
+        /// <summary>
+        /// The date days later (earlier for a negative count); the empty and the open-end date
+        /// stay as they are.
+        /// </summary>
+        public VDate AddDay(int days)
+        {
+            if (IsEmpty() || mDate == MAXDATE)
+                return new VDate(this);
+            return new VDate(mDate.AddDays(days));
+        }
+
+        public VDate GetLastDayOfMonth()
+        {
+            if (IsEmpty())
+                return new VDate(this);
+            return new VDate(new DateTime(mDate.Year, mDate.Month, DateTime.DaysInMonth(mDate.Year, mDate.Month)));
         }
 
         public int GetYear()

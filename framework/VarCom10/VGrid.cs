@@ -199,6 +199,15 @@ namespace VarCom10
                 Columns[col].Visible = true;
         }
 
+        /// <summary>
+        /// Closes the cell editor and takes what it holds.
+        /// </summary>
+        public void HideInplaceEdit()
+        {
+            if (IsCurrentCellInEditMode)
+                EndEdit();
+        }
+
         public void SelectRow(int row)
         {
             if (!IsRowIndexValid(row))

@@ -17,7 +17,7 @@ namespace VarCom10
 
         private readonly Dictionary<int, VState> mStates = new Dictionary<int, VState>();
         private int mPageIndex = -1;
-        private bool mChanged;
+        protected bool mChanged;
         private VPrintHelper mPrintHelper;
 
         protected VState(VDocumentController controller)

@@ -1,0 +1,137 @@
+using System.Collections.Generic;
+using BaseWrapper;
+using VarCom10;
+
+namespace PersonnelGui
+{
+    /// <summary>
+    /// A personnel list that loads its records through a callback query (GetCallback): each
+    /// record is taken with PopFront until the query is finished or stopped (StopCallback);
+    /// then Finished puts the selection back (SetmPos), fills the grid and lets the subclass
+    /// format it (SetGridFormat).
+    /// </summary>
+    public abstract class PCallbackListState<T, CB, D> : VListState<T, D>
+        where T : class
+        where CB : VCallback<T>
+    {
+        private CB mCallback;
+
+        protected PCallbackListState(VDocumentController controller)
+            : base(controller)
+        {
+        }
+
+        /// <summary>
+        /// The query of the records the list shows.
+        /// </summary>
+        public abstract CB GetCallback();
+
+        public virtual T PopFront(CB callback)
+        {
+            return callback.PopFront();
+        }
+
+        public override void Load()
+        {
+            mBos = new List<T>();
+            mCallback = GetCallback();
+            try
+            {
+                T bo;
+                while (mCallback != null && (bo = PopFront(mCallback)) != null)
+                    mBos.Add(bo);
+            }
+            catch (InternalException)
+            {
+                // PopFront stops the query this way when the subclass wants no more records.
+            }
+            finally
+            {
+                if (mCallback != null)
+                    mCallback.Dispose();
+                mCallback = null;
+            }
+            Finished();
+        }
+
+        /// <summary>
+        /// Stops the running query; the records taken so far stay.
+        /// </summary>
+        public void StopCallback()
+        {
+            if (mCallback != null)
+                mCallback.Stop();
+        }
+
+        /// <summary>
+        /// All records are there: the selection is put back and the grid filled.
+        /// </summary>
+        public virtual void Finished()
+        {
+            SetmPos();
+            FillGrid();
+            SetGridFormat();
+            SelectionChanged();
+        }
+
+        /// <summary>
+        /// Sets mPos onto the record to be selected after loading.
+        /// </summary>
+        public virtual void SetmPos()
+        {
+        }
+
+        /// <summary>
+        /// Formats the grid after it was filled (columns hidden, the cell to begin with).
+        /// </summary>
+        public virtual void SetGridFormat()
+        {
+        }
+
+        /// <summary>
+        /// Fills the grid and selects the record at mPos.
+        /// </summary>
+        public void FillAndSelect()
+        {
+            FillGrid();
+            if (mGrid != null && IsValid())
+            {
+                using (new Guard(mDocumentController))
+                    mGrid.SelectRow(mPos);
+            }
+            SelectionChanged();
+        }
+
+        /// <summary>
+        /// Selects the record at pos; false when there is none or it was selected already.
+        /// </summary>
+        public virtual bool SetSelected(int pos)
+        {
+            if (!IsValid(pos) || pos == mPos && mGrid == null)
+                return false;
+            Select(pos);
+            return true;
+        }
+
+        public bool IsValid(int row)
+        {
+            return mBos != null && row >= 0 && row < mBos.Count;
+        }
+
+        public T GetPos(int row)
+        {
+            return IsValid(row) ? mBos[row] : null;
+        }
+
+        /// <summary>
+        /// Drops the records: the list is empty until it is loaded again.
+        /// </summary>
+        public void ClearBos()
+        {
+            mBos = new List<T>();
+            mPos = -1;
+            FillGrid();
+            SelectionChanged();
+        }
+    }
+}

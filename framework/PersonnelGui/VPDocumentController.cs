@@ -1,0 +1,44 @@
+using BaseWrapper;
+using VarCom10;
+
+namespace PersonnelGui
+{
+    /// <summary>
+    /// The controller of a personnel document: besides the framework's controller it keeps the
+    /// valid-from date the user works with (SetmVDate, set when a record is taken from the
+    /// frame) and gives the default sort order.
+    /// </summary>
+    public class VPDocumentController : VDocumentController
+    {
+        private readonly VDate mWorkDate = new VDate();
+
+        public VPDocumentController(TVDocument document)
+            : base(document)
+        {
+        }
+
+        /// <summary>
+        /// Takes the date (a copy is kept; the caller keeps its object).
+        /// </summary>
+        public void SetmVDate(VDate date)
+        {
+            mWorkDate.op_Assign(date);
+        }
+
+        /// <summary>
+        /// A copy of the valid-from date the user works with; today when none was set yet.
+        /// </summary>
+        public VDate GetmVDate()
+        {
+            return mWorkDate.IsEmpty() ? new VDate(System.DateTime.Today) : new VDate(mWorkDate);
+        }
+
+        /// <summary>
+        /// The default sort order: none, the queries keep their own.
+        /// </summary>
+        public static void GetSortierung(ref Sortierung sortierung)
+        {
+            sortierung = new Sortierung();
+        }
+    }
+}
