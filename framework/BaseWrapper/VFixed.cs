@@ -1,13 +1,16 @@
 using System;
 using System.Globalization;
+using Newtonsoft.Json;
 
 namespace BaseWrapper
 {
     /// <summary>
-    /// A fixed-point number of the business layer (amounts, rates, key figures).
+    /// An amount of the business layer (a decimal with fixed places).
     /// </summary>
+    [JsonObject(MemberSerialization.OptIn)]
     public class VFixed : IDisposable, IComparable<VFixed>
     {
+        [JsonProperty("Value")]
         private decimal mValue;
 
         public VFixed()
@@ -19,14 +22,19 @@ namespace BaseWrapper
             mValue = value;
         }
 
+        public VFixed(VFixed value)
+        {
+            mValue = value == null ? 0m : value.mValue;
+        }
+
         public VFixed(double value)
         {
             mValue = (decimal)value;
         }
 
-        public VFixed(VFixed value)
+        public decimal GetDecimal()
         {
-            mValue = value == null ? 0m : value.mValue;
+            return mValue;
         }
 
         public decimal ToDecimal()
@@ -44,9 +52,9 @@ namespace BaseWrapper
             mValue = value == null ? 0m : value.mValue;
         }
 
-        public void op_Assign(decimal value)
+        public bool IsZero()
         {
-            mValue = value;
+            return mValue == 0m;
         }
 
         public int CompareTo(VFixed other)
@@ -56,7 +64,7 @@ namespace BaseWrapper
 
         public override string ToString()
         {
-            return mValue.ToString(CultureInfo.CurrentCulture);
+            return mValue.ToString("N2", CultureInfo.CurrentCulture);
         }
 
         public void Dispose()

@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Burkovsky.Controls;
@@ -37,17 +36,20 @@ namespace VarCom10
         }
 
         /// <summary>
-        /// Disposes the objects of list and lets list go (null).
+        /// Releases a list the caller owns: its disposable items are disposed, the list is
+        /// emptied and the reference set to null.
         /// </summary>
         public static void delVec<T>(ref List<T> list)
         {
-            if (list != null)
-                foreach (T item in list)
-                {
-                    IDisposable disposable = item as IDisposable;
-                    if (disposable != null)
-                        disposable.Dispose();
-                }
+            if (list == null)
+                return;
+            foreach (T item in list)
+            {
+                System.IDisposable disposable = item as System.IDisposable;
+                if (disposable != null)
+                    disposable.Dispose();
+            }
+            list.Clear();
             list = null;
         }
 

@@ -1,58 +1,71 @@
 using System;
 using System.Globalization;
-using System.Windows.Forms;
 using BaseWrapper;
 
 namespace VarCom10
 {
     /// <summary>
-    /// An edit for a number with DecimalPlaces decimals: only digits, the separators and a
-    /// minus may be typed.
+    /// An edit for a number: DecimalPlaces digits after the separator, IntegerOnly for whole
+    /// numbers. An empty field is zero unless the caller asks for the text.
     /// </summary>
     public class TVNumberField : TVEdit
     {
         public int DecimalPlaces { get; set; }
 
-        public bool ShowZero { get; set; }
-
-        public bool ShowThousandSeparator { get; set; }
-
-        public int MinDigits { get; set; }
+        public bool EmptyValueAllowed { get; set; } = true;
 
         public bool IntegerOnly { get; set; }
 
-        public bool EmptyValueAllowed { get; set; }
+        public int MinDigits { get; set; }
+
+        public bool PositiveValuesOnly { get; set; }
+
+        public bool ShowThousandSeparator { get; set; }
+
+        public bool ShowZero { get; set; }
+
+        public decimal GetDecimal()
+        {
+            decimal value;
+            return decimal.TryParse(Text, NumberStyles.Number, CultureInfo.CurrentCulture, out value) ? value : 0m;
+        }
+
+        public void SetDecimal(decimal value)
+        {
+            Text = value == 0m && !ShowZero ? "" : value.ToString((ShowThousandSeparator ? "N" : "F") + (IntegerOnly ? 0 : DecimalPlaces), CultureInfo.CurrentCulture);
+        }
+
+        public int GetInt()
+        {
+            return (int)Math.Round(GetDecimal());
+        }
+
+        public void SetInt(int value)
+        {
+            SetDecimal(value);
+        }
+
+        public VFixed GetFixed()
+        {
+            return new VFixed(GetDecimal());
+        }
 
         public void SetFixed(VFixed value)
         {
-            decimal number = value == null ? 0m : value.ToDecimal();
-            if (number == 0m && !ShowZero && EmptyValueAllowed)
-                Text = "";
-            else
-                Text = number.ToString((ShowThousandSeparator ? "N" : "F") + (IntegerOnly ? 0 : DecimalPlaces), CultureInfo.CurrentCulture);
+            SetDecimal(value == null ? 0m : value.GetDecimal());
         }
 
         /// <summary>
-        /// The number typed in (an empty field is 0); text that is no number throws a
-        /// VException.
+        /// Only digits, the separators and (unless PositiveValuesOnly) a minus sign are taken.
         /// </summary>
-        public VFixed GetFixed()
-        {
-            string text = Text.Trim();
-            if (text.Length == 0)
-                return new VFixed();
-            decimal number;
-            if (!decimal.TryParse(text, NumberStyles.Number, CultureInfo.CurrentCulture, out number))
-                throw new VException("VarCom10", "\"" + text + "\" is not a number.", 0);
-            return new VFixed(Math.Round(number, IntegerOnly ? 0 : DecimalPlaces));
-        }
-
-        protected override void OnKeyPress(KeyPressEventArgs e)
+        protected override void OnKeyPress(System.Windows.Forms.KeyPressEventArgs e)
         {
             NumberFormatInfo format = CultureInfo.CurrentCulture.NumberFormat;
             string key = e.KeyChar.ToString();
-            if (!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar) && key != format.NegativeSign
-                && (IntegerOnly || (key != format.NumberDecimalSeparator && key != format.NumberGroupSeparator)))
+            if (!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar)
+                && !(!IntegerOnly && key == format.NumberDecimalSeparator)
+                && !(!PositiveValuesOnly && key == format.NegativeSign)
+                && key != format.NumberGroupSeparator)
                 e.Handled = true;
             base.OnKeyPress(e);
         }

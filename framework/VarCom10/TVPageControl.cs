@@ -4,10 +4,13 @@ using System.Windows.Forms;
 namespace VarCom10
 {
     /// <summary>
-    /// Tab pages.
+    /// Tab pages. Pages can be hidden and shown again at their first place
+    /// (InitializeOriginalState remembers the order).
     /// </summary>
     public class TVPageControl : TabControl
     {
+        private readonly List<TabPage> mOriginalPages = new List<TabPage>();
+
         public TabPage ActivePage
         {
             get { return SelectedTab; }
@@ -20,40 +23,44 @@ namespace VarCom10
             set { SelectedIndex = value; }
         }
 
-        private List<TabPage> mOriginalPages;
-
         /// <summary>
-        /// Remembers the pages in their order, so hidden pages come back at their place.
+        /// Remembers the pages as they are now, in their order.
         /// </summary>
         public void InitializeOriginalState()
         {
-            if (mOriginalPages != null)
-                return;
-            mOriginalPages = new List<TabPage>();
+            mOriginalPages.Clear();
             foreach (TabPage page in TabPages)
                 mOriginalPages.Add(page);
         }
 
+        public bool IsPageVisible(TabPage page)
+        {
+            return TabPages.Contains(page);
+        }
+
         public void HidePage(TabPage page)
         {
-            InitializeOriginalState();
+            if (mOriginalPages.Count == 0)
+                InitializeOriginalState();
             if (TabPages.Contains(page))
                 TabPages.Remove(page);
         }
 
+        /// <summary>
+        /// Shows a hidden page again before the first visible page that followed it.
+        /// </summary>
         public void ShowPage(TabPage page)
         {
-            InitializeOriginalState();
             if (TabPages.Contains(page))
                 return;
-            int index = 0;
-            foreach (TabPage original in mOriginalPages)
-            {
-                if (original == page)
+            int original = mOriginalPages.IndexOf(page);
+            int index = TabPages.Count;
+            for (int i = 0; i < TabPages.Count; i++)
+                if (original >= 0 && mOriginalPages.IndexOf(TabPages[i]) > original)
+                {
+                    index = i;
                     break;
-                if (TabPages.Contains(original))
-                    index++;
-            }
+                }
             TabPages.Insert(index, page);
         }
     }

@@ -5,13 +5,12 @@ using BaseWrapper;
 namespace VarCom10
 {
     /// <summary>
-    /// Shows a number (VFixed or any numeric value) with a fixed count of decimals, optionally
-    /// with thousand separators.
+    /// Shows an amount (VFixed or a number) with a fixed count of decimal places.
     /// </summary>
     public class VFixedCellFormatter : VCellFormatter
     {
-        private int mDecimalPlaces;
-        private bool mShowThousandSeparator;
+        private int mDecimalPlaces = 2;
+        private bool mShowThousandSeparator = true;
 
         public void SetDecimalPlaces(int decimalPlaces)
         {
@@ -25,12 +24,13 @@ namespace VarCom10
 
         public override string FormatValue(object value)
         {
+            VFixed fixedValue = value as VFixed;
+            if (fixedValue != null)
+                return fixedValue.GetDecimal().ToString((mShowThousandSeparator ? "N" : "F") + mDecimalPlaces, CultureInfo.CurrentCulture);
             decimal number;
-            if (value is VFixed)
-                number = ((VFixed)value).ToDecimal();
-            else if (value == null || value is string || !decimal.TryParse(Convert.ToString(value, CultureInfo.CurrentCulture), NumberStyles.Any, CultureInfo.CurrentCulture, out number))
-                return base.FormatValue(value);
-            return number.ToString((mShowThousandSeparator ? "N" : "F") + mDecimalPlaces, CultureInfo.CurrentCulture);
+            if (value != null && decimal.TryParse(Convert.ToString(value, CultureInfo.CurrentCulture), NumberStyles.Any, CultureInfo.CurrentCulture, out number))
+                return number.ToString((mShowThousandSeparator ? "N" : "F") + mDecimalPlaces, CultureInfo.CurrentCulture);
+            return base.FormatValue(value);
         }
     }
 }

@@ -178,15 +178,6 @@ namespace VarCom10
             ResumeLayout();
         }
 
-        /// <summary>
-        /// Ends the editing of the current cell, keeping the value typed.
-        /// </summary>
-        public void HideInplaceEdit()
-        {
-            if (IsCurrentCellInEditMode)
-                EndEdit();
-        }
-
         public string GetHeaderText(int col)
         {
             return IsColumnIndexValid(col) ? Columns[col].HeaderText : "";
@@ -271,6 +262,15 @@ namespace VarCom10
         {
             if (IsColumnIndexValid(col))
                 Columns[col].Visible = true;
+        }
+
+        /// <summary>
+        /// Closes the cell editor and takes what it holds.
+        /// </summary>
+        public void HideInplaceEdit()
+        {
+            if (IsCurrentCellInEditMode)
+                EndEdit();
         }
 
         public void SelectRow(int row)
