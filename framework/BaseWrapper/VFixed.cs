@@ -27,9 +27,29 @@ namespace BaseWrapper
             mValue = value == null ? 0m : value.mValue;
         }
 
+        public VFixed(double value)
+        {
+            mValue = (decimal)value;
+        }
+
         public decimal GetDecimal()
         {
             return mValue;
+        }
+
+        public decimal ToDecimal()
+        {
+            return mValue;
+        }
+
+        public double GetDouble()
+        {
+            return (double)mValue;
+        }
+
+        public void op_Assign(VFixed value)
+        {
+            mValue = value == null ? 0m : value.mValue;
         }
 
         public bool IsZero()

@@ -10,20 +10,26 @@ namespace VarCom10
     public class VFixedCellFormatter : VCellFormatter
     {
         private int mDecimalPlaces = 2;
+        private bool mShowThousandSeparator = true;
 
         public void SetDecimalPlaces(int decimalPlaces)
         {
-            mDecimalPlaces = decimalPlaces;
+            mDecimalPlaces = Math.Max(0, decimalPlaces);
+        }
+
+        public void SetShowThousandSeparator(bool show)
+        {
+            mShowThousandSeparator = show;
         }
 
         public override string FormatValue(object value)
         {
             VFixed fixedValue = value as VFixed;
             if (fixedValue != null)
-                return fixedValue.GetDecimal().ToString("N" + mDecimalPlaces, CultureInfo.CurrentCulture);
+                return fixedValue.GetDecimal().ToString((mShowThousandSeparator ? "N" : "F") + mDecimalPlaces, CultureInfo.CurrentCulture);
             decimal number;
             if (value != null && decimal.TryParse(Convert.ToString(value, CultureInfo.CurrentCulture), NumberStyles.Any, CultureInfo.CurrentCulture, out number))
-                return number.ToString("N" + mDecimalPlaces, CultureInfo.CurrentCulture);
+                return number.ToString((mShowThousandSeparator ? "N" : "F") + mDecimalPlaces, CultureInfo.CurrentCulture);
             return base.FormatValue(value);
         }
     }
