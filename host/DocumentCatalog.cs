@@ -27,6 +27,7 @@ namespace Enterprise
 
         public static readonly Entry[] Entries =
         {
+            new Entry("001 Key Performance Indicators", "VKeyPerformanceIndicators.bpl", () => new KeyPerformanceIndicators.TVKeyPerformanceIndicatorsForm()),
             new Entry("003 Bank Statement Import", "VBankStatementImport.bpl", () => new VBankStatementImport.TVBankStatementImportForm()),
             new Entry("017 Representatives", "WeltaTo.bpl", () => new WeltaTo.TWeltaToForm()),
         };

@@ -173,17 +173,17 @@ namespace CashbookWrapper
 
         public bool HasToleranceAmount() { return mToleranceAmount.HasValue; }
 
-        public decimal GetToleranceAmount() { return mToleranceAmount ?? 0; }
+        public VFixed GetToleranceAmount() { return new VFixed(mToleranceAmount ?? 0); }
 
-        public void SetToleranceAmount(decimal value) { mToleranceAmount = value; }
+        public void SetToleranceAmount(VFixed value) { mToleranceAmount = value == null ? 0 : value.GetDecimal(); }
 
         public void ClearToleranceAmount() { mToleranceAmount = null; }
 
         public bool HasTolerancePercent() { return mTolerancePercent.HasValue; }
 
-        public decimal GetTolerancePercent() { return mTolerancePercent ?? 0; }
+        public VFixed GetTolerancePercent() { return new VFixed(mTolerancePercent ?? 0); }
 
-        public void SetTolerancePercent(decimal value) { mTolerancePercent = value; }
+        public void SetTolerancePercent(VFixed value) { mTolerancePercent = value == null ? 0 : value.GetDecimal(); }
 
         public void ClearTolerancePercent() { mTolerancePercent = null; }
 

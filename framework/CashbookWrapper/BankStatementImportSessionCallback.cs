@@ -9,7 +9,7 @@ namespace CashbookWrapper
     public class BankStatementImportSessionCallback : VCallback<BankStatementImportSession>
     {
         public BankStatementImportSessionCallback(IEnumerable<BankStatementImportSession> sessions)
-            : base(sessions)
+            : base(sessions, 0)
         {
         }
     }

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace ForwardSoftware.Windows.Forms
 {
     /// <summary>
-    /// Image lists shared by the forms of the program; a form takes its own copies of them.
+    /// Base of the program's shared image lists: a form takes copies of them.
     /// </summary>
     public class SharedImageLists : Component
     {

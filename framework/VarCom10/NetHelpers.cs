@@ -36,13 +36,20 @@ namespace VarCom10
         }
 
         /// <summary>
-        /// Disposes the objects of a list that a business call handed over and drops the list.
+        /// Releases a list the caller owns: its disposable items are disposed, the list is
+        /// emptied and the reference set to null.
         /// </summary>
         public static void delVec<T>(ref List<T> list)
         {
-            if (list != null)
-                foreach (T item in list)
-                    (item as System.IDisposable)?.Dispose();
+            if (list == null)
+                return;
+            foreach (T item in list)
+            {
+                System.IDisposable disposable = item as System.IDisposable;
+                if (disposable != null)
+                    disposable.Dispose();
+            }
+            list.Clear();
             list = null;
         }
 

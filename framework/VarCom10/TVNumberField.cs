@@ -1,49 +1,73 @@
+using System;
 using System.Globalization;
+using BaseWrapper;
 
 namespace VarCom10
 {
     /// <summary>
-    /// An edit for a number with DecimalPlaces places (IntegerOnly: none); an empty field holds
-    /// no number.
+    /// An edit for a number: DecimalPlaces digits after the separator, IntegerOnly for whole
+    /// numbers. An empty field is zero unless the caller asks for the text.
     /// </summary>
     public class TVNumberField : TVEdit
     {
         public int DecimalPlaces { get; set; }
 
-        public bool EmptyValueAllowed { get; set; }
+        public bool EmptyValueAllowed { get; set; } = true;
 
         public bool IntegerOnly { get; set; }
 
         public int MinDigits { get; set; }
 
+        public bool PositiveValuesOnly { get; set; }
+
         public bool ShowThousandSeparator { get; set; }
 
         public bool ShowZero { get; set; }
 
-        /// <summary>
-        /// Shows value with the field's decimal places (zero as nothing unless ShowZero).
-        /// </summary>
-        public void SetFixed(decimal value)
+        public decimal GetDecimal()
         {
-            if (value == 0 && !ShowZero)
-            {
-                Text = "";
-                return;
-            }
-            int places = IntegerOnly ? 0 : DecimalPlaces;
-            Text = value.ToString((ShowThousandSeparator ? "N" : "F") + places, CultureInfo.CurrentCulture);
+            decimal value;
+            return decimal.TryParse(Text, NumberStyles.Number, CultureInfo.CurrentCulture, out value) ? value : 0m;
+        }
+
+        public void SetDecimal(decimal value)
+        {
+            Text = value == 0m && !ShowZero ? "" : value.ToString((ShowThousandSeparator ? "N" : "F") + (IntegerOnly ? 0 : DecimalPlaces), CultureInfo.CurrentCulture);
+        }
+
+        public int GetInt()
+        {
+            return (int)Math.Round(GetDecimal());
+        }
+
+        public void SetInt(int value)
+        {
+            SetDecimal(value);
+        }
+
+        public VFixed GetFixed()
+        {
+            return new VFixed(GetDecimal());
+        }
+
+        public void SetFixed(VFixed value)
+        {
+            SetDecimal(value == null ? 0m : value.GetDecimal());
         }
 
         /// <summary>
-        /// The number typed in, rounded to the field's decimal places; 0 when the field holds
-        /// no number.
+        /// Only digits, the separators and (unless PositiveValuesOnly) a minus sign are taken.
         /// </summary>
-        public decimal GetFixed()
+        protected override void OnKeyPress(System.Windows.Forms.KeyPressEventArgs e)
         {
-            decimal value;
-            if (!decimal.TryParse(Text, NumberStyles.Number, CultureInfo.CurrentCulture, out value))
-                return 0;
-            return decimal.Round(value, IntegerOnly ? 0 : DecimalPlaces);
+            NumberFormatInfo format = CultureInfo.CurrentCulture.NumberFormat;
+            string key = e.KeyChar.ToString();
+            if (!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar)
+                && !(!IntegerOnly && key == format.NumberDecimalSeparator)
+                && !(!PositiveValuesOnly && key == format.NegativeSign)
+                && key != format.NumberGroupSeparator)
+                e.Handled = true;
+            base.OnKeyPress(e);
         }
     }
 }

@@ -4,12 +4,12 @@ using System.Windows.Forms;
 namespace VarCom10
 {
     /// <summary>
-    /// Tab pages. Pages may be hidden and shown again (HidePage/ShowPage); a page shown again
-    /// takes its place in the order the pages had at first.
+    /// Tab pages. Pages can be hidden and shown again at their first place
+    /// (InitializeOriginalState remembers the order).
     /// </summary>
     public class TVPageControl : TabControl
     {
-        private List<TabPage> mOriginalPages;
+        private readonly List<TabPage> mOriginalPages = new List<TabPage>();
 
         public TabPage ActivePage
         {
@@ -24,33 +24,43 @@ namespace VarCom10
         }
 
         /// <summary>
-        /// Remembers the pages and their order (once; hiding a page remembers it too).
+        /// Remembers the pages as they are now, in their order.
         /// </summary>
         public void InitializeOriginalState()
         {
-            if (mOriginalPages != null)
-                return;
-            mOriginalPages = new List<TabPage>();
+            mOriginalPages.Clear();
             foreach (TabPage page in TabPages)
                 mOriginalPages.Add(page);
         }
 
+        public bool IsPageVisible(TabPage page)
+        {
+            return TabPages.Contains(page);
+        }
+
         public void HidePage(TabPage page)
         {
-            InitializeOriginalState();
+            if (mOriginalPages.Count == 0)
+                InitializeOriginalState();
             if (TabPages.Contains(page))
                 TabPages.Remove(page);
         }
 
+        /// <summary>
+        /// Shows a hidden page again before the first visible page that followed it.
+        /// </summary>
         public void ShowPage(TabPage page)
         {
-            InitializeOriginalState();
             if (TabPages.Contains(page))
                 return;
             int original = mOriginalPages.IndexOf(page);
-            int index = 0;
-            while (index < TabPages.Count && mOriginalPages.IndexOf(TabPages[index]) < original)
-                index++;
+            int index = TabPages.Count;
+            for (int i = 0; i < TabPages.Count; i++)
+                if (original >= 0 && mOriginalPages.IndexOf(TabPages[i]) > original)
+                {
+                    index = i;
+                    break;
+                }
             TabPages.Insert(index, page);
         }
     }

@@ -18,17 +18,25 @@ namespace VarCom10
             Visible = false;
         }
 
+        public BorderStyle BorderStyle { get; set; }
+
         public string Module { get; set; }
 
         public string DifferentParent { get; set; }
 
         public Control ParentControl { get; set; }
 
-        public BorderStyle BorderStyle { get; set; }
-
         public void Register(TTntStringList list, string name)
         {
             mLists[name] = list;
+        }
+
+        /// <summary>
+        /// Translates the texts of the registered lists and of the controls; with no
+        /// translations they stay as they are.
+        /// </summary>
+        public void Execute()
+        {
         }
 
         public void BeginInit()

@@ -64,35 +64,20 @@ namespace VarCom10
         }
 
         /// <summary>
-        /// Stores the object.
+        /// Stores the object: through the list it came from when the list holds it (the list
+        /// knows how its objects are stored), else by itself.
         /// </summary>
         public virtual void SaveImpl()
         {
+            VListState<T, D> list = mDataSource as VListState<T, D>;
+            if (list != null && mBo != null && ReferenceEquals(list.GetSelected(), mBo))
+            {
+                list.SaveImpl();
+                return;
+            }
             BusinessObject bo = mBo as BusinessObject;
             if (bo != null)
                 bo.Commit();
-        }
-
-        #endregion
-
-        #region Reload
-
-        /// <summary>
-        /// Reads the object anew from the store (the details that have it say how).
-        /// </summary>
-        public virtual void ReloadImpl()
-        {
-        }
-
-        /// <summary>
-        /// Drops the pending changes, reads the object anew and shows it.
-        /// </summary>
-        public override void Reload()
-        {
-            SetChanged(false);
-            if (IsValid())
-                ReloadImpl();
-            Initialize();
         }
 
         #endregion

@@ -184,7 +184,7 @@ namespace Tests
                 Assert.False(stored.HasASCIITransferFormat());
                 Assert.Equal(TransactionDateTypeEnum.TDT_PROVIDE, stored.GetTransactionDateType());
                 Assert.Equal(new DateTime(2024, 1, 31), stored.GetTransactionDate().GetDate());
-                Assert.Equal(5m, stored.GetToleranceAmount());
+                Assert.Equal(5m, stored.GetToleranceAmount().GetDecimal());
                 Assert.False(stored.HasTolerancePercent());
                 Assert.True(stored.GetRecognitionOfBankDetails());
                 Assert.Equal(SpecialRecognitionActionTypeEnum.SRAT_POST, stored.GetRecognitionPriority2().GetActionType());
@@ -208,7 +208,7 @@ namespace Tests
             using (Shell shell = new Shell())
             {
                 Setup(shell);
-                Session("MONDAY", Sample(shell, "statement.csv"), "CSV", s => s.SetToleranceAmount(3));
+                Session("MONDAY", Sample(shell, "statement.csv"), "CSV", s => s.SetToleranceAmount(new VFixed(3m)));
                 TVBankStatementImportForm form = Open(shell);
                 form.VBankStatementImportSessionListFrame1.NewUsingPresetAction.DoExecute();
 
@@ -400,7 +400,7 @@ namespace Tests
                 Assert.Equal("Enter a name for the import session.", Assert.Throws<VException>(() => Session(" ", "f", "x")).Message);
                 Assert.Equal(11, Assert.Throws<VException>(() => Session("taken", "f", "x")).GetCode());
                 Assert.Equal(12, Assert.Throws<VException>(() => Session("NOFILE", "", "x")).GetCode());
-                Assert.Equal(13, Assert.Throws<VException>(() => Session("PCT", "f", "x", s => s.SetTolerancePercent(101))).GetCode());
+                Assert.Equal(13, Assert.Throws<VException>(() => Session("PCT", "f", "x", s => s.SetTolerancePercent(new VFixed(101m)))).GetCode());
                 Assert.Single(DataStore.Current.Select<BankStatementImportSession>());
             }
         }
