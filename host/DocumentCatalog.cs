@@ -27,6 +27,7 @@ namespace Enterprise
 
         public static readonly Entry[] Entries =
         {
+            new Entry("002 Firma - Zuordnung ZVK", "VAssignmentPCompanyZVK.bpl", () => new VAssignmentPCompanyZVK.TVAssignmentPCompanyZVKForm()),
 
         };
     }

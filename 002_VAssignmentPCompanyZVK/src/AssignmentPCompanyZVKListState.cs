@@ -29,6 +29,23 @@ namespace VAssignmentPCompanyZVK
 		private string OidRecipientVEditPanelText;
 		
 		//**************************************************************************
+		public AssignmentPCompanyZVKListState(TVAssignmentPCompanyZVKListFrame frame, AssignmentPCompanyZVKController controller, DataSource<AssignmentPCompanyZVK, EmptyData> dataSource)
+			: base(controller)
+		{
+			mFrame = frame;
+			mGrid = frame.Grid;
+			mController = controller;
+			mDataSource = dataSource;
+			mStringList = new TTntStringList();
+			mVDate = new VDate();
+			mRoot = new AssignmentPCompanyZVKRoot();
+			mHistory = new AssignmentPCompanyZVKTP();
+			mRecipient = new Recipient();
+			mPPlantFoundation = new PPlantFoundation();
+			mOidPlant = "";
+			mOidRecipient = "";
+		}
+		//**************************************************************************
 		private void ReleaseResources()
 		{
 			// The frame and grid drop their reference to this state before owned objects are
@@ -154,7 +171,7 @@ namespace VAssignmentPCompanyZVK
 		{
 			bool result;
 
-			if (mListType == StateType.ScrollList)
+			if (mListType == StateType.LIST)
 				result = true;
 			else
 				
@@ -331,6 +348,37 @@ namespace VAssignmentPCompanyZVK
 			mFrame.NewAction.Enabled = IsCreateable();
 		}
 
+		//**************************************************************************
+		/// <summary>
+		/// Chooses the plant the list is filtered by (from the text typed, or from all plants
+		/// when mustShow) and lists again.
+		/// </summary>
+		public void SearchPlantForFilter(bool mustShow)
+		{
+			PForms.TVPlantSearchForm searchForm = mController.GetPlantSearchForm();
+			searchForm.ShowPlants(mustShow, mController.GetCurrentCompany().ObjectID, mustShow ? "" : mFrame.OidPlantVEditPanel.Text, new VDate(System.DateTime.Today));
+			if (searchForm.DialogResult != DialogResult.OK)
+				return;
+			mOidPlant = searchForm.GetSelected().GetObjectID();
+			mFrame.OidPlantVEditPanel.Text = searchForm.GetSelected().GetPlant().GetPlantKey();
+			mFrame.DescriptionVEdit.Text = searchForm.GetSelected().GetPlant().GetLongDescription();
+			Load();
+		}
+		//**************************************************************************
+		/// <summary>
+		/// Chooses the ZVK recipient the list is filtered by and lists again.
+		/// </summary>
+		public void SearchRecipientForFilter(bool mustShow)
+		{
+			VDate today = new VDate(System.DateTime.Today);
+			PForms.TVRecipientSearchForm searchForm = mController.GetRecipientSearchForm();
+			searchForm.ShowRecipients(mustShow, "", mustShow ? "" : mFrame.OidRecipientVEditPanel.Text, TypeOfRecipientEnum.ZVK, ModeOfPaymentEnum.None, today, today);
+			if (searchForm.DialogResult != DialogResult.OK)
+				return;
+			mOidRecipient = searchForm.GetSelected().GetOidRecipient();
+			mFrame.OidRecipientVEditPanel.Text = searchForm.GetSelected().GetLongDescription();
+			Load();
+		}
 		//---------------------------------------------------------------
 		[System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
 		protected override void Dispose(bool disposing)

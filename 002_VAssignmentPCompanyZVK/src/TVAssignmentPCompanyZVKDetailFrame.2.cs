@@ -439,10 +439,10 @@ namespace VAssignmentPCompanyZVK
 			{
 				try
 				{
-					// The disposing path runs du and always reaches base.Dispose(true) through the
-					// finally, even if du throws; the finalizer path only calls
+					// The disposing path runs ReleaseComponents and always reaches base.Dispose(true) through the
+					// finally, even if it throws; the finalizer path only calls
 					// base.Dispose(false).
-					du();
+					ReleaseComponents();
 				}
 				finally
 				{

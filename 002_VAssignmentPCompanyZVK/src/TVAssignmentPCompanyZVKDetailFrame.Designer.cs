@@ -1,5 +1,4 @@
 using System.Drawing;
-using ForwardSoftware.Windows.Forms;
 using PersonnelCompassignmentWrapper;
 using PersonnelGlobalWrapper;
 namespace VAssignmentPCompanyZVK
@@ -863,9 +862,9 @@ namespace VAssignmentPCompanyZVK
 			this.Bank1VEditPanel.RequiredColor = System.Drawing.SystemColors.ActiveCaption;
 			this.Bank1VEditPanel.Size = new System.Drawing.Size(190, 21);
 			this.Bank1VEditPanel.TabIndex = 4;
-			this.Bank1VEditPanel.OnPanelExit += new ForwardSoftware.Windows.Forms.PanelExitEventHandler(this.Bank1VEditPanelPanelExit);
-			this.Bank1VEditPanel.OnButtonClick += new ForwardSoftware.Windows.Forms.ButtonClickEventHandler(this.Bank1VEditPanelButtonClick);
-			this.Bank1VEditPanel.OnEditChange += new ForwardSoftware.Windows.Forms.ChangeEventHandler(this.Change);
+			this.Bank1VEditPanel.OnPanelExit += new VarCom10.PanelExitEventHandler(this.Bank1VEditPanelPanelExit);
+			this.Bank1VEditPanel.OnButtonClick += new VarCom10.ButtonClickEventHandler(this.Bank1VEditPanelButtonClick);
+			this.Bank1VEditPanel.OnEditChange += new VarCom10.ChangeEventHandler(this.Change);
 			// 
 			// Bank2VEditPanel
 			// 
@@ -878,9 +877,9 @@ namespace VAssignmentPCompanyZVK
 			this.Bank2VEditPanel.RequiredColor = System.Drawing.SystemColors.ActiveCaption;
 			this.Bank2VEditPanel.Size = new System.Drawing.Size(190, 21);
 			this.Bank2VEditPanel.TabIndex = 13;
-			this.Bank2VEditPanel.OnPanelExit += new ForwardSoftware.Windows.Forms.PanelExitEventHandler(this.Bank2VEditPanelPanelExit);
-			this.Bank2VEditPanel.OnButtonClick += new ForwardSoftware.Windows.Forms.ButtonClickEventHandler(this.Bank2VEditPanelButtonClick);
-			this.Bank2VEditPanel.OnEditChange += new ForwardSoftware.Windows.Forms.ChangeEventHandler(this.Change);
+			this.Bank2VEditPanel.OnPanelExit += new VarCom10.PanelExitEventHandler(this.Bank2VEditPanelPanelExit);
+			this.Bank2VEditPanel.OnButtonClick += new VarCom10.ButtonClickEventHandler(this.Bank2VEditPanelButtonClick);
+			this.Bank2VEditPanel.OnEditChange += new VarCom10.ChangeEventHandler(this.Change);
 			// 
 			// Bank3VEditPanel
 			// 
@@ -893,9 +892,9 @@ namespace VAssignmentPCompanyZVK
 			this.Bank3VEditPanel.RequiredColor = System.Drawing.SystemColors.ActiveCaption;
 			this.Bank3VEditPanel.Size = new System.Drawing.Size(190, 21);
 			this.Bank3VEditPanel.TabIndex = 22;
-			this.Bank3VEditPanel.OnPanelExit += new ForwardSoftware.Windows.Forms.PanelExitEventHandler(this.Bank3VEditPanelPanelExit);
-			this.Bank3VEditPanel.OnButtonClick += new ForwardSoftware.Windows.Forms.ButtonClickEventHandler(this.Bank3VEditPanelButtonClick);
-			this.Bank3VEditPanel.OnEditChange += new ForwardSoftware.Windows.Forms.ChangeEventHandler(this.Change);
+			this.Bank3VEditPanel.OnPanelExit += new VarCom10.PanelExitEventHandler(this.Bank3VEditPanelPanelExit);
+			this.Bank3VEditPanel.OnButtonClick += new VarCom10.ButtonClickEventHandler(this.Bank3VEditPanelButtonClick);
+			this.Bank3VEditPanel.OnEditChange += new VarCom10.ChangeEventHandler(this.Change);
 			// 
 			// RecipientVEdit1
 			// 
@@ -1055,9 +1054,9 @@ namespace VAssignmentPCompanyZVK
 			this.RecipientVEditPanel.RequiredColor = System.Drawing.SystemColors.ActiveCaption;
 			this.RecipientVEditPanel.Size = new System.Drawing.Size(356, 21);
 			this.RecipientVEditPanel.TabIndex = 0;
-			this.RecipientVEditPanel.OnPanelExit += new ForwardSoftware.Windows.Forms.PanelExitEventHandler(this.RecipientVEditPanelPanelExit);
-			this.RecipientVEditPanel.OnButtonClick += new ForwardSoftware.Windows.Forms.ButtonClickEventHandler(this.RecipientVEditPanelButtonClick);
-			this.RecipientVEditPanel.OnEditChange += new ForwardSoftware.Windows.Forms.ChangeEventHandler(this.Change);
+			this.RecipientVEditPanel.OnPanelExit += new VarCom10.PanelExitEventHandler(this.RecipientVEditPanelPanelExit);
+			this.RecipientVEditPanel.OnButtonClick += new VarCom10.ButtonClickEventHandler(this.RecipientVEditPanelButtonClick);
+			this.RecipientVEditPanel.OnEditChange += new VarCom10.ChangeEventHandler(this.Change);
 			// 
 			// IdentNumberVEdit
 			// 
@@ -1337,8 +1336,8 @@ namespace VAssignmentPCompanyZVK
 			this.EMailAddressVEditPanel.RequiredColor = System.Drawing.SystemColors.ActiveCaption;
 			this.EMailAddressVEditPanel.Size = new System.Drawing.Size(359, 21);
 			this.EMailAddressVEditPanel.TabIndex = 2;
-			this.EMailAddressVEditPanel.OnButtonClick += new ForwardSoftware.Windows.Forms.ButtonClickEventHandler(this.EmailClicked);
-			this.EMailAddressVEditPanel.OnEditChange += new ForwardSoftware.Windows.Forms.ChangeEventHandler(this.Change);
+			this.EMailAddressVEditPanel.OnButtonClick += new VarCom10.ButtonClickEventHandler(this.EmailClicked);
+			this.EMailAddressVEditPanel.OnEditChange += new VarCom10.ChangeEventHandler(this.Change);
 			// 
 			// InternetAddressVEditPanel
 			// 
@@ -1351,8 +1350,8 @@ namespace VAssignmentPCompanyZVK
 			this.InternetAddressVEditPanel.RequiredColor = System.Drawing.SystemColors.ActiveCaption;
 			this.InternetAddressVEditPanel.Size = new System.Drawing.Size(359, 21);
 			this.InternetAddressVEditPanel.TabIndex = 3;
-			this.InternetAddressVEditPanel.OnButtonClick += new ForwardSoftware.Windows.Forms.ButtonClickEventHandler(this.HomepageClicked);
-			this.InternetAddressVEditPanel.OnEditChange += new ForwardSoftware.Windows.Forms.ChangeEventHandler(this.Change);
+			this.InternetAddressVEditPanel.OnButtonClick += new VarCom10.ButtonClickEventHandler(this.HomepageClicked);
+			this.InternetAddressVEditPanel.OnEditChange += new VarCom10.ChangeEventHandler(this.Change);
 			// 
 			// RecipientVEdit2
 			// 
@@ -1752,9 +1751,9 @@ namespace VAssignmentPCompanyZVK
 			this.RecipientAdviceVEditPanel.RequiredColor = System.Drawing.SystemColors.ActiveCaption;
 			this.RecipientAdviceVEditPanel.Size = new System.Drawing.Size(222, 20);
 			this.RecipientAdviceVEditPanel.TabIndex = 0;
-			this.RecipientAdviceVEditPanel.OnPanelExit += new ForwardSoftware.Windows.Forms.PanelExitEventHandler(this.RecipientAdviceVEditPanel_PanelExit);
-			this.RecipientAdviceVEditPanel.OnButtonClick += new ForwardSoftware.Windows.Forms.ButtonClickEventHandler(this.RecipientAdviceVEditPanel_ButtonClick);
-			this.RecipientAdviceVEditPanel.OnEditChange += new ForwardSoftware.Windows.Forms.ChangeEventHandler(this.Change);
+			this.RecipientAdviceVEditPanel.OnPanelExit += new VarCom10.PanelExitEventHandler(this.RecipientAdviceVEditPanel_PanelExit);
+			this.RecipientAdviceVEditPanel.OnButtonClick += new VarCom10.ButtonClickEventHandler(this.RecipientAdviceVEditPanel_ButtonClick);
+			this.RecipientAdviceVEditPanel.OnEditChange += new VarCom10.ChangeEventHandler(this.Change);
 			// 
 			// TopVPanel
 			// 
@@ -1817,8 +1816,8 @@ namespace VAssignmentPCompanyZVK
 			this.KeyVEditPanel.RequiredColor = System.Drawing.SystemColors.ActiveCaption;
 			this.KeyVEditPanel.Size = new System.Drawing.Size(83, 21);
 			this.KeyVEditPanel.TabIndex = 0;
-			this.KeyVEditPanel.OnPanelExit += new ForwardSoftware.Windows.Forms.PanelExitEventHandler(this.KeyVEditPanelPanelExit);
-			this.KeyVEditPanel.OnButtonClick += new ForwardSoftware.Windows.Forms.ButtonClickEventHandler(this.KeyVEditPanelButtonClick);
+			this.KeyVEditPanel.OnPanelExit += new VarCom10.PanelExitEventHandler(this.KeyVEditPanelPanelExit);
+			this.KeyVEditPanel.OnButtonClick += new VarCom10.ButtonClickEventHandler(this.KeyVEditPanelButtonClick);
 			// 
 			// DescriptionVEdit
 			// 

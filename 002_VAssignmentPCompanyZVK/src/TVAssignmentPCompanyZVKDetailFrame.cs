@@ -148,7 +148,6 @@ namespace VAssignmentPCompanyZVK
     /// directly.
     /// </summary>
     protected AssignmentPCompanyZVKDetailState mState;
-    System.ComponentModel.IContainer components;
     public TVAssignmentPCompanyZVKDetailFrame()
     {
       // Stays false until InitializeComponent returns normally, so the finally block can tell a

@@ -20,9 +20,34 @@ namespace VarCom10
 
         public string LicenseCode { get; set; }
 
-        public bool Required { get; set; }
+        private bool mRequired;
 
-        public Color RequiredColor { get; set; }
+        /// <summary>
+        /// A required box shows RequiredColor while nothing (or the first, empty entry) is
+        /// chosen.
+        /// </summary>
+        public bool Required
+        {
+            get { return mRequired; }
+            set
+            {
+                mRequired = value;
+                ShowRequired();
+            }
+        }
+
+        public Color RequiredColor { get; set; } = SystemColors.Info;
+
+        protected override void OnSelectedIndexChanged(System.EventArgs e)
+        {
+            ShowRequired();
+            base.OnSelectedIndexChanged(e);
+        }
+
+        private void ShowRequired()
+        {
+            BackColor = mRequired && SelectedIndex <= 0 ? RequiredColor : SystemColors.Window;
+        }
 
         public int OldIndex { get; set; }
 

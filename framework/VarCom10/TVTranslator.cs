@@ -22,6 +22,8 @@ namespace VarCom10
 
         public string DifferentParent { get; set; }
 
+        public BorderStyle BorderStyle { get; set; }
+
         public Control ParentControl { get; set; }
 
         public void Register(TTntStringList list, string name)

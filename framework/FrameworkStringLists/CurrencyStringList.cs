@@ -1,0 +1,11 @@
+using VarCom10;
+
+namespace FrameworkStringLists
+{
+    /// <summary>
+    /// The currencies, for a combo box.
+    /// </summary>
+    public class CurrencyStringList : VStringList
+    {
+    }
+}
