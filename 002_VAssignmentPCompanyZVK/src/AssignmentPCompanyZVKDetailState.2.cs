@@ -86,6 +86,9 @@ namespace VAssignmentPCompanyZVK
                 }
             }
 
+            // The company-account boxes get their list before ClearFields selects their first
+            // entry; they get the saved choice below.
+            FillCompanyAccounts();
             ClearFields();
             for (int i = 0; i < 3; i++)
                 mOverwriteVCheckBoxes[i].Checked = i == 0 ? mHistory.GetOverwrite1() : i == 1 ? mHistory.GetOverwrite2() : mHistory.GetOverwrite3();
