@@ -26,12 +26,12 @@ namespace VAssignmentPCompanyZVK
         public TVAssignmentPCompanyZVKListFrame VAssignmentPCompanyZVKHistoryFrame1;
         public TVAssignmentPCompanyZVKDetailFrame VAssignmentPCompanyZVKDetailFrame1;
 
-        internal AssignmentPCompanyZVKController mController;
-        internal AssignmentPCompanyZVKListState mListState;
-        internal AssignmentPCompanyZVKListState mHistoryListState;
-        internal AssignmentPCompanyZVKDetailState mDetailState;
-        internal NoteListState mNoteListState;
-        internal ContactListState mContactListState;
+        public AssignmentPCompanyZVKController mController;
+        public AssignmentPCompanyZVKListState mListState;
+        public AssignmentPCompanyZVKListState mHistoryListState;
+        public AssignmentPCompanyZVKDetailState mDetailState;
+        public NoteListState mNoteListState;
+        public ContactListState mContactListState;
 
         public TVAssignmentPCompanyZVKForm()
         {
