@@ -22,8 +22,6 @@ namespace VarCom10
 
         public string DifferentParent { get; set; }
 
-        public BorderStyle BorderStyle { get; set; }
-
         public Control ParentControl { get; set; }
 
         public void Register(TTntStringList list, string name)
