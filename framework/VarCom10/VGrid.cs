@@ -76,6 +76,12 @@ namespace VarCom10
         public bool ShowZero { get; set; }
 
         /// <summary>
+        /// Whether the user may sort the rows by a column (the grid keeps its order: see
+        /// OnColumnAdded).
+        /// </summary>
+        public bool Sortable { get; set; }
+
+        /// <summary>
         /// Whether a click selects the whole row.
         /// </summary>
         public bool VRowSelection
@@ -426,6 +432,14 @@ namespace VarCom10
             VFormatType format = VFormatType.None;
             int decimals = 0;
             OnGetFormatType(col, row, ref format, ref decimals);
+            return GetFormatter(format, decimals);
+        }
+
+        /// <summary>
+        /// The formatter that shows values in the given format, or null for plain text.
+        /// </summary>
+        protected static VCellFormatter GetFormatter(VFormatType format, int decimals)
+        {
             switch (format)
             {
                 case VFormatType.Checkbox:
