@@ -30,6 +30,7 @@ namespace Enterprise
             new Entry("001 Key Performance Indicators", "VKeyPerformanceIndicators.bpl", () => new KeyPerformanceIndicators.TVKeyPerformanceIndicatorsForm()),
             new Entry("002 Firma - Zuordnung ZVK", "VAssignmentPCompanyZVK.bpl", () => new VAssignmentPCompanyZVK.TVAssignmentPCompanyZVKForm()),
             new Entry("003 Bank Statement Import", "VBankStatementImport.bpl", () => new VBankStatementImport.TVBankStatementImportForm()),
+            new Entry("016 Wiedereintritt", "VReEntry.bpl", () => new VReEntry.TVReEntryForm()),
             new Entry("017 Representatives", "WeltaTo.bpl", () => new WeltaTo.TWeltaToForm()),
         };
     }

@@ -23,6 +23,17 @@ namespace VReEntry
         private TTntStringList mStringList;
         private ListDisplayOfEmployeeEnumStringList mListDisplayStringListForFilter;
 
+        public ReEntryCBListState(TVReEntryCBListFrame frame, ReEntryController controller)
+            : base(controller)
+        {
+            this.mFrame = frame;
+            this.mController = controller;
+            base.mGrid = frame.Grid;
+            this.mListDisplayStringListForFilter = new ListDisplayOfEmployeeEnumStringList();
+            frame.ListDisplayForFilterVComboBox.VItems = this.mListDisplayStringListForFilter;
+            frame.ListDisplayForFilterVComboBox.SelectedIndex = this.mListDisplayStringListForFilter.GetIndex(ListDisplayOfEmployeeEnum.Pnr);
+        }
+
         /// <summary>
         /// When disposing, the frame and grid are detached from this state before the base disposal
         /// runs, and the finally block makes sure the base disposal happens even if that release

@@ -18,6 +18,22 @@ namespace VReEntry
   /// </summary>
   public class ReEntryController : VPDocumentController
   {
+    public ReEntryController(TVReEntryForm form)
+      : base(form)
+    {
+      mForm = form;
+      mVPlantSearchForm = new TVPlantSearchForm();
+      mVPersonInChargeSearchForm = new TVPersonInChargeSearchForm();
+      mVDesignationsSearchForm = new TVDesignationsSearchForm();
+      mVCostCenterSearchForm = new TVCostCenterSearchForm();
+      mVCostUnitSearchForm = new TVCostUnitSearchForm();
+      mVEmployeeSearchForm = new TVEmployeeSearchForm();
+      mVOccupationSearchForm = new TVOccupationSearchForm();
+      mVOccupationGroupSearchForm = new TVOccupationGroupSearchForm();
+      mVPlantPlaceSearchForm = new TVPlantPlaceSearchForm();
+      mDsmRgnOnPartOfEnumStringList = new DsmRgnOnPartOfEnumStringList();
+    }
+
     /// <summary>
     /// Dispose of the Object
     /// </summary>

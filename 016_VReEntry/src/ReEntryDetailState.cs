@@ -55,6 +55,23 @@ namespace VReEntry
         private string                                      mOidOccupationGroupReEntry;
         private string                                      mOidOccupationPriorER;
         private string                                      mOidOccupationReEntry;
+
+        public ReEntryDetailState(TVReEntryDetailFrame frame, ReEntryController controller, DataSource<EEEmployment, EmptyData> dataSource)
+            : base(controller, dataSource)
+        {
+            mFrame = frame;
+            mController = controller;
+            mEmployeeShort = new EmployeeShort();
+            mEmployment = new Employment();
+            mShadowBo = new EEEmployment();
+            // The state reads the texts 2 (the question of the revocation) and 3 (between the
+            // name and the date journalized until).
+            mStringList = new TTntStringList();
+            mStringList.Add("");
+            mStringList.Add("");
+            mStringList.Add("Soll der Wiedereintritt widerrufen werden?");
+            mStringList.Add(", abgerechnet bis ");
+        }
         
 
         /// <summary>
@@ -117,7 +134,7 @@ namespace VReEntry
                     {
                         using (BaseWrapper.VDate effectiveFrom = new BaseWrapper.VDate(mBo.GetEffectiveFrom()))
                         using (BaseWrapper.VDate validFrom = new BaseWrapper.VDate(mBo.GetValidFrom()))
-                        using (PersonnelWrapper.Designation ofObjectFromObjectId = new PersonnelWrapper.Designation(PersonnelWrapper.Designation.GetObjectFromObjectId(mEmployment.GetOidEntryReason(), effectiveFrom, validFrom, TypeOfDesignationEnum.tpdtReEntryReason)))
+                        using (PersonnelWrapper.Designation ofObjectFromObjectId = new PersonnelWrapper.Designation(PersonnelWrapper.Designation.GetObjectFromObjectId(mEmployment.GetOidEntryReason(), effectiveFrom, validFrom, TypeOfDesignationEnum.tyodEntryReason)))
                         {
                             mFrame.OidEntryReasonVEditPanel.Text = ofObjectFromObjectId.GetDesignationRoot().GetDesignation();
                             mEntryReasonVEditPanelText           = mFrame.OidEntryReasonVEditPanel.Text;
@@ -271,7 +288,7 @@ namespace VReEntry
                 AssignmentFieldsRequired();
                 // Editing is enabled only in the stList list type and only when a withdrawal date
                 // is shown. Every other case makes the screen read-only.
-                byte b = (mListType == StateType.stList && !string.IsNullOrEmpty(mFrame.DateOfWithDrawalVDateField.Text)) ? (byte)1 : (byte)0;
+                byte b = (mListType == StateType.LIST && !string.IsNullOrEmpty(mFrame.DateOfWithDrawalVDateField.Text)) ? (byte)1 : (byte)0;
                 FieldsEnabled(b != 0);
             }
         }
@@ -653,9 +670,216 @@ namespace VReEntry
         public void PlantChanged()
         {
             mFrame.PlantPlaceVEditPanel.Text = "";
-            mFrame.PlantPlaceVPanel.Text = "";
+            mFrame.PlantPlaceVPanel.Caption = "";
             mPlantPlaceVEditPanelText = "";
         }
+
+        #region Searches of the assignments
+
+        /// <summary>
+        /// Looks up a designation of the kind type (text: its start) and assigns the one chosen.
+        /// </summary>
+        public void SearchDesignations(bool mustShow, string text, TypeOfDesignationEnum type)
+        {
+            PForms.TVDesignationsSearchForm form = mController.GetDesignationsSearchForm();
+            form.ShowDesignations(mustShow, mController.GetCurrentCompany().ObjectID, type, text, mFrame.ValidFromVDateField.GetVDate());
+            string oid = form.GetSelected() == null ? null : form.GetSelected().ObjectID;
+            switch (type)
+            {
+                case TypeOfDesignationEnum.tyodEmployeeCircle:
+                    Take(oid, mEmployment.SetOidEmployeeCircle, FillEmployeeCircle);
+                    break;
+                case TypeOfDesignationEnum.tyodEmployeeGroup:
+                    Take(oid, mEmployment.SetOidEmployeeGroup, FillEmployeeGroup);
+                    break;
+                case TypeOfDesignationEnum.tyodEmployeeFunction:
+                    Take(oid, mEmployment.SetOidEmployeeFunction, FillEmployeeFunction);
+                    break;
+                case TypeOfDesignationEnum.tyodDepartment:
+                    Take(oid, mEmployment.SetOidDepartment, FillDepartment);
+                    break;
+                case TypeOfDesignationEnum.tyodOrganizationalUnit:
+                    Take(oid, mEmployment.SetOidOrgUnit, FillOrgUnit);
+                    break;
+                case TypeOfDesignationEnum.tyodEntryReason:
+                    Take(oid, mEmployment.SetOidEntryReason, FillEntryReason);
+                    break;
+            }
+        }
+
+        public void SearchPlant(bool mustShow, string text)
+        {
+            PForms.TVPlantSearchForm form = mController.GetPlantSearchForm();
+            form.ShowPlants(mustShow, mController.GetCurrentCompany().ObjectID, text, mFrame.ValidFromVDateField.GetVDate());
+            Take(form.GetSelected() == null ? null : form.GetSelected().ObjectID, mEmployment.SetOidPlant, FillPlant);
+        }
+
+        /// <summary>
+        /// Looks up a place of the plant assigned.
+        /// </summary>
+        public void SearchPlantPlace(bool mustShow, string text)
+        {
+            PForms.TVPlantPlaceSearchForm form = mController.GetPlantPlaceSearchForm();
+            form.ShowPlantPlaces(mustShow, mEmployment.GetOidPlant(), text, mFrame.ValidFromVDateField.GetVDate());
+            Take(form.GetSelected() == null ? null : form.GetSelected().ObjectID, mEmployment.SetOidPlantPlace, FillPlantPlace);
+        }
+
+        public void SearchCostCenter(bool mustShow, string text)
+        {
+            PForms.TVCostCenterSearchForm form = mController.GetCostCenterSearchForm();
+            form.ShowCostCenters(mustShow, mController.GetCurrentCompany().ObjectID, text, mFrame.ValidFromVDateField.GetVDate());
+            Take(form.GetSelected() == null ? null : form.GetSelected().ObjectID, mEmployment.SetOidCostCenter, FillCostCenter);
+        }
+
+        public void SearchCostUnit(bool mustShow, string text)
+        {
+            PForms.TVCostUnitSearchForm form = mController.GetCostUnitSearchForm();
+            form.ShowPCostUnits(mustShow, mController.GetCurrentCompany().ObjectID, text, mFrame.ValidFromVDateField.GetVDate());
+            Take(form.GetSelected() == null ? null : form.GetSelected().ObjectID, mEmployment.SetOidCostUnit, FillCostUnit);
+        }
+
+        /// <summary>
+        /// Looks up the person in charge of the slot (1 or 2).
+        /// </summary>
+        public void SearchPersonInCharge(bool mustShow, string text, int slot)
+        {
+            PForms.TVPersonInChargeSearchForm form = mController.GetPersonInChargeSearchForm();
+            form.ShowPersonInCharges(mustShow, mController.GetCurrentCompany().ObjectID, text, mFrame.ValidFromVDateField.GetVDate());
+            string oid = form.GetSelected() == null ? null : form.GetSelected().ObjectID;
+            if (slot == 1)
+                Take(oid, mEmployment.SetOidPersonInCharge1, FillPersonInCharge1);
+            else
+                Take(oid, mEmployment.SetOidPersonInCharge2, FillPersonInCharge2);
+        }
+
+        /// <summary>
+        /// Looks up an occupation (of the group chosen) by description (text) or key.
+        /// </summary>
+        public void SearchOccupationPriorER(bool mustShow, string text, string key)
+        {
+            SearchOccupation(mustShow, text, key, ref mOidOccupationPriorER, ref mOidOccupationGroupPriorER, mFrame.OidOccupationPriorERVEdit,
+                mFrame.OidOccupationPriorERVEditPanel, mFrame.OidOccupationGroupPriorERVEdit, mFrame.OidOccupationGroupPriorERVEditPanel);
+        }
+
+        public void SearchOccupationReEntry(bool mustShow, string text, string key)
+        {
+            SearchOccupation(mustShow, text, key, ref mOidOccupationReEntry, ref mOidOccupationGroupReEntry, mFrame.OidOccupationReEntryVEdit,
+                mFrame.OidOccupationReEntryVEditPanel, mFrame.OidOccupationGroupReEntryVEdit, mFrame.OidOccupationGroupReEntryVEditPanel);
+        }
+
+        /// <summary>
+        /// Looks up an occupation group by description or key.
+        /// </summary>
+        public void SearchOccupationGroupPriorER(bool mustShow, string text, string key)
+        {
+            SearchOccupationGroup(mustShow, text, key, ref mOidOccupationGroupPriorER, ref mOidOccupationPriorER, mFrame.OidOccupationGroupPriorERVEdit,
+                mFrame.OidOccupationGroupPriorERVEditPanel, mFrame.OidOccupationPriorERVEdit, mFrame.OidOccupationPriorERVEditPanel);
+        }
+
+        public void SearchOccupationGroupReEntry(bool mustShow, string text, string key)
+        {
+            SearchOccupationGroup(mustShow, text, key, ref mOidOccupationGroupReEntry, ref mOidOccupationReEntry, mFrame.OidOccupationGroupReEntryVEdit,
+                mFrame.OidOccupationGroupReEntryVEditPanel, mFrame.OidOccupationReEntryVEdit, mFrame.OidOccupationReEntryVEditPanel);
+        }
+
+        /// <summary>
+        /// The entry chosen in a search (oid; null: none) is assigned and shown; without one the
+        /// assignment as it was is shown again.
+        /// </summary>
+        private void Take(string oid, Action<string> assign, Action fill)
+        {
+            if (oid != null)
+                assign(oid);
+            using (Guard guard = new Guard(mController))
+                fill();
+            if (oid != null)
+                EnableSave();
+        }
+
+        private void SearchOccupation(bool mustShow, string text, string key, ref string oidOccupation, ref string oidGroup,
+            TVEdit keyEdit, TVEditPanel panel, TVEdit groupKeyEdit, TVEditPanel groupPanel)
+        {
+            PForms.TVOccupationSearchForm form = mController.GetOccupationSearchForm();
+            form.ShowOccupations(mustShow, oidGroup, text, key, mEmployeeShort.GetSexEnum(), mFrame.ValidFromVDateField.GetVDate());
+            Occupation occupation = form.GetSelected();
+            if (occupation != null)
+            {
+                oidOccupation = occupation.ObjectID;
+                oidGroup = occupation.GetRoot().GetOidOccupationGroup();
+            }
+            using (Guard guard = new Guard(mController))
+            {
+                ShowOccupation(oidOccupation, false, keyEdit, panel);
+                ShowOccupation(oidGroup, true, groupKeyEdit, groupPanel);
+            }
+            if (occupation != null)
+                EnableSave();
+        }
+
+        /// <summary>
+        /// Another group drops the occupation (it belongs to the group before).
+        /// </summary>
+        private void SearchOccupationGroup(bool mustShow, string text, string key, ref string oidGroup, ref string oidOccupation,
+            TVEdit groupKeyEdit, TVEditPanel groupPanel, TVEdit keyEdit, TVEditPanel panel)
+        {
+            PForms.TVOccupationGroupSearchForm form = mController.GetOccupationGroupSearchForm();
+            form.ShowOccupationGroups(mustShow, text, key, mEmployeeShort.GetSexEnum(), mFrame.ValidFromVDateField.GetVDate());
+            OccupationGroup group = form.GetSelected();
+            if (group != null && group.ObjectID != oidGroup)
+            {
+                oidGroup = group.ObjectID;
+                oidOccupation = "";
+            }
+            using (Guard guard = new Guard(mController))
+            {
+                ShowOccupation(oidGroup, true, groupKeyEdit, groupPanel);
+                ShowOccupation(oidOccupation, false, keyEdit, panel);
+            }
+            if (group != null)
+                EnableSave();
+        }
+
+        /// <summary>
+        /// Shows the key and the description (for the employee's sex) of the occupation or
+        /// occupation group; empty fields for none.
+        /// </summary>
+        private void ShowOccupation(string oid, bool group, TVEdit keyEdit, TVEditPanel panel)
+        {
+            string key = "";
+            string description = "";
+            if (!string.IsNullOrEmpty(oid))
+            {
+                OccupationTP history;
+                if (group)
+                {
+                    OccupationGroup occupationGroup = OccupationGroup.GetObjectFromObjectId(oid, mBo.GetEffectiveFrom(), mBo.GetValidFrom());
+                    key = occupationGroup.GetRoot().GetAKey();
+                    history = occupationGroup.GetHistory();
+                }
+                else
+                {
+                    Occupation occupation = Occupation.GetObjectFromObjectId(oid, mBo.GetEffectiveFrom(), mBo.GetValidFrom());
+                    key = occupation.GetRoot().GetAKey();
+                    history = occupation.GetHistory();
+                }
+                description = mEmployeeShort.GetSexEnum() == SexEnum.sexMale ? history.GetMLongDescription() : history.GetFLongDescription();
+            }
+            keyEdit.Text = key;
+            panel.Text = description;
+        }
+
+        private void FillEntryReason()
+        {
+            mFrame.OidEntryReasonVEditPanel.Text = "";
+            mFrame.OidEntryReasonVEdit.Text = "";
+            if (mEmployment.GetOidEntryReason().Length == 0)
+                return;
+            Designation designation = Designation.GetObjectFromObjectId(mEmployment.GetOidEntryReason(), mBo.GetEffectiveFrom(), mBo.GetValidFrom(), TypeOfDesignationEnum.tyodEntryReason);
+            mFrame.OidEntryReasonVEditPanel.Text = designation.GetDesignationRoot().GetDesignation();
+            mFrame.OidEntryReasonVEdit.Text = designation.GetDesignationTP().GetLongDescription();
+        }
+
+        #endregion
 
         private void FillEmployee()
         {
@@ -682,7 +906,7 @@ namespace VReEntry
                 {
                     using (VDate effectiveFrom = new VDate(mBo.GetEffectiveFrom()))
                     using (VDate validFrom = new VDate(mBo.GetValidFrom()))
-                    using (PPlantFoundation ofObjectFromObjectId = new PPlantFoundation(PPlantFoundation.GetObjectFromObjectId(mEmployment.GetOidPlant(), validFrom, effectiveFrom)))
+                    using (PPlantFoundation ofObjectFromObjectId = new PPlantFoundation(PPlantFoundation.GetObjectFromObjectId(mEmployment.GetOidPlant(), effectiveFrom, validFrom)))
                     {
                         pPlantFoundation = ofObjectFromObjectId;
                         mFrame.PlantVEditPanel.Text = pPlantFoundation.GetPlant().GetPlantKey();
@@ -710,7 +934,7 @@ namespace VReEntry
                 {
                     using (BaseWrapper.VDate effectiveFrom = new BaseWrapper.VDate(mBo.GetEffectiveFrom()))
                     using (BaseWrapper.VDate validFrom = new BaseWrapper.VDate(mBo.GetValidFrom()))
-                    using (Designation ofObjectFromObjectId = new Designation(Designation.GetObjectFromObjectId(mEmployment.GetOidEmployeeCircle(), effectiveFrom, validFrom, TypeOfDesignationEnum.tpdtEmployeeCircle)))
+                    using (Designation ofObjectFromObjectId = new Designation(Designation.GetObjectFromObjectId(mEmployment.GetOidEmployeeCircle(), effectiveFrom, validFrom, TypeOfDesignationEnum.tyodEmployeeCircle)))
                     {
                         designation = ofObjectFromObjectId;
                         mFrame.EmployeeCircleVEditPanel.Text = designation.GetDesignationRoot().GetDesignation();
@@ -736,7 +960,7 @@ namespace VReEntry
                 {
                     using (BaseWrapper.VDate effectiveFrom = new BaseWrapper.VDate(mBo.GetEffectiveFrom()))
                     using (BaseWrapper.VDate validFrom = new BaseWrapper.VDate(mBo.GetValidFrom()))
-                    using (Designation ofObjectFromObjectId = new Designation(Designation.GetObjectFromObjectId(mEmployment.GetOidEmployeeGroup(), effectiveFrom, validFrom, TypeOfDesignationEnum.tpdtEmployeeGroup)))
+                    using (Designation ofObjectFromObjectId = new Designation(Designation.GetObjectFromObjectId(mEmployment.GetOidEmployeeGroup(), effectiveFrom, validFrom, TypeOfDesignationEnum.tyodEmployeeGroup)))
                     {
                         designation = ofObjectFromObjectId;
                         mFrame.OidEmployeeGroupVEditPanel.Text = designation.GetDesignationRoot().GetDesignation();
@@ -763,7 +987,7 @@ namespace VReEntry
                 {
                     using (BaseWrapper.VDate effectiveFrom = new BaseWrapper.VDate(mBo.GetEffectiveFrom()))
                     using (BaseWrapper.VDate validFrom = new BaseWrapper.VDate(mBo.GetValidFrom()))
-                    using (Designation ofObjectFromObjectId = new Designation(Designation.GetObjectFromObjectId(mEmployment.GetOidEmployeeFunction(), effectiveFrom, validFrom, TypeOfDesignationEnum.tpdtEmployeeFunction)))
+                    using (Designation ofObjectFromObjectId = new Designation(Designation.GetObjectFromObjectId(mEmployment.GetOidEmployeeFunction(), effectiveFrom, validFrom, TypeOfDesignationEnum.tyodEmployeeFunction)))
                     {
                         designation = ofObjectFromObjectId;
                         mFrame.OidEmployeeFunctionVEditPanel.Text = designation.GetDesignationRoot().GetDesignation();
@@ -842,7 +1066,7 @@ namespace VReEntry
                 {
                     using (BaseWrapper.VDate effectiveFrom = new BaseWrapper.VDate(mBo.GetEffectiveFrom()))
                     using (BaseWrapper.VDate validFrom = new BaseWrapper.VDate(mBo.GetValidFrom()))
-                    using (Designation ofObjectFromObjectId = new Designation(Designation.GetObjectFromObjectId(mEmployment.GetOidDepartment(), effectiveFrom, validFrom, TypeOfDesignationEnum.tpdtDepartment)))
+                    using (Designation ofObjectFromObjectId = new Designation(Designation.GetObjectFromObjectId(mEmployment.GetOidDepartment(), effectiveFrom, validFrom, TypeOfDesignationEnum.tyodDepartment)))
                     {
                         designation = ofObjectFromObjectId;
                         mFrame.DepartmentVEditPanel.Text = designation.GetDesignationRoot().GetDesignation();
@@ -868,7 +1092,7 @@ namespace VReEntry
                 {
                     using (BaseWrapper.VDate effectiveFrom = new BaseWrapper.VDate(mBo.GetEffectiveFrom()))
                     using (BaseWrapper.VDate validFrom = new BaseWrapper.VDate(mBo.GetValidFrom()))
-                    using (Designation ofObjectFromObjectId = new Designation(Designation.GetObjectFromObjectId(mEmployment.GetOidOrgUnit(), effectiveFrom, validFrom, TypeOfDesignationEnum.tpdtOrgUnit)))
+                    using (Designation ofObjectFromObjectId = new Designation(Designation.GetObjectFromObjectId(mEmployment.GetOidOrgUnit(), effectiveFrom, validFrom, TypeOfDesignationEnum.tyodOrganizationalUnit)))
                     {
                         designation = ofObjectFromObjectId;
                         mFrame.OrgUnitVEditPanel.Text = designation.GetDesignationRoot().GetDesignation();
@@ -949,7 +1173,7 @@ namespace VReEntry
                     {
                         plantPlace = ofObjectFromObjectId;
                         mFrame.PlantPlaceVEditPanel.Text = plantPlace.GetRoot().GetStandardCompanyNumber();
-                        mFrame.PlantPlaceVPanel.Text = plantPlace.GetHistory().GetAddress().GetStreet() + ", "
+                        mFrame.PlantPlaceVPanel.Caption = plantPlace.GetHistory().GetAddress().GetStreet() + ", "
                                                      + plantPlace.GetHistory().GetAddress().GetCity();
                         mPlantPlaceVEditPanelText = mFrame.PlantPlaceVEditPanel.Text;
                     }
@@ -962,7 +1186,7 @@ namespace VReEntry
                 return;
             }
             mFrame.PlantPlaceVEditPanel.Text = "";
-            mFrame.PlantPlaceVPanel.Text = "";
+            mFrame.PlantPlaceVPanel.Caption = "";
             mPlantPlaceVEditPanelText = "";
         }
 

@@ -462,7 +462,7 @@ namespace VReEntry
             this.PTopPanel1.TabIndex = 2;
             this.PTopPanel1.TopLabel = null;
             this.PTopPanel1.TopLabelVisible = false;
-            this.PTopPanel1.Type = PComponents.TopPanelValues.None_;
+            this.PTopPanel1.Type = PComponents.TopPanelValues.NONE;
             this.PTopPanel1.VDateLabel = null;
             this.PTopPanel1.Visible = false;
             // 

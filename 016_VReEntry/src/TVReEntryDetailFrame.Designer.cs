@@ -1,4 +1,5 @@
 #pragma warning disable 1591
+using VarCom10;
 namespace VReEntry {
     partial class TVReEntryDetailFrame {
         /// <summary>

@@ -38,7 +38,7 @@ namespace PersonnelGui
             try
             {
                 T bo;
-                while (mCallback != null && (bo = PopFront(mCallback)) != null)
+                while (mCallback != null && WaitForCallback() && (bo = PopFront(mCallback)) != null)
                     mBos.Add(bo);
             }
             catch (InternalException)
@@ -52,6 +52,32 @@ namespace PersonnelGui
                 mCallback = null;
             }
             Finished();
+        }
+
+        /// <summary>
+        /// While a search runs in the background the window stays usable (its Stop command) until
+        /// the next record is there.
+        /// </summary>
+        private bool WaitForCallback()
+        {
+            if (!mCallback.IsBackgroundSearch)
+                return true;
+            System.Windows.Forms.Application.DoEvents();
+            while (mCallback != null && !mCallback.IsReady())
+            {
+                System.Threading.Thread.Sleep(5);
+                System.Windows.Forms.Application.DoEvents();
+            }
+            return mCallback != null;
+        }
+
+        /// <summary>
+        /// A callback list shows the active records: its id is the class name and the number of
+        /// StateType.LIST, e.g. "XxxCBListState0".
+        /// </summary>
+        public override string GetId()
+        {
+            return GetType().Name + (int)StateType.LIST;
         }
 
         /// <summary>

@@ -6,13 +6,10 @@ namespace PersonnelGui
     /// <summary>
     /// The controller of a personnel document that can also be opened as a step of a
     /// workflow (the entry of an employee, the copy of an employee): IsFromEntry and Workflow
-    /// say so, IsWorkflowEnd that the user finished the step. GetOid/SetOid keep the record
-    /// to select again after a reload.
+    /// say so, IsWorkflowEnd that the user finished the step.
     /// </summary>
     public class VPWfDocumentController : VPDocumentController
     {
-        private string mOidSelected = "";
-
         public VPWfDocumentController(TVDocument document)
             : base(document)
         {
@@ -27,16 +24,6 @@ namespace PersonnelGui
         public bool IsEmployeeCopy
         {
             get { return Workflow != null && Workflow.IsEmployeeCopy; }
-        }
-
-        public string GetOid()
-        {
-            return mOidSelected;
-        }
-
-        public void SetOid(string oid)
-        {
-            mOidSelected = oid ?? "";
         }
 
         /// <summary>

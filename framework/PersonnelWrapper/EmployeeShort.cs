@@ -31,6 +31,8 @@ namespace PersonnelWrapper
 
         public VDate JournalizedUntil { get; set; } = new VDate();
 
+        public SexEnum Sex { get; set; }
+
         public int GetPersonnelNumber() { return PersonnelNumber; }
 
         public string GetSurname() { return Text(Surname); }
@@ -44,5 +46,7 @@ namespace PersonnelWrapper
         public VDate GetDateOfWithDrawal() { return new VDate(DateOfWithDrawal); }
 
         public VDate GetJournalizedUntil() { return new VDate(JournalizedUntil); }
+
+        public SexEnum GetSexEnum() { return Sex; }
     }
 }

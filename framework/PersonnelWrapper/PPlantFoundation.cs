@@ -10,6 +10,15 @@ namespace PersonnelWrapper
     /// </summary>
     public class PPlantFoundation : PHistoryObject<PPlantFoundation, PPlantFoundationRoot, Plant>
     {
+        public PPlantFoundation()
+        {
+        }
+
+        public PPlantFoundation(PPlantFoundation other)
+        {
+            Assign(other);
+        }
+
         public Plant GetPlant()
         {
             return GetHistory();

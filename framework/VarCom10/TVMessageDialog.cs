@@ -22,6 +22,17 @@ namespace VarCom10
             return MessageBox.Show(owner, text, Application.ProductName, buttons, icon);
         }
 
+        /// <summary>
+        /// A message box whose default button is defaultButton.
+        /// </summary>
+        public static DialogResult MessageDlg(string text, MessageBoxIcon icon, MessageBoxButtons buttons, MessageBoxDefaultButton defaultButton)
+        {
+            if (Responder != null)
+                return Responder(text, buttons);
+            Form owner = Application.OpenForms.Count > 0 ? Application.OpenForms[0] : null;
+            return MessageBox.Show(owner, text, Application.ProductName, buttons, icon, defaultButton);
+        }
+
         public static void ShowMessage(string text)
         {
             MessageDlg(text, MessageBoxIcon.Information, MessageBoxButtons.OK, 0);

@@ -1,0 +1,25 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using BaseWrapper;
+using PersonnelWrapper;
+using VarCom10;
+
+namespace PForms
+{
+    /// <summary>
+    /// Helpers of the personnel lists.
+    /// </summary>
+    public static class PHelper
+    {
+        /// <summary>
+        /// Paints the cell of an employee who has left (withdrawal date up to today) in red.
+        /// </summary>
+        public static void MarkWithDrawalEE(DataGridViewCellPaintingEventArgs e, EmployeeShort employee, VGrid grid)
+        {
+            VDate withDrawal = employee.GetDateOfWithDrawal();
+            if (!withDrawal.IsEmpty() && withDrawal.op_LessThanOrEqual(new VDate(DateTime.Today)))
+                e.CellStyle.ForeColor = Color.Red;
+        }
+    }
+}
