@@ -38,17 +38,17 @@ namespace VReEntry
         {
             ID = "VReEntryForm";
             Text = "Wiedereintritt";
-            Width = 880;
-            Height = 680;
+            Width = 980;
+            Height = 620;
             ClientToolBar = new TVToolBar { Name = "ClientToolBar" };
             foreach (string id in sButtons)
                 ClientToolBar.Items.Add(new ToolStripButton(id.Replace("Action", "")) { Name = id.Replace("Action", "Button") });
             ClientToolBar.Items.Add(new ToolStripSeparator());
             ReEntryButton = new ToolStripButton("Wiedereintritt") { Name = "ReEntryButton" };
-            CancellationOfReEntryButton = new ToolStripButton("Widerruf des Wiedereintrittes") { Name = "CancellationOfReEntryButton" };
+            CancellationOfReEntryButton = new ToolStripButton("Widerruf") { Name = "CancellationOfReEntryButton", ToolTipText = "Widerruf des Wiedereintrittes" };
             StopButton = new ToolStripButton("Stopp") { Name = "StopButton" };
-            LicenceInfoButton = new ToolStripButton("Lizenzinformation") { Name = "LicenceInfoButton" };
-            FirmaComboBox = new TVCompanyComboBox { Name = "FirmaComboBox", Width = 200 };
+            LicenceInfoButton = new ToolStripButton("Lizenz") { Name = "LicenceInfoButton", ToolTipText = "Lizenzinformation" };
+            FirmaComboBox = new TVCompanyComboBox { Name = "FirmaComboBox", Width = 150 };
             ClientToolBar.Items.AddRange(new ToolStripItem[] { ReEntryButton, CancellationOfReEntryButton, StopButton, LicenceInfoButton, new ToolStripSeparator(), FirmaComboBox });
             VPageControlWithoutTabs1 = new TVPageControlWithoutTabs { Dock = DockStyle.Fill, Name = "VPageControlWithoutTabs1" };
             VReEntryCBListFrame1 = new TVReEntryCBListFrame { Dock = DockStyle.Fill, Name = "VReEntryCBListFrame1" };
