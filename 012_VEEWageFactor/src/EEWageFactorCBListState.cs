@@ -30,6 +30,108 @@ namespace VEEWageFactor
         private string mOldWagefactor;
         private string mOldWfDescription;
 
+        public EEWageFactorCBListState(TVEEWageFactorCBListFrame frame, EEWageFactorController controller)
+            : base(controller)
+        {
+            this.mController = controller;
+            this.mFrame = frame;
+            base.mGrid = frame.Grid;
+            this.mEEJournalizedUntil = new VDate();
+            this.mStringList = new TTntStringList();
+            this.mStringList.Add("");
+            this.mStringList.Add("");
+            this.mStringList.Add("");
+            this.mStringList.Add("Bitte Personalnummer und Lohnfaktor angeben.");
+            this.mStringList.Add("Soll jetzt ein Festbezug zu diesem Lohnfaktor erfasst werden?");
+            this.mListDisplayStringListForFilter = new ListDisplayOfEmployeeEnumStringList();
+            frame.ListDisplayForFilterVComboBox.VItems = this.mListDisplayStringListForFilter;
+            frame.ListDisplayForFilterVComboBox.SelectedIndex = this.mListDisplayStringListForFilter.GetIndex(ListDisplayOfEmployeeEnum.LDOFEE_ACTIVE);
+            frame.TPEmployeeExtendedFilterPanel1.SetCompany(controller.GetCurrentCompany().ObjectID);
+        }
+
+        /// <summary>
+        /// A new row starts valid from today; choosing its employee moves the date behind his
+        /// journalized period.
+        /// </summary>
+        public override EEWageFactor CreateImpl()
+        {
+            EEWageFactor bo = new EEWageFactor();
+            bo.SetInternalValidFrom(new VDate(DateTime.Today));
+            return bo;
+        }
+
+        /// <summary>
+        /// Looks up the wage factor of the filter by the key typed (mustShow: lists the matches
+        /// in any case); the key chosen goes into the filter field.
+        /// </summary>
+        public void SearchWageFactorForFilter(bool mustShow, string text)
+        {
+            TVWageFactorSearchForm searchForm = this.mController.GetWageFactorSearchForm();
+            searchForm.ShowWageFactors(mustShow, text, "", new VDate(DateTime.Today));
+            if (searchForm.DialogResult == DialogResult.OK)
+            {
+                this.mFrame.WageFactorVEditPanel.Text = searchForm.GetSelected().GetWageFactorRoot().GetWageFactor();
+            }
+        }
+
+        /// <summary>
+        /// The employee (column 1, by personnel number) or the wage factor (column 3 by key,
+        /// column 4 by description) of a row is looked up; a cancelled search puts the row's
+        /// value back.
+        /// </summary>
+        public override void GridDetailInvoked(int col, int row, ref string s, [MarshalAs(UnmanagedType.U1)] bool mustShow)
+        {
+            if (!base.IsValid(row))
+            {
+                return;
+            }
+            EEWageFactor selected = base.GetPos(row);
+            EEWageFactorRoot root = new EEWageFactorRoot(selected.GetRoot());
+            if (col == 1)
+            {
+                TVEmployeeSearchForm searchForm = this.mController.GetEmployeeSearchForm();
+                searchForm.ShowEmployees(mustShow, this.mController.GetCurrentCompany().ObjectID, s, "");
+                if (searchForm.DialogResult != DialogResult.OK)
+                {
+                    int pnr = root.GetEmployeeShort().GetPersonnelNumber();
+                    s = (pnr == 0) ? "" : pnr.ToString();
+                    return;
+                }
+                EmployeeShort employee = searchForm.GetSelected().GetRoot();
+                root.SetEmployeeShort(employee);
+                selected.SetRoot(root);
+                s = employee.GetPersonnelNumber().ToString();
+                base.mGrid.SetCellValue(2, row, employee.GetSurname() + ", " + employee.GetFirstname());
+                base.mGrid.SetCellValue(12, row, employee.GetDateOfEntry());
+                base.mGrid.SetCellValue(13, row, employee.GetDateOfWithDrawal());
+                if (!employee.GetJournalizedUntil().IsEmpty())
+                {
+                    base.mGrid.SetCellValue(8, row, employee.GetJournalizedUntil().AddDay(1));
+                }
+            }
+            else if ((col == 3) || (col == 4))
+            {
+                TVWageFactorSearchForm searchForm = this.mController.GetWageFactorSearchForm();
+                searchForm.ShowWageFactors(mustShow, (col == 3) ? s : "", (col == 4) ? s : "", base.mGrid.GetCellValueAsVDate(8, row));
+                if (searchForm.DialogResult != DialogResult.OK)
+                {
+                    s = (col == 3) ? this.mOldWagefactor : this.mOldWfDescription;
+                    return;
+                }
+                WageFactor wageFactor = searchForm.GetSelected();
+                root.SetOidWageFactor(wageFactor.GetObjectID());
+                selected.SetRoot(root);
+                selected.SetWageFactor(wageFactor);
+                this.mOidWageFactor = wageFactor.GetObjectID();
+                this.mOldWagefactor = wageFactor.GetWageFactorRoot().GetWageFactor();
+                this.mOldWfDescription = wageFactor.GetWageFactorTP().GetLongDescription();
+                s = (col == 3) ? this.mOldWagefactor : this.mOldWfDescription;
+                base.mGrid.SetCellValue((col == 3) ? 4 : 3, row, (col == 3) ? this.mOldWfDescription : this.mOldWagefactor);
+                base.mGrid.SetCellValue(5, row, wageFactor.GetWageFactorTP().GetPrintOnStatementOfEarnings());
+                base.mGrid.SetCellValue(11, row, this.mController.GetTagEnumStringList().GetString(wageFactor.GetWageFactorTP().GetTag()));
+            }
+        }
+
         private void ReleaseResources()
         {
             // The frame and grid hold a back-reference to this state, which is detached before the

@@ -23,6 +23,16 @@ namespace VEEWageFactor
 
 		private string mOid;
 
+		public EEWageFactorController(TVEEWageFactorForm form)
+			: base(form)
+		{
+			mForm = form;
+			mVWageFactorSearchForm = new TVWageFactorSearchForm();
+			mVEmployeeSearchForm = new TVEmployeeSearchForm();
+			mTagEnumStringList = new TypeOfTagEnumStringList();
+			mVDate = new VDate();
+		}
+
 		public static void GetSortierung(ref Sortierung e)
 		{
 			Sortierung source = new Sortierung();

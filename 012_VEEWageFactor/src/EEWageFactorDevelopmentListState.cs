@@ -18,6 +18,15 @@ namespace VEEWageFactor
         private TVEEWageFactorDevelopmentListFrame mFrame;
         private DataSource<EEWageFactor, EmptyData> mDataSource;
 
+        public EEWageFactorDevelopmentListState(TVEEWageFactorDevelopmentListFrame frame, EEWageFactorController controller, DataSource<EEWageFactor, EmptyData> dataSource)
+            : base(controller)
+        {
+            mController = controller;
+            mFrame = frame;
+            mGrid = frame.Grid;
+            mDataSource = dataSource;
+        }
+
         #region Dispose
         /// <summary>
         /// Dispose(true) frees the frame and grid links first and still runs the base dispose if

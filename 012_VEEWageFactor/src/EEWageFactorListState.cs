@@ -30,6 +30,16 @@ namespace VEEWageFactor
 		private String mOldWagefactor;
 		private String mOldWfDescription;
 
+		public EEWageFactorListState(TVEEWageFactorListFrame frame, EEWageFactorController controller, DataSource<EEWageFactor, EmptyData> dataSource)
+			: base(controller)
+		{
+			mController = controller;
+			mFrame = frame;
+			mGrid = frame.Grid;
+			mDataSource = dataSource;
+			mEEJournalizedUntil = new VDate();
+		}
+
 
 		private void fc()
 		{
@@ -328,7 +338,7 @@ namespace VEEWageFactor
 			mFrame.DetailAction.Enabled = false;
 			mFrame.DeleteAction.Enabled = IsDeleteable();
 			mFrame.NewAction.Enabled = IsCreateable();
-			mFrame.SuspendLayout();
+			mFrame.ResumeLayout();
 		}
 
 		public override bool GridIsCellEditable(int column, int row)

@@ -37,5 +37,12 @@ namespace BaseWrapper
         {
             return Message;
         }
+
+        /// <summary>
+        /// Callers release an exception they kept; it holds nothing to release.
+        /// </summary>
+        public void Dispose()
+        {
+        }
     }
 }

@@ -24,6 +24,11 @@ namespace BaseWrapper
             get { return mValue; }
         }
 
+        public int size()
+        {
+            return mValue.Length;
+        }
+
         public string op_Implicit()
         {
             return mValue;

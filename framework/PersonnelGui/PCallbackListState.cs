@@ -22,6 +22,14 @@ namespace PersonnelGui
         }
 
         /// <summary>
+        /// The class name and the number of the list of active records, e.g. "XxxCBListState0".
+        /// </summary>
+        public override string GetId()
+        {
+            return GetType().Name + (int)StateType.LIST;
+        }
+
+        /// <summary>
         /// The query of the records the list shows.
         /// </summary>
         public abstract CB GetCallback();
@@ -31,15 +39,25 @@ namespace PersonnelGui
             return callback.PopFront();
         }
 
+        /// <summary>
+        /// Takes the records one by one; between them the window stays responsive so the
+        /// user can stop the query (a load asked for while one runs is ignored); the list
+        /// shows the records it holds until all are taken.
+        /// </summary>
         public override void Load()
         {
-            mBos = new List<T>();
+            if (mCallback != null)
+                return;
+            List<T> bos = new List<T>();
             mCallback = GetCallback();
             try
             {
                 T bo;
                 while (mCallback != null && (bo = PopFront(mCallback)) != null)
-                    mBos.Add(bo);
+                {
+                    bos.Add(bo);
+                    System.Windows.Forms.Application.DoEvents();
+                }
             }
             catch (InternalException)
             {
@@ -50,6 +68,7 @@ namespace PersonnelGui
                 if (mCallback != null)
                     mCallback.Dispose();
                 mCallback = null;
+                mBos = bos;
             }
             Finished();
         }
@@ -105,7 +124,7 @@ namespace PersonnelGui
         /// <summary>
         /// Selects the record at pos; false when there is none or it was selected already.
         /// </summary>
-        public virtual bool SetSelected(int pos)
+        public override bool SetSelected(int pos)
         {
             if (!IsValid(pos) || pos == mPos && mGrid == null)
                 return false;
@@ -123,15 +142,5 @@ namespace PersonnelGui
             return IsValid(row) ? mBos[row] : null;
         }
 
-        /// <summary>
-        /// Drops the records: the list is empty until it is loaded again.
-        /// </summary>
-        public void ClearBos()
-        {
-            mBos = new List<T>();
-            mPos = -1;
-            FillGrid();
-            SelectionChanged();
-        }
     }
 }

@@ -34,6 +34,18 @@ namespace PersonnelGui
         }
 
         /// <summary>
+        /// Warns when a record is to be valid from a date the payroll has already been run for
+        /// (on or before journalizedUntil): the payroll will be recalculated.
+        /// </summary>
+        public void GetWarning(VDate validFrom, VDate journalizedUntil)
+        {
+            if (validFrom == null || journalizedUntil == null || validFrom.IsEmpty() || journalizedUntil.IsEmpty() || validFrom.op_GreaterThan(journalizedUntil))
+                return;
+            TVMessageDialog.MessageDlg("Das Datum gültig ab " + validFrom + " liegt im bereits abgerechneten Zeitraum (abgerechnet bis "
+                + journalizedUntil + "). Die Abrechnung wird rückwirkend neu gerechnet.", System.Windows.Forms.MessageBoxIcon.Warning, System.Windows.Forms.MessageBoxButtons.OK, 0);
+        }
+
+        /// <summary>
         /// The default sort order: none, the queries keep their own.
         /// </summary>
         public static void GetSortierung(ref Sortierung sortierung)

@@ -81,18 +81,6 @@ namespace PersonnelGui
             return mBos;
         }
 
-        /// <summary>
-        /// Drops the fetched records (another company, another filter): the list is empty
-        /// until it is loaded again.
-        /// </summary>
-        public void ClearBos()
-        {
-            mBos = new List<T>();
-            mPos = -1;
-            FillGrid();
-            SelectionChanged();
-        }
-
         #endregion
 
         #region History
@@ -145,6 +133,18 @@ namespace PersonnelGui
                 Load();
             else
                 mDocumentController.SetState(history);
+            mDocumentController.UpdateActions();
+        }
+
+        /// <summary>
+        /// Becomes the current state, showing the records of the given list type anew.
+        /// </summary>
+        internal void ShowAs(StateType type)
+        {
+            SetListType(type);
+            mBos = null;
+            mPos = -1;
+            mDocumentController.SetState(this);
             mDocumentController.UpdateActions();
         }
 

@@ -1,4 +1,6 @@
+using BaseWrapper;
 using PersonnelBosEEWrapper;
+using PersonnelWrapper;
 using VarCom10;
 
 namespace PersonnelGui
@@ -27,6 +29,15 @@ namespace PersonnelGui
         public bool IsEmployeeCopy
         {
             get { return Workflow != null && Workflow.IsEmployeeCopy; }
+        }
+
+        /// <summary>
+        /// The employee the workflow works for, with the version valid from the workflow's
+        /// date; null outside a workflow.
+        /// </summary>
+        public Employee WfEmployment
+        {
+            get { return Workflow == null ? null : Employee.GetObjectFromObjectId(Workflow.OidEmployee, null, new VDate(Workflow.ValidFrom)); }
         }
 
         public string GetOid()

@@ -39,6 +39,8 @@ namespace PersonnelWrapper
 
         public string GetOidPCompany() { return Text(OidPCompany); }
 
+        public void SetOidPCompany(string oidPCompany) { OidPCompany = oidPCompany ?? ""; }
+
         public VDate GetDateOfEntry() { return new VDate(DateOfEntry); }
 
         public VDate GetDateOfWithDrawal() { return new VDate(DateOfWithDrawal); }

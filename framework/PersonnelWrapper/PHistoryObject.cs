@@ -95,6 +95,14 @@ namespace PersonnelWrapper
             return new VDate(mValidUntil);
         }
 
+        /// <summary>
+        /// The valid-until date shown (the stored versions end where the next one begins).
+        /// </summary>
+        public void SetValidUntil(VDate date)
+        {
+            mValidUntil = new VDate(date);
+        }
+
         public VDate GetEffectiveFrom()
         {
             return new VDate(mEffectiveFrom);

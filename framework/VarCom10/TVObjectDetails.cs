@@ -48,6 +48,11 @@ namespace VarCom10
         public bool UseExisting { get; set; }
 
         /// <summary>
+        /// The module's document is only to receive messages, not to be shown to the user.
+        /// </summary>
+        public bool DoNotShowInWindow { get; set; }
+
+        /// <summary>
         /// Opens the module's document; false (after telling the user) when the module is not
         /// installed.
         /// </summary>

@@ -160,6 +160,31 @@ namespace VarCom10
             EnableSave();
         }
 
+        /// <summary>
+        /// The user clicked a check-box cell (state is its new value): an edit.
+        /// </summary>
+        public virtual void GridCheckBoxClick(int col, int row, bool state)
+        {
+            EnableSave();
+        }
+
+        /// <summary>
+        /// The alignment of a cell; NotSet keeps the grid's own.
+        /// </summary>
+        public virtual System.Windows.Forms.DataGridViewContentAlignment GridGetAlignment(int col, int row)
+        {
+            return System.Windows.Forms.DataGridViewContentAlignment.NotSet;
+        }
+
+        /// <summary>
+        /// The user asked for the details (the search) of an editable cell: s is the cell's
+        /// text and becomes its value. mustShow: asked for (button, F4, double click) rather
+        /// than an edited lookup cell being left.
+        /// </summary>
+        public virtual void GridDetailInvoked(int col, int row, ref string s, bool mustShow)
+        {
+        }
+
         #endregion
 
         public override void CompanySelectionChanged(int index)

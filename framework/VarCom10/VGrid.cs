@@ -235,6 +235,34 @@ namespace VarCom10
             return value is bool && (bool)value;
         }
 
+        public VString GetCellValueAsVString(int col, int row)
+        {
+            return new VString(GetCellValueAsString(col, row));
+        }
+
+        public int GetCellValueAsInt(int col, int row)
+        {
+            object value = GetCellValue(col, row);
+            if (value is int)
+                return (int)value;
+            int number;
+            return value != null && int.TryParse(value.ToString(), NumberStyles.Integer, CultureInfo.CurrentCulture, out number) ? number : 0;
+        }
+
+        /// <summary>
+        /// The cell's amount (a VFixed, a number or the text typed); 0 when it holds none.
+        /// </summary>
+        public VFixed GetCellValueAsFixed(int col, int row)
+        {
+            object value = GetCellValue(col, row);
+            if (value is VFixed)
+                return new VFixed((VFixed)value);
+            decimal number;
+            if (value != null && decimal.TryParse(Convert.ToString(value, CultureInfo.CurrentCulture), NumberStyles.Number, CultureInfo.CurrentCulture, out number))
+                return new VFixed(number);
+            return new VFixed();
+        }
+
         public VDate GetCellValueAsVDate(int col, int row)
         {
             object value = GetCellValue(col, row);

@@ -93,6 +93,29 @@ namespace VarCom10
             return IsValid(pos) ? mBos[pos] : default(T);
         }
 
+        /// <summary>
+        /// Drops the records (another company, another filter): the list is empty until it is
+        /// loaded again.
+        /// </summary>
+        public void ClearBos()
+        {
+            mBos = new List<T>();
+            mPos = -1;
+            FillGrid();
+            SelectionChanged();
+        }
+
+        /// <summary>
+        /// Selects the record at pos; false when there is none.
+        /// </summary>
+        public virtual bool SetSelected(int pos)
+        {
+            if (!IsValid(pos))
+                return false;
+            Select(pos);
+            return true;
+        }
+
         #region Save
 
         /// <summary>
