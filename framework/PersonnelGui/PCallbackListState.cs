@@ -70,6 +70,9 @@ namespace PersonnelGui
                 mCallback = null;
                 mBos = bos;
             }
+            // the rows of the records found start empty (no values or ticks of earlier ones)
+            if (mGrid != null)
+                mGrid.RowsCount = 0;
             Finished();
         }
 

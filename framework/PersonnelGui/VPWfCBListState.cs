@@ -37,6 +37,8 @@ namespace PersonnelGui
             controller.IsFromEntry = true;
             controller.IsWorkflowEnd = false;
             controller.Workflow = workflow;
+            // the step is about the workflow's employee: the list holds his records only
+            ClearBos();
             if (workflow.IsEmployeeCopy)
             {
                 mBos = GetEmployeeCopyData(string.IsNullOrEmpty(workflow.OidEmployeeCopied) ? workflow.OidEmployee : workflow.OidEmployeeCopied, workflow.ValidFrom) ?? new List<T>();

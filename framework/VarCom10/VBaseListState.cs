@@ -168,11 +168,11 @@ namespace VarCom10
         }
 
         /// <summary>
-        /// The user clicked a check-box cell (state is its new value): an edit.
+        /// The user clicked a check-box cell (state is its new value); the change of its value
+        /// is reported by GridDataChanged.
         /// </summary>
         public virtual void GridCheckBoxClick(int col, int row, bool state)
         {
-            EnableSave();
         }
 
         /// <summary>
