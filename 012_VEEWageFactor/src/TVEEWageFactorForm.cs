@@ -52,7 +52,7 @@ namespace VEEWageFactor
             EffectiveButton = new ToolStripButton("Komplette Historie") { Name = "EffectiveButton" };
             DevelopmentButton = new ToolStripButton("Lohnfaktorenentwicklung") { Name = "DevelopmentButton" };
             FirmaComboBox = new TVCompanyComboBox { Name = "FirmaComboBox", Width = 200 };
-            ClientToolBar.Items.AddRange(new ToolStripItem[] { StopButton, new ToolStripSeparator(), HistoryButton, EffectiveButton, DevelopmentButton, new ToolStripSeparator(), FirmaComboBox });
+            ClientToolBar.Items.AddRange(new ToolStripItem[] { StopButton, new ToolStripSeparator(), FirmaComboBox, new ToolStripSeparator(), HistoryButton, EffectiveButton, DevelopmentButton });
             VPageControlWithoutTabs1 = new TVPageControlWithoutTabs { Dock = DockStyle.Fill, Name = "VPageControlWithoutTabs1" };
             VEEWageFactorCBListFrame1 = new TVEEWageFactorCBListFrame { Dock = DockStyle.Fill, Name = "VEEWageFactorCBListFrame1" };
             VEEWageFactorListFrame1 = new TVEEWageFactorListFrame { Dock = DockStyle.Fill, Name = "VEEWageFactorListFrame1" };

@@ -594,13 +594,17 @@ namespace VarCom10
         }
 
         /// <summary>
-        /// Asks OnCellChanging and OnRowChanging before the current cell moves.
+        /// Asks OnCellChanging and OnRowChanging before the current cell moves; the value being
+        /// typed is taken into the cell first, so they see it.
         /// </summary>
         protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
         {
             Point current = CurrentCellAddress;
             bool allow = true;
-            if (current.X >= 0 && (current.X != columnIndex || current.Y != rowIndex))
+            bool moves = current.X >= 0 && (current.X != columnIndex || current.Y != rowIndex);
+            if (moves && IsCurrentCellInEditMode && !EndEdit())
+                return false;
+            if (moves)
                 OnCellChanging?.Invoke(this, current.Y, current.X, rowIndex, columnIndex, ref allow);
             if (allow && current.Y >= 0 && current.Y != rowIndex)
                 OnRowChanging?.Invoke(this, current.Y, rowIndex, ref allow);

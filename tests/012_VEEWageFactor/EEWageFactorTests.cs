@@ -305,8 +305,13 @@ namespace Tests.P012
                 Assert.Equal(2, DataStore.Current.Select<EEWageFactor>(e => e.GetRoot().GetEmployeeShort().GetObjectID() == data.Anna.ObjectID).Count);
 
                 // a rate, the offer declined: no module is opened
+                // the personnel number typed is looked up when the cell is left
                 shell.Command("NewAction");
-                Lookup(grid, 1, 3, 1);
+                grid.CurrentCell = grid.Rows[3].Cells[1];
+                grid.BeginEdit(false);
+                grid.EditingControl.Text = "1002";
+                grid.CurrentCell = grid.Rows[3].Cells[2];
+                Assert.Equal("Schmidt, X", grid.GetCellValueAsString(2, 3));
                 Lookup(grid, 3, 3, 0);
                 shell.Messages.Clear();
                 shell.Answers.Enqueue(DialogResult.No);
