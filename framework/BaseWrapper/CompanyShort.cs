@@ -14,6 +14,11 @@ namespace BaseWrapper
         public Language Language { get; set; }
 
         /// <summary>
+        /// The consolidation (group) company this company belongs to, or empty.
+        /// </summary>
+        public string OidConsolidationCompany { get; set; }
+
+        /// <summary>
         /// All companies, by code.
         /// </summary>
         public static List<CompanyShort> GetCompanies()

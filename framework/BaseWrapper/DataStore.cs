@@ -155,6 +155,22 @@ namespace BaseWrapper
         }
 
         /// <summary>
+        /// Makes target a deep copy of source (the stored members; same type or a type with
+        /// the same members): the copy constructors of the business objects use it.
+        /// </summary>
+        public static void CopyInto(object source, object target)
+        {
+            if (source == null || target == null)
+                return;
+            JsonSerializerSettings settings = new JsonSerializerSettings
+            {
+                TypeNameHandling = TypeNameHandling.Auto,
+                ObjectCreationHandling = ObjectCreationHandling.Replace,
+            };
+            JsonConvert.PopulateObject(JsonConvert.SerializeObject(source, settings), target, settings);
+        }
+
+        /// <summary>
         /// Copies of all objects of type T that fit the condition, in stored order.
         /// </summary>
         public List<T> Select<T>(Func<T, bool> where = null)

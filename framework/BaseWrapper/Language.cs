@@ -8,5 +8,16 @@ namespace BaseWrapper
         public string Code { get; set; }
 
         public string Name { get; set; }
+
+        /// <summary>
+        /// The languages in which texts that depend on the language (descriptions) are kept:
+        /// all languages of the store, by code.
+        /// </summary>
+        public static System.Collections.Generic.List<Language> GetLanguagesUsedForDependentText()
+        {
+            System.Collections.Generic.List<Language> languages = DataStore.Current.Select<Language>();
+            languages.Sort((a, b) => string.CompareOrdinal(a.Code, b.Code));
+            return languages;
+        }
     }
 }

@@ -12,6 +12,8 @@ namespace FrameworkWrapper
 
         public string Name { get; set; }
 
+        public string Email { get; set; }
+
         /// <summary>
         /// Whether the user may anonymize personal data (data protection).
         /// </summary>

@@ -36,6 +36,24 @@ namespace VarCom10
         }
 
         /// <summary>
+        /// Releases a list the caller owns: its disposable items are disposed, the list is
+        /// emptied and the reference set to null.
+        /// </summary>
+        public static void delVec<T>(ref List<T> list)
+        {
+            if (list == null)
+                return;
+            foreach (T item in list)
+            {
+                System.IDisposable disposable = item as System.IDisposable;
+                if (disposable != null)
+                    disposable.Dispose();
+            }
+            list.Clear();
+            list = null;
+        }
+
+        /// <summary>
         /// True while a designer hosts the control; the program never runs in one.
         /// </summary>
         public static bool Designing()

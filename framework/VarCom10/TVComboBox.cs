@@ -27,6 +27,14 @@ namespace VarCom10
         public int OldIndex { get; set; }
 
         /// <summary>
+        /// Removes all items.
+        /// </summary>
+        public void Clear()
+        {
+            Items.Clear();
+        }
+
+        /// <summary>
         /// The list whose texts are the items.
         /// </summary>
         public VStringList VItems

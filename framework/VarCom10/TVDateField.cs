@@ -9,9 +9,14 @@ namespace VarCom10
     /// </summary>
     public class TVDateField : TVEdit
     {
+        /// <summary>
+        /// Whether the empty and the open-end date are shown as dates (else as nothing).
+        /// </summary>
+        public bool VShowMinMaxDate { get; set; }
+
         public void SetDate(DateTime date)
         {
-            Text = date == VDate.EMPTYDATE ? "" : date.ToString("d", CultureInfo.CurrentCulture);
+            Text = !VShowMinMaxDate && (date == VDate.EMPTYDATE || date.Date == VDate.MAXDATE) ? "" : date.ToString("d", CultureInfo.CurrentCulture);
         }
 
         public void SetDate(VDate date)

@@ -45,6 +45,14 @@ namespace VarCom10
             }
         }
 
+        /// <summary>
+        /// Puts the input focus into the edit.
+        /// </summary>
+        public void SetFocus()
+        {
+            Focus();
+        }
+
         public bool IsChanged()
         {
             return mChanged;

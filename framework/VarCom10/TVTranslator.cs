@@ -29,6 +29,16 @@ namespace VarCom10
             mLists[name] = list;
         }
 
+        /// <summary>
+        /// Removes a registered list (before it is disposed).
+        /// </summary>
+        public void UnRegister(TTntStringList list)
+        {
+            foreach (string name in new List<string>(mLists.Keys))
+                if (mLists[name] == list)
+                    mLists.Remove(name);
+        }
+
         public void BeginInit()
         {
         }

@@ -110,6 +110,14 @@ namespace VarCom10
         }
 
         /// <summary>
+        /// Selects the object at pos, as Select does.
+        /// </summary>
+        public void SetSelected(int pos)
+        {
+            Select(pos);
+        }
+
+        /// <summary>
         /// The selected object changed: the controller is told, the actions follow.
         /// </summary>
         protected virtual void SelectionChanged()
@@ -150,6 +158,21 @@ namespace VarCom10
         public virtual VCellFormatter GridGetCellFormatter(int col, int row)
         {
             return null;
+        }
+
+        /// <summary>
+        /// How the cell's value is shown, where the state names no formatter of its own.
+        /// </summary>
+        public virtual void GridGetFormat(int col, int row, ref VFormatType Format, ref int DecimalPlaces)
+        {
+        }
+
+        /// <summary>
+        /// Which editor the cell opens.
+        /// </summary>
+        public virtual TEditorType GridGetEditor(int col, int row)
+        {
+            return TEditorType.String;
         }
 
         /// <summary>

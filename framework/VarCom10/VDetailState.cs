@@ -44,6 +44,15 @@ namespace VarCom10
             return mBo != null;
         }
 
+        /// <summary>
+        /// Whether the shown object has not been stored yet.
+        /// </summary>
+        public bool IsNew()
+        {
+            BusinessObject bo = mBo as BusinessObject;
+            return bo != null && bo.IsNew();
+        }
+
         #region Save
 
         /// <summary>

@@ -251,6 +251,37 @@ namespace VarCom10
 
         #endregion
 
+        #region Start parameter
+
+        /// <summary>
+        /// The value that the document's start parameter (another module's request, as
+        /// "KEY=value" pairs separated by ';') gives for key, or null.
+        /// </summary>
+        public string GetParameterValue(ref string key)
+        {
+            string parameter = mDocument == null ? null : mDocument.Parameter;
+            if (string.IsNullOrEmpty(parameter))
+                return null;
+            foreach (string pair in parameter.Split(';', '\n'))
+            {
+                int pos = pair.IndexOf('=');
+                if (pos > 0 && string.Equals(pair.Substring(0, pos).Trim(), key, StringComparison.OrdinalIgnoreCase))
+                    return pair.Substring(pos + 1).Trim();
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// The start parameter has been used: it is not read again.
+        /// </summary>
+        public void ClearParameter()
+        {
+            if (mDocument != null)
+                mDocument.Parameter = null;
+        }
+
+        #endregion
+
         #region Business object and messages
 
         /// <summary>

@@ -16,11 +16,23 @@ namespace VarCom10
     public class VGrid : DataGridView
     {
         private string mValidatedValue;
+        private TTntStringList mComboItems;
+        private ComboBox mComboEditor;
+        private Point mComboCell = new Point(-1, -1);
 
         public event OnCanEditCellEvent OnCanEditCell;
         public event OnGetEditorTypeEvent OnGetEditorType;
         public event OnGetFormatTypeEvent OnGetFormatType;
         public event OnFormatCellEvent OnFormatCell;
+
+        /// <summary>
+        /// The same event as OnFormatCell, under the name some frames use.
+        /// </summary>
+        public event OnFormatCellEvent VOnFormatCell
+        {
+            add { OnFormatCell += value; }
+            remove { OnFormatCell -= value; }
+        }
         public event OnCellValidateEvent OnCellValidate;
         public event OnCheckBoxClickEvent OnCheckBoxClick;
         public event OnDetailInvokedEvent OnDetailInvoked;
@@ -67,6 +79,16 @@ namespace VarCom10
         public bool ShowMaxMinDate { get; set; }
 
         public bool ShowZero { get; set; }
+
+        /// <summary>
+        /// Whether Insert adds a row at the current position (the designer's setting).
+        /// </summary>
+        public bool AdvancedInsert { get; set; }
+
+        /// <summary>
+        /// Whether a click on a column's header sorts the rows.
+        /// </summary>
+        public bool Sortable { get; set; }
 
         /// <summary>
         /// Whether a click selects the whole row.
@@ -121,6 +143,43 @@ namespace VarCom10
                 SelectRow(RowCount - 1);
         }
 
+        /// <summary>
+        /// The selected (current) row, or -1.
+        /// </summary>
+        public int GetSelectedRowIndex()
+        {
+            return CurrentCell != null ? CurrentCell.RowIndex : (SelectedRows.Count > 0 ? SelectedRows[0].Index : -1);
+        }
+
+        /// <summary>
+        /// The data column of a grid column: the same number, hidden columns keep theirs.
+        /// </summary>
+        public int CellToDataColumnIndex(int col)
+        {
+            return col;
+        }
+
+        /// <summary>
+        /// The data row of a grid row: the same number, the grid has no fixed rows.
+        /// </summary>
+        public int CellToDataRowIndex(int row)
+        {
+            return row;
+        }
+
+        /// <summary>
+        /// Many rows are written: the grid lays itself out once at EndUpdate.
+        /// </summary>
+        public void BeginUpdate()
+        {
+            SuspendLayout();
+        }
+
+        public void EndUpdate()
+        {
+            ResumeLayout();
+        }
+
         public void RemoveRow(int row)
         {
             if (IsRowIndexValid(row))
@@ -128,11 +187,13 @@ namespace VarCom10
         }
 
         /// <summary>
-        /// Removes all rows.
+        /// Removes all rows but one, which is left empty: the grid always holds a row, and the
+        /// first values written after Empty go into it (the next rows are appended).
         /// </summary>
         public void Empty()
         {
             RowCount = 0;
+            RowCount = 1;
         }
 
         public void SetCellValue(int col, int row, object value)
@@ -226,12 +287,90 @@ namespace VarCom10
 
         #endregion
 
+        #region Editors
+
+        /// <summary>
+        /// The items the next combo editor offers (set by the OnGetEditorType handler).
+        /// </summary>
+        public void AssignComboItems(TTntStringList items)
+        {
+            mComboItems = items;
+        }
+
+        /// <summary>
+        /// The combo editor while a combo cell is edited, else null.
+        /// </summary>
+        public ComboBox ComboEditor
+        {
+            get { return mComboEditor != null && mComboEditor.Visible ? mComboEditor : null; }
+        }
+
+        /// <summary>
+        /// Ends any editing: the typed value is taken into the cell.
+        /// </summary>
+        public void HideInplaceEdit()
+        {
+            if (ComboEditor != null)
+                CommitComboEditor(mComboEditor.SelectedIndex);
+            if (IsCurrentCellInEditMode)
+                EndEdit();
+        }
+
+        private static bool IsCombo(TEditorType editor)
+        {
+            return editor == TEditorType.Combo || editor == TEditorType.ComboList || editor == TEditorType.ComboEdit;
+        }
+
+        /// <summary>
+        /// Shows the combo editor over the cell with the assigned items.
+        /// </summary>
+        private void ShowComboEditor(int col, int row, TEditorType editor)
+        {
+            if (mComboEditor == null)
+            {
+                mComboEditor = new ComboBox { Visible = false };
+                mComboEditor.SelectionChangeCommitted += (s, e) => CommitComboEditor(mComboEditor.SelectedIndex);
+                mComboEditor.Leave += (s, e) => HideInplaceEdit();
+                Controls.Add(mComboEditor);
+            }
+            mComboEditor.DropDownStyle = editor == TEditorType.ComboEdit ? ComboBoxStyle.DropDown : ComboBoxStyle.DropDownList;
+            mComboEditor.Items.Clear();
+            if (mComboItems != null)
+                mComboEditor.Items.AddRange(mComboItems.Strings.ToArray());
+            string value = GetCellValueAsString(col, row);
+            mComboEditor.SelectedIndex = mComboEditor.Items.IndexOf(value);
+            if (editor == TEditorType.ComboEdit)
+                mComboEditor.Text = value;
+            mComboEditor.Bounds = GetCellDisplayRectangle(col, row, false);
+            mComboCell = new Point(col, row);
+            mComboEditor.Visible = true;
+            mComboEditor.Focus();
+        }
+
+        /// <summary>
+        /// Takes item itemIndex of the combo editor (or its typed text) into the cell: OnComboChange
+        /// may change the value; the editor closes.
+        /// </summary>
+        public void CommitComboEditor(int itemIndex)
+        {
+            if (mComboEditor == null || mComboCell.X < 0)
+                return;
+            int col = mComboCell.X, row = mComboCell.Y;
+            mComboCell = new Point(-1, -1);
+            string value = itemIndex >= 0 && itemIndex < mComboEditor.Items.Count ? mComboEditor.Items[itemIndex].ToString() : mComboEditor.Text;
+            mComboEditor.Visible = false;
+            ComboChanged(col, row, itemIndex, ref value);
+            SetCellValue(col, row, value);
+        }
+
+        #endregion
+
         #region Events
 
         /// <summary>
         /// The editor the cell opens (OnGetEditorType); TEditorType.String when nobody says.
         /// </summary>
-        public TEditorType GetEditorType(int col, int row)
+        public virtual TEditorType GetEditorType(int col, int row)
         {
             TEditorType editor = TEditorType.String;
             OnGetEditorType?.Invoke(col, row, ref editor);
@@ -258,6 +397,14 @@ namespace VarCom10
             VFormatType format = VFormatType.None;
             int decimals = 0;
             OnGetFormatType(col, row, ref format, ref decimals);
+            return GetFormatter(format, decimals);
+        }
+
+        /// <summary>
+        /// The formatter that shows values in the given format, or null for plain text.
+        /// </summary>
+        protected static VCellFormatter GetFormatter(VFormatType format, int decimals)
+        {
             switch (format)
             {
                 case VFormatType.Checkbox:
@@ -316,6 +463,13 @@ namespace VarCom10
             VCellFormatter formatter = GetCellFormatter(e.ColumnIndex, e.RowIndex);
             if (!e.Cancel && (!CanEditCell(e.ColumnIndex, e.RowIndex) || (formatter != null && formatter.IsCheckBox())))
                 e.Cancel = true;
+            if (e.Cancel)
+                return;
+            TEditorType editor = GetEditorType(e.ColumnIndex, e.RowIndex);
+            if (editor == TEditorType.None || IsCombo(editor))
+                e.Cancel = true;
+            if (IsCombo(editor))
+                ShowComboEditor(e.ColumnIndex, e.RowIndex, editor);
         }
 
         protected override void OnCellValidating(DataGridViewCellValidatingEventArgs e)

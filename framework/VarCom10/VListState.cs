@@ -101,6 +101,35 @@ namespace VarCom10
 
         #endregion
 
+        #region Save
+
+        /// <summary>
+        /// Stores the selected object (SaveImpl) and shows it anew; the detail states of the
+        /// VNewDetailState kind save through here.
+        /// </summary>
+        public override void Save()
+        {
+            if (!IsValid())
+                return;
+            SaveImpl();
+            SetChanged(false);
+            using (new Guard(mDocumentController))
+                FillData();
+            mDocumentController.UpdateActions();
+        }
+
+        /// <summary>
+        /// Stores the selected object in the store.
+        /// </summary>
+        public virtual void SaveImpl()
+        {
+            BusinessObject bo = GetSelected() as BusinessObject;
+            if (bo != null)
+                bo.Commit();
+        }
+
+        #endregion
+
         #region Create and delete
 
         public override bool IsCreateable()

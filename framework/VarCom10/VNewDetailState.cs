@@ -1,13 +1,36 @@
 namespace VarCom10
 {
     /// <summary>
-    /// The detail state of the documents whose list creates the objects (VNewListState).
+    /// The detail state of the documents whose list creates the objects (VNewListState): the
+    /// list stores them. Save checks and takes the frame's values, hands the object to the
+    /// list and lets the list save it (the list's SaveImpl).
     /// </summary>
     public abstract class VNewDetailState<T, D> : VDetailState<T, D>
     {
         protected VNewDetailState(VDocumentController controller, DataSource<T, D> dataSource)
             : base(controller, dataSource)
         {
+        }
+
+        public override void Save()
+        {
+            VState list = mDataSource as VState;
+            if (list == null)
+            {
+                base.Save();
+                return;
+            }
+            if (!IsValid())
+                return;
+            CheckValues();
+            RetrieveData();
+            mDataSource.SetSelectedBo(mBo);
+            list.Save();
+            SetChanged(false);
+            if (mDataSource.IsValid())
+                mBo = mDataSource.GetSelected();
+            mDocumentController.SetBoInterface(mBo as BaseWrapper.BWBoInterface);
+            mDocumentController.UpdateActions();
         }
     }
 }

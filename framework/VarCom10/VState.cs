@@ -17,7 +17,7 @@ namespace VarCom10
 
         private readonly Dictionary<int, VState> mStates = new Dictionary<int, VState>();
         private int mPageIndex = -1;
-        private bool mChanged;
+        protected bool mChanged;
         private VPrintHelper mPrintHelper;
 
         protected VState(VDocumentController controller)
@@ -315,6 +315,36 @@ namespace VarCom10
 
         public virtual void TranslationStarted()
         {
+        }
+
+        /// <summary>
+        /// Whether the program runs to write the texts of its forms for translators; it never
+        /// does here, the texts stay as they are.
+        /// </summary>
+        public bool IsWritingTranslation()
+        {
+            return false;
+        }
+
+        #endregion
+
+        #region Errors
+
+        /// <summary>
+        /// Shows an error of the business layer to the user.
+        /// </summary>
+        public void GeneralExceptionHandler(VException e)
+        {
+            if (mDocumentController != null)
+                mDocumentController.ShowException(e);
+        }
+
+        /// <summary>
+        /// Shows an error of the business layer that stopped loading data.
+        /// </summary>
+        public void LoadExceptionHandler(VException e)
+        {
+            GeneralExceptionHandler(e);
         }
 
         #endregion

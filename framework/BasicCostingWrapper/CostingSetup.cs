@@ -1,0 +1,52 @@
+using System.Linq;
+using BaseWrapper;
+
+namespace BasicCostingWrapper
+{
+    /// <summary>
+    /// How a company does its cost accounting in a costing year: whether cost centres keep
+    /// versions (history), whether they have accounting rules, whether direct costing is used
+    /// and whether deleting only marks objects as deleted.
+    /// </summary>
+    public class CostingSetup : BusinessObject
+    {
+        public CostingSetup()
+        {
+        }
+
+        public CostingSetup(CostingSetup other)
+        {
+            DataStore.CopyInto(other, this);
+        }
+
+        public string OidCompany { get; set; }
+
+        /// <summary>
+        /// The year the setup holds for; empty: every year without a setup of its own.
+        /// </summary>
+        public string OidCostingYear { get; set; }
+
+        public bool IsWithoutHistory { get; set; }
+
+        public bool CostCentreRules { get; set; }
+
+        public bool IsDirectCosting { get; set; }
+
+        public bool IsLogicalDelete { get; set; }
+
+        /// <summary>
+        /// The setup of the company for the year (an empty year: the current one); a year
+        /// without a setup of its own takes the company's general one, a company without any
+        /// setup the default one.
+        /// </summary>
+        public static CostingSetup GetCostingSetup(string oidCompany, string oidCostingYear)
+        {
+            if (string.IsNullOrEmpty(oidCostingYear))
+                oidCostingYear = CostingYear.GetCurrentCostingYear(oidCompany).ObjectID;
+            var setups = DataStore.Current.Select<CostingSetup>(s => s.OidCompany == oidCompany);
+            return setups.FirstOrDefault(s => !string.IsNullOrEmpty(oidCostingYear) && s.OidCostingYear == oidCostingYear)
+                ?? setups.FirstOrDefault(s => string.IsNullOrEmpty(s.OidCostingYear))
+                ?? new CostingSetup { OidCompany = oidCompany };
+        }
+    }
+}

@@ -1,0 +1,47 @@
+using System.Collections.Generic;
+using System.Linq;
+using BaseWrapper;
+
+namespace BasicCostingWrapper
+{
+    /// <summary>
+    /// A group as part of its hierarchy: its members are the objects assigned to the group.
+    /// </summary>
+    public class HierarchyGroup
+    {
+        private readonly CostingHierarchy mHierarchy;
+
+        public HierarchyGroup(CostingHierarchy hierarchy, CostingGroup group)
+        {
+            mHierarchy = hierarchy;
+            CostingGroupObject = group;
+        }
+
+        public CostingGroup CostingGroupObject { get; private set; }
+
+        public string ObjectID
+        {
+            get { return CostingGroupObject.ObjectID; }
+        }
+
+        public string Code
+        {
+            get { return CostingGroupObject.Code; }
+        }
+
+        /// <summary>
+        /// The members: for a cost centre hierarchy the cost centres of its company that are
+        /// assigned to this group, by code.
+        /// </summary>
+        public List<HierarchyItem> GetHierarchyItems()
+        {
+            List<HierarchyItem> items = new List<HierarchyItem>();
+            if (mHierarchy.HierarchyType == HierarchyTypeEnum.CostCentre)
+            {
+                foreach (CostCentreBase costCentre in DataStore.Current.Select<CostCentreBase>(c => c.OidCompany == mHierarchy.OidCompany && c.OidCostingGroups.Contains(ObjectID)).OrderBy(c => c.Code))
+                    items.Add(new HierarchyItem { TinyCostCentre = new TinyCostCentre { ObjectID = costCentre.ObjectID, Code = costCentre.Code, Shortname = costCentre.Shortname } });
+            }
+            return items;
+        }
+    }
+}

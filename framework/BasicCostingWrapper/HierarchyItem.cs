@@ -1,0 +1,10 @@
+namespace BasicCostingWrapper
+{
+    /// <summary>
+    /// A member of a hierarchy group.
+    /// </summary>
+    public class HierarchyItem
+    {
+        public TinyCostCentre TinyCostCentre { get; set; }
+    }
+}

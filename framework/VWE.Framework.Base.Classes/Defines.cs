@@ -1,0 +1,15 @@
+using System;
+using BaseWrapper;
+
+namespace VWE.Framework.Base.Classes
+{
+    /// <summary>
+    /// The special dates: EMPTYDATE for "no date", MAXDATE for "open end".
+    /// </summary>
+    public static class Defines
+    {
+        public static readonly DateTime EMPTYDATE = VDate.EMPTYDATE;
+
+        public static readonly DateTime MAXDATE = VDate.MAXDATE;
+    }
+}

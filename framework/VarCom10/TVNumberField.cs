@@ -1,0 +1,63 @@
+using System;
+using System.Globalization;
+using BaseWrapper;
+
+namespace VarCom10
+{
+    /// <summary>
+    /// An edit for a number: DecimalPlaces digits after the separator, IntegerOnly for whole
+    /// numbers. An empty field is zero unless the caller asks for the text.
+    /// </summary>
+    public class TVNumberField : TVEdit
+    {
+        public int DecimalPlaces { get; set; }
+
+        public bool EmptyValueAllowed { get; set; } = true;
+
+        public bool IntegerOnly { get; set; }
+
+        public int MinDigits { get; set; }
+
+        public bool PositiveValuesOnly { get; set; }
+
+        public bool ShowThousandSeparator { get; set; }
+
+        public bool ShowZero { get; set; }
+
+        public decimal GetDecimal()
+        {
+            decimal value;
+            return decimal.TryParse(Text, NumberStyles.Number, CultureInfo.CurrentCulture, out value) ? value : 0m;
+        }
+
+        public void SetDecimal(decimal value)
+        {
+            Text = value == 0m && !ShowZero ? "" : value.ToString((ShowThousandSeparator ? "N" : "F") + (IntegerOnly ? 0 : DecimalPlaces), CultureInfo.CurrentCulture);
+        }
+
+        public int GetInt()
+        {
+            return (int)Math.Round(GetDecimal());
+        }
+
+        public void SetInt(int value)
+        {
+            SetDecimal(value);
+        }
+
+        /// <summary>
+        /// Only digits, the separators and (unless PositiveValuesOnly) a minus sign are taken.
+        /// </summary>
+        protected override void OnKeyPress(System.Windows.Forms.KeyPressEventArgs e)
+        {
+            NumberFormatInfo format = CultureInfo.CurrentCulture.NumberFormat;
+            string key = e.KeyChar.ToString();
+            if (!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar)
+                && !(!IntegerOnly && key == format.NumberDecimalSeparator)
+                && !(!PositiveValuesOnly && key == format.NegativeSign)
+                && key != format.NumberGroupSeparator)
+                e.Handled = true;
+            base.OnKeyPress(e);
+        }
+    }
+}
