@@ -27,6 +27,7 @@ namespace Enterprise
 
         public static readonly Entry[] Entries =
         {
+            new Entry("005 Cost Centres", "VCostCentreBase.bpl", () => new VCostCentreBase.TVCostCentreBaseForm()),
             new Entry("017 Representatives", "WeltaTo.bpl", () => new WeltaTo.TWeltaToForm()),
         };
     }

@@ -846,11 +846,11 @@ namespace VCostCentreBase {
 					}
 
 					mFrame.CCDetailGroupGrid.AssignComboItems(mGroupStringList);
-					return TEditorType.ED_COMBO;
+					return TEditorType.Combo;
 				}
 			}
 
-			return TEditorType.ED_NONE;
+			return TEditorType.None;
 		}
 
 		public void UpdateRulesGrid()
@@ -1424,7 +1424,7 @@ namespace VCostCentreBase {
 			if (aCol != 1)
 			{
 				// only column 1 as input is useful
-				return TEditorType.ED_NONE;
+				return TEditorType.None;
 			}
 
 			accountingCosteditGrid.AssignComboItems(this.mAnalysisCodesForAccounting[aRow]);
@@ -1433,8 +1433,8 @@ namespace VCostCentreBase {
 			// text.
 			return this.mAnalysisCodesForAccountingTables[aRow].AnalysisCodeValidity ==
 			       AnalysisCodeValidityEnum.BlankValueByTableValue
-				? TEditorType.ED_COMBO
-				: TEditorType.ED_MEMO;
+				? TEditorType.Combo
+				: TEditorType.Memo;
 		}
 
 		public bool CanEditAnalysisCodesForAccounting(int aCol, int aRow)

@@ -3,13 +3,10 @@ using System.Windows.Forms;
 using BasicCostingWrapper;
 using VarCom10;
 using VFrameworkComponents;
-using VWE.Framework.Base.CommandHandling;
 using Framework.BusinessObjects;
-using ForwardSoftware.Windows.Forms;
 using BaseWrapper;
 using VCostingHelper;
 using VFrameworkDialogs;
-using ForwardSoftware.Utilities;
 namespace VCostCentreBase
 {
     /// <summary>

@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
 using BasicCostingWrapper;
-using ForwardSoftware.Utilities;
 using VarCom10;
 using Framework.BusinessObjects;
-using VWE.Framework.Base.CommandHandling;
 using BaseWrapper;
 namespace VCostCentreBase
 {
@@ -17,6 +15,38 @@ namespace VCostCentreBase
         private DataSource<CostCentreBase, EmptyData> mDataSource;
 
         public CostCentreBaseController mController;
+
+        public CostCentreBaseHistoryListState(TVCostCentreBaseHistoryListFrame frame, CostCentreBaseController controller, DataSource<CostCentreBase, EmptyData> dataSource)
+            : base(controller)
+        {
+            mFrame = frame;
+            mController = controller;
+            mDataSource = dataSource;
+            mGrid = frame.HistoryGrid;
+        }
+
+        /// <summary>
+        ///   The versions shown are those of the cost centre selected in the data source.
+        /// </summary>
+        public override void Enter()
+        {
+            mBo = mDataSource.GetSelected();
+            mBos = null;
+        }
+
+        /// <summary>
+        ///   A new version starts today as a copy of the last one.
+        /// </summary>
+        public override CostCentreIdentifier CreateImpl()
+        {
+            if (mBo == null)
+                return null;
+            var histories = mBo.GetHistories();
+            var version = histories.Count > 0 ? new CostCentreIdentifier(histories[histories.Count - 1]) : new CostCentreIdentifier();
+            version.ObjectID = null;
+            version.FromDate = DateTime.Today;
+            return version;
+        }
         
         protected override void Dispose(bool disposing)
         {
@@ -182,17 +212,17 @@ namespace VCostCentreBase
 
         public override void GridGetFormat(int col, int row, ref VFormatType Format, ref int DecimalPlaces)
         {
-            Format = VFormatType.vc_base;
+            Format = VFormatType.None;
             if ((col == 3) || (col == 4))
             {
-                Format = VFormatType.vc_date;
+                Format = VFormatType.Date;
             }
         }
 
         public override TEditorType GridGetEditor(int col, int row)
         {
             TEditorType editor;
-            editor = TEditorType.vc_base;
+            editor = TEditorType.String;
             return editor;
         }
     }

@@ -2,26 +2,16 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using VWE.Framework.Base.Data;
-using ForwardSoftware.Systems.ActionListProvider;
-using ForwardSoftware.Utilities;
-using ForwardSoftware.Windows.Forms;
 using Framework.BusinessObjects;
 using FrameworkStringLists;
 using BaseWrapper;
 using VFrameworkComponents;
 using VFrameworkDialogs;
-using VWE.Framework.Base.Documents;
-using VWE.Framework.Base.Persistence;
-using VWE.Framework.Base.Reflection;
 using VarCom10;
 using BasicCostingWrapper;
 using CostingStringLists;
 using VCostingHelper;
-using ForwardSoftware.Windows.Forms.SharedImageLists;
-using VCostingBaseDialogs;
-using VWE.Framework.Base.Documents.SphereInformationDocuments;
 using MAStates;
-using XLSExporter;
 using FrameworkWrapper;
 
 namespace VCostCentreBase
@@ -43,6 +33,43 @@ namespace VCostCentreBase
         private string mOidLastCompany;
         public CostCentreBaseController mController;
         private CCLeaderStringList mAdvisorList;
+
+        public CostCentreBaseListState(TVCostCentreBaseListFrame frame, CostCentreBaseController controller)
+            : base(controller, frame.Grid)
+        {
+            mFrame = frame;
+            mController = controller;
+            mCCBTypeStringList = new CCBTypeStringList();
+            mCCBRealTypeStringList = new CCBRealTypeStringList();
+            mMessages = new TTntStringList();
+            mMessages.Add("The cost centres belong to the consolidation company and can't be changed here.");
+            mAdvisorList = new CCLeaderStringList(controller.GetCurrentCompany().ObjectID, true);
+            mFrame.ListTranslator.Register(mCCBTypeStringList, "CCBTypeStringList");
+            mFrame.ListTranslator.Register(mMessages, "CostCenterBaseListMessages");
+            SetPrintHelper(new VPrintHelper(this, controller));
+            TranslationStarted();
+        }
+
+        /// <summary>
+        ///   The filter of the search fields
+        /// </summary>
+        private CostCentreBaseFilter GetFilterData()
+        {
+            var filter = new CostCentreBaseFilter();
+            filter.OidCompany = mController.GetCurrentCompany().ObjectID;
+            filter.Code = mFrame.CodeEdit.Text;
+            filter.Shortname = mFrame.ShortnameEdit.Text;
+            filter.Description = mFrame.DescriptionEdit.Text;
+            filter.Manager = mFrame.ManagerEdit.Text;
+            if (mFrame.SearchTypeComboBox.SelectedIndex > -1)
+                filter.Type = mCCBTypeStringList.GetEnum(mFrame.SearchTypeComboBox.SelectedIndex);
+            var advisor = mFrame.AdvisorComboBox.SelectedIndex;
+            if (advisor > 0)
+                filter.OidAdvisor = mAdvisorList.GetObject(ref advisor).ObjectID;
+            filter.ValidDate = mFrame.ValidFromVDateField.GetDate();
+            filter.AnalysisCodes = mFrame.AnalysisFilterPanel1.GetAnalysisCodesStringList();
+            return filter;
+        }
 
         /// <summary>
         ///   Release resources
@@ -100,6 +127,7 @@ namespace VCostCentreBase
                     // Grid_CellIsEditable also blocks all editing for such a company.
                     mDocumentController.ShowMessage(mMessages.Strings[0]);
                 }
+                mOidLastCompany = mController.GetCurrentCompany().ObjectID;
             }
 
             // With no valid selection an empty interface is set, so actions and detail panels
@@ -128,7 +156,7 @@ namespace VCostCentreBase
             // Search Options
             var comp = mController.GetCurrentCompany();
             mFrame.AnalysisFilterPanel1.SetCompanyShort(comp);
-            mFrame.AnalysisFilterPanel1.SetAnalysisCodeCategory(AnalysisCodeCategoryEnum.CLA_COSTCENTRE_BASE);
+            mFrame.AnalysisFilterPanel1.SetAnalysisCodeCategory(AnalysisCodeCategoryEnum.Costcentre);
 
             mDocumentController.UpdateActions();
 

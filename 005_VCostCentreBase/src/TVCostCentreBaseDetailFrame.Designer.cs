@@ -5,7 +5,6 @@ namespace VCostCentreBase
     using System.Windows.Forms;
     using Burkovsky.Controls;
     using CostingDialogs;
-    using ForwardSoftware.Windows.Forms;
     using VarCom10;
     
 

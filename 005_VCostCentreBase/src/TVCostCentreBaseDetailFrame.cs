@@ -6,7 +6,6 @@ namespace VCostCentreBase
 	using VarCom10;
 	using VFrameworkComponents;
 
-	using SelreRen.Windows.Forms;
 
 	public partial class TVCostCentreBaseDetailFrame : ImageListUserControl
 	{

@@ -3,7 +3,6 @@ namespace VCostCentreBase
 	using System;
 	using BasicCostingWrapper;
 	using Burkovsky.Controls;
-	using ForwardSoftware.Windows.Forms;
 	using System.ComponentModel;
 	using System.Drawing;
 	using System.Runtime.ExceptionServices;

@@ -10,15 +10,12 @@ namespace VCostCentreBase
     using System.Windows.Forms;
     using VarCom10;
     using VFrameworkComponents;
-    using VFrameworkStringLists;
     using BaseWrapper;
     using BasicCostingWrapper;
     using Burkovsky.Controls;
-    using ForwardSoftware.Windows.Forms.SharedImageLists;
     using FrameworkWrapper;
     using System.Collections.Specialized;
     using System.Data;
-    using Forms = ForwardSoftware.Windows.Forms;
 
     public partial class TVCostCentreBaseDetailFrame : ImageListUserControl
     {

@@ -203,6 +203,41 @@ namespace VarCom10
 
         #endregion
 
+        #region Print
+
+        /// <summary>
+        /// Prints the list as the grid shows it (the visible columns in their order) through
+        /// the report renderer into the output folder; the report is named after the state.
+        /// </summary>
+        public override VPrintCallback GetPrintCallback()
+        {
+            if (mGrid == null)
+                return null;
+            List<DataGridViewColumn> columns = new List<DataGridViewColumn>();
+            foreach (DataGridViewColumn column in mGrid.Columns)
+                if (column.Visible)
+                    columns.Add(column);
+            columns.Sort((a, b) => a.DisplayIndex.CompareTo(b.DisplayIndex));
+            List<List<string>> rows = new List<List<string>> { columns.ConvertAll(c => c.HeaderText) };
+            for (int row = 0; row < mGrid.RowCount; row++)
+                rows.Add(columns.ConvertAll(c => System.Convert.ToString(mGrid.Rows[row].Cells[c.Index].FormattedValue)));
+            CompanyShort company = mDocumentController.GetCurrentCompany();
+            List<KeyValuePair<string, string>> parameters = new List<KeyValuePair<string, string>>
+            {
+                new KeyValuePair<string, string>("Company", company == null ? "" : company.ToString()),
+                new KeyValuePair<string, string>("User", Priravio.Instance().GetUserID() ?? ""),
+                new KeyValuePair<string, string>("Date", DateTime.Now.ToString("g")),
+            };
+            string report = GetId();
+            return new VPrintCallback(callback =>
+            {
+                Stubs.ReportRenderer.Render(DataStore.GetOutputFolder(), report, parameters, rows);
+                return rows.Count - 1;
+            });
+        }
+
+        #endregion
+
         #region Create and delete
 
         public override bool IsCreateable()

@@ -25,7 +25,7 @@ namespace VarCom10
 
         public ImageList BaseImageListSmall { get; private set; }
 
-        public object GetSharedImageLists()
+        public SharedImageList1 GetSharedImageLists()
         {
             if (sShared == null)
                 sShared = new SharedImageList1();

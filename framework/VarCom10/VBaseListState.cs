@@ -58,6 +58,8 @@ namespace VarCom10
                 mPos = count == 0 ? -1 : (pos < 0 ? 0 : (pos >= count ? count - 1 : pos));
                 if (mGrid != null && mPos >= 0)
                     mGrid.SelectRow(mPos);
+                if (mGrid != null && mGrid.IsCurrentCellInEditMode)
+                    mGrid.RefreshEdit();
             }
         }
 
