@@ -200,6 +200,7 @@ namespace VCostCentreBase
 				SetSave(mCostCentreBaseController.IsSaveable() && !mIsDistribution);
 				SetNew(mCostCentreBaseController.IsCreateable() && !mIsDistribution);
 				SetDelete(mCostCentreBaseController.IsDeleteable() && !mIsDistribution);
+				SetPrint(mCostCentreBaseController.IsPrintable());
 				VCostCentreBaseDetailFrame1.Enabled = !mIsDistribution;
 				HistoryActionKST.Enabled = mCostCentreBaseController.IsHistoryEnabled()
 					&& mCostCentreBaseListState != null

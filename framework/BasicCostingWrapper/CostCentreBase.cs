@@ -274,12 +274,13 @@ namespace BasicCostingWrapper
         }
 
         /// <summary>
-        /// The hierarchy groups the cost centre belongs to (one per hierarchy at most).
+        /// The hierarchy groups the cost centre belongs to (one per hierarchy at most); the
+        /// cost centre's own list.
         /// </summary>
         [JsonIgnore]
         public List<string> OidCostingGroups
         {
-            get { return new List<string>(mOidCostingGroups); }
+            get { return mOidCostingGroups; }
             set { mOidCostingGroups = value == null ? new List<string>() : new List<string>(value); }
         }
 

@@ -302,7 +302,7 @@ namespace VarCom10
         /// </summary>
         public ComboBox ComboEditor
         {
-            get { return mComboEditor != null && mComboEditor.Visible ? mComboEditor : null; }
+            get { return mComboEditor != null && mComboCell.X >= 0 ? mComboEditor : null; }
         }
 
         /// <summary>
