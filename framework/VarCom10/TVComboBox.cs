@@ -10,6 +10,15 @@ namespace VarCom10
     {
         private VStringList mVItems;
 
+        /// <summary>
+        /// The combo draws its items itself (see OnDrawItem), so they show the same on every
+        /// platform.
+        /// </summary>
+        public TVComboBox()
+        {
+            DrawMode = DrawMode.OwnerDrawFixed;
+        }
+
         public Color AdditionalColor { get; set; }
 
         public char Delimiter { get; set; }
@@ -25,6 +34,27 @@ namespace VarCom10
         public Color RequiredColor { get; set; }
 
         public int OldIndex { get; set; }
+
+        /// <summary>
+        /// An owner-drawn combo shows each item's parts (split at Delimiter) in DropDownColumns
+        /// columns of equal width.
+        /// </summary>
+        protected override void OnDrawItem(DrawItemEventArgs e)
+        {
+            base.OnDrawItem(e);
+            e.DrawBackground();
+            if (e.Index >= 0 && e.Index < Items.Count)
+            {
+                string text = GetItemText(Items[e.Index]);
+                int columns = Delimiter == '\0' ? 1 : System.Math.Max(1, DropDownColumns);
+                string[] parts = columns == 1 ? new[] { text } : text.Split(new[] { Delimiter }, columns);
+                int width = e.Bounds.Width / columns;
+                Color color = (e.State & DrawItemState.Selected) != 0 ? SystemColors.HighlightText : ForeColor;
+                for (int i = 0; i < parts.Length; i++)
+                    TextRenderer.DrawText(e.Graphics, parts[i].Trim(), e.Font ?? Font, new Rectangle(e.Bounds.X + i * width, e.Bounds.Y, width, e.Bounds.Height), color, TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
+            }
+            e.DrawFocusRectangle();
+        }
 
         /// <summary>
         /// Removes all items.
