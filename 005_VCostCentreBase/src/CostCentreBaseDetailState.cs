@@ -1366,7 +1366,7 @@ namespace VCostCentreBase {
 		public override void NextState(int direction)
 		{
 			base.NextState(direction);
-			if (direction == StateNavigation.PREVIOUS_STATE)
+			if (direction == StateNavigation.PREVIOUS_STATE && !IsCurrentState())
 			{
 				// A new, unsaved BO is dropped from the list state when navigating back. The rule
 				// list is released with it.

@@ -172,6 +172,14 @@ namespace Tests
                 TVCostCentreBaseForm form = Open(shell);
                 TVCostCentreBaseDetailFrame frame = form.VCostCentreBaseDetailFrame1;
                 Assert.True(shell.Command("NewAction"));
+                frame.NotesVMemo.Text = "dropped";
+                shell.Answers.Enqueue(DialogResult.Cancel);
+                Assert.True(shell.Command("BackAction"));
+                Assert.IsType<CostCentreBaseDetailState>(Current(form));
+                shell.Answers.Enqueue(DialogResult.No);
+                Assert.True(shell.Command("BackAction"));
+                Assert.Equal(0, form.VCostCentreBaseListFrame1.Grid.RowCount);
+                Assert.True(shell.Command("NewAction"));
                 Assert.Equal("Profit centre", frame.TypeVComboBox.Text);
                 Assert.Equal(new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1), frame.ValidFromVDateField.GetDate());
                 frame.ShortnameVEdit.Text = "Workshop";
