@@ -30,6 +30,7 @@ namespace Enterprise
             new Entry("001 Key Performance Indicators", "VKeyPerformanceIndicators.bpl", () => new KeyPerformanceIndicators.TVKeyPerformanceIndicatorsForm()),
             new Entry("002 Firma - Zuordnung ZVK", "VAssignmentPCompanyZVK.bpl", () => new VAssignmentPCompanyZVK.TVAssignmentPCompanyZVKForm()),
             new Entry("003 Bank Statement Import", "VBankStatementImport.bpl", () => new VBankStatementImport.TVBankStatementImportForm()),
+            new Entry("009 Mitarbeiter - Steuer-Vorträge", "VEECarriedForwardOfEntry.bpl", () => new VEECarriedForwardOfEntry.TVEECarriedForwardOfEntryForm()),
             new Entry("017 Representatives", "WeltaTo.bpl", () => new WeltaTo.TWeltaToForm()),
         };
     }

@@ -62,6 +62,16 @@ namespace VEECarriedForwardOfEntry
 
     TVEECarriedForwardOfEntryForm mForm;
     readonly BaseWrapper.VDate mVDate;
+
+    public EECarriedForwardOfEntryController(TVEECarriedForwardOfEntryForm form)
+        : base(form)
+    {
+        mForm = form;
+        mVDate = new BaseWrapper.VDate();
+        mVEmployeeSearchForm = new TVEmployeeSearchForm();
+        mChurchTaxEnumStringList = new PersonnelStringLists.ChurchTaxEnumStringList();
+        mTaxBracketStringList = new PersonnelStringLists.TaxBracketStringList();
+    }
     #region Variables for Company Selection
 		
     public override bool IsCompanySelectionEnabled()

@@ -4,7 +4,6 @@ using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
 using System.Runtime.ExceptionServices;
 using BaseWrapper;
-using ForwardSoftware.Windows.Forms.SharedImageLists;
 using FrameworkWrapper;
 using PComponents;
 using PersonnelBosEECRWrapper;
@@ -16,8 +15,6 @@ using PersonnelStringLists;
 using PersonnelWrapper;
 using PForms;
 using VarCom10;
-using VFrameworkStringLists;
-using XLSExporter;
 
 namespace VEECarriedForwardOfEntry {
   /// <summary>
@@ -36,6 +33,28 @@ namespace VEECarriedForwardOfEntry {
     private EECarriedForwardOfEntry mShadowBo;
     private string mPTopPanel1GetKey;
     private readonly EmployeeShort mEmployeeShort;
+
+    /// <summary>
+    /// The state shows the record selected in listState and shares its employee (the one of
+    /// the selected record).
+    /// </summary>
+    public EECarriedForwardOfEntryDetailState(TVEECarriedForwardOfEntryDetailFrame frame, EECarriedForwardOfEntryController controller, EECarriedForwardOfEntryListState listState)
+      : base(controller, listState) {
+      mFrame = frame;
+      mController = controller;
+      mStringList = new TTntStringList();
+      mStringList.Add("Mitarbeiter");
+      mStringList.Add("Steuer-Vorträge");
+      mStringList.Add("Neu");
+      mStringList.Add("Neu nach Umsetzung");
+      mStringList.Add(" - abgerechnet bis ");
+      mShadowBo = new EECarriedForwardOfEntry();
+      mEmployeeShort = listState.GetEmployeeShort();
+      mFrame.ChurchTaxComboBox.VItems = controller.GetChurchTaxEnumStringList();
+      mFrame.ChurchTaxSpouseComboBox.VItems = controller.GetChurchTaxEnumStringList();
+      mFrame.TaxBracketComboBox.VItems = controller.GetTaxBracketStringList();
+      mFrame.SetState(this);
+    }
     
     /// <summary>
     /// Releases the string list and shadow copy and nulls them, then detaches this state from the

@@ -76,6 +76,14 @@ namespace VEECarriedForwardOfEntry
 		}
 		
 		/// <summary>
+		/// Whether the list's grid can be seen (the list page is shown).
+		/// </summary>
+		public bool isGridVisible
+		{
+			get { return VEECarriedForwardOfEntryListFrame1.Grid.Visible; }
+		}
+
+		/// <summary>
 		/// This returns null until Initialize has run and again after the form has closed.
 		/// </summary>
 		public override VarCom10.VDocumentController GetDocumentController()
@@ -86,7 +94,7 @@ namespace VEECarriedForwardOfEntry
 		{
 			
 			mEECarriedForwardOfEntryController = new EECarriedForwardOfEntryController(this);
-			mEECarriedForwardOfEntryListState = new EECarriedForwardOfEntryListState(VEECarriedForwardOfEntryListFrame1, mEECarriedForwardOfEntryController, mEECarriedForwardOfEntryListState);
+			mEECarriedForwardOfEntryListState = new EECarriedForwardOfEntryListState(VEECarriedForwardOfEntryListFrame1, mEECarriedForwardOfEntryController, this);
 			mEECarriedForwardOfEntryDetailState = new EECarriedForwardOfEntryDetailState(VEECarriedForwardOfEntryDetailFrame1, mEECarriedForwardOfEntryController, mEECarriedForwardOfEntryListState);
 			
 			mEECarriedForwardOfEntryController.AddState(mEECarriedForwardOfEntryListState);

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Collections.Generic;
-using ForwardSoftware.Windows.Forms.SharedImageLists;
 using VarCom10;
 using Burkovsky.Controls;
 using PersonnelBosEEWrapper;

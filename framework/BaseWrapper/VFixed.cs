@@ -22,6 +22,11 @@ namespace BaseWrapper
             mValue = value;
         }
 
+        public VFixed(int value)
+        {
+            mValue = value;
+        }
+
         public VFixed(VFixed value)
         {
             mValue = value == null ? 0m : value.mValue;

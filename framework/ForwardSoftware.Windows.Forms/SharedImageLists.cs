@@ -9,6 +9,11 @@ namespace ForwardSoftware.Windows.Forms
     public class SharedImageLists : Component
     {
         /// <summary>
+        /// Where the images come from.
+        /// </summary>
+        public HierarchyCache Cache { get; set; }
+
+        /// <summary>
         /// A copy of source for one form, owned by container.
         /// </summary>
         public ImageList NewImageList(IContainer container, ImageList source)

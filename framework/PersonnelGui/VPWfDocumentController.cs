@@ -1,4 +1,6 @@
+using BaseWrapper;
 using PersonnelBosEEWrapper;
+using PersonnelWrapper;
 using VarCom10;
 
 namespace PersonnelGui
@@ -23,6 +25,23 @@ namespace PersonnelGui
         public PWorkflow Workflow { get; set; }
 
         public bool IsWorkflowEnd { get; set; }
+
+        /// <summary>
+        /// The employment the workflow works for: its employee (a copy from the store) with the
+        /// version valid at the workflow's valid-from date, which is its GetValidFrom. An empty
+        /// employee without a workflow; a VException when the employee does not exist.
+        /// </summary>
+        public Employee WfEmployment
+        {
+            get
+            {
+                VDate validFrom = new VDate(Workflow == null ? VDate.EMPTYDATE : Workflow.ValidFrom);
+                Employee employment = Employee.GetObjectFromObjectId(Workflow == null ? "" : Workflow.OidEmployee, new VDate(), validFrom);
+                if (!validFrom.IsEmpty())
+                    employment.SetValidFrom(validFrom);
+                return employment;
+            }
+        }
 
         public bool IsEmployeeCopy
         {

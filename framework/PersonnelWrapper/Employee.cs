@@ -24,6 +24,16 @@ namespace PersonnelWrapper
                 .OrderBy(e => e.GetRoot().GetPersonnelNumber()).ToList();
         }
 
+        /// <summary>
+        /// Whether the employee succeeds another one (taken over from another company after a
+        /// transfer): his carried-forward tax figures are then determined from his predecessor's
+        /// payroll. Throws a VException when there is no such employee.
+        /// </summary>
+        public static bool IsEESuccessor(string oid)
+        {
+            return GetObjectFromObjectId(oid, new VDate(), new VDate()).GetRoot().GetOidPredecessor().Length > 0;
+        }
+
         public static Employee GetObjectFromObjectId(string oid, VDate effectiveFrom, VDate validFrom)
         {
             return GetAt(oid, effectiveFrom, validFrom, "Employee");

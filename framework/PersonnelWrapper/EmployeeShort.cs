@@ -31,6 +31,11 @@ namespace PersonnelWrapper
 
         public VDate JournalizedUntil { get; set; } = new VDate();
 
+        /// <summary>
+        /// The employee this one succeeds after a transfer from another company (empty: none).
+        /// </summary>
+        public string OidPredecessor { get; set; } = "";
+
         public int GetPersonnelNumber() { return PersonnelNumber; }
 
         public string GetSurname() { return Text(Surname); }
@@ -44,5 +49,7 @@ namespace PersonnelWrapper
         public VDate GetDateOfWithDrawal() { return new VDate(DateOfWithDrawal); }
 
         public VDate GetJournalizedUntil() { return new VDate(JournalizedUntil); }
+
+        public string GetOidPredecessor() { return Text(OidPredecessor); }
     }
 }

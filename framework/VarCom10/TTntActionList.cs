@@ -47,6 +47,20 @@ namespace VarCom10
                 sBindings[component] = new Binding(component, action);
         }
 
+        /// <summary>
+        /// Gives a toolbar item the image at imageIndex of images (else of ActionImages); the
+        /// indexes of the hot, disabled and pressed images are kept by the shared images alone.
+        /// </summary>
+        public void SetImageIndex(ToolStripItem item, int imageIndex, int hotImageIndex, int disabledImageIndex, int pressedImageIndex, System.Drawing.Color? transparentColor, ImageList images)
+        {
+            ImageList list = images ?? ActionImages;
+            if (item == null || list == null || imageIndex < 0 || imageIndex >= list.Images.Count)
+                return;
+            item.Image = list.Images[imageIndex];
+            if (transparentColor.HasValue)
+                item.ImageTransparentColor = transparentColor.Value;
+        }
+
         public void BeginInit()
         {
         }

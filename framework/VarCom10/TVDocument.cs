@@ -137,6 +137,8 @@ namespace VarCom10
 
         protected void SetLast(bool enabled) { SetActionState("LastAction", enabled); }
 
+        protected void SetProtokoll(bool enabled) { SetActionState("ProtokollAction", enabled); }
+
         /// <summary>
         /// Whether the main window's command with the given action ID is possible for this
         /// document.

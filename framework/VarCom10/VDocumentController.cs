@@ -212,7 +212,7 @@ namespace VarCom10
             return mState != null && mState.IsSaveable();
         }
 
-        public bool IsCreateable()
+        public virtual bool IsCreateable()
         {
             return mState != null && mState.IsCreateable();
         }
@@ -230,6 +230,15 @@ namespace VarCom10
         public bool IsReloadable()
         {
             return mState != null && mState.IsReloadable();
+        }
+
+        /// <summary>
+        /// Whether the log of the inserts from vouchers can be shown; the documents that keep
+        /// one say so.
+        /// </summary>
+        public virtual bool IsInsertsFromVouchersEnabled()
+        {
+            return false;
         }
 
         public bool IsFirstItem()
