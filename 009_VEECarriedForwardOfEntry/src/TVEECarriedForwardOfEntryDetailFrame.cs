@@ -85,7 +85,7 @@ namespace VEECarriedForwardOfEntry
     public TVNumberField DuesOfEmployeeAssociationVNumberField;
     private EECarriedForwardOfEntryDetailState mState;
     private const int RowsPerColumn = 10;
-    private const int LabelWidth = 250;
+    private const int LabelWidth = 220;
     private int mRow;
 
     public TVEECarriedForwardOfEntryDetailFrame()
@@ -123,7 +123,7 @@ namespace VEECarriedForwardOfEntry
       NumberOfUVNumberField = Number(page, "NumberOfUVNumberField", "Anzahl Großbuchstabe U");
       mRow = RowsPerColumn;
       ExclusionAnnualIncomeTaxReturnVCheckBox = Check(page, "ExclusionAnnualIncomeTaxReturnVCheckBox", "Kein Lohnsteuer-Jahresausgleich");
-      NoSignificanceVCheckBox = Check(page, "NoSignificanceVCheckBox", "Ohne Bedeutung für den Jahresausgleich");
+      NoSignificanceVCheckBox = Check(page, "NoSignificanceVCheckBox", "Ohne Bedeutung");
       TaxBracketComboBox = new TVComboBox { Name = "TaxBracketComboBox", DropDownStyle = ComboBoxStyle.DropDownList, Width = 140 };
       TaxBracketComboBox.Location = new Point(TaxBracketVNumberField.Right + 6, TaxBracketVNumberField.Top);
       TaxBracketComboBox.SelectionChangeCommitted += TaxBracketComboBoxChange;
@@ -135,7 +135,7 @@ namespace VEECarriedForwardOfEntry
       LetterFVCheckBox = Letter(page, "LetterFVCheckBox", "F", letter, 3);
       LetterMVCheckBox = Letter(page, "LetterMVCheckBox", "M", letter, 4);
       page.Controls.Add(new TVLabel { Text = "Großbuchstaben", Location = new Point(letter.X - LabelWidth, letter.Y + 3), Size = new Size(LabelWidth - 6, 13) });
-      AddressPreviousERVMemo = new TVMemo { Name = "AddressPreviousERVMemo", Location = Slot(), Size = new Size(300, 80), ScrollBars = ScrollBars.Vertical };
+      AddressPreviousERVMemo = new TVMemo { Name = "AddressPreviousERVMemo", Location = Slot(), Size = new Size(250, 70), ScrollBars = ScrollBars.Vertical };
       AddressPreviousERVMemo.TextChanged += Change;
       page.Controls.Add(new TVLabel { Text = "Anschrift früherer Arbeitgeber", Location = new Point(AddressPreviousERVMemo.Left - LabelWidth, AddressPreviousERVMemo.Top + 3), Size = new Size(LabelWidth - 6, 13) });
       page.Controls.Add(AddressPreviousERVMemo);
@@ -148,7 +148,7 @@ namespace VEECarriedForwardOfEntry
       ChurchTaxSpouseVNumberField = Amount(page, "ChurchTaxSpouseVNumberField", "Kirchensteuer Ehegatte");
       TaxPrivilegedPensionsOfOneYearVNumberField = Amount(page, "TaxPrivilegedPensionsOfOneYearVNumberField", "Versorgungsbezüge (ein Jahr)");
       TaxPrivilegedPensionsDiverseYearsVNumberField = Amount(page, "TaxPrivilegedPensionsDiverseYearsVNumberField", "Versorgungsbezüge (mehrere Jahre)");
-      ReducedTaxedPayDiverseYearsVNumberField = Amount(page, "ReducedTaxedPayDiverseYearsVNumberField", "Ermäßigt besteuerter Arbeitslohn (mehrere Jahre)");
+      ReducedTaxedPayDiverseYearsVNumberField = Amount(page, "ReducedTaxedPayDiverseYearsVNumberField", "Arbeitslohn für mehrere Jahre");
       IncomeTaxDiverseYearsVNumberField = Amount(page, "IncomeTaxDiverseYearsVNumberField", "Lohnsteuer (mehrere Jahre)");
       SolidarityChargeDiverseYearsVNumberField = Amount(page, "SolidarityChargeDiverseYearsVNumberField", "Solidaritätszuschlag (mehrere Jahre)");
       ChurchTaxEEDiverseYearsVNumberField = Amount(page, "ChurchTaxEEDiverseYearsVNumberField", "Kirchensteuer AN (mehrere Jahre)");
@@ -157,17 +157,17 @@ namespace VEECarriedForwardOfEntry
       page = Page("Steuerfreie Bezüge");
       TaxFreeContributionsOfERVNumberField = Amount(page, "TaxFreeContributionsOfERVNumberField", "Steuerfreie Arbeitgeberleistungen");
       TaxableCompensationsVNumberField = Amount(page, "TaxableCompensationsVNumberField", "Steuerpflichtige Entschädigungen");
-      TaxableCompensationVNumberField = Amount(page, "TaxableCompensationVNumberField", "Entschädigung (nicht ermäßigt besteuert)");
+      TaxableCompensationVNumberField = Amount(page, "TaxableCompensationVNumberField", "Entschädigung, nicht ermäßigt");
       WageReplacementBenefitVNumberField = Amount(page, "WageReplacementBenefitVNumberField", "Kurzarbeitergeld, Lohnersatzleistungen");
       TaxfreeWageDBAVNumberField = Amount(page, "TaxfreeWageDBAVNumberField", "Steuerfreier Arbeitslohn nach DBA");
       TaxfreeWageATEVNumberField = Amount(page, "TaxfreeWageATEVNumberField", "Steuerfreier Arbeitslohn nach ATE");
-      TaxfreeERWorkOfDriveVNumberField = Amount(page, "TaxfreeERWorkOfDriveVNumberField", "Steuerfreie AG-Leistungen Wohnung/Arbeit");
-      LumpSumTaxationERWorkOfDriveVNumberField = Amount(page, "LumpSumTaxationERWorkOfDriveVNumberField", "Pauschal besteuerte AG-Leistungen Wohnung/Arbeit");
+      TaxfreeERWorkOfDriveVNumberField = Amount(page, "TaxfreeERWorkOfDriveVNumberField", "Steuerfrei Wohnung/Arbeit");
+      LumpSumTaxationERWorkOfDriveVNumberField = Amount(page, "LumpSumTaxationERWorkOfDriveVNumberField", "Pauschal besteuert Wohnung/Arbeit");
       TaxfreeCarFaresVNumberField = Amount(page, "TaxfreeCarFaresVNumberField", "Steuerfreie Sammelbeförderung");
       TaxfreeAllowanceOfBoardVNumberField = Amount(page, "TaxfreeAllowanceOfBoardVNumberField", "Steuerfreie Verpflegungszuschüsse");
-      TaxfreeERWorkOfHauseholdVNumberField = Amount(page, "TaxfreeERWorkOfHauseholdVNumberField", "Steuerfreie AG-Leistungen doppelte Haushaltsführung");
-      TaxableERAdditionalPensionVNumberField = Amount(page, "TaxableERAdditionalPensionVNumberField", "Steuerpflichtiger AG-Beitrag Zusatzversorgung");
-      TaxableEEAdditionalPensionVNumberField = Amount(page, "TaxableEEAdditionalPensionVNumberField", "Steuerpflichtiger AN-Beitrag Zusatzversorgung");
+      TaxfreeERWorkOfHauseholdVNumberField = Amount(page, "TaxfreeERWorkOfHauseholdVNumberField", "Steuerfrei doppelte Haushaltsführung");
+      TaxableERAdditionalPensionVNumberField = Amount(page, "TaxableERAdditionalPensionVNumberField", "Steuerpfl. AG-Beitrag Zusatzversorgung");
+      TaxableEEAdditionalPensionVNumberField = Amount(page, "TaxableEEAdditionalPensionVNumberField", "Steuerpfl. AN-Beitrag Zusatzversorgung");
       page = Page("Sozialversicherung und Freibeträge");
       ErPIVNumberField = Amount(page, "ErPIVNumberField", "AG-Anteil Rentenversicherung");
       EePIVNumberField = Amount(page, "EePIVNumberField", "AN-Anteil Rentenversicherung");
@@ -210,7 +210,7 @@ namespace VEECarriedForwardOfEntry
     /// </summary>
     private Point Slot()
     {
-      Point slot = new Point(8 + LabelWidth + (mRow / RowsPerColumn) * 390, 10 + (mRow % RowsPerColumn) * 26);
+      Point slot = new Point(8 + LabelWidth + (mRow / RowsPerColumn) * 340, 10 + (mRow % RowsPerColumn) * 26);
       mRow++;
       return slot;
     }
@@ -256,7 +256,7 @@ namespace VEECarriedForwardOfEntry
 
     private TVCheckBox Check(TabPage page, string name, string label)
     {
-      TVCheckBox check = Field(page, new TVCheckBox { Text = label }, name, "", 300);
+      TVCheckBox check = Field(page, new TVCheckBox { Text = label }, name, "", 250);
       check.CheckedChanged += Change;
       return check;
     }
