@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace BaseWrapper
 {
     /// <summary>
@@ -10,12 +12,12 @@ namespace BaseWrapper
         public string Name { get; set; }
 
         /// <summary>
-        /// The languages in which texts that depend on the language (descriptions) are kept:
-        /// all languages of the store, by code.
+        /// The languages texts that depend on the language (descriptions) are kept in: all
+        /// languages of the store, by code.
         /// </summary>
-        public static System.Collections.Generic.List<Language> GetLanguagesUsedForDependentText()
+        public static List<Language> GetLanguagesUsedForDependentText()
         {
-            System.Collections.Generic.List<Language> languages = DataStore.Current.Select<Language>();
+            List<Language> languages = DataStore.Current.Select<Language>();
             languages.Sort((a, b) => string.CompareOrdinal(a.Code, b.Code));
             return languages;
         }

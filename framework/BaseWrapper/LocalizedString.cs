@@ -4,9 +4,8 @@ using Newtonsoft.Json;
 namespace BaseWrapper
 {
     /// <summary>
-    /// A text that depends on the language: one text per language code. Without a language
-    /// the user interface's language (LocaleManager) is meant; a text missing there falls back
-    /// to the first text held.
+    /// A text kept in several languages (by the language's ObjectID). Without a language the
+    /// text of the user interface's language is meant, else the first text there is.
     /// </summary>
     [JsonObject(MemberSerialization.OptIn)]
     public class LocalizedString
@@ -24,25 +23,33 @@ namespace BaseWrapper
                 mTexts = new Dictionary<string, string>(other.mTexts);
         }
 
-        private static string Key(Language language)
+        public string GetString(string languageOid)
         {
-            if (language == null)
-                language = LocaleManager.Instance().GetCurrentLanguage();
-            return language.Code ?? "";
-        }
-
-        public string GetString()
-        {
-            return GetString(null);
+            string text;
+            return languageOid != null && mTexts.TryGetValue(languageOid, out text) ? text : "";
         }
 
         /// <summary>
-        /// The text in language (null: the user interface's), else the first text held, else "".
+        /// The text in language (null: the user interface's language, with its fallback).
         /// </summary>
         public string GetString(Language language)
         {
-            string text;
-            if (mTexts.TryGetValue(Key(language), out text) && !string.IsNullOrEmpty(text))
+            return language == null ? GetString() : GetString(language.ObjectID);
+        }
+
+        public void SetString(string languageOid, string text)
+        {
+            if (languageOid != null)
+                mTexts[languageOid] = text ?? "";
+        }
+
+        /// <summary>
+        /// The text in the user interface's language, else the first non-empty one.
+        /// </summary>
+        public string GetString()
+        {
+            string text = GetString(LocaleManager.Instance().GetCurrentLanguage().ObjectID);
+            if (!string.IsNullOrEmpty(text))
                 return text;
             foreach (string other in mTexts.Values)
                 if (!string.IsNullOrEmpty(other))
@@ -50,28 +57,9 @@ namespace BaseWrapper
             return "";
         }
 
-        /// <summary>
-        /// Whether a text is held for exactly this language.
-        /// </summary>
-        public bool HasString(Language language)
-        {
-            string text;
-            return mTexts.TryGetValue(Key(language), out text) && !string.IsNullOrEmpty(text);
-        }
-
         public void SetString(string text)
         {
-            SetString(null, text);
-        }
-
-        public void SetString(Language language, string text)
-        {
-            mTexts[Key(language)] = text ?? "";
-        }
-
-        public override string ToString()
-        {
-            return GetString();
+            SetString(LocaleManager.Instance().GetCurrentLanguage().ObjectID ?? "", text);
         }
     }
 }

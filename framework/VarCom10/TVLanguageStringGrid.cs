@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using BaseWrapper;
@@ -6,27 +5,24 @@ using BaseWrapper;
 namespace VarCom10
 {
     /// <summary>
-    /// A grid of one text per language (a row per language: the language's name and the
-    /// text). SetStrings shows a LocalizedString, GetStrings gives the texts back; the
-    /// CurrentLanguageEdit shows and edits the text of the user interface's language.
+    /// A grid of a text in several languages: a row per language (SetLanguages) with its text
+    /// (SetStrings/GetStrings). The text of the user interface's language is also kept in
+    /// CurrentLanguageEdit: editing one changes the other.
     /// </summary>
     public class TVLanguageStringGrid : VGrid
     {
         private List<Language> mLanguages = new List<Language>();
         private TVEdit mCurrentLanguageEdit;
-        private bool mSyncing;
+        private bool mSetting;
 
         public event OnLanguageStringChangeEvent OnLanguageStringChange;
 
         public TVLanguageStringGrid()
         {
-            Columns.Add(new VDataGridEditColumn { Name = "Language", HeaderText = "Language", ReadOnly = true, Width = 120 });
-            Columns.Add(new VDataGridEditColumn { Name = "Text", HeaderText = "Text", AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill });
+            Columns.Add(new VDataGridEditColumn { HeaderText = "Language", ReadOnly = true, Width = 150 });
+            Columns.Add(new VDataGridEditColumn { HeaderText = "Text", AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill });
         }
 
-        /// <summary>
-        /// The edit that holds the text of the user interface's language.
-        /// </summary>
         public TVEdit CurrentLanguageEdit
         {
             get { return mCurrentLanguageEdit; }
@@ -41,91 +37,98 @@ namespace VarCom10
         }
 
         /// <summary>
-        /// One row per language; the texts are emptied.
+        /// Shows a row for each language; editable tells whether the texts may be changed.
         /// </summary>
-        public void SetLanguages(List<Language> languages, bool clear)
+        public void SetLanguages(List<Language> languages, bool editable)
         {
-            mLanguages = languages == null ? new List<Language>() : new List<Language>(languages);
-            RowsCount = mLanguages.Count;
-            for (int row = 0; row < mLanguages.Count; row++)
+            mLanguages = languages ?? new List<Language>();
+            mSetting = true;
+            try
             {
-                SetCellValue(0, row, mLanguages[row].Name);
-                if (clear)
+                RowCount = mLanguages.Count;
+                for (int row = 0; row < mLanguages.Count; row++)
+                {
+                    SetCellValue(0, row, mLanguages[row].Name);
                     SetCellValue(1, row, "");
+                }
+                Columns[1].ReadOnly = !editable;
+            }
+            finally
+            {
+                mSetting = false;
             }
         }
 
         public void SetStrings(LocalizedString strings)
         {
-            mSyncing = true;
+            mSetting = true;
             try
             {
                 for (int row = 0; row < mLanguages.Count; row++)
-                    SetCellValue(1, row, strings != null && strings.HasString(mLanguages[row]) ? strings.GetString(mLanguages[row]) : "");
+                    SetCellValue(1, row, strings == null ? "" : strings.GetString(mLanguages[row].ObjectID));
                 if (mCurrentLanguageEdit != null)
-                    mCurrentLanguageEdit.Text = strings == null ? "" : strings.GetString();
+                    mCurrentLanguageEdit.Text = strings == null ? "" : strings.GetString(LocaleManager.Instance().GetCurrentLanguage().ObjectID);
             }
             finally
             {
-                mSyncing = false;
+                mSetting = false;
             }
         }
 
+        /// <summary>
+        /// The texts of the rows; the text of CurrentLanguageEdit is the current language's.
+        /// </summary>
         public LocalizedString GetStrings()
         {
-            if (IsCurrentCellInEditMode)
-                EndEdit();
+            HideInplaceEdit();
             LocalizedString strings = new LocalizedString();
             for (int row = 0; row < mLanguages.Count; row++)
-                strings.SetString(mLanguages[row], GetCellValueAsString(1, row));
+                strings.SetString(mLanguages[row].ObjectID, GetCellValueAsString(1, row));
+            if (mCurrentLanguageEdit != null)
+                strings.SetString(mCurrentLanguageEdit.Text);
             return strings;
         }
 
         private int CurrentLanguageRow()
         {
-            Language current = LocaleManager.Instance().GetCurrentLanguage();
-            return mLanguages.FindIndex(l => l.Code == current.Code);
+            string current = LocaleManager.Instance().GetCurrentLanguage().ObjectID;
+            return mLanguages.FindIndex(l => l.ObjectID == current);
         }
 
-        private void CurrentLanguageEditChanged(object sender, EventArgs e)
+        private void CurrentLanguageEditChanged(object sender, System.EventArgs e)
         {
             int row = CurrentLanguageRow();
-            if (mSyncing || row < 0)
+            if (mSetting || row < 0)
                 return;
-            mSyncing = true;
+            mSetting = true;
             try
             {
                 SetCellValue(1, row, mCurrentLanguageEdit.Text);
             }
             finally
             {
-                mSyncing = false;
+                mSetting = false;
             }
         }
 
-        /// <summary>
-        /// The user changed a text: OnLanguageStringChange may change it, the current
-        /// language's edit follows.
-        /// </summary>
         protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
         {
             base.OnCellValueChanged(e);
-            if (mSyncing || e.ColumnIndex != 1 || e.RowIndex < 0 || e.RowIndex >= mLanguages.Count)
+            if (mSetting || e.ColumnIndex != 1 || e.RowIndex < 0 || e.RowIndex >= mLanguages.Count)
                 return;
             string text = GetCellValueAsString(1, e.RowIndex);
-            string changed = text;
-            OnLanguageStringChange?.Invoke(this, mLanguages[e.RowIndex], ref changed);
-            mSyncing = true;
-            try
+            OnLanguageStringChange?.Invoke(this, mLanguages[e.RowIndex], ref text);
+            if (e.RowIndex == CurrentLanguageRow() && mCurrentLanguageEdit != null)
             {
-                if (changed != text)
-                    SetCellValue(1, e.RowIndex, changed);
-                if (mCurrentLanguageEdit != null && e.RowIndex == CurrentLanguageRow())
-                    mCurrentLanguageEdit.Text = changed;
-            }
-            finally
-            {
-                mSyncing = false;
+                mSetting = true;
+                try
+                {
+                    mCurrentLanguageEdit.Text = text;
+                }
+                finally
+                {
+                    mSetting = false;
+                }
             }
         }
     }

@@ -45,6 +45,16 @@ namespace VarCom10
             SetDecimal(value);
         }
 
+        public VFixed GetFixed()
+        {
+            return new VFixed(GetDecimal());
+        }
+
+        public void SetFixed(VFixed value)
+        {
+            SetDecimal(value == null ? 0m : value.GetDecimal());
+        }
+
         /// <summary>
         /// Only digits, the separators and (unless PositiveValuesOnly) a minus sign are taken.
         /// </summary>

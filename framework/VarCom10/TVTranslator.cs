@@ -18,6 +18,8 @@ namespace VarCom10
             Visible = false;
         }
 
+        public BorderStyle BorderStyle { get; set; }
+
         public string Module { get; set; }
 
         public string DifferentParent { get; set; }
@@ -37,6 +39,14 @@ namespace VarCom10
             foreach (string name in new List<string>(mLists.Keys))
                 if (mLists[name] == list)
                     mLists.Remove(name);
+        }
+
+        /// <summary>
+        /// Translates the texts of the registered lists and of the controls; with no
+        /// translations they stay as they are.
+        /// </summary>
+        public void Execute()
+        {
         }
 
         public void BeginInit()

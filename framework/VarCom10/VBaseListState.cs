@@ -58,7 +58,7 @@ namespace VarCom10
                 mPos = count == 0 ? -1 : (pos < 0 ? 0 : (pos >= count ? count - 1 : pos));
                 if (mGrid != null && mPos >= 0)
                     mGrid.SelectRow(mPos);
-                if (mGrid != null && mGrid.IsCurrentCellInEditMode)
+                if (mGrid != null && mGrid.IsCurrentCellInEditMode && mGrid.EditingControl != null)
                     mGrid.RefreshEdit();
             }
         }

@@ -20,6 +20,7 @@ namespace VarCom10
         private TVCompanyComboBox mCompanyComboBox;
         private BWBoInterface mBoInterface;
         private bool mPrintJobRunning;
+        private readonly Dictionary<string, TTntStringList> mStringLists = new Dictionary<string, TTntStringList>();
 
         public VDocumentController(TVDocument document)
         {
@@ -39,6 +40,11 @@ namespace VarCom10
         }
 
         public VState GetState()
+        {
+            return mState;
+        }
+
+        public VState GetCurrentState()
         {
             return mState;
         }
@@ -166,6 +172,11 @@ namespace VarCom10
             Run(() => mState.Delete());
         }
 
+        public void Duplicate()
+        {
+            Run(() => mState.Duplicate());
+        }
+
         public void Print()
         {
             Run(() => mState.Print());
@@ -201,7 +212,7 @@ namespace VarCom10
             return mState != null && mState.IsSaveable();
         }
 
-        public bool IsCreateable()
+        public virtual bool IsCreateable()
         {
             return mState != null && mState.IsCreateable();
         }
@@ -219,6 +230,15 @@ namespace VarCom10
         public bool IsReloadable()
         {
             return mState != null && mState.IsReloadable();
+        }
+
+        /// <summary>
+        /// Whether the log of the inserts from vouchers can be shown; the documents that keep
+        /// one say so.
+        /// </summary>
+        public virtual bool IsInsertsFromVouchersEnabled()
+        {
+            return false;
         }
 
         public bool IsFirstItem()
@@ -278,6 +298,25 @@ namespace VarCom10
         {
             if (mDocument != null)
                 mDocument.Parameter = null;
+        }
+
+        #endregion
+
+        #region String lists
+
+        /// <summary>
+        /// A string list that a state of the document registered under key (so that the states
+        /// share one), or null.
+        /// </summary>
+        public TTntStringList GetStringList(ref string key)
+        {
+            TTntStringList list;
+            return mStringLists.TryGetValue(key, out list) ? list : null;
+        }
+
+        public void AddStringList(ref string key, TTntStringList list)
+        {
+            mStringLists[key] = list;
         }
 
         #endregion

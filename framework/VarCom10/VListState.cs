@@ -77,6 +77,52 @@ namespace VarCom10
             base.SelectionChanged();
         }
 
+        /// <summary>
+        /// Whether pos is the index of one of the list's objects.
+        /// </summary>
+        public bool IsValid(int pos)
+        {
+            return mBos != null && pos >= 0 && pos < mBos.Count;
+        }
+
+        /// <summary>
+        /// The object at pos (a row of the grid).
+        /// </summary>
+        public T GetPos(int pos)
+        {
+            return IsValid(pos) ? mBos[pos] : default(T);
+        }
+
+        #region Save
+
+        /// <summary>
+        /// Takes the edits of the grid into the selected object and stores it.
+        /// </summary>
+        public override void Save()
+        {
+            if (!IsValid())
+                return;
+            CheckValues();
+            RetrieveData();
+            SaveImpl();
+            SetChanged(false);
+            using (new Guard(mDocumentController))
+                FillData();
+            SelectionChanged();
+        }
+
+        /// <summary>
+        /// Stores the selected object (the detail states of the list save through it too).
+        /// </summary>
+        public virtual void SaveImpl()
+        {
+            BusinessObject bo = GetSelected() as BusinessObject;
+            if (bo != null)
+                bo.Commit();
+        }
+
+        #endregion
+
         #region DataSource
 
         public virtual T GetSelected()
@@ -97,35 +143,6 @@ namespace VarCom10
             using (new Guard(mDocumentController))
                 FillData();
             SelectedBoChanged?.Invoke(this, EventArgs.Empty);
-        }
-
-        #endregion
-
-        #region Save
-
-        /// <summary>
-        /// Stores the selected object (SaveImpl) and shows it anew; the detail states of the
-        /// VNewDetailState kind save through here.
-        /// </summary>
-        public override void Save()
-        {
-            if (!IsValid())
-                return;
-            SaveImpl();
-            SetChanged(false);
-            using (new Guard(mDocumentController))
-                FillData();
-            mDocumentController.UpdateActions();
-        }
-
-        /// <summary>
-        /// Stores the selected object in the store.
-        /// </summary>
-        public virtual void SaveImpl()
-        {
-            BusinessObject bo = GetSelected() as BusinessObject;
-            if (bo != null)
-                bo.Commit();
         }
 
         #endregion

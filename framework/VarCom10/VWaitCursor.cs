@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace VarCom10
 {
     /// <summary>
-    /// Shows the wait cursor for its lifetime (a using block around a longer load).
+    /// Shows the wait cursor for its lifetime.
     /// </summary>
     public class VWaitCursor : IDisposable
     {
