@@ -29,6 +29,14 @@ namespace BaseWrapper
             return languageOid != null && mTexts.TryGetValue(languageOid, out text) ? text : "";
         }
 
+        /// <summary>
+        /// The text in language (null: the user interface's language, with its fallback).
+        /// </summary>
+        public string GetString(Language language)
+        {
+            return language == null ? GetString() : GetString(language.ObjectID);
+        }
+
         public void SetString(string languageOid, string text)
         {
             if (languageOid != null)

@@ -26,18 +26,26 @@ namespace PersonnelGui
 
         public bool IsWorkflowEnd { get; set; }
 
-        public bool IsEmployeeCopy
-        {
-            get { return Workflow != null && Workflow.IsEmployeeCopy; }
-        }
-
         /// <summary>
-        /// The employee the workflow works for, with the version valid from the workflow's
-        /// date; null outside a workflow.
+        /// The employment the workflow works for: its employee (a copy from the store) with the
+        /// version valid at the workflow's valid-from date, which is its GetValidFrom. An empty
+        /// employee without a workflow; a VException when the employee does not exist.
         /// </summary>
         public Employee WfEmployment
         {
-            get { return Workflow == null ? null : Employee.GetObjectFromObjectId(Workflow.OidEmployee, null, new VDate(Workflow.ValidFrom)); }
+            get
+            {
+                VDate validFrom = new VDate(Workflow == null ? VDate.EMPTYDATE : Workflow.ValidFrom);
+                Employee employment = Employee.GetObjectFromObjectId(Workflow == null ? "" : Workflow.OidEmployee, new VDate(), validFrom);
+                if (!validFrom.IsEmpty())
+                    employment.SetValidFrom(validFrom);
+                return employment;
+            }
+        }
+
+        public bool IsEmployeeCopy
+        {
+            get { return Workflow != null && Workflow.IsEmployeeCopy; }
         }
 
         public string GetOid()

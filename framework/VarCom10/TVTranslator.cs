@@ -32,6 +32,16 @@ namespace VarCom10
         }
 
         /// <summary>
+        /// Removes a registered list (before it is disposed).
+        /// </summary>
+        public void UnRegister(TTntStringList list)
+        {
+            foreach (string name in new List<string>(mLists.Keys))
+                if (mLists[name] == list)
+                    mLists.Remove(name);
+        }
+
+        /// <summary>
         /// Translates the texts of the registered lists and of the controls; with no
         /// translations they stay as they are.
         /// </summary>

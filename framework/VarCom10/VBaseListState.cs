@@ -58,6 +58,8 @@ namespace VarCom10
                 mPos = count == 0 ? -1 : (pos < 0 ? 0 : (pos >= count ? count - 1 : pos));
                 if (mGrid != null && mPos >= 0)
                     mGrid.SelectRow(mPos);
+                if (mGrid != null && mGrid.IsCurrentCellInEditMode && mGrid.EditingControl != null)
+                    mGrid.RefreshEdit();
             }
         }
 
@@ -110,6 +112,17 @@ namespace VarCom10
         }
 
         /// <summary>
+        /// Selects the object at pos, as Select does; false when there is none.
+        /// </summary>
+        public virtual bool SetSelected(int pos)
+        {
+            if (pos < 0 || pos >= GetCount())
+                return false;
+            Select(pos);
+            return true;
+        }
+
+        /// <summary>
         /// The selected object changed: the controller is told, the actions follow.
         /// </summary>
         protected virtual void SelectionChanged()
@@ -157,6 +170,14 @@ namespace VarCom10
         /// </summary>
         public virtual void GridGetFormat(int col, int row, ref VFormatType Format, ref int DecimalPlaces)
         {
+        }
+
+        /// <summary>
+        /// Which editor the cell opens.
+        /// </summary>
+        public virtual TEditorType GridGetEditor(int col, int row)
+        {
+            return TEditorType.String;
         }
 
         /// <summary>

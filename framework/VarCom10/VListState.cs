@@ -105,17 +105,6 @@ namespace VarCom10
             SelectionChanged();
         }
 
-        /// <summary>
-        /// Selects the record at pos; false when there is none.
-        /// </summary>
-        public virtual bool SetSelected(int pos)
-        {
-            if (!IsValid(pos))
-                return false;
-            Select(pos);
-            return true;
-        }
-
         #region Save
 
         /// <summary>
