@@ -45,6 +45,37 @@ namespace VDEUVSender
 
 		private string mDEUVAbsender = "";
 
+		public DEUVSenderDetailState(TVDEUVSenderDetailFrame frame, DEUVSenderController controller, DataSource<DEUVSender, EmptyData> dataSource)
+			: base(controller, dataSource)
+		{
+			mFrame = frame;
+			mController = controller;
+			mRoot = new PersonnelWrapper.DEUVSenderRoot();
+			mHistory = new PersonnelWrapper.DEUVSenderTP();
+			mCommunication = new PersonnelWrapper.Communication();
+			mCommunicationKVDR = new PersonnelWrapper.Communication();
+			mCommunicationAAG = new PersonnelWrapper.Communication();
+			mCommunicationEEL = new PersonnelWrapper.Communication();
+			mCommunicationUV = new PersonnelWrapper.Communication();
+			mCommunicationEAU = new PersonnelWrapper.Communication();
+			// The salutation codes in the order FillData and RetrieveData map them to indices;
+			// eAU knows X and D besides M and W.
+			mSexStringList = new TTntStringList();
+			mErwSexStringList = new TTntStringList();
+			foreach (string text in new[] { "", "M - männlich", "W - weiblich" })
+			{
+				mSexStringList.Add(text);
+				mErwSexStringList.Add(text);
+			}
+			mErwSexStringList.Add("X - unbestimmt");
+			mErwSexStringList.Add("D - divers");
+			foreach (TVComboBox combo in new[] { mFrame.SexVComboBox, mFrame.SexKvdrVComboBox, mFrame.SexAAGVComboBox, mFrame.SexEELVComboBox, mFrame.SexUVVComboBox })
+				combo.Items.AddRange(mSexStringList.Strings.ToArray());
+			mFrame.SexEAUVComboBox.Items.AddRange(mErwSexStringList.Strings.ToArray());
+			mCCompanyFoundationStringList = new PersonnelStringLists.CCompanyFoundationStringList();
+			mFrame.PCompanyVComboBox.VItems = mCCompanyFoundationStringList;
+		}
+
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing) 
@@ -388,13 +419,13 @@ namespace VDEUVSender
 			FillData();
 
 			mController.UpdateActions();
-			// Fields are editable only for list types up to STATE_UNDEFINED; this relies on the
+			// Fields are editable only for list types up to LIST; this relies on the
 			// declared order of StateType.
-			FieldsEnabled(mListType <= StateType.STATE_UNDEFINED);
+			FieldsEnabled(mListType <= StateType.LIST);
 
-			// For STATE_UNDEFINED the selected source object is overwritten with this state's
+			// For LIST the selected source object is overwritten with this state's
 			// copy, so both point at equal data from here on.
-			if(mListType == StateType.STATE_UNDEFINED)
+			if(mListType == StateType.LIST)
 				mDataSource.GetSelected().Assign(mBo);
 
 			// Clears the company picker so no company is preselected and FillPCompanyFields has no
@@ -529,6 +560,21 @@ namespace VDEUVSender
 			}
 		}
 		#endregion
+
+		/// <summary>
+		/// Opens the homepage with the system's handler.
+		/// </summary>
+		public void DisplayUrlInBrowser(string url)
+		{
+			try
+			{
+				NetHelpers.OpenUrl(url);
+			}
+			catch (Exception ex)
+			{
+				mDocumentController.ShowException(ex);
+			}
+		}
 
 		public void DisplayEmailInBrowser(string mailto)
 		{

@@ -26,6 +26,19 @@ namespace VDEUVSender
 
     readonly DEUVSenderRoot mRoot = new DEUVSenderRoot();
     readonly DEUVSenderTP mHistory = new DEUVSenderTP();
+
+    /// <summary>
+    /// The list of the senders (dataSource null) or the history of the sender selected in the
+    /// list dataSource.
+    /// </summary>
+    public DEUVSenderListState(TVDEUVSenderListFrame frame, DEUVSenderController controller, DataSource<DEUVSender, EmptyData> dataSource)
+      : base(controller)
+    {
+      mFrame = frame;
+      mGrid = frame.Grid;
+      mController = controller;
+      mDataSource = dataSource;
+    }
     
     /// <summary>
     /// Detaches frame and grid from this state before disposal so neither calls back into a state

@@ -54,6 +54,29 @@ namespace VarCom10
         }
 
         /// <summary>
+        /// When set, opens addresses in place of the system (used where no one sits at the
+        /// screen, as in the tests).
+        /// </summary>
+        public static System.Action<string> UrlOpener;
+
+        /// <summary>
+        /// Opens an address (a homepage) with the system's handler; an address without scheme
+        /// is taken as http.
+        /// </summary>
+        public static void OpenUrl(string url)
+        {
+            if (string.IsNullOrWhiteSpace(url))
+                return;
+            url = url.Trim();
+            if (!url.Contains("://") && !url.StartsWith("mailto:"))
+                url = "http://" + url;
+            if (UrlOpener != null)
+                UrlOpener(url);
+            else
+                System.Diagnostics.Process.Start(url);
+        }
+
+        /// <summary>
         /// True while a designer hosts the control; the program never runs in one.
         /// </summary>
         public static bool Designing()

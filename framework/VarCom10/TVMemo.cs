@@ -11,5 +11,10 @@ namespace VarCom10
         }
 
         public int MaxLines { get; set; } = -1;
+
+        /// <summary>
+        /// Whether the text may be as long as the store's field.
+        /// </summary>
+        public bool UseMaxDBSize { get; set; }
     }
 }
