@@ -84,6 +84,11 @@ namespace VDEUVSender
       	  mGrid.HideColumn(2);
       	  mGrid.HideColumn(3);
         }
+        else
+        {
+          mGrid.UnHideColumn(2);
+          mGrid.UnHideColumn(3);
+        }
 
         // Copies into the state's own root and history objects instead of keeping references to
         // the sender's.

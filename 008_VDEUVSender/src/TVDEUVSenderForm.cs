@@ -28,10 +28,10 @@ namespace VDEUVSender
         public TTntActionList ActionList1;
         public TTntAction CreateFileForCommunicationServerAction;
 
-        internal DEUVSenderController mController;
-        internal DEUVSenderListState mListState;
-        internal DEUVSenderListState mHistoryListState;
-        internal DEUVSenderDetailState mDetailState;
+        public DEUVSenderController mController;
+        public DEUVSenderListState mListState;
+        public DEUVSenderListState mHistoryListState;
+        public DEUVSenderDetailState mDetailState;
 
         public TVDEUVSenderForm()
         {
