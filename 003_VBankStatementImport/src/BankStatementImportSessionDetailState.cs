@@ -1,7 +1,5 @@
 using BaseWrapper;
 using CashbookWrapper;
-using DataSourceAdapters;
-using FileExporterHelpers;
 using FrameworkStringLists;
 using FrameworkWrapper;
 using NomledgerWrapper;
@@ -11,7 +9,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
 using VarCom10;
-using VarietyClasses;
 using VCashbookStringLists;
 using VPersonalAccStringLists;
 
@@ -25,7 +22,7 @@ namespace VBankStatementImport
   /// Detail state for one bank statement import session. It moves data between the frame's controls
   /// and mBo, and shows the posting sessions once the session has been imported.
   /// </summary>
-  public class BankStatementImportSessionDetailState : VDetailState<BankStatementImportSession, EmptyData>
+  public partial class BankStatementImportSessionDetailState : VDetailState<BankStatementImportSession, EmptyData>
   {
     private TVBankStatementImportSessionDetailFrame mFrame;
     private BankStatementImportController mController;
@@ -169,7 +166,7 @@ namespace VBankStatementImport
         if (mBo.IsNew())
         {
           this.mFrame.CreatorPanel.Caption = Priravio.Instance().GetUserID().ToString();
-          using VDate lValue = new VDate();
+          using VDate lValue = new VDate(DateTime.Today);
           this.mFrame.DatePanel.Caption = DateHelper.GetViewDate(lValue);
         }
         else
@@ -183,6 +180,7 @@ namespace VBankStatementImport
         this.mFrame.BackupDirEditPanel.Text = mBo.GetBackupDirectory().ToString();
         this.mFrame.TransactionDateVComboBox.SelectedIndex = this.mTransactionDateTypeStrings.GetIndex(mBo.GetTransactionDateType());
         this.mFrame.BankStatementTransferFormatVComboBox.SelectedIndex = this.mBankStatementTransferFormatTypeStrings.GetIndex(mBo.GetBankStatementTransferFormatType());
+        AsciiTransferFormatVComboBoxChange();
         // The ASCII format wins over the importer format when both are set. With neither set, the
         // combo falls back to index 0.
         if (mBo.HasASCIITransferFormat())

@@ -22,14 +22,39 @@ namespace BaseWrapper
             mValue = value;
         }
 
+        public VFixed(int value)
+        {
+            mValue = value;
+        }
+
         public VFixed(VFixed value)
         {
             mValue = value == null ? 0m : value.mValue;
         }
 
+        public VFixed(double value)
+        {
+            mValue = (decimal)value;
+        }
+
         public decimal GetDecimal()
         {
             return mValue;
+        }
+
+        public decimal ToDecimal()
+        {
+            return mValue;
+        }
+
+        public double GetDouble()
+        {
+            return (double)mValue;
+        }
+
+        public void op_Assign(VFixed value)
+        {
+            mValue = value == null ? 0m : value.mValue;
         }
 
         public bool IsZero()

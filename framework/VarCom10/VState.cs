@@ -19,6 +19,7 @@ namespace VarCom10
         private int mPageIndex = -1;
         protected bool mChanged;
         private VPrintHelper mPrintHelper;
+        private VPrintServiceHelper mPrintServiceHelper;
 
         protected VState(VDocumentController controller)
         {
@@ -37,6 +38,11 @@ namespace VarCom10
         public void AddState(int stateId, VState state)
         {
             mStates[stateId] = state;
+        }
+
+        public void RemoveState(int stateId)
+        {
+            mStates.Remove(stateId);
         }
 
         public VState GetState(int stateId)
@@ -186,6 +192,26 @@ namespace VarCom10
             return answer == DialogResult.Yes;
         }
 
+        /// <summary>
+        /// Whether the pending changes are to be saved before the state is left: with ask, the
+        /// user is asked (ShouldSave); without, pending changes are saved without a question.
+        /// </summary>
+        protected bool _ShouldSave(bool ask)
+        {
+            if (ask)
+                return ShouldSave();
+            return IsChanged() && IsSaveable();
+        }
+
+        /// <summary>
+        /// Shows an error of the business layer to the user.
+        /// </summary>
+        public void GeneralExceptionHandler(VException e)
+        {
+            if (mDocumentController != null)
+                mDocumentController.ShowException(e);
+        }
+
         #endregion
 
         #region Actions
@@ -231,10 +257,29 @@ namespace VarCom10
         {
         }
 
+        /// <summary>
+        /// Creates a new object as a copy of the selected one ("New Using Preset").
+        /// </summary>
+        public virtual void Duplicate()
+        {
+        }
+
+        /// <summary>
+        /// Drops the changes and shows the object anew: ReloadImpl fetches it again, Initialize
+        /// shows it.
+        /// </summary>
         public virtual void Reload()
         {
             SetChanged(false);
+            ReloadImpl();
             Initialize();
+        }
+
+        /// <summary>
+        /// Fetches the state's object anew from the store before Reload shows it.
+        /// </summary>
+        public virtual void ReloadImpl()
+        {
         }
 
         public virtual void Print()
@@ -256,6 +301,33 @@ namespace VarCom10
         public VPrintHelper GetPrintHelper()
         {
             return mPrintHelper;
+        }
+
+        /// <summary>
+        /// The job that hands the state's report to the reporting service; null for none.
+        /// </summary>
+        public virtual VPrintServiceCallback GetPrintServiceCallback()
+        {
+            return null;
+        }
+
+        public void SetPrintServiceHelper(VPrintServiceHelper helper)
+        {
+            mPrintServiceHelper = helper;
+        }
+
+        public VPrintServiceHelper GetPrintServiceHelper()
+        {
+            return mPrintServiceHelper;
+        }
+
+        /// <summary>
+        /// Sends the state's report to the reporting service.
+        /// </summary>
+        public void DoPrintService()
+        {
+            if (mPrintServiceHelper != null)
+                mPrintServiceHelper.Send();
         }
 
         #endregion
