@@ -152,13 +152,12 @@ namespace PersonnelWrapper
         }
 
         /// <summary>
-        /// A sender needs an eight-digit sender number and a name.
+        /// A sender needs its sender number and a name (the frame's required fields).
         /// </summary>
         protected override void CheckCommit()
         {
-            string number = GetHistory().GetStdCompanyNumber();
-            if (number.Length != 8 || !number.All(char.IsDigit))
-                throw new VException(MODULE, "Die Absender-Nr. muss aus 8 Ziffern bestehen.", 0);
+            if (GetHistory().GetStdCompanyNumber().Trim().Length == 0)
+                throw new VException(MODULE, "Bitte die Absender-Nr. eingeben.", 0);
             if (GetHistory().GetName().Length == 0)
                 throw new VException(MODULE, "Bitte den Namen des DEÜV-Absenders eingeben.", 0);
         }

@@ -262,17 +262,16 @@ namespace Tests
         }
 
         [Fact]
-        public void SenderNeedsAnEightDigitNumberAndAName()
+        public void SenderNeedsANumberAndAName()
         {
             using (Shell shell = new Shell())
             {
                 TVDEUVSenderForm doc = shell.Open<TVDEUVSenderForm>("008");
                 TVDEUVSenderDetailFrame f = doc.VDEUVSenderDetailFrame1;
                 Assert.True(shell.Command("NewAction"));
-                f.StdCompanyNumberVEdit.Text = "1234";
                 f.NameVMemo.Text = "Name";
                 shell.Command("SaveAction");
-                Assert.Contains("Die Absender-Nr. muss aus 8 Ziffern bestehen.", shell.Messages);
+                Assert.Contains("Bitte die Absender-Nr. eingeben.", shell.Messages);
                 f.StdCompanyNumberVEdit.Text = "12345678";
                 f.NameVMemo.Text = " \r\n";
                 shell.Command("SaveAction");
