@@ -112,11 +112,14 @@ namespace VarCom10
         }
 
         /// <summary>
-        /// Selects the object at pos, as Select does.
+        /// Selects the object at pos, as Select does; false when there is none.
         /// </summary>
-        public void SetSelected(int pos)
+        public virtual bool SetSelected(int pos)
         {
+            if (pos < 0 || pos >= GetCount())
+                return false;
             Select(pos);
+            return true;
         }
 
         /// <summary>
@@ -183,6 +186,31 @@ namespace VarCom10
         public virtual void GridDataChanged(int col, int row)
         {
             EnableSave();
+        }
+
+        /// <summary>
+        /// The user clicked a check-box cell (state is its new value); the change of its value
+        /// is reported by GridDataChanged.
+        /// </summary>
+        public virtual void GridCheckBoxClick(int col, int row, bool state)
+        {
+        }
+
+        /// <summary>
+        /// The alignment of a cell; NotSet keeps the grid's own.
+        /// </summary>
+        public virtual System.Windows.Forms.DataGridViewContentAlignment GridGetAlignment(int col, int row)
+        {
+            return System.Windows.Forms.DataGridViewContentAlignment.NotSet;
+        }
+
+        /// <summary>
+        /// The user asked for the details (the search) of an editable cell: s is the cell's
+        /// text and becomes its value. mustShow: asked for (button, F4, double click) rather
+        /// than an edited lookup cell being left.
+        /// </summary>
+        public virtual void GridDetailInvoked(int col, int row, ref string s, bool mustShow)
+        {
         }
 
         #endregion

@@ -253,6 +253,34 @@ namespace VarCom10
             return value is bool && (bool)value;
         }
 
+        public VString GetCellValueAsVString(int col, int row)
+        {
+            return new VString(GetCellValueAsString(col, row));
+        }
+
+        public int GetCellValueAsInt(int col, int row)
+        {
+            object value = GetCellValue(col, row);
+            if (value is int)
+                return (int)value;
+            int number;
+            return value != null && int.TryParse(value.ToString(), NumberStyles.Integer, CultureInfo.CurrentCulture, out number) ? number : 0;
+        }
+
+        /// <summary>
+        /// The cell's amount (a VFixed, a number or the text typed); 0 when it holds none.
+        /// </summary>
+        public VFixed GetCellValueAsFixed(int col, int row)
+        {
+            object value = GetCellValue(col, row);
+            if (value is VFixed)
+                return new VFixed((VFixed)value);
+            decimal number;
+            if (value != null && decimal.TryParse(Convert.ToString(value, CultureInfo.CurrentCulture), NumberStyles.Number, CultureInfo.CurrentCulture, out number))
+                return new VFixed(number);
+            return new VFixed();
+        }
+
         public VDate GetCellValueAsVDate(int col, int row)
         {
             object value = GetCellValue(col, row);
@@ -654,13 +682,17 @@ namespace VarCom10
         }
 
         /// <summary>
-        /// Asks OnCellChanging and OnRowChanging before the current cell moves.
+        /// Asks OnCellChanging and OnRowChanging before the current cell moves; the value being
+        /// typed is taken into the cell first, so they see it.
         /// </summary>
         protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
         {
             Point current = CurrentCellAddress;
             bool allow = true;
-            if (current.X >= 0 && (current.X != columnIndex || current.Y != rowIndex))
+            bool moves = current.X >= 0 && (current.X != columnIndex || current.Y != rowIndex);
+            if (moves && IsCurrentCellInEditMode && !EndEdit())
+                return false;
+            if (moves)
                 OnCellChanging?.Invoke(this, current.Y, current.X, rowIndex, columnIndex, ref allow);
             if (allow && current.Y >= 0 && current.Y != rowIndex)
                 OnRowChanging?.Invoke(this, current.Y, rowIndex, ref allow);
