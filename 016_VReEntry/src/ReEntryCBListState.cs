@@ -31,7 +31,7 @@ namespace VReEntry
             base.mGrid = frame.Grid;
             this.mListDisplayStringListForFilter = new ListDisplayOfEmployeeEnumStringList();
             frame.ListDisplayForFilterVComboBox.VItems = this.mListDisplayStringListForFilter;
-            frame.ListDisplayForFilterVComboBox.SelectedIndex = this.mListDisplayStringListForFilter.GetIndex(ListDisplayOfEmployeeEnum.Pnr);
+            frame.ListDisplayForFilterVComboBox.SelectedIndex = this.mListDisplayStringListForFilter.GetIndex(ListDisplayOfEmployeeEnum.LDOFEE_ACTIVE);
         }
 
         /// <summary>
@@ -71,11 +71,11 @@ namespace VReEntry
         }
 
         /// <summary>
-        /// This resets the display to personnel number and empties all three filter inputs.
+        /// This resets the status to the active employees and empties all three filter inputs.
         /// </summary>
         public void ClearFilterFields()
         {
-            this.mFrame.ListDisplayForFilterVComboBox.SelectedIndex = this.mListDisplayStringListForFilter.GetIndex(ListDisplayOfEmployeeEnum.Pnr);
+            this.mFrame.ListDisplayForFilterVComboBox.SelectedIndex = this.mListDisplayStringListForFilter.GetIndex(ListDisplayOfEmployeeEnum.LDOFEE_ACTIVE);
             this.mFrame.PersNumberVNumberField.Text = "";
             this.mFrame.SurnameVEdit.Text = "";
             this.mFrame.FixedDateOfWithDrawalVDateField.Text = "";
@@ -224,12 +224,12 @@ namespace VReEntry
             }
             filter1.SetSurname(this.mFrame.SurnameVEdit.Text);
             filter1.SetFixedDateOfWithDrawal(this.mFrame.FixedDateOfWithDrawalVDateField.GetVDate());
-            // A personnel number in the filter forces the list display to Name and updates the
+            // A personnel number in the filter forces the list display to all employees and updates the
             // combo box to match. The enum sent to the filter is read back from the combo box, so
             // the box and the filter always agree.
             if (this.mFrame.PersNumberVNumberField.Text.Length > 0)
             {
-                this.mFrame.ListDisplayForFilterVComboBox.SelectedIndex = this.mListDisplayStringListForFilter.GetIndex(ListDisplayOfEmployeeEnum.Name);
+                this.mFrame.ListDisplayForFilterVComboBox.SelectedIndex = this.mListDisplayStringListForFilter.GetIndex(ListDisplayOfEmployeeEnum.LDOFEE_ALL);
                 filter1.SetListDisplayOfEmployeeEnum(this.mListDisplayStringListForFilter.GetEnum(this.mFrame.ListDisplayForFilterVComboBox.SelectedIndex));
             }
             else

@@ -13,13 +13,16 @@ namespace PForms
     public static class PHelper
     {
         /// <summary>
-        /// Paints the cell of an employee who has left (withdrawal date up to today) in red.
+        /// Paints the cell of an employee who has left (withdrawal date before today) in red.
         /// </summary>
         public static void MarkWithDrawalEE(DataGridViewCellPaintingEventArgs e, EmployeeShort employee, VGrid grid)
         {
-            VDate withDrawal = employee.GetDateOfWithDrawal();
-            if (!withDrawal.IsEmpty() && withDrawal.op_LessThanOrEqual(new VDate(DateTime.Today)))
+            VDate withdrawal = employee.GetDateOfWithDrawal();
+            if (!withdrawal.IsEmpty() && withdrawal.op_LessThan(new VDate(DateTime.Today)))
+            {
                 e.CellStyle.ForeColor = Color.Red;
+                e.CellStyle.SelectionForeColor = Color.Red;
+            }
         }
     }
 }

@@ -136,10 +136,10 @@ namespace PersonnelBosEEWrapper
         #region Search of the employees who left
 
         /// <summary>
-        /// Searches (in the background) the employments whose last version has a withdrawal:
-        /// the employees who left the filter's company (by the fixed date, when one is given),
-        /// of the personnel number and with a surname starting as given; ordered by the
-        /// sort order, else as the list display says (personnel number or name).
+        /// Searches (in the background) the employments whose last version has a withdrawal
+        /// (the list of all: or revoked one by a re-entry): the employees who left the
+        /// filter's company (by the fixed date, when one is given), of the personnel number and
+        /// with a surname starting as given; by the sort order, else by personnel number.
         /// </summary>
         public static EEEmploymentCallback GetActiveEmploymentWithDrawalCB(List<EEEmploymentFilter> filters, Sortierung sortierung, int maxHits)
         {
@@ -148,7 +148,7 @@ namespace PersonnelBosEEWrapper
             return new EEEmploymentCallback(maxHits, callback =>
             {
                 List<EEEmployment> candidates = DataStore.Current.Select<EEEmployment>(e => conditions.All(f => f.FitsEmployee(e.GetRoot())));
-                foreach (EEEmployment candidate in Sort(candidates, conditions, order))
+                foreach (EEEmployment candidate in Sort(candidates, order))
                 {
                     if (callback.IsStopped())
                         return;
@@ -159,14 +159,10 @@ namespace PersonnelBosEEWrapper
             });
         }
 
-        private static List<EEEmployment> Sort(List<EEEmployment> employments, List<EEEmploymentFilter> filters, Sortierung sortierung)
+        private static List<EEEmployment> Sort(List<EEEmployment> employments, Sortierung sortierung)
         {
             if (sortierung.GetSortierungElements().Count > 0)
                 return sortierung.Apply(employments, (e, field) => Field(e.GetRoot(), field));
-            if (filters.Any(f => f.GetListDisplayOfEmployeeEnum() == ListDisplayOfEmployeeEnum.Name))
-                return employments.OrderBy(e => e.GetRoot().GetSurname(), StringComparer.CurrentCultureIgnoreCase)
-                    .ThenBy(e => e.GetRoot().GetFirstname(), StringComparer.CurrentCultureIgnoreCase)
-                    .ThenBy(e => e.GetRoot().GetPersonnelNumber()).ToList();
             return employments.OrderBy(e => e.GetRoot().GetPersonnelNumber()).ToList();
         }
 

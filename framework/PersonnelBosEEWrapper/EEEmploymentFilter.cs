@@ -6,8 +6,9 @@ namespace PersonnelBosEEWrapper
 {
     /// <summary>
     /// A condition of the search of employments: the company, a personnel number (0: any), the
-    /// start of the surname, the date by which the employee had left (empty: any) and how the
-    /// list is shown.
+    /// start of the surname, the date by which the employee had left (empty: any) and which
+    /// employees are listed: those who are still out (active list) or all who left, those who
+    /// re-entered too.
     /// </summary>
     public class EEEmploymentFilter : IDisposable
     {
@@ -15,7 +16,7 @@ namespace PersonnelBosEEWrapper
         private int mPnr;
         private string mSurname = "";
         private VDate mFixedDateOfWithDrawal = new VDate();
-        private ListDisplayOfEmployeeEnum mListDisplay = ListDisplayOfEmployeeEnum.Pnr;
+        private ListDisplayOfEmployeeEnum mListDisplay = ListDisplayOfEmployeeEnum.LDOFEE_ACTIVE;
 
         public EEEmploymentFilter()
         {
@@ -40,8 +41,6 @@ namespace PersonnelBosEEWrapper
 
         public void SetListDisplayOfEmployeeEnum(ListDisplayOfEmployeeEnum listDisplay) { mListDisplay = listDisplay; }
 
-        public ListDisplayOfEmployeeEnum GetListDisplayOfEmployeeEnum() { return mListDisplay; }
-
         /// <summary>
         /// Whether the employee is of the company, the personnel number and the surname.
         /// </summary>
@@ -53,12 +52,14 @@ namespace PersonnelBosEEWrapper
         }
 
         /// <summary>
-        /// Whether the employment has a withdrawal (by the fixed date, when one is set).
+        /// Whether the employment (its last version) has a withdrawal, or for the list of all
+        /// revoked one by a re-entry, by the fixed date when one is set.
         /// </summary>
         public bool FitsWithDrawal(Employment employment)
         {
-            return employment.IsWithDrawn()
-                && (mFixedDateOfWithDrawal.IsEmpty() || employment.GetDateOfWithDrawal().op_LessThanOrEqual(mFixedDateOfWithDrawal));
+            VDate withDrawal = employment.IsWithDrawn() ? employment.GetDateOfWithDrawal()
+                : mListDisplay == ListDisplayOfEmployeeEnum.LDOFEE_ALL ? new VDate(employment.WithDrawalRevoked) : new VDate();
+            return !withDrawal.IsEmpty() && (mFixedDateOfWithDrawal.IsEmpty() || withDrawal.op_LessThanOrEqual(mFixedDateOfWithDrawal));
         }
 
         public void Dispose()

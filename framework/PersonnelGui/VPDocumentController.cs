@@ -36,6 +36,18 @@ namespace PersonnelGui
         }
 
         /// <summary>
+        /// Warns when a record is to be valid from a date the payroll has already been run for
+        /// (on or before journalizedUntil): the payroll will be recalculated.
+        /// </summary>
+        public void GetWarning(VDate validFrom, VDate journalizedUntil)
+        {
+            if (validFrom == null || journalizedUntil == null || validFrom.IsEmpty() || journalizedUntil.IsEmpty() || validFrom.op_GreaterThan(journalizedUntil))
+                return;
+            TVMessageDialog.MessageDlg("Das Datum gültig ab " + validFrom + " liegt im bereits abgerechneten Zeitraum (abgerechnet bis "
+                + journalizedUntil + "). Die Abrechnung wird rückwirkend neu gerechnet.", System.Windows.Forms.MessageBoxIcon.Warning, System.Windows.Forms.MessageBoxButtons.OK, 0);
+        }
+
+        /// <summary>
         /// The default sort order: none, the queries keep their own.
         /// </summary>
         public static void GetSortierung(ref Sortierung sortierung)
@@ -51,22 +63,6 @@ namespace PersonnelGui
         public void SetOid(string oid)
         {
             mOidSelected = oid ?? "";
-        }
-
-        /// <summary>
-        /// Before a record valid from validFrom is saved: when that date lies in the period the
-        /// payroll was journalized for already (until journalizedUntil), the user is warned and
-        /// decides; "No" throws an InternalException, so nothing is saved.
-        /// </summary>
-        public void GetWarning(VDate validFrom, VDate journalizedUntil)
-        {
-            if (validFrom == null || validFrom.IsEmpty() || journalizedUntil == null || journalizedUntil.IsEmpty()
-                || validFrom.op_GreaterThan(journalizedUntil))
-                return;
-            string text = "Das Datum gültig ab " + validFrom + " liegt im bereits abgerechneten Zeitraum (abgerechnet bis "
-                + journalizedUntil + "). Soll trotzdem gespeichert werden?";
-            if (TVMessageDialog.MessageDlg(text, System.Windows.Forms.MessageBoxIcon.Warning, System.Windows.Forms.MessageBoxButtons.YesNo, 0) != System.Windows.Forms.DialogResult.Yes)
-                throw new InternalException("VPDocumentController::GetWarning");
         }
     }
 }

@@ -4,14 +4,14 @@ using VarCom10;
 namespace PersonnelStringLists
 {
     /// <summary>
-    /// The texts of ListDisplayOfEmployeeEnum.
+    /// The texts of which employees a list shows (ListDisplayOfEmployeeEnum).
     /// </summary>
     public class ListDisplayOfEmployeeEnumStringList : VEnumStringList<ListDisplayOfEmployeeEnum>
     {
         public ListDisplayOfEmployeeEnumStringList()
         {
-            Add("Pers.-Nr.", ListDisplayOfEmployeeEnum.Pnr);
-            Add("Name", ListDisplayOfEmployeeEnum.Name);
+            Add("aktive Mitarbeiter", ListDisplayOfEmployeeEnum.LDOFEE_ACTIVE);
+            Add("alle Mitarbeiter", ListDisplayOfEmployeeEnum.LDOFEE_ALL);
         }
     }
 }

@@ -33,6 +33,11 @@ namespace PersonnelWrapper
 
         public SexEnum Sex { get; set; }
 
+        /// <summary>
+        /// The employee this one succeeds after a transfer from another company (empty: none).
+        /// </summary>
+        public string OidPredecessor { get; set; } = "";
+
         public int GetPersonnelNumber() { return PersonnelNumber; }
 
         public string GetSurname() { return Text(Surname); }
@@ -41,6 +46,8 @@ namespace PersonnelWrapper
 
         public string GetOidPCompany() { return Text(OidPCompany); }
 
+        public void SetOidPCompany(string oidPCompany) { OidPCompany = oidPCompany ?? ""; }
+
         public VDate GetDateOfEntry() { return new VDate(DateOfEntry); }
 
         public VDate GetDateOfWithDrawal() { return new VDate(DateOfWithDrawal); }
@@ -48,5 +55,7 @@ namespace PersonnelWrapper
         public VDate GetJournalizedUntil() { return new VDate(JournalizedUntil); }
 
         public SexEnum GetSexEnum() { return Sex; }
+
+        public string GetOidPredecessor() { return Text(OidPredecessor); }
     }
 }

@@ -1,11 +1,12 @@
 namespace PersonnelWrapper
 {
     /// <summary>
-    /// How a list of employees is shown: by personnel number or by name.
+    /// Which employees a list shows: the active ones (not withdrawn at the reference date) or
+    /// all.
     /// </summary>
     public enum ListDisplayOfEmployeeEnum
     {
-        Pnr = 0,
-        Name = 1,
+        LDOFEE_ACTIVE = 0,
+        LDOFEE_ALL = 1,
     }
 }

@@ -212,7 +212,7 @@ namespace VarCom10
             return mState != null && mState.IsSaveable();
         }
 
-        public bool IsCreateable()
+        public virtual bool IsCreateable()
         {
             return mState != null && mState.IsCreateable();
         }
@@ -230,6 +230,15 @@ namespace VarCom10
         public bool IsReloadable()
         {
             return mState != null && mState.IsReloadable();
+        }
+
+        /// <summary>
+        /// Whether the log of the inserts from vouchers can be shown; the documents that keep
+        /// one say so.
+        /// </summary>
+        public virtual bool IsInsertsFromVouchersEnabled()
+        {
+            return false;
         }
 
         public bool IsFirstItem()
@@ -258,6 +267,37 @@ namespace VarCom10
         public void SetPrintJobRunning(bool running)
         {
             mPrintJobRunning = running;
+        }
+
+        #endregion
+
+        #region Start parameter
+
+        /// <summary>
+        /// The value that the document's start parameter (another module's request, as
+        /// "KEY=value" pairs separated by ';') gives for key, or null.
+        /// </summary>
+        public string GetParameterValue(ref string key)
+        {
+            string parameter = mDocument == null ? null : mDocument.Parameter;
+            if (string.IsNullOrEmpty(parameter))
+                return null;
+            foreach (string pair in parameter.Split(';', '\n'))
+            {
+                int pos = pair.IndexOf('=');
+                if (pos > 0 && string.Equals(pair.Substring(0, pos).Trim(), key, StringComparison.OrdinalIgnoreCase))
+                    return pair.Substring(pos + 1).Trim();
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// The start parameter has been used: it is not read again.
+        /// </summary>
+        public void ClearParameter()
+        {
+            if (mDocument != null)
+                mDocument.Parameter = null;
         }
 
         #endregion

@@ -18,11 +18,23 @@ namespace VarCom10
     {
         private string mValidatedValue;
         private readonly Dictionary<DataGridViewCell, List<int>> mCellImages = new Dictionary<DataGridViewCell, List<int>>();
+        private TTntStringList mComboItems;
+        private ComboBox mComboEditor;
+        private Point mComboCell = new Point(-1, -1);
 
         public event OnCanEditCellEvent OnCanEditCell;
         public event OnGetEditorTypeEvent OnGetEditorType;
         public event OnGetFormatTypeEvent OnGetFormatType;
         public event OnFormatCellEvent OnFormatCell;
+
+        /// <summary>
+        /// The same event as OnFormatCell, under the name some frames use.
+        /// </summary>
+        public event OnFormatCellEvent VOnFormatCell
+        {
+            add { OnFormatCell += value; }
+            remove { OnFormatCell -= value; }
+        }
         public event OnCellValidateEvent OnCellValidate;
         public event OnCheckBoxClickEvent OnCheckBoxClick;
         public event OnDetailInvokedEvent OnDetailInvoked;
@@ -241,6 +253,34 @@ namespace VarCom10
             return value is bool && (bool)value;
         }
 
+        public VString GetCellValueAsVString(int col, int row)
+        {
+            return new VString(GetCellValueAsString(col, row));
+        }
+
+        public int GetCellValueAsInt(int col, int row)
+        {
+            object value = GetCellValue(col, row);
+            if (value is int)
+                return (int)value;
+            int number;
+            return value != null && int.TryParse(value.ToString(), NumberStyles.Integer, CultureInfo.CurrentCulture, out number) ? number : 0;
+        }
+
+        /// <summary>
+        /// The cell's amount (a VFixed, a number or the text typed); 0 when it holds none.
+        /// </summary>
+        public VFixed GetCellValueAsFixed(int col, int row)
+        {
+            object value = GetCellValue(col, row);
+            if (value is VFixed)
+                return new VFixed((VFixed)value);
+            decimal number;
+            if (value != null && decimal.TryParse(Convert.ToString(value, CultureInfo.CurrentCulture), NumberStyles.Number, CultureInfo.CurrentCulture, out number))
+                return new VFixed(number);
+            return new VFixed();
+        }
+
         public VDate GetCellValueAsVDate(int col, int row)
         {
             object value = GetCellValue(col, row);
@@ -270,15 +310,6 @@ namespace VarCom10
                 Columns[col].Visible = true;
         }
 
-        /// <summary>
-        /// Closes the cell editor and takes what it holds.
-        /// </summary>
-        public void HideInplaceEdit()
-        {
-            if (IsCurrentCellInEditMode)
-                EndEdit();
-        }
-
         public void SelectRow(int row)
         {
             if (!IsRowIndexValid(row))
@@ -302,6 +333,84 @@ namespace VarCom10
                 if (column.Visible)
                     return Rows[row].Cells[column.Index];
             return null;
+        }
+
+        #endregion
+
+        #region Editors
+
+        /// <summary>
+        /// The items the next combo editor offers (set by the OnGetEditorType handler).
+        /// </summary>
+        public void AssignComboItems(TTntStringList items)
+        {
+            mComboItems = items;
+        }
+
+        /// <summary>
+        /// The combo editor while a combo cell is edited, else null.
+        /// </summary>
+        public ComboBox ComboEditor
+        {
+            get { return mComboEditor != null && mComboCell.X >= 0 ? mComboEditor : null; }
+        }
+
+        /// <summary>
+        /// Ends any editing: the typed value is taken into the cell.
+        /// </summary>
+        public void HideInplaceEdit()
+        {
+            if (ComboEditor != null)
+                CommitComboEditor(mComboEditor.SelectedIndex);
+            if (IsCurrentCellInEditMode)
+                EndEdit();
+        }
+
+        private static bool IsCombo(TEditorType editor)
+        {
+            return editor == TEditorType.Combo || editor == TEditorType.ComboList || editor == TEditorType.ComboEdit;
+        }
+
+        /// <summary>
+        /// Shows the combo editor over the cell with the assigned items.
+        /// </summary>
+        private void ShowComboEditor(int col, int row, TEditorType editor)
+        {
+            if (mComboEditor == null)
+            {
+                mComboEditor = new ComboBox { Visible = false };
+                mComboEditor.SelectionChangeCommitted += (s, e) => CommitComboEditor(mComboEditor.SelectedIndex);
+                mComboEditor.Leave += (s, e) => HideInplaceEdit();
+                Controls.Add(mComboEditor);
+            }
+            mComboEditor.DropDownStyle = editor == TEditorType.ComboEdit ? ComboBoxStyle.DropDown : ComboBoxStyle.DropDownList;
+            mComboEditor.Items.Clear();
+            if (mComboItems != null)
+                mComboEditor.Items.AddRange(mComboItems.Strings.ToArray());
+            string value = GetCellValueAsString(col, row);
+            mComboEditor.SelectedIndex = mComboEditor.Items.IndexOf(value);
+            if (editor == TEditorType.ComboEdit)
+                mComboEditor.Text = value;
+            mComboEditor.Bounds = GetCellDisplayRectangle(col, row, false);
+            mComboCell = new Point(col, row);
+            mComboEditor.Visible = true;
+            mComboEditor.Focus();
+        }
+
+        /// <summary>
+        /// Takes item itemIndex of the combo editor (or its typed text) into the cell: OnComboChange
+        /// may change the value; the editor closes.
+        /// </summary>
+        public void CommitComboEditor(int itemIndex)
+        {
+            if (mComboEditor == null || mComboCell.X < 0)
+                return;
+            int col = mComboCell.X, row = mComboCell.Y;
+            mComboCell = new Point(-1, -1);
+            string value = itemIndex >= 0 && itemIndex < mComboEditor.Items.Count ? mComboEditor.Items[itemIndex].ToString() : mComboEditor.Text;
+            mComboEditor.Visible = false;
+            ComboChanged(col, row, itemIndex, ref value);
+            SetCellValue(col, row, value);
         }
 
         #endregion
@@ -405,7 +514,7 @@ namespace VarCom10
         /// <summary>
         /// The editor the cell opens (OnGetEditorType); TEditorType.String when nobody says.
         /// </summary>
-        public TEditorType GetEditorType(int col, int row)
+        public virtual TEditorType GetEditorType(int col, int row)
         {
             TEditorType editor = TEditorType.String;
             OnGetEditorType?.Invoke(col, row, ref editor);
@@ -498,6 +607,13 @@ namespace VarCom10
             VCellFormatter formatter = GetCellFormatter(e.ColumnIndex, e.RowIndex);
             if (!e.Cancel && (!CanEditCell(e.ColumnIndex, e.RowIndex) || (formatter != null && formatter.IsCheckBox())))
                 e.Cancel = true;
+            if (e.Cancel)
+                return;
+            TEditorType editor = GetEditorType(e.ColumnIndex, e.RowIndex);
+            if (editor == TEditorType.None || IsCombo(editor))
+                e.Cancel = true;
+            if (IsCombo(editor))
+                ShowComboEditor(e.ColumnIndex, e.RowIndex, editor);
         }
 
         protected override void OnCellValidating(DataGridViewCellValidatingEventArgs e)
@@ -566,13 +682,17 @@ namespace VarCom10
         }
 
         /// <summary>
-        /// Asks OnCellChanging and OnRowChanging before the current cell moves.
+        /// Asks OnCellChanging and OnRowChanging before the current cell moves; the value being
+        /// typed is taken into the cell first, so they see it.
         /// </summary>
         protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
         {
             Point current = CurrentCellAddress;
             bool allow = true;
-            if (current.X >= 0 && (current.X != columnIndex || current.Y != rowIndex))
+            bool moves = current.X >= 0 && (current.X != columnIndex || current.Y != rowIndex);
+            if (moves && IsCurrentCellInEditMode && !EndEdit())
+                return false;
+            if (moves)
                 OnCellChanging?.Invoke(this, current.Y, current.X, rowIndex, columnIndex, ref allow);
             if (allow && current.Y >= 0 && current.Y != rowIndex)
                 OnRowChanging?.Invoke(this, current.Y, rowIndex, ref allow);

@@ -93,6 +93,18 @@ namespace VarCom10
             return IsValid(pos) ? mBos[pos] : default(T);
         }
 
+        /// <summary>
+        /// Drops the records (another company, another filter): the list is empty until it is
+        /// loaded again.
+        /// </summary>
+        public void ClearBos()
+        {
+            mBos = new List<T>();
+            mPos = -1;
+            FillGrid();
+            SelectionChanged();
+        }
+
         #region Save
 
         /// <summary>

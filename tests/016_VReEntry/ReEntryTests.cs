@@ -83,6 +83,19 @@ namespace Tests.P016
             return DataStore.Current.Get<EEEmployment>(oid);
         }
 
+        /// <summary>
+        /// The employment of the personnel number as the search finds it (all who left).
+        /// </summary>
+        private EEEmployment Found(int pnr)
+        {
+            EEEmploymentFilter filter = new EEEmploymentFilter();
+            filter.SetOidPCompany(mCompany);
+            filter.SetPnr(pnr);
+            filter.SetListDisplayOfEmployeeEnum(ListDisplayOfEmployeeEnum.LDOFEE_ALL);
+            using (EEEmploymentCallback callback = EEEmployment.GetActiveEmploymentWithDrawalCB(new List<EEEmploymentFilter> { filter }, new Sortierung(), 0))
+                return callback.PopFront();
+        }
+
         private static Employment Latest(string oid)
         {
             return Stored(oid).Versions.Where(v => v.IsCurrent()).OrderBy(v => v.ValidFrom.GetDate()).Last().History;
@@ -185,7 +198,11 @@ namespace Tests.P016
             Employee(1, "Zander", "2023-12-31");
             Employee(2, "Adler", "2025-03-31");
             Employee(4, "Weber", null);
+            Employee(5, "Fischer", "2023-06-30");
             Employee(9, "Klein", "2024-01-31", company: "OTHER");
+            EEEmployment fischer = Found(5);
+            fischer.SetValidFrom(D("2024-02-01"));
+            fischer.ReEntry();
             TVReEntryForm form = Open();
             TVReEntryCBListFrame frame = form.VReEntryCBListFrame1;
 
@@ -195,32 +212,41 @@ namespace Tests.P016
             Assert.Equal(D("2024-07-01").ToString(), Cell(form, 4, 2));
             Assert.Equal(D("2024-06-30").ToString(), Cell(form, 7, 2));
 
+            // All who left: the re-entered employee too.
             frame.ListDisplayForFilterVComboBox.SelectedIndex = 1;
-            frame.FixedDateOfWithDrawalVDateField.SetDate(D("2024-12-31"));
+            frame.FixedDateOfWithDrawalVDateField.SetDate(D("2024-06-30"));
             Assert.True(mShell.Command("ReloadAction"));
-            Assert.Equal(new[] { "Berger, Eva", "Zander, Eva" }, Enumerable.Range(0, Rows(form)).Select(r => Cell(form, 1, r)));
+            Assert.Equal(new[] { "1", "3", "5" }, Enumerable.Range(0, Rows(form)).Select(r => Cell(form, 0, r)));
 
             frame.SurnameVEdit.Text = "ber";
             Assert.True(mShell.Command("ReloadAction"));
             Assert.Equal(1, Rows(form));
             frame.SurnameVEdit.Text = "";
-            frame.PersNumberVNumberField.Text = "1";
+            frame.FixedDateOfWithDrawalVDateField.Text = "";
+            frame.PersNumberVNumberField.Text = "5";
             frame.ListDisplayForFilterVComboBox.SelectedIndex = 0;
             Assert.True(mShell.Command("ReloadAction"));
-            Assert.Equal("Zander, Eva", Cell(form, 1, 0));
+            Assert.Equal("Fischer, Eva", Cell(form, 1, 0));
             Assert.Equal(1, frame.ListDisplayForFilterVComboBox.SelectedIndex);
+
+            // The personnel number of who is out is painted in red, of who re-entered not.
+            Assert.Equal(Color.Black, PaintedColor(form, 0));
 
             Shell.Click(frame.ClearFilterFieldsButton);
             Assert.Equal(0, frame.ListDisplayForFilterVComboBox.SelectedIndex);
             Assert.Equal("", frame.PersNumberVNumberField.Text + frame.SurnameVEdit.Text + frame.FixedDateOfWithDrawalVDateField.Text);
+            Assert.True(mShell.Command("ReloadAction"));
+            Assert.Equal(Color.Red, PaintedColor(form, 0));
+        }
 
-            // The leaver's personnel number is painted in red.
+        private static Color PaintedColor(TVReEntryForm form, int row)
+        {
             DataGridViewCellStyle style = new DataGridViewCellStyle { ForeColor = Color.Black };
             using (Bitmap bitmap = new Bitmap(10, 10))
             using (Graphics graphics = Graphics.FromImage(bitmap))
-                form.mListState.GridDrawCell(new DataGridViewCellPaintingEventArgs(frame.Grid, graphics, Rectangle.Empty, Rectangle.Empty, 0, 0,
+                form.mListState.GridDrawCell(new DataGridViewCellPaintingEventArgs(form.VReEntryCBListFrame1.Grid, graphics, Rectangle.Empty, Rectangle.Empty, row, 0,
                     DataGridViewElementStates.None, null, null, "", style, new DataGridViewAdvancedBorderStyle(), DataGridViewPaintParts.All));
-            Assert.Equal(Color.Red, style.ForeColor);
+            return style.ForeColor;
         }
 
         [Fact]
@@ -252,18 +278,14 @@ namespace Tests.P016
         }
 
         [Fact]
-        public void ReEntryFromTheListRevokesTheWithdrawalAfterTheWarning()
+        public void ReEntryFromTheListRevokesTheWithdrawalWithAWarning()
         {
             Employee(1, "Berger", "2024-06-30");
             TVReEntryForm form = Open();
             Assert.True(form.VReEntryCBListFrame1.ReEntryAction.Enabled);
 
-            mShell.Answers.Enqueue(DialogResult.No);
             Assert.True(form.VReEntryCBListFrame1.ReEntryAction.DoExecute());
             Assert.Contains("abgerechneten Zeitraum", mShell.Messages.Last());
-            Assert.True(Latest("EE-1").IsWithDrawn());
-
-            Assert.True(form.VReEntryCBListFrame1.ReEntryAction.DoExecute());
             Employment employment = Latest("EE-1");
             Assert.False(employment.IsWithDrawn());
             Assert.Equal(D("2024-06-30").GetDate(), employment.WithDrawalRevoked.GetDate());
@@ -511,24 +533,25 @@ namespace Tests.P016
         [Fact]
         public void ReEntryRefusesWhatIsNoReEntry()
         {
-            Employee(1, "Weber", null);
-            Employee(2, "Berger", "2024-06-30");
-            EEEmployment active = DataStore.Current.Select<EEEmployment>().First(e => e.ObjectID == "EE-1");
-            active.SetValidFrom(D("2025-01-01"));
-            Assert.Contains("nicht ausgetreten", Assert.Throws<VException>(() => active.ReEntry()).Message);
-            Assert.True(active.Exc);
-
-            TVReEntryForm form = Open();
-            EEEmployment leaver = form.mListState.GetSelected();
+            Employee(1, "Berger", "2024-06-30");
+            EEEmployment leaver = Found(1);
             leaver.SetValidFrom(D("2024-06-30"));
             Assert.Contains("nicht vor dem", Assert.Throws<VException>(() => leaver.Commit()).Message);
+            Assert.True(leaver.Exc);
             leaver.SetValidFrom(new VDate());
             Assert.Throws<VException>(() => leaver.ReEntry());
-            Assert.True(Latest("EE-2").IsWithDrawn());
+            Assert.True(Latest("EE-1").IsWithDrawn());
+
+            leaver.SetValidFrom(D("2024-08-01"));
+            leaver.ReEntry();
+            Assert.False(leaver.Exc);
+            Assert.Contains("nicht ausgetreten", Assert.Throws<VException>(() => leaver.ReEntry()).Message);
+            Assert.Equal(3, Stored("EE-1").Versions.Count);
 
             // A designation of another kind is refused; a date after the journalized period asks nothing.
             Designation circle = Designation(TypeOfDesignationEnum.tyodEmployeeCircle, "AN", "Angestellte");
             Assert.Throws<VException>(() => PersonnelWrapper.Designation.GetObjectFromObjectId(circle.ObjectID, null, null, TypeOfDesignationEnum.tyodDepartment));
+            TVReEntryForm form = Open();
             int messages = mShell.Messages.Count;
             form.mController.GetWarning(D("2025-01-01"), D("2024-12-31"));
             Assert.Equal(messages, mShell.Messages.Count);
