@@ -29,6 +29,101 @@ namespace VEENoticeOfSalary
 
 		VException mException;
 
+        public EENoticeOfSalaryCBListState(TVEENoticeOfSalaryCBListFrame frame, EENoticeOfSalaryController controller)
+            : base(controller)
+        {
+            mController = controller;
+            mFrame = frame;
+            mGrid = frame.Grid;
+            mEEJournalizedUntil = new VDate();
+            mEmployeeShort = new EmployeeShort();
+            mShadowBo = new EENoticeOfSalary();
+            mOidNoticeOfSalaryForFilter = "";
+            mNoticeOfSalaryVEditPanelText = "";
+            mStringList = new TTntStringList();
+            mStringList.Add("");
+            mStringList.Add("");
+            mStringList.Add("");
+            mStringList.Add("Bitte eine Personalnummer angeben.");
+        }
+
+        /// <summary>
+        /// A new, empty notice; within a workflow a further notice is for the workflow's
+        /// employee from its valid-from date, like the first one (CreateFromWorkflow).
+        /// </summary>
+        public override EENoticeOfSalary CreateImpl()
+        {
+            EENoticeOfSalary _enos = new EENoticeOfSalary();
+            if (mController.Workflow != null)
+            {
+                EENoticeOfSalaryRoot _root = new EENoticeOfSalaryRoot(_enos.GetRoot());
+                mEmployeeShort.Assign(mController.WfEmployment.GetRoot());
+                _root.SetEmployeeShort(mEmployeeShort);
+                _enos.SetRoot(_root);
+                _enos.SetInternalValidFrom(mController.WfEmployment.GetValidFrom());
+            }
+            return _enos;
+        }
+
+        /// <summary>
+        /// Writes the notice at mPos into its row. In the copy of an employee the notices
+        /// copied become the new employee's.
+        /// </summary>
+        public override void FillData()
+        {
+            if (!IsValid())
+            {
+                return;
+            }
+            EENoticeOfSalary _eenoticeofsalary = GetSelected();
+            if (mController.IsEmployeeCopy && _eenoticeofsalary.IsNew())
+            {
+                EENoticeOfSalaryRoot _root = new EENoticeOfSalaryRoot(_eenoticeofsalary.GetRoot());
+                mEmployeeShort.Assign(mController.WfEmployment.GetRoot());
+                _root.SetEmployeeShort(mEmployeeShort);
+                _eenoticeofsalary.SetRoot(_root);
+            }
+            EmployeeShort _employee = _eenoticeofsalary.GetRoot().GetEmployeeShort();
+            EENoticeOfSalaryTP _history = _eenoticeofsalary.GetHistory();
+            VDate _effectiveUntil = null;
+            _eenoticeofsalary.GetEffectiveUntil(ref _effectiveUntil);
+            mGrid.SetCellValue(0, mPos, _employee.GetPersonnelNumber() == 0 ? null : (object)_employee.GetPersonnelNumber());
+            mGrid.SetCellValue(1, mPos, _employee.GetPersonnelNumber() == 0 ? "" : _employee.GetSurname() + ", " + _employee.GetFirstname());
+            mGrid.SetCellValue(2, mPos, _eenoticeofsalary.IsNew() ? null : _eenoticeofsalary.GetEffectiveFrom());
+            mGrid.SetCellValue(3, mPos, _effectiveUntil.GetDate() == VDate.MAXDATE ? null : _effectiveUntil);
+            mGrid.SetCellValue(4, mPos, _eenoticeofsalary.GetValidFrom());
+            mGrid.SetCellValue(5, mPos, _history.GetValidUntil());
+            mGrid.SetCellValue(6, mPos, mController.GetDesignationStringList().GetString(_history.GetOidNoticeOfSalary()));
+            mGrid.SetCellValue(7, mPos, _history.GetNotice());
+            mGrid.SetCellValue(8, mPos, _employee.GetDateOfEntry());
+            mGrid.SetCellValue(9, mPos, _employee.GetDateOfWithDrawal());
+        }
+
+        /// <summary>
+        /// Looks up the notice type of the filter by its key (mustShow: lists the types in any
+        /// case); a search without a choice shows the type chosen before again.
+        /// </summary>
+        public void SearchNoticeOfSalaryForFilter(bool mustShow, string text)
+        {
+            PForms.TVDesignationsSearchForm _searchForm = mController.GetDesignationsSearchForm();
+            _searchForm.ShowDesignations(mustShow, mController.GetCurrentCompany().ObjectID, TypeOfDesignationEnum.tyodNoticeOfSalary, text, new VDate(DateTime.Today));
+            if (_searchForm.DialogResult == Wpf.DialogResult.OK)
+            {
+                mOidNoticeOfSalaryForFilter = _searchForm.GetSelected().GetObjectID();
+                mNoticeOfSalaryVEditPanelText = _searchForm.GetSelected().GetRoot().GetDesignation();
+            }
+            mFrame.NoticeOfSalaryVEditPanel.Text = mNoticeOfSalaryVEditPanelText;
+        }
+
+        /// <summary>
+        /// Looks up an employee of the company by personnel number and surname in the
+        /// controller's search form (its DialogResult and GetSelected tell the outcome).
+        /// </summary>
+        private void SearchEmployee(bool mustShow, string pnr, string surname)
+        {
+            mController.GetEmployeeSearchForm().ShowEmployees(mustShow, mController.GetCurrentCompany().ObjectID, pnr, surname);
+        }
+
 		void DestructorStuff()
 		{
      		// The frame and grid are detached from this state before disposal, which matches the
@@ -315,7 +410,7 @@ namespace VEENoticeOfSalary
             for (int index = 0; index < mBos.Count; ++index)
             {
                 // When several rows match the controller's object id, the last match wins.
-                if ((((EENoticeOfSalaryRoot)mBos[index].GetRoot()).GetObjectID() == mController.GetOid()))
+                if ((mBos[index].GetObjectid() == mController.GetOid()))
                 {
                     mPos = index;
                 }
@@ -419,17 +514,17 @@ namespace VEENoticeOfSalary
                             _root.SetEmployeeShort(mController.GetEmployeeSearchForm().GetSelected().GetRoot());
                             _eenoticeofsalary.SetRoot(_root);
                             _eenoticeofsalary.SetObjectid(mController.GetEmployeeSearchForm().GetSelected().GetHistory().GetOidEmployee());
-                            mGrid.SetCellValue(1, mPos, mController.GetEmployeeSearchForm().GetSelected().GetRoot().GetSurname() + ", " + mController.GetEmployeeSearchForm().GetSelected().GetRoot().GetFirstname());
+                            mGrid.SetCellValue(1, row, mController.GetEmployeeSearchForm().GetSelected().GetRoot().GetSurname() + ", " + mController.GetEmployeeSearchForm().GetSelected().GetRoot().GetFirstname());
                             // The employee's booked-until date is kept in a field, so both date
                             // columns and the valid-from date below derive from the same value.
                             mEEJournalizedUntil.op_Assign(mController.GetEmployeeSearchForm().GetSelected().GetRoot().GetJournalizedUntil());
                             // A new notice starts the day after the last payroll date and by
                             // default runs to the end of that month, e.g. 31.03. gives 01.04. to
                             // 30.04.
-                            mGrid.SetCellValue(4, mPos, mEEJournalizedUntil.AddDay(1));
-                            mGrid.SetCellValue(5, mPos, mEEJournalizedUntil.AddDay(1).GetLastDayOfMonth());
-                            mGrid.SetCellValue(8, mPos, mController.GetEmployeeSearchForm().GetSelected().GetRoot().GetDateOfEntry());
-                            mGrid.SetCellValue(9, mPos, mController.GetEmployeeSearchForm().GetSelected().GetRoot().GetDateOfWithDrawal());
+                            mGrid.SetCellValue(4, row, mEEJournalizedUntil.AddDay(1));
+                            mGrid.SetCellValue(5, row, mEEJournalizedUntil.AddDay(1).GetLastDayOfMonth());
+                            mGrid.SetCellValue(8, row, mController.GetEmployeeSearchForm().GetSelected().GetRoot().GetDateOfEntry());
+                            mGrid.SetCellValue(9, row, mController.GetEmployeeSearchForm().GetSelected().GetRoot().GetDateOfWithDrawal());
                             _eenoticeofsalary.SetValidFrom(mEEJournalizedUntil.AddDay(1));
                             EnableSave();
                         }

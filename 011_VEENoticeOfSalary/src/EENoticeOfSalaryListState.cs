@@ -1,12 +1,10 @@
 using System;
 using VarCom10;
-using VarCom10.Windows.Forms.IO.Export;
 using BaseWrapper;
 using FrameworkWrapper;
 using Microsoft.Win32;
 using PersonnelWrapper;
 using PersonnelBosEEWrapper;
-using PersonnelBosEEWrapper.UI;
 using PersonnelGui;
 
 namespace VEENoticeOfSalary {
@@ -19,6 +17,39 @@ namespace VEENoticeOfSalary {
         private readonly VDate mEEJournalizedUntil;
         private string mOidNoticeOfSalaryForFilter;
         private string mNoticeOfSalaryVEditPanelText;
+
+        public EENoticeOfSalaryListState(TVEENoticeOfSalaryListFrame frame, EENoticeOfSalaryController controller, DataSource<EENoticeOfSalary, EmptyData> dataSource)
+            : base(controller) {
+            mController = controller;
+            mFrame = frame;
+            mGrid = frame.Grid;
+            mDataSource = dataSource;
+            mEEJournalizedUntil = new VDate();
+        }
+
+        /// <summary>
+        /// Writes the version at mPos into its row; the head shows the employee.
+        /// </summary>
+        public override void FillData() {
+            if (!IsValid()) {
+                return;
+            }
+            EENoticeOfSalary notice = GetPos(mPos);
+            EmployeeShort employee = notice.GetRoot().GetEmployeeShort();
+            VDate effectiveUntil = null;
+            notice.GetEffectiveUntil(ref effectiveUntil);
+            mGrid.SetCellValue(0, mPos, employee.GetPersonnelNumber());
+            mGrid.SetCellValue(1, mPos, employee.GetSurname() + ", " + employee.GetFirstname());
+            mGrid.SetCellValue(2, mPos, notice.GetEffectiveFrom());
+            mGrid.SetCellValue(3, mPos, effectiveUntil.GetDate() == VDate.MAXDATE ? null : effectiveUntil);
+            mGrid.SetCellValue(4, mPos, notice.GetValidFrom());
+            mGrid.SetCellValue(5, mPos, notice.GetHistory().GetValidUntil());
+            mGrid.SetCellValue(6, mPos, mController.GetDesignationStringList().GetString(notice.GetHistory().GetOidNoticeOfSalary()));
+            mGrid.SetCellValue(7, mPos, notice.GetHistory().GetNotice());
+            mGrid.SetCellValue(8, mPos, employee.GetDateOfEntry());
+            mGrid.SetCellValue(9, mPos, employee.GetDateOfWithDrawal());
+            mFrame.PTopPanel1.SetEmployeeDetails(employee);
+        }
 
         protected override void Dispose(bool disposing) {
             if (disposing) {
@@ -84,16 +115,16 @@ namespace VEENoticeOfSalary {
         }
         public override void GetHistoryBos() {
             // Every query keys on the object ID of the item currently selected in mDataSource.
-            mBos = EENoticeOfSalary.GetActiveEffectiveEENoticeOfSalaryHistory(((__nb5f6e4ccf86a42711e7df5e6)mDataSource.GetSelected()).GetObjectID());
+            mBos = EENoticeOfSalary.GetActiveEffectiveEENoticeOfSalaryHistory(((EENoticeOfSalary)mDataSource.GetSelected()).GetObjectID());
         }
         public override void GetALLEffectiveBos() {
-            mBos = EENoticeOfSalary.GetAllEENoticeOfSalaryHistory(((__nb5f6e4ccf86a42711e7df5e6)mDataSource.GetSelected()).GetObjectID());
+            mBos = EENoticeOfSalary.GetAllEENoticeOfSalaryHistory(((EENoticeOfSalary)mDataSource.GetSelected()).GetObjectID());
         }
         public override void GetEffectiveBos(VDate destinationTimePoint) {
             // The given date is disposed when this method returns, so it is used only for the
             // query and for the top panel's date.
             using (destinationTimePoint) {
-                mBos = EENoticeOfSalary.GetEffectiveEENoticeOfSalaryHistory(((__nb5f6e4ccf86a42711e7df5e6)mDataSource.GetSelected()).GetObjectID(), destinationTimePoint);
+                mBos = EENoticeOfSalary.GetEffectiveEENoticeOfSalaryHistory(((EENoticeOfSalary)mDataSource.GetSelected()).GetObjectID(), destinationTimePoint);
                 mFrame.PTopPanel1.SetVDate(destinationTimePoint);
             }
         }

@@ -96,7 +96,7 @@ public void SetState(EENoticeOfSalaryCBListState state)
 private void ex()
 
 {
-	this.VObjectDetails1.OnReceiveMessage -= new PersonnelGui.MasterMessageEvent(VObjectDetails1ReceiveMessage);
+	this.VObjectDetails1.OnReceiveMessage -= new VarCom10.MasterMessageEvent(VObjectDetails1ReceiveMessage);
 if (components != null ) 
 						{
 							components.Dispose();
@@ -695,7 +695,7 @@ this.VObjectDetails1.SlaveComponentName = null;
 this.VObjectDetails1.SwitchToDetail = false;
 this.VObjectDetails1.TabIndex = 4;
 this.VObjectDetails1.UseExisting = false;
-this.VObjectDetails1.OnReceiveMessage += new PersonnelGui.MasterMessageEvent(this.VObjectDetails1ReceiveMessage);
+this.VObjectDetails1.OnReceiveMessage += new VarCom10.MasterMessageEvent(this.VObjectDetails1ReceiveMessage);
 // 
 // VObjectDetails2
 // 
@@ -717,7 +717,7 @@ this.VObjectDetails2.SlaveComponentName = null;
 this.VObjectDetails2.SwitchToDetail = false;
 this.VObjectDetails2.TabIndex = 36;
 this.VObjectDetails2.UseExisting = false;
-this.VObjectDetails2.OnReceiveMessage += new PersonnelGui.MasterMessageEvent(this.VObjectDetails2ReceiveMessage);
+this.VObjectDetails2.OnReceiveMessage += new VarCom10.MasterMessageEvent(this.VObjectDetails2ReceiveMessage);
 // 
 // TVEENoticeOfSalaryCBListFrame
 // 

@@ -5,17 +5,11 @@ using System.Runtime.InteropServices;
 using Forms = System.Windows.Forms;
 using VarCom10;
 using Burkovsky.Controls;
-using VarCom10.Platform.DataUpdate.HistoryMapping;
 using System.Xml.Serialization;
-using VarCom10.Platform.DataUpdate;
-using VarCom10.Platform;
-using ForwardSoftware.SharedImageLists;
+using ForwardSoftware.Windows.Forms;
 using PersonnelStringLists;
-using Enumeration = VarCom10.Utilities.Enumeration;
-using ExecutionContext = VarCom10.Utilities.ExecutionContext;
 using Object = System.Object;
 using Component = System.ComponentModel.Component;
-using Column = VarCom10.VGridColumn;
 using DataGridViewTextBoxCell = System.Windows.Forms.DataGridViewTextBoxCell;
 
 namespace VEENoticeOfSalary

@@ -19,6 +19,11 @@ namespace PersonnelBosEEWrapper
         public string OidEmployee { get; set; }
 
         /// <summary>
+        /// In the copy of an employee: the employee whose records are copied (empty: OidEmployee).
+        /// </summary>
+        public string OidEmployeeCopied { get; set; }
+
+        /// <summary>
         /// The date from which the workflow's records are valid.
         /// </summary>
         public System.DateTime ValidFrom { get; set; }

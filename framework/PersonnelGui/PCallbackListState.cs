@@ -22,6 +22,14 @@ namespace PersonnelGui
         }
 
         /// <summary>
+        /// The class name and the number of the list of active records, e.g. "XxxCBListState0".
+        /// </summary>
+        public override string GetId()
+        {
+            return GetType().Name + (int)StateType.LIST;
+        }
+
+        /// <summary>
         /// The query of the records the list shows.
         /// </summary>
         public abstract CB GetCallback();

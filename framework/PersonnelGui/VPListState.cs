@@ -148,6 +148,18 @@ namespace PersonnelGui
             mDocumentController.UpdateActions();
         }
 
+        /// <summary>
+        /// Becomes the current state, showing the records of the given list type anew.
+        /// </summary>
+        internal void ShowAs(StateType type)
+        {
+            SetListType(type);
+            mBos = null;
+            mPos = -1;
+            mDocumentController.SetState(this);
+            mDocumentController.UpdateActions();
+        }
+
         #endregion
 
         #region Actions

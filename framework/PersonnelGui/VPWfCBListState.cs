@@ -39,13 +39,37 @@ namespace PersonnelGui
             controller.Workflow = workflow;
             if (workflow.IsEmployeeCopy)
             {
-                mBos = GetEmployeeCopyData(workflow.OidEmployee, workflow.ValidFrom) ?? new List<T>();
+                mBos = GetEmployeeCopyData(string.IsNullOrEmpty(workflow.OidEmployeeCopied) ? workflow.OidEmployee : workflow.OidEmployeeCopied, workflow.ValidFrom) ?? new List<T>();
                 mPos = mBos.Count - 1;
                 FillAndSelect();
             }
             else
                 CreateFromWorkflow();
             mDocumentController.UpdateActions();
+        }
+
+        /// <summary>
+        /// Shows the versions of the selected record as they stand now in the history list
+        /// (linked as HISTORY_STATE).
+        /// </summary>
+        public void HistoryList()
+        {
+            ShowHistory(StateType.HISTORYLIST);
+        }
+
+        /// <summary>
+        /// Shows all versions of the selected record, superseded ones too.
+        /// </summary>
+        public void EffectiveList()
+        {
+            ShowHistory(StateType.EFFECTIVELIST);
+        }
+
+        private void ShowHistory(StateType type)
+        {
+            VPListState<T> history = GetState(StateNavigation.HISTORY_STATE) as VPListState<T>;
+            if (history != null && IsValid() && LeaveState())
+                history.ShowAs(type);
         }
 
         /// <summary>

@@ -63,22 +63,23 @@ namespace VarCom10
         }
 
         /// <summary>
-        /// Sends a message to the document opened last; its TVObjectDetails receive it.
+        /// Sends a message to the document opened last; its TVObjectDetails receive it (only
+        /// the one named SlaveComponentName when that is set).
         /// </summary>
         public void SendMsg(int message, object parameter)
         {
             if (mTarget != null && !mTarget.IsDisposed)
-                Deliver(mTarget, message, parameter);
+                Deliver(mTarget, message, parameter, SlaveComponentName);
         }
 
-        private static void Deliver(Control control, int message, object parameter)
+        private static void Deliver(Control control, int message, object parameter, string receiver)
         {
             foreach (Control child in control.Controls)
             {
                 TVObjectDetails details = child as TVObjectDetails;
-                if (details != null && details.OnReceiveMessage != null)
+                if (details != null && details.OnReceiveMessage != null && (string.IsNullOrEmpty(receiver) || details.Name == receiver))
                     details.OnReceiveMessage(message, parameter);
-                Deliver(child, message, parameter);
+                Deliver(child, message, parameter, receiver);
             }
         }
     }

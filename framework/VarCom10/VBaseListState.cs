@@ -167,6 +167,23 @@ namespace VarCom10
             EnableSave();
         }
 
+        /// <summary>
+        /// The user asked for the details (the search) of an editable cell: s is the cell's
+        /// text and becomes its value. mustShow: asked for (F4, double click) rather than an
+        /// edited lookup cell being left.
+        /// </summary>
+        public virtual void GridDetailInvoked(int col, int row, ref string s, bool mustShow)
+        {
+        }
+
+        /// <summary>
+        /// The user leaves the editor of a cell with value (what the cell takes); valid false
+        /// keeps the editor open.
+        /// </summary>
+        public virtual void GridEditorExit(int col, int row, ref string value, ref bool valid)
+        {
+        }
+
         #endregion
 
         public override void CompanySelectionChanged(int index)

@@ -8,6 +8,21 @@ namespace VarCom10
     /// </summary>
     public class VCellFormatter : IDisposable
     {
+        private bool mInputRequired;
+
+        /// <summary>
+        /// Marks a cell that must not stay empty.
+        /// </summary>
+        public void SetInputRequired(bool required)
+        {
+            mInputRequired = required;
+        }
+
+        public bool IsInputRequired()
+        {
+            return mInputRequired;
+        }
+
         public virtual string FormatValue(object value)
         {
             return value == null ? "" : value.ToString();

@@ -336,6 +336,11 @@ namespace VarCom10
             return row;
         }
 
+        public int ViewToDataColumnIndex(int col)
+        {
+            return col;
+        }
+
         protected override void OnColumnAdded(DataGridViewColumnEventArgs e)
         {
             base.OnColumnAdded(e);
