@@ -75,28 +75,32 @@ namespace VEENoticeOfSalary
             {
                 return;
             }
-            EENoticeOfSalary _eenoticeofsalary = GetSelected();
-            if (mController.IsEmployeeCopy && _eenoticeofsalary.IsNew())
+            // The row is written by code, not edited by the user.
+            using (new Guard(mDocumentController))
             {
-                EENoticeOfSalaryRoot _root = new EENoticeOfSalaryRoot(_eenoticeofsalary.GetRoot());
-                mEmployeeShort.Assign(mController.WfEmployment.GetRoot());
-                _root.SetEmployeeShort(mEmployeeShort);
-                _eenoticeofsalary.SetRoot(_root);
+                EENoticeOfSalary _eenoticeofsalary = GetSelected();
+                if (mController.IsEmployeeCopy && _eenoticeofsalary.IsNew())
+                {
+                    EENoticeOfSalaryRoot _root = new EENoticeOfSalaryRoot(_eenoticeofsalary.GetRoot());
+                    mEmployeeShort.Assign(mController.WfEmployment.GetRoot());
+                    _root.SetEmployeeShort(mEmployeeShort);
+                    _eenoticeofsalary.SetRoot(_root);
+                }
+                EmployeeShort _employee = _eenoticeofsalary.GetRoot().GetEmployeeShort();
+                EENoticeOfSalaryTP _history = _eenoticeofsalary.GetHistory();
+                VDate _effectiveUntil = null;
+                _eenoticeofsalary.GetEffectiveUntil(ref _effectiveUntil);
+                mGrid.SetCellValue(0, mPos, _employee.GetPersonnelNumber() == 0 ? null : (object)_employee.GetPersonnelNumber());
+                mGrid.SetCellValue(1, mPos, _employee.GetPersonnelNumber() == 0 ? "" : _employee.GetSurname() + ", " + _employee.GetFirstname());
+                mGrid.SetCellValue(2, mPos, _eenoticeofsalary.IsNew() ? null : _eenoticeofsalary.GetEffectiveFrom());
+                mGrid.SetCellValue(3, mPos, _effectiveUntil.GetDate() == VDate.MAXDATE ? null : _effectiveUntil);
+                mGrid.SetCellValue(4, mPos, _eenoticeofsalary.GetValidFrom());
+                mGrid.SetCellValue(5, mPos, _history.GetValidUntil());
+                mGrid.SetCellValue(6, mPos, mController.GetDesignationStringList().GetString(_history.GetOidNoticeOfSalary()));
+                mGrid.SetCellValue(7, mPos, _history.GetNotice());
+                mGrid.SetCellValue(8, mPos, _employee.GetDateOfEntry());
+                mGrid.SetCellValue(9, mPos, _employee.GetDateOfWithDrawal());
             }
-            EmployeeShort _employee = _eenoticeofsalary.GetRoot().GetEmployeeShort();
-            EENoticeOfSalaryTP _history = _eenoticeofsalary.GetHistory();
-            VDate _effectiveUntil = null;
-            _eenoticeofsalary.GetEffectiveUntil(ref _effectiveUntil);
-            mGrid.SetCellValue(0, mPos, _employee.GetPersonnelNumber() == 0 ? null : (object)_employee.GetPersonnelNumber());
-            mGrid.SetCellValue(1, mPos, _employee.GetPersonnelNumber() == 0 ? "" : _employee.GetSurname() + ", " + _employee.GetFirstname());
-            mGrid.SetCellValue(2, mPos, _eenoticeofsalary.IsNew() ? null : _eenoticeofsalary.GetEffectiveFrom());
-            mGrid.SetCellValue(3, mPos, _effectiveUntil.GetDate() == VDate.MAXDATE ? null : _effectiveUntil);
-            mGrid.SetCellValue(4, mPos, _eenoticeofsalary.GetValidFrom());
-            mGrid.SetCellValue(5, mPos, _history.GetValidUntil());
-            mGrid.SetCellValue(6, mPos, mController.GetDesignationStringList().GetString(_history.GetOidNoticeOfSalary()));
-            mGrid.SetCellValue(7, mPos, _history.GetNotice());
-            mGrid.SetCellValue(8, mPos, _employee.GetDateOfEntry());
-            mGrid.SetCellValue(9, mPos, _employee.GetDateOfWithDrawal());
         }
 
         /// <summary>

@@ -34,21 +34,23 @@ namespace VEENoticeOfSalary {
             if (!IsValid()) {
                 return;
             }
-            EENoticeOfSalary notice = GetPos(mPos);
-            EmployeeShort employee = notice.GetRoot().GetEmployeeShort();
-            VDate effectiveUntil = null;
-            notice.GetEffectiveUntil(ref effectiveUntil);
-            mGrid.SetCellValue(0, mPos, employee.GetPersonnelNumber());
-            mGrid.SetCellValue(1, mPos, employee.GetSurname() + ", " + employee.GetFirstname());
-            mGrid.SetCellValue(2, mPos, notice.GetEffectiveFrom());
-            mGrid.SetCellValue(3, mPos, effectiveUntil.GetDate() == VDate.MAXDATE ? null : effectiveUntil);
-            mGrid.SetCellValue(4, mPos, notice.GetValidFrom());
-            mGrid.SetCellValue(5, mPos, notice.GetHistory().GetValidUntil());
-            mGrid.SetCellValue(6, mPos, mController.GetDesignationStringList().GetString(notice.GetHistory().GetOidNoticeOfSalary()));
-            mGrid.SetCellValue(7, mPos, notice.GetHistory().GetNotice());
-            mGrid.SetCellValue(8, mPos, employee.GetDateOfEntry());
-            mGrid.SetCellValue(9, mPos, employee.GetDateOfWithDrawal());
-            mFrame.PTopPanel1.SetEmployeeDetails(employee);
+            using (new Guard(mDocumentController)) {
+                EENoticeOfSalary notice = GetPos(mPos);
+                EmployeeShort employee = notice.GetRoot().GetEmployeeShort();
+                VDate effectiveUntil = null;
+                notice.GetEffectiveUntil(ref effectiveUntil);
+                mGrid.SetCellValue(0, mPos, employee.GetPersonnelNumber());
+                mGrid.SetCellValue(1, mPos, employee.GetSurname() + ", " + employee.GetFirstname());
+                mGrid.SetCellValue(2, mPos, notice.GetEffectiveFrom());
+                mGrid.SetCellValue(3, mPos, effectiveUntil.GetDate() == VDate.MAXDATE ? null : effectiveUntil);
+                mGrid.SetCellValue(4, mPos, notice.GetValidFrom());
+                mGrid.SetCellValue(5, mPos, notice.GetHistory().GetValidUntil());
+                mGrid.SetCellValue(6, mPos, mController.GetDesignationStringList().GetString(notice.GetHistory().GetOidNoticeOfSalary()));
+                mGrid.SetCellValue(7, mPos, notice.GetHistory().GetNotice());
+                mGrid.SetCellValue(8, mPos, employee.GetDateOfEntry());
+                mGrid.SetCellValue(9, mPos, employee.GetDateOfWithDrawal());
+                mFrame.PTopPanel1.SetEmployeeDetails(employee);
+            }
         }
 
         protected override void Dispose(bool disposing) {

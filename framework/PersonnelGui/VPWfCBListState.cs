@@ -44,7 +44,12 @@ namespace PersonnelGui
                 FillAndSelect();
             }
             else
+            {
                 CreateFromWorkflow();
+                // The record the workflow added (the last one) is the one the user works on.
+                if (mBos != null && mBos.Count > 0)
+                    Select(mBos.Count - 1);
+            }
             mDocumentController.UpdateActions();
         }
 

@@ -248,9 +248,16 @@ namespace VarCom10
                 return new VDate((VDate)value);
             if (value is DateTime)
                 return new VDate((DateTime)value);
-            DateTime date;
-            if (value != null && DateTime.TryParse(value.ToString(), out date))
-                return new VDate(date);
+            if (value != null)
+            {
+                try
+                {
+                    return DateHelper._GuessDate(value.ToString());
+                }
+                catch (VException)
+                {
+                }
+            }
             return new VDate();
         }
 
