@@ -58,6 +58,8 @@ namespace VarCom10
                 mPos = count == 0 ? -1 : (pos < 0 ? 0 : (pos >= count ? count - 1 : pos));
                 if (mGrid != null && mPos >= 0)
                     mGrid.SelectRow(mPos);
+                if (mGrid != null && mGrid.IsCurrentCellInEditMode && mGrid.EditingControl != null)
+                    mGrid.RefreshEdit();
             }
         }
 
@@ -107,6 +109,17 @@ namespace VarCom10
                     mGrid.SelectRow(pos);
             }
             SelectionChanged();
+        }
+
+        /// <summary>
+        /// Selects the object at pos, as Select does; false when there is none.
+        /// </summary>
+        public virtual bool SetSelected(int pos)
+        {
+            if (pos < 0 || pos >= GetCount())
+                return false;
+            Select(pos);
+            return true;
         }
 
         /// <summary>
@@ -160,6 +173,14 @@ namespace VarCom10
         }
 
         /// <summary>
+        /// Which editor the cell opens.
+        /// </summary>
+        public virtual TEditorType GridGetEditor(int col, int row)
+        {
+            return TEditorType.String;
+        }
+
+        /// <summary>
         /// The user changed the value of a cell.
         /// </summary>
         public virtual void GridDataChanged(int col, int row)
@@ -168,9 +189,25 @@ namespace VarCom10
         }
 
         /// <summary>
+        /// The user clicked a check-box cell (state is its new value); the change of its value
+        /// is reported by GridDataChanged.
+        /// </summary>
+        public virtual void GridCheckBoxClick(int col, int row, bool state)
+        {
+        }
+
+        /// <summary>
+        /// The alignment of a cell; NotSet keeps the grid's own.
+        /// </summary>
+        public virtual System.Windows.Forms.DataGridViewContentAlignment GridGetAlignment(int col, int row)
+        {
+            return System.Windows.Forms.DataGridViewContentAlignment.NotSet;
+        }
+
+        /// <summary>
         /// The user asked for the details (the search) of an editable cell: s is the cell's
-        /// text and becomes its value. mustShow: asked for (F4, double click) rather than an
-        /// edited lookup cell being left.
+        /// text and becomes its value. mustShow: asked for (button, F4, double click) rather
+        /// than an edited lookup cell being left.
         /// </summary>
         public virtual void GridDetailInvoked(int col, int row, ref string s, bool mustShow)
         {

@@ -389,6 +389,27 @@ namespace VarCom10
         {
         }
 
+        /// <summary>
+        /// Whether the program runs to write the texts of its forms for translators; it never
+        /// does here, the texts stay as they are.
+        /// </summary>
+        public bool IsWritingTranslation()
+        {
+            return false;
+        }
+
+        #endregion
+
+        #region Errors
+
+        /// <summary>
+        /// Shows an error of the business layer that stopped loading data.
+        /// </summary>
+        public void LoadExceptionHandler(VException e)
+        {
+            GeneralExceptionHandler(e);
+        }
+
         #endregion
 
         public void Dispose()
