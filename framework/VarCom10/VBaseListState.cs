@@ -213,6 +213,14 @@ namespace VarCom10
         {
         }
 
+        /// <summary>
+        /// The user leaves the editor of a cell with value (what the cell takes); valid false
+        /// keeps the editor open.
+        /// </summary>
+        public virtual void GridEditorExit(int col, int row, ref string value, ref bool valid)
+        {
+        }
+
         #endregion
 
         public override void CompanySelectionChanged(int index)
