@@ -16,5 +16,7 @@ namespace PersonnelWrapper
         tyodDepartment = 3,
         tyodOrganizationalUnit = 4,
         tyodEntryReason = 5,
+        /// <summary>The kinds of notices on the salary statement (Mitteilungen).</summary>
+        tyodNoticeOfSalary = 6,
     }
 }

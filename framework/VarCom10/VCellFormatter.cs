@@ -11,7 +11,7 @@ namespace VarCom10
         private bool mInputRequired;
 
         /// <summary>
-        /// A cell that must not stay empty is shown in the required colour.
+        /// Marks a cell that must not stay empty.
         /// </summary>
         public void SetInputRequired(bool required)
         {
