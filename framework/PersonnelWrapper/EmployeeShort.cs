@@ -31,6 +31,8 @@ namespace PersonnelWrapper
 
         public VDate JournalizedUntil { get; set; } = new VDate();
 
+        public SexEnum Sex { get; set; }
+
         /// <summary>
         /// The employee this one succeeds after a transfer from another company (empty: none).
         /// </summary>
@@ -51,6 +53,8 @@ namespace PersonnelWrapper
         public VDate GetDateOfWithDrawal() { return new VDate(DateOfWithDrawal); }
 
         public VDate GetJournalizedUntil() { return new VDate(JournalizedUntil); }
+
+        public SexEnum GetSexEnum() { return Sex; }
 
         public string GetOidPredecessor() { return Text(OidPredecessor); }
     }
