@@ -2,15 +2,12 @@ using System;
 using System.Windows.Forms;
 using System.Drawing.Printing;
 using BaseWrapper;
-using ForwardSoftware.Windows.Forms.SharedImageLists;
+using static ForwardSoftware.Windows.Forms.SharedImageLists;
 using FrameworkWrapper;
 using PersonnelGui;
 using PersonnelWrapper;
-using CompassignmentW = PersonnelCompassignmentWrapper.Compassignment;
-using PersonnelGW = PersonnelGlobalWrapper.Employee;
 using PForms;
 using VarCom10;
-using XLSExporter;
 
 using FrameworkStringLists;
 
@@ -38,6 +35,74 @@ namespace VRecipientBV
 
 	private string mBankVEditPanelText;
 
+	internal RecipientBVDetailState(TVRecipientBVDetailFrame frame, RecipientBVController controller, DataSource<PersonnelWrapper.Recipient, VarCom10.EmptyData> dataSource)
+	  : base(controller, dataSource)
+	{
+	  mFrame = frame;
+	  mController = controller;
+	  mListType = PersonnelGui.StateType.LIST;
+	  mStringList = new VarCom10.TTntStringList();
+	  mRoot = new RecipientRoot();
+	  mHistory = new RecipientTP();
+	  mBV = new BV();
+	  mAddress = new PersonnelWrapper.PostalAddress();
+	  mBankAccount = new PersonnelWrapper.BankAccount();
+	  mBankCodeNumberVEditText = "";
+	  mBankVEditPanelText = "";
+	  mFrame.ModeOfPaymentVComboBox.VItems = mController.GetModeOfPaymentEnumStringList();
+	  mFrame.TypeOfBankTransferVComboBox.VItems = mController.GetTypeOfBankTransferEnumStringList();
+	}
+
+	/// <summary>
+	/// Takes the selected recipient and its parts (root, version, address, bank account, BV
+	/// attributes) before the frame shows them.
+	/// </summary>
+	public override void Initialize()
+	{
+	  mFrame.SetState(this);
+	  PersonnelWrapper.Recipient bo = mDataSource.GetSelected();
+	  if (bo != null)
+	  {
+	    mRoot.Assign(bo.GetRoot());
+	    mHistory.Assign(bo.GetHistory());
+	    mAddress.Assign(mHistory.GetAddress());
+	    mBankAccount.Assign(mHistory.GetBankAccount());
+	    mBV.Assign(mHistory.GetBvAttributs());
+	  }
+	  base.Initialize();
+	}
+
+	/// <summary>
+	/// Looks up the bank by sort code or name, or by the BIC when the user typed one (mustShow:
+	/// always lists the matches to choose from), and takes the one chosen into the bank
+	/// account; without a choice the fields show the bank as before.
+	/// </summary>
+	public void SearchBank(bool mustShow, string bankCode, string name)
+	{
+	  PForms.TVBankSearchForm searchForm = mController.GetBankSearchForm();
+	  if (mFrame.BicCodeVEdit.IsChanged() && mFrame.BicCodeVEdit.Text.Trim().Length > 0)
+	    searchForm.ShowBanks(mustShow, "", mFrame.BicCodeVEdit.Text, "", new VDate(System.DateTime.Today));
+	  else
+	    searchForm.ShowBanks(mustShow, bankCode, "", name, new VDate(System.DateTime.Today));
+	  using (new VarCom10.Guard(mController))
+	  {
+	    if (searchForm.DialogResult != DialogResult.OK)
+	    {
+	      mFrame.BankCodeNumberVEdit.Text = mBankCodeNumberVEditText;
+	      mFrame.BankVEditPanel.Text = mBankVEditPanelText;
+	      return;
+	    }
+	    PersonnelGlobalWrapper.Bank bank = searchForm.GetSelected();
+	    mBankAccount.SetOidBank(bank.GetObjectID());
+	    mFrame.BankVEditPanel.Text = bank.GetHistory().GetShortDescription();
+	    mFrame.BankCodeNumberVEdit.Text = bank.GetHistory().GetBankCodeNumber();
+	    mFrame.BicCodeVEdit.Text = bank.GetHistory().GetBicCode();
+	    mBankCodeNumberVEditText = mFrame.BankCodeNumberVEdit.Text;
+	    mBankVEditPanelText = mFrame.BankVEditPanel.Text;
+	  }
+	  EnableSave();
+	}
+
 	private void Cleanup()
 	{
 	  if (mStringList is IDisposable) (mStringList as IDisposable).Dispose();
@@ -57,7 +122,7 @@ namespace VRecipientBV
 		{
             // A new record is valid from the start of the current year; the date objects are
             // disposed right after the panel takes the value.
-            using (VDate today = new VDate())
+            using (VDate today = new VDate(System.DateTime.Today))
             using (VDate validFrom = new VDate(1, 0, today.GetYear()))
             {
                 mFrame.PTopPanel1.SetVDate(validFrom);

@@ -214,7 +214,7 @@ namespace VRecipientBV
             this.IbanTextBox.Size = new System.Drawing.Size(210, 21);
             this.IbanTextBox.TabIndex = 12;
             this.IbanTextBox.TextMaskFormat = System.Windows.Forms.MaskFormat.ExcludePromptAndLiterals;
-            this.IbanTextBox.TextAlignChanged += new System.EventHandler(this.Change);
+            this.IbanTextBox.TextChanged += new System.EventHandler(this.Change);
             // 
             // BankLongDescriptionLabel
             // 

@@ -457,7 +457,7 @@ namespace VRecipientBV
             this.PTopPanel1.TabIndex = 1;
             this.PTopPanel1.TopLabel = null;
             this.PTopPanel1.TopLabelVisible = false;
-            this.PTopPanel1.Type = PComponents.TopPanelValues.Standard;
+            this.PTopPanel1.Type = PComponents.TopPanelValues.Normal;
             this.PTopPanel1.VDateLabel = null;
             this.PTopPanel1.Visible = false;
             // 

@@ -27,10 +27,20 @@ namespace VRecipientBV
 		#endregion
 
 		#region Constructors
-		internal RecipientBVListState(RecipientBVController cont)
+		internal RecipientBVListState(TVRecipientBVListFrame frame, RecipientBVController cont, DataSource<Recipient, EmptyData> dataSource)
+			: base(cont)
 		{
 			mController = cont;
-			mVDate = null;
+			mVDate = new VDate();
+			mFrame = frame;
+			mGrid = frame.Grid;
+			mDataSource = dataSource;
+			mStringList = new TTntStringList();
+			mRoot = new RecipientRoot();
+			mHistory = new RecipientTP();
+			mModeOfPaymentEnumStringListForFilter = new ModeOfPaymentEnumStringList();
+			mFrame.ModeOfPaymentVComboBox.VItems = mModeOfPaymentEnumStringListForFilter;
+			mFrame.ModeOfPaymentVComboBox.SelectedIndex = 0;
 		}
 		#endregion
 
@@ -121,7 +131,7 @@ namespace VRecipientBV
 			mHistory.SetLongDescription(mGrid.GetCellValueAsString(5, mPos));
 			// The type is forced on every save, so this screen always stores recipients of this
 			// one type whatever the history held before.
-			mHistory.SetTypeOfRecipient(TypeOfRecipientEnum.ENUM_TYPEOFRECIPIENT_STATECOR);
+			mHistory.SetTypeOfRecipient(TypeOfRecipientEnum.BV);
 			mHistory.SetModeOfPayment(mController.GetModeOfPaymentEnumStringList().GetEnum(mGrid.GetCellValueAsString(6, mPos)));
 			pa.SetPostalCode(mGrid.GetCellValueAsString(7, mPos));
 			pa.SetCity(mGrid.GetCellValueAsString(8, mPos));
@@ -141,7 +151,7 @@ namespace VRecipientBV
 				return false;
 			// History and effective views are read-only; in the active list the key and the
 			// effective and ValidUntil dates are derived and cannot be typed.
-			if (mListType < StateType.StateTypeHistory)
+			if (mListType < StateType.HISTORYLIST)
 				switch (column)
 				{
 					case 0: //KEY
@@ -186,7 +196,7 @@ namespace VRecipientBV
 		/// <returns>true, wenn eine Firma aktiv sein muss.</returns>
 		public override bool IsCompanySelectable()
 		{
-			return mListType == StateType.StateTypeActiveData;
+			return mListType == StateType.LIST;
 		}
 
 		/// <summary>
@@ -240,7 +250,7 @@ namespace VRecipientBV
 			filters = new List<RecipientFilter>();
 
 			filter = new RecipientFilter();
-			filter.SetTore(TypeOfRecipientEnum.ENUM_TYPEOFRECIPIENT_STATECOR);
+			filter.SetTore(TypeOfRecipientEnum.BV);
 			filter.SetRecipientKey(mFrame.RecipientBVKeyVEdit.Text);
 			filter.SetLongDescription(mFrame.LongDescriptionVEdit.Text);
 			filter.SetPostalCode(mFrame.PostalCodeVEdit.Text);

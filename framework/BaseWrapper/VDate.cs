@@ -65,6 +65,13 @@ namespace BaseWrapper
             return new VDate(mDate.AddDays(days));
         }
 
+        public VDate GetFirstDayOfMonth()
+        {
+            if (IsEmpty() || mDate == MAXDATE)
+                return new VDate(this);
+            return new VDate(new DateTime(mDate.Year, mDate.Month, 1));
+        }
+
         public VDate GetLastDayOfMonth()
         {
             if (IsEmpty())

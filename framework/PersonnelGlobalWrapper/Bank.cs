@@ -11,6 +11,15 @@ namespace PersonnelGlobalWrapper
     /// </summary>
     public class Bank : PHistoryObject<Bank, BankRoot, BankTP>
     {
+        public Bank()
+        {
+        }
+
+        public Bank(Bank other)
+        {
+            Assign(other);
+        }
+
         public static Bank GetObjectFromObjectId(string oid, VDate effectiveFrom, VDate validFrom)
         {
             return GetAt(oid, effectiveFrom, validFrom, "Bank");

@@ -168,6 +168,14 @@ namespace PersonnelGui
         }
 
         /// <summary>
+        /// A new, empty record (the detail fills it in).
+        /// </summary>
+        public override T CreateImpl()
+        {
+            return System.Activator.CreateInstance<T>();
+        }
+
+        /// <summary>
         /// Creating a record failed: the user is told why.
         /// </summary>
         protected void CreateExceptionHandler(VException exception)

@@ -10,6 +10,5 @@ namespace PersonnelWrapper
         BV = 1,
         ZVK = 2,
         ZVEPlusDN = 3,
-        ENUM_TYPEOFRECIPIENT_STATECOR = 4,
     }
 }

@@ -18,6 +18,13 @@ namespace VarCom10
 
         public int ItemIndex { get; set; }
 
+        /// <summary>
+        /// The height the designer gives the items. A combo that draws its items itself sizes
+        /// them so; this one leaves them to the system (Mono draws no item text in a list whose
+        /// item height was set).
+        /// </summary>
+        public new int ItemHeight { get; set; }
+
         public string LicenseCode { get; set; }
 
         public bool Required { get; set; }
@@ -36,7 +43,8 @@ namespace VarCom10
         }
 
         /// <summary>
-        /// The list whose texts are the items.
+        /// The list whose texts are the items; null (as the designer sets it) keeps the items
+        /// given otherwise.
         /// </summary>
         public VStringList VItems
         {
@@ -44,9 +52,10 @@ namespace VarCom10
             set
             {
                 mVItems = value;
+                if (value == null)
+                    return;
                 Items.Clear();
-                if (value != null)
-                    Items.AddRange(value.Strings.ToArray());
+                Items.AddRange(value.Strings.ToArray());
             }
         }
     }

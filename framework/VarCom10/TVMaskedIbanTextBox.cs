@@ -1,23 +1,38 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
 namespace VarCom10
 {
     /// <summary>
-    /// An edit for an IBAN: capitals, no blanks kept.
+    /// An edit for an IBAN with an input mask (groups of four); a required box shows
+    /// RequiredColor while it is empty.
     /// </summary>
-    public class TVMaskedIbanTextBox : TVEdit
+    public class TVMaskedIbanTextBox : MaskedTextBox
     {
-        public TVMaskedIbanTextBox()
+        private bool mRequired;
+
+        public Color RequiredColor { get; set; } = SystemColors.Info;
+
+        public bool Required
         {
-            CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            MaxLength = 34;
+            get { return mRequired; }
+            set
+            {
+                mRequired = value;
+                ShowRequired();
+            }
         }
 
-        /// <summary>
-        /// The IBAN without blanks.
-        /// </summary>
-        public override string Text
+        protected override void OnTextChanged(EventArgs e)
         {
-            get { return base.Text.Replace(" ", ""); }
-            set { base.Text = value; }
+            ShowRequired();
+            base.OnTextChanged(e);
+        }
+
+        private void ShowRequired()
+        {
+            BackColor = mRequired && Text.Trim().Length == 0 ? RequiredColor : SystemColors.Window;
         }
     }
 }
