@@ -122,12 +122,30 @@ namespace VarCom10
         #region Grid
 
         /// <summary>
-        /// The user selected row pos of the grid.
+        /// The user selected row pos of the grid. Edits belong to the row they were typed in:
+        /// they are saved (or dropped) before another row becomes the selected one; when the
+        /// user cancels or saving fails, that row stays selected.
         /// </summary>
         public virtual bool GridSetSelected(int pos)
         {
             if (pos == mPos)
                 return false;
+            if (IsChanged() && IsValid())
+            {
+                int edited = mPos;
+                if (!LeaveState())
+                {
+                    if (mGrid != null)
+                        mGrid.BeginInvoke((System.Action)(() =>
+                        {
+                            using (new Guard(mDocumentController))
+                                mGrid.SelectRow(edited);
+                        }));
+                    return false;
+                }
+                using (new Guard(mDocumentController))
+                    FillData();
+            }
             mPos = pos;
             SelectionChanged();
             return true;
