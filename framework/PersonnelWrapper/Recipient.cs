@@ -126,7 +126,8 @@ namespace PersonnelWrapper
         /// Imports the master data of the BV schemes (SV-Stammdaten): from the file at path, else
         /// from data, or (fetchItself) downloaded from HealthFund.GetXMLUrl(). Each scheme
         /// (element BV, found by its number among the BV recipients) is created, or changed from
-        /// the file's date gueltigAb (else today) when its data differ. Returns the report, a
+        /// the file's date gueltigAb (else today) when its data differ from the version valid
+        /// then. Returns the report, a
         /// line for each scheme and the totals; throws a VException when there is no readable
         /// file.
         /// </summary>
@@ -148,6 +149,8 @@ namespace PersonnelWrapper
                     if (number.Length == 0)
                         throw new VException(MODULE, "ohne Nummer übersprungen", 0);
                     Recipient recipient = bvs.FirstOrDefault(r => r.GetHistory().GetBvAttributs().GetAbv() == number);
+                    if (recipient != null)
+                        recipient = GetObjectFromObjectId(recipient.ObjectID, null, validFrom);
                     string before = recipient == null ? null : Newtonsoft.Json.JsonConvert.SerializeObject(recipient.GetHistory());
                     if (recipient == null)
                     {
