@@ -846,11 +846,11 @@ namespace VCostCentreBase {
 					}
 
 					mFrame.CCDetailGroupGrid.AssignComboItems(mGroupStringList);
-					return TEditorType.ED_COMBO;
+					return TEditorType.Combo;
 				}
 			}
 
-			return TEditorType.ED_NONE;
+			return TEditorType.None;
 		}
 
 		public void UpdateRulesGrid()
@@ -1366,7 +1366,7 @@ namespace VCostCentreBase {
 		public override void NextState(int direction)
 		{
 			base.NextState(direction);
-			if (direction == StateNavigation.PREVIOUS_STATE)
+			if (direction == StateNavigation.PREVIOUS_STATE && !IsCurrentState())
 			{
 				// A new, unsaved BO is dropped from the list state when navigating back. The rule
 				// list is released with it.
@@ -1424,7 +1424,7 @@ namespace VCostCentreBase {
 			if (aCol != 1)
 			{
 				// only column 1 as input is useful
-				return TEditorType.ED_NONE;
+				return TEditorType.None;
 			}
 
 			accountingCosteditGrid.AssignComboItems(this.mAnalysisCodesForAccounting[aRow]);
@@ -1433,8 +1433,8 @@ namespace VCostCentreBase {
 			// text.
 			return this.mAnalysisCodesForAccountingTables[aRow].AnalysisCodeValidity ==
 			       AnalysisCodeValidityEnum.BlankValueByTableValue
-				? TEditorType.ED_COMBO
-				: TEditorType.ED_MEMO;
+				? TEditorType.Combo
+				: TEditorType.Memo;
 		}
 
 		public bool CanEditAnalysisCodesForAccounting(int aCol, int aRow)

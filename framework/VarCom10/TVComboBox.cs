@@ -27,11 +27,65 @@ namespace VarCom10
 
         public string LicenseCode { get; set; }
 
-        public bool Required { get; set; }
+        private bool mRequired;
 
-        public Color RequiredColor { get; set; }
+        /// <summary>
+        /// A required box shows RequiredColor while nothing (or the first, empty entry) is
+        /// chosen.
+        /// </summary>
+        public bool Required
+        {
+            get { return mRequired; }
+            set
+            {
+                mRequired = value;
+                ShowRequired();
+            }
+        }
+
+        public Color RequiredColor { get; set; } = SystemColors.Info;
+
+        protected override void OnSelectedIndexChanged(System.EventArgs e)
+        {
+            ShowRequired();
+            base.OnSelectedIndexChanged(e);
+        }
+
+        private void ShowRequired()
+        {
+            BackColor = mRequired && SelectedIndex <= 0 ? RequiredColor : SystemColors.Window;
+        }
 
         public int OldIndex { get; set; }
+
+        /// <summary>
+        /// An owner-drawn combo shows each item's parts (split at Delimiter) in DropDownColumns
+        /// columns of equal width.
+        /// </summary>
+        protected override void OnDrawItem(DrawItemEventArgs e)
+        {
+            base.OnDrawItem(e);
+            e.DrawBackground();
+            if (e.Index >= 0 && e.Index < Items.Count)
+            {
+                string text = GetItemText(Items[e.Index]);
+                int columns = Delimiter == '\0' ? 1 : System.Math.Max(1, DropDownColumns);
+                string[] parts = columns == 1 ? new[] { text } : text.Split(new[] { Delimiter }, columns);
+                int width = e.Bounds.Width / columns;
+                Color color = (e.State & DrawItemState.Selected) != 0 ? SystemColors.HighlightText : ForeColor;
+                for (int i = 0; i < parts.Length; i++)
+                    TextRenderer.DrawText(e.Graphics, parts[i].Trim(), e.Font ?? Font, new Rectangle(e.Bounds.X + i * width, e.Bounds.Y, width, e.Bounds.Height), color, TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
+            }
+            e.DrawFocusRectangle();
+        }
+
+        /// <summary>
+        /// Removes all items.
+        /// </summary>
+        public void Clear()
+        {
+            Items.Clear();
+        }
 
         /// <summary>
         /// The selected item; an index outside the items selects none (as -1 does).

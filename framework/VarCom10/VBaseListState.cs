@@ -58,6 +58,8 @@ namespace VarCom10
                 mPos = count == 0 ? -1 : (pos < 0 ? 0 : (pos >= count ? count - 1 : pos));
                 if (mGrid != null && mPos >= 0)
                     mGrid.SelectRow(mPos);
+                if (mGrid != null && mGrid.IsCurrentCellInEditMode && mGrid.EditingControl != null)
+                    mGrid.RefreshEdit();
             }
         }
 
@@ -110,6 +112,17 @@ namespace VarCom10
         }
 
         /// <summary>
+        /// Selects the object at pos, as Select does; false when there is none.
+        /// </summary>
+        public virtual bool SetSelected(int pos)
+        {
+            if (pos < 0 || pos >= GetCount())
+                return false;
+            Select(pos);
+            return true;
+        }
+
+        /// <summary>
         /// The selected object changed: the controller is told, the actions follow.
         /// </summary>
         protected virtual void SelectionChanged()
@@ -122,30 +135,12 @@ namespace VarCom10
         #region Grid
 
         /// <summary>
-        /// The user selected row pos of the grid. Edits belong to the row they were typed in:
-        /// they are saved (or dropped) before another row becomes the selected one; when the
-        /// user cancels or saving fails, that row stays selected.
+        /// The user selected row pos of the grid.
         /// </summary>
         public virtual bool GridSetSelected(int pos)
         {
             if (pos == mPos)
                 return false;
-            if (IsChanged() && IsValid())
-            {
-                int edited = mPos;
-                if (!LeaveState())
-                {
-                    if (mGrid != null)
-                        mGrid.BeginInvoke((System.Action)(() =>
-                        {
-                            using (new Guard(mDocumentController))
-                                mGrid.SelectRow(edited);
-                        }));
-                    return false;
-                }
-                using (new Guard(mDocumentController))
-                    FillData();
-            }
             mPos = pos;
             SelectionChanged();
             return true;
@@ -171,11 +166,51 @@ namespace VarCom10
         }
 
         /// <summary>
+        /// How the cell's value is shown, where the state names no formatter of its own.
+        /// </summary>
+        public virtual void GridGetFormat(int col, int row, ref VFormatType Format, ref int DecimalPlaces)
+        {
+        }
+
+        /// <summary>
+        /// Which editor the cell opens.
+        /// </summary>
+        public virtual TEditorType GridGetEditor(int col, int row)
+        {
+            return TEditorType.String;
+        }
+
+        /// <summary>
         /// The user changed the value of a cell.
         /// </summary>
         public virtual void GridDataChanged(int col, int row)
         {
             EnableSave();
+        }
+
+        /// <summary>
+        /// The user clicked a check-box cell (state is its new value); the change of its value
+        /// is reported by GridDataChanged.
+        /// </summary>
+        public virtual void GridCheckBoxClick(int col, int row, bool state)
+        {
+        }
+
+        /// <summary>
+        /// The alignment of a cell; NotSet keeps the grid's own.
+        /// </summary>
+        public virtual System.Windows.Forms.DataGridViewContentAlignment GridGetAlignment(int col, int row)
+        {
+            return System.Windows.Forms.DataGridViewContentAlignment.NotSet;
+        }
+
+        /// <summary>
+        /// The user asked for the details (the search) of an editable cell: s is the cell's
+        /// text and becomes its value. mustShow: asked for (button, F4, double click) rather
+        /// than an edited lookup cell being left.
+        /// </summary>
+        public virtual void GridDetailInvoked(int col, int row, ref string s, bool mustShow)
+        {
         }
 
         #endregion

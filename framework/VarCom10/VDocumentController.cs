@@ -20,6 +20,7 @@ namespace VarCom10
         private TVCompanyComboBox mCompanyComboBox;
         private BWBoInterface mBoInterface;
         private bool mPrintJobRunning;
+        private readonly Dictionary<string, TTntStringList> mStringLists = new Dictionary<string, TTntStringList>();
 
         public VDocumentController(TVDocument document)
         {
@@ -171,6 +172,11 @@ namespace VarCom10
             Run(() => mState.Delete());
         }
 
+        public void Duplicate()
+        {
+            Run(() => mState.Duplicate());
+        }
+
         public void Print()
         {
             Run(() => mState.Print());
@@ -206,7 +212,7 @@ namespace VarCom10
             return mState != null && mState.IsSaveable();
         }
 
-        public bool IsCreateable()
+        public virtual bool IsCreateable()
         {
             return mState != null && mState.IsCreateable();
         }
@@ -224,6 +230,15 @@ namespace VarCom10
         public bool IsReloadable()
         {
             return mState != null && mState.IsReloadable();
+        }
+
+        /// <summary>
+        /// Whether the log of the inserts from vouchers can be shown; the documents that keep
+        /// one say so.
+        /// </summary>
+        public virtual bool IsInsertsFromVouchersEnabled()
+        {
+            return false;
         }
 
         public bool IsFirstItem()
@@ -252,6 +267,56 @@ namespace VarCom10
         public void SetPrintJobRunning(bool running)
         {
             mPrintJobRunning = running;
+        }
+
+        #endregion
+
+        #region Start parameter
+
+        /// <summary>
+        /// The value that the document's start parameter (another module's request, as
+        /// "KEY=value" pairs separated by ';') gives for key, or null.
+        /// </summary>
+        public string GetParameterValue(ref string key)
+        {
+            string parameter = mDocument == null ? null : mDocument.Parameter;
+            if (string.IsNullOrEmpty(parameter))
+                return null;
+            foreach (string pair in parameter.Split(';', '\n'))
+            {
+                int pos = pair.IndexOf('=');
+                if (pos > 0 && string.Equals(pair.Substring(0, pos).Trim(), key, StringComparison.OrdinalIgnoreCase))
+                    return pair.Substring(pos + 1).Trim();
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// The start parameter has been used: it is not read again.
+        /// </summary>
+        public void ClearParameter()
+        {
+            if (mDocument != null)
+                mDocument.Parameter = null;
+        }
+
+        #endregion
+
+        #region String lists
+
+        /// <summary>
+        /// A string list that a state of the document registered under key (so that the states
+        /// share one), or null.
+        /// </summary>
+        public TTntStringList GetStringList(ref string key)
+        {
+            TTntStringList list;
+            return mStringLists.TryGetValue(key, out list) ? list : null;
+        }
+
+        public void AddStringList(ref string key, TTntStringList list)
+        {
+            mStringLists[key] = list;
         }
 
         #endregion

@@ -78,6 +78,33 @@ namespace VarCom10
         }
 
         /// <summary>
+        /// The user selected row pos of the grid. The grid's edits belong to the selected object
+        /// (RetrieveData takes them from its row): they are saved (or dropped) before another
+        /// row becomes the selected one; when the user cancels or saving fails, that row stays
+        /// selected.
+        /// </summary>
+        public override bool GridSetSelected(int pos)
+        {
+            if (pos != mPos && IsChanged() && IsValid())
+            {
+                int edited = mPos;
+                if (!LeaveState())
+                {
+                    if (mGrid != null)
+                        mGrid.BeginInvoke((Action)(() =>
+                        {
+                            using (new Guard(mDocumentController))
+                                mGrid.SelectRow(edited);
+                        }));
+                    return false;
+                }
+                using (new Guard(mDocumentController))
+                    FillData();
+            }
+            return base.GridSetSelected(pos);
+        }
+
+        /// <summary>
         /// Whether pos is the index of one of the list's objects.
         /// </summary>
         public bool IsValid(int pos)
@@ -91,6 +118,18 @@ namespace VarCom10
         public T GetPos(int pos)
         {
             return IsValid(pos) ? mBos[pos] : default(T);
+        }
+
+        /// <summary>
+        /// Drops the records (another company, another filter): the list is empty until it is
+        /// loaded again.
+        /// </summary>
+        public void ClearBos()
+        {
+            mBos = new List<T>();
+            mPos = -1;
+            FillGrid();
+            SelectionChanged();
         }
 
         #region Save
