@@ -1,11 +1,10 @@
 using System.Windows.Forms;
 
 using VarCom10;
-using AssetAccountingDialogs;
-using AssetAccountingStringLists;
+using VAssetAccountingDialogs;
+using VAssetAccountingStringLists;
 using AssetAccountingWrapper;
 using BaseWrapper;
-using VAssetAccountingStringLists;
 using VAssetaccountingSetup;
 
 namespace VFixedAsset

@@ -1,13 +1,13 @@
-using AssetAccountingComponents;
-using AssetAccountingDialogs;
-using AssetAccountingSetup;
+using VAssetaccountingComponents;
+using VAssetAccountingDialogs;
+using VAssetaccountingSetup;
 using AssetAccountingWrapper;
 using BaseWrapper;
 using BasicCostingWrapper;
 using CostingDialogs;
 using FrameworkStringLists;
 using FrameworkWrapper;
-using NomledgerDialogs;
+using VNomledgerDialogs;
 using NomledgerWrapper;
 using System;
 using System.Collections.Generic;
@@ -16,7 +16,6 @@ using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using VarCom10;
-using XLSExporter;
 
 namespace VFixedAsset
 {
@@ -25,7 +24,7 @@ namespace VFixedAsset
 	/// note, set to PROCESSED, or ticked in column 0 for a joint allocation when the license allows
 	/// it.
 	/// </summary>
-	public class FATransactionFromAccountingListState : VarCom10.NewCallbackListState<AssetAccountingWrapper.FATransactionFromAccounting, AssetAccountingWrapper.FATransactionFromAccountingCallback, VarCom10.EmptyData>
+	public partial class FATransactionFromAccountingListState : VarCom10.NewCallbackListState<AssetAccountingWrapper.FATransactionFromAccounting, AssetAccountingWrapper.FATransactionFromAccountingCallback, VarCom10.EmptyData>
 	{
 		public static string STATE_ID = "FATransactionFromAccountingListState";
 
@@ -94,6 +93,34 @@ namespace VFixedAsset
 		private bool mIsNewAdditionOffsetAccount;
 
 		private string mFirstSelectedCode;
+
+		public FATransactionFromAccountingListState(TVFATransactionFromAccountingListFrame frame, FATransactionFromAccountingController controller)
+			: base(controller)
+		{
+			mFrame = frame;
+			mController = controller;
+			mGrid = frame.Grid;
+			mStateHelper = new VAssetaccountingSetup.VAssetaccountingStateHelper();
+			mVAccountingStateHelper = new NomledgerHelpers.VAccountingStateHelper();
+			mFilter = new AssetAccountingWrapper.FATransactionFromAccountingFilter();
+			mTransactionStatusEnumStringList = new VAssetAccountingStringLists.TransactionStatusEnumStringList();
+			mTransactionTypeEnumStringList = new VAssetAccountingStringLists.TransactionTypeEnumStringList();
+			mStringOperationEnumStringList = new FrameworkStringLists.AttributeOperationEnumStringList();
+			mQuantityUnitStringList = new FrameworkStringLists.QuantityUnitStringList(true);
+			mMessages = new TTntStringList();
+			mMessages.Add("\"to {0}\" must be greater/equal than \"from {1}\" or empty");
+			mMessages.Add("The date is not within the chosen financial year");
+			mMessages.Add("Only transactions of the same account can be allocated together");
+			mAssetAccounts = new List<NomledgerWrapper.NominalLedgerItemShort>();
+			mSelectedCostCentreOids = new List<BaseWrapper.ObjectID>();
+			mCostCentres = new List<BasicCostingWrapper.CostCentreBase>();
+			mAnalysisCodeTables = new List<FrameworkWrapper.AnalysisCodeTable>();
+			mSortCol = -1;
+			mSelectedRow = -1;
+			mFrame.TransactionStatusComboBox.Items.AddRange(mTransactionStatusEnumStringList.Strings.ToArray());
+			mFrame.TransactionTypeComboBox.Items.AddRange(mTransactionTypeEnumStringList.Strings.ToArray());
+			mFrame.ReferenceNoOperationComboBox.Items.AddRange(mStringOperationEnumStringList.Strings.ToArray());
+		}
 
 		/// <summary>
 		/// Teardown run from Dispose(true). The callback is stopped and the frame is detached from
@@ -640,7 +667,7 @@ namespace VFixedAsset
 			switch (col)
 			{
 			case 0:
-				Format = VFormatType.eBoolean;
+				Format = VFormatType.Checkbox;
 				break;
 			case 1:
 				break;
@@ -648,7 +675,7 @@ namespace VFixedAsset
 				break;
 			case 3:
 			case 4:
-				Format = VFormatType.eDate;
+				Format = VFormatType.Date;
 				break;
 			case 5:
 				break;
@@ -670,7 +697,7 @@ namespace VFixedAsset
 			case 22:
 				// Columns 11, 12, 14, 15, 21 and 22 are amounts and quantities, shown with 2
 				// decimal places.
-				Format = VFormatType.eFixed;
+				Format = VFormatType.Numeric;
 				DecimalPlaces = 2;
 				break;
 			case 13:
@@ -838,7 +865,7 @@ namespace VFixedAsset
 			// Accounts already chosen are hidden in the dialog, so the same account cannot be
 			// added twice.
 			tVSelectAccountForm.SetAccountsToIgnore(mAssetAccounts);
-			if (tVSelectAccountForm.ShowAccounts("", NomledgerWrapper.AssetEnum.NON, NomledgerWrapper.AssetEnum.FIXED_ASSET, mStateHelper.GetLedger(), true, true) == DialogResult.OK)
+			if (tVSelectAccountForm.ShowAccounts("", NomledgerWrapper.AssetEnum.AE_NONE, NomledgerWrapper.AssetEnum.AE_FIXED_ASSETS, mStateHelper.GetLedger(), true, true) == DialogResult.OK)
 			{
 				list = tVSelectAccountForm.GetSelectedAccounts();
 				for (int i = 0; i < list.Count; i++)

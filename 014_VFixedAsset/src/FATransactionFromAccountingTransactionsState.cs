@@ -27,6 +27,17 @@ namespace VFixedAsset
 		/// Detaches the frame from this state before releasing the string lists, so the frame no
 		/// longer refers to a disposed state.
 		/// </summary>
+		public FATransactionFromAccountingTransactionsState(TVFATransactionFromAccountingTransactionsFrame frame, FixedAssetBaseController controller, FATransactionFromAccountingListState parent)
+			: base(controller)
+		{
+			mFrame = frame;
+			mController = controller;
+			mParent = parent;
+			mGrid = frame.Grid;
+			mStateHelper = new VAssetaccountingStateHelper();
+			mTransactionEnumStringList = new TransactionEnumStringList();
+			mTransactionTypeEnumStringList = new TransactionTypeEnumStringList();
+		}
 		private void DisposeResources()
 		{
 			mFrame.SetState(null);

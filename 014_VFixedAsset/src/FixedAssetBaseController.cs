@@ -1,12 +1,7 @@
 using System;
 using System.Windows.Forms;
 using VarCom10;
-using VarCom10.Helpers;
-using VarCom10.Interfaces;
-using VarCom10.StringLists;
 using BaseWrapper;
-using BaseWrapper.AccountingSetup;
-using BaseWrapper.GeneralFunctions;
 using NomledgerWrapper;
 using AssetAccountingWrapper;
 using VAssetaccountingSetup;
@@ -305,6 +300,58 @@ namespace VFixedAsset
 		}
 		#endregion
 
+		/// <summary>
+		/// Asks for the type of a new transaction of the selected asset and opens the page of
+		/// that type.
+		/// </summary>
+		public void NewTransaction()
+		{
+			VState state = GetCurrentState();
+			if (state == null || mTVSelectTransactionTypeForm.Init() != System.Windows.Forms.DialogResult.OK)
+			{
+				return;
+			}
+			mSelectedTransactionType = mTVSelectTransactionTypeForm.GetSelectedTransactionType();
+			int next;
+			switch (mSelectedTransactionType)
+			{
+				case TransactionEnum.TE_FIXED_RE_POSTING:
+				case TransactionEnum.TE_FIXED_REPOST_ADDITION:
+					next = VarCom10.StateNavigation.REPOST_STATE;
+					break;
+				case TransactionEnum.ManualDepreciation:
+				case TransactionEnum.ManualSpecialDepreciation:
+					next = VarCom10.StateNavigation.DEPRECIATION_STATE;
+					break;
+				case TransactionEnum.WriteUp:
+				case TransactionEnum.WriteDown:
+					next = VarCom10.StateNavigation.WRITE_UP_DOWN_STATE;
+					break;
+				case TransactionEnum.CentreTransfer:
+				case TransactionEnum.NominalLedgerTransfer:
+					next = VarCom10.StateNavigation.TRANSFER_STATE;
+					break;
+				case TransactionEnum.Revaluation:
+					next = VarCom10.StateNavigation.REVALUATION_STATE;
+					break;
+				default:
+					next = VarCom10.StateNavigation.TRANSACTION_STATE;
+					break;
+			}
+			if (state.IsStateEnabled(next))
+			{
+				state.NextState(next);
+			}
+		}
+
+		/// <summary>
+		/// The type chosen for the last new transaction.
+		/// </summary>
+		public TransactionEnum GetSelectedTransactionType()
+		{
+			return mSelectedTransactionType;
+		}
+
 		#region Fixed-Asset-Action
 		//================================
 		public void SetType(int type)
@@ -431,6 +478,7 @@ namespace VFixedAsset
 
 		#region private Attribute
 		private int mType;
+		private TransactionEnum mSelectedTransactionType;
 		private VAssetaccountingStateHelper mStateHelper;
 		private DepreciationAreaCache mDepreciationAreaCache;
 		private CalculationMethodCache mCalculationMethodCache;

@@ -13,6 +13,14 @@ namespace VFixedAsset
 	/// </summary>
 	public class FixedAssetController : FixedAssetBaseController
 	{
+		/// <summary>
+		/// The kinds of document the controller runs (SetType): OPEN is the asset document.
+		/// </summary>
+		public static class State
+		{
+			public const int OPEN = 0;
+		}
+
 		private TVFixedAssetForm mForm;
 		private TVSelectNumberOfCopies mTVSelectCopies;
 		private TTntStringList mTexts;
@@ -215,7 +223,7 @@ namespace VFixedAsset
 
 							for (int j = 0; j < listFixedAsset[mPos].FixedAssetData.FixedAssetAreasList.Count; j++)
 							{
-								listFixedAsset[mPos].FixedAssetData.FixedAssetAreasList[j].FixedAssetGroupArea.DepreciationStart = DepreciationStartEnum.STARTING_FIRST_MONTH_NEXT_MONTH;
+								listFixedAsset[mPos].FixedAssetData.FixedAssetAreasList[j].FixedAssetGroupArea.DepreciationStart = DepreciationStartEnum.NextMonthStart;
 
 								VDate firstDate = new VDate();
 								detailState.GetDocumentDate(ref firstDate);
@@ -254,15 +262,15 @@ namespace VFixedAsset
 
 								// Attachments are always read from the source row at oldPos, which
 								// stays fixed because every insert happens below it.
-								attachments = FixedAssetAttachment.GetFixedAssetAttachments(listFixedAsset[oldPos].ObjectID, AttachmentEnum.PROJECT);
+								attachments = FixedAssetAttachment.GetFixedAssetAttachments(listFixedAsset[oldPos].ObjectID, AttachmentEnum.Document);
 
-								FixedAssetAttachment.SetFixedAssetAttachments(attachments, listFixedAsset[mPos].ObjectID, AttachmentEnum.PROJECT);
+								FixedAssetAttachment.SetFixedAssetAttachments(attachments, listFixedAsset[mPos].ObjectID, AttachmentEnum.Document);
 							
 								NetHelpers.delVec<FixedAssetAttachment>(ref attachments);
 
-								attachments = FixedAssetAttachment.GetFixedAssetAttachments(listFixedAsset[oldPos].ObjectID, AttachmentEnum.OWN);
+								attachments = FixedAssetAttachment.GetFixedAssetAttachments(listFixedAsset[oldPos].ObjectID, AttachmentEnum.attachmentPicture);
 
-								FixedAssetAttachment.SetFixedAssetAttachments(attachments, listFixedAsset[mPos].ObjectID, AttachmentEnum.OWN);
+								FixedAssetAttachment.SetFixedAssetAttachments(attachments, listFixedAsset[mPos].ObjectID, AttachmentEnum.attachmentPicture);
 
 								NetHelpers.delVec<FixedAssetAttachment>(ref attachments);
 							}

@@ -13,6 +13,7 @@ using Priravio = BaseWrapper.Priravio;
 using LocaleManager = BaseWrapper.LocaleManager;
 using VBusinessGraphics;
 using VAssetaccountingSetup;
+using DateHelper = BaseWrapper.DateHelper;
 using VAssetAccountingStringLists;
 using VCostingHelper;
 using AssetAccountingWrapper;
@@ -35,6 +36,37 @@ namespace VFixedAsset
     TTntStringList mRowNames = null;
     int mColorIndex = 0;
     bool mAreaWithSpecDepr = false;
+
+    enum AreaColumns
+    {
+      ColDate, ColResLife, ColAcquisitionValue, ColReplacementValue, ColDepreciation, ColSpecDep, ColInterest,
+      ColNetBookValue, ColTotalDepr, ColTotalSpecDep, ColTotalInterest, ColSpecDepUaOid, ColDeprPercent
+    }
+
+    enum RowHeaders
+    {
+      RowValue, RowResidualValue
+    }
+
+    public FixedAssetDeprPreviewState(TVFixedAssetDeprPreviewFrame frame, FixedAssetBaseController controller, DataSource<FixedAsset, FATransactionFromAccounting> source)
+      : base(controller, source)
+    {
+      mFrame = frame;
+      mController = controller;
+      mStateHelper = new VAssetaccountingStateHelper();
+      mPreviewVersionEnumStringList = new PreviewVersionEnumStringList();
+      mSortEnumStringList = new SortEnumStringList();
+      mPreviewSeq = new List<DepreciationPreview>();
+      mDeprStartDate = new VDate();
+      mFYEndDate = new VDate();
+      mRowNames = new TTntStringList();
+      mRowNames.Add("Net book value");
+      mRowNames.Add("Depreciation");
+      mFrame.VersionComboBox.VItems = mPreviewVersionEnumStringList;
+      mFrame.VersionComboBox.SelectedIndex = 0;
+      mFrame.SortComboBox.VItems = mSortEnumStringList;
+      mFrame.SortComboBox.SelectedIndex = 0;
+    }
 
     private void DisposeMembers()
     {
@@ -184,7 +216,7 @@ namespace VFixedAsset
 
       if (stateId == StateNavigation.SUBASSET_STATE)
       {
-        return (mBo != null && mBo.FixedAssetShort.FixedAssetShortData.MainSubAsset == MainSubEnum.Main && lvBool);
+        return (mBo != null && mBo.FixedAssetShort.FixedAssetShortData.MainSubAsset == MainSubEnum.MAIN_ASSET && lvBool);
       }
 
       return lvBool;
@@ -519,6 +551,20 @@ namespace VFixedAsset
     {
     }
 
+    /// <summary>
+    /// A row that starts a new financial year (1 in column 13) is set apart by a line above it.
+    /// </summary>
+    public void GridDrawCell(object sender, DataGridViewCellPaintingEventArgs e)
+    {
+      if (e.RowIndex < 0 || e.ColumnIndex < 0 || mFrame.Grid.GetCellValueAsInt(13, mFrame.Grid.CellToDataRowIndex(e.RowIndex)) != 1)
+      {
+        return;
+      }
+      e.Paint(e.CellBounds, DataGridViewPaintParts.All);
+      e.Graphics.DrawLine(Pens.Black, e.CellBounds.Left, e.CellBounds.Top, e.CellBounds.Right - 1, e.CellBounds.Top);
+      e.Handled = true;
+    }
+
     public Boolean PageControl1Changing()
     {
       if (mDocumentController.IsInUpdate())
@@ -603,10 +649,10 @@ namespace VFixedAsset
       if (mPreviewSeq.Count > 0)
       {
         Color lvColor1 = Color.Red;
-        lvSeries_1 = new TVBarChartSeries(TVBarChartStyle.Bar, mRowNames.Strings[(int)RowHeaders.RowResidualValue], lvColor1);
+        lvSeries_1 = new TVBarChartSeries(TVBarChartStyle.BAR, mRowNames.Strings[(int)RowHeaders.RowResidualValue], lvColor1);
         lvSeries_1.ChartValues = new KeyValuePair<String, Double>[mPreviewSeq.Count];
         Color lvColor2 = Color.Khaki;
-        lvSeries_2 = new TVBarChartSeries(TVBarChartStyle.Bar, mRowNames.Strings[(int)RowHeaders.RowValue], lvColor2);
+        lvSeries_2 = new TVBarChartSeries(TVBarChartStyle.BAR, mRowNames.Strings[(int)RowHeaders.RowValue], lvColor2);
         lvSeries_2.ChartValues = new KeyValuePair<String, Double>[mPreviewSeq.Count];
 
         for (int lvI = 0; lvI < mPreviewSeq.Count; lvI++)

@@ -219,7 +219,7 @@ namespace VFixedAsset
     {
       get
       {
-        return (mFolderType == FolderEnum.History);
+        return (mFolderType == FolderEnum.HISTORY);
       }
     }
 
@@ -573,7 +573,7 @@ namespace VFixedAsset
       {
         try
         {
-          mCalculationDeprMethodStringLists[col] = new VAssetAccountingStringLists.CalculationMethodStringList(MethodTypeEnum.Depreciation, MethodTypeEnum.Revaluation,
+          mCalculationDeprMethodStringLists[col] = new VAssetAccountingStringLists.CalculationMethodStringList(MethodTypeEnum.DEPRECIATION, MethodTypeEnum.Revaluation,
             mAssetTypeEnumStringList.GetEnum(mFrame.AssetTypeComboBox.SelectedIndex),
             mController.GetCachedArea(mDepreciationsSeq[col].FixedAssetGroupArea.DepreciationAreaOid),
             true, mCompanyWithPerformance);
@@ -690,7 +690,7 @@ namespace VFixedAsset
     #region Overrides VDetailState
     /// <summary>
     /// This allows cleanup to run and the base dispose to happen even when process-corrupting
-    /// exceptions are raised during DisposeObject.
+    /// exceptions are raised during destroyComponents.
     /// </summary>
     [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
     protected override void Dispose(bool disposing)
@@ -699,11 +699,11 @@ namespace VFixedAsset
       {
         try
         {
-          DisposeObject();
+          destroyComponents();
         }
         finally
         {
-          // The finally makes sure the base class is always disposed, even if DisposeObject
+          // The finally makes sure the base class is always disposed, even if destroyComponents
           // throws.
           base.Dispose(true);
         }

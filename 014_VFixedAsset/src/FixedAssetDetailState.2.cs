@@ -5,7 +5,7 @@ using VarCom10;
 using AssetAccountingWrapper;
 using FrameworkWrapper;
 using PersonalAccWrapper;
-using VFrameworkStringLists;
+using FrameworkStringLists;
 using VCostingHelper;
 
 
@@ -439,7 +439,7 @@ namespace VFixedAsset
 						{
 							vDeprMethod = mController.GetCachedMethod(mDepreciationsSeq[i].FixedAssetGroupArea.DepreciationMethodOid);
 							vItm = vDeprMethod.CalculationMethodShortObject.Code;
-							mDeprBaseUser[i] = vDeprMethod.CalculationMethodShortObject.BaseForCalc == BaseCalcEnum.bcUserDefined ? true : false;
+							mDeprBaseUser[i] = vDeprMethod.CalculationMethodShortObject.BaseForCalc == BaseCalcEnum.USER ? true : false;
 
 							if (vDeprMethod.HasDepreciationSpecificData)
 							{
@@ -447,7 +447,7 @@ namespace VFixedAsset
 								{
 									mDeprMethodPercent[i] = true;
 								}
-								if (vDeprMethod.CalculationMethodShortObject.DepreciationType == DepreciationTypeEnum.dtPerformance)
+								if (vDeprMethod.CalculationMethodShortObject.DepreciationType == DepreciationTypeEnum.Performance)
 								{
 									// Performance-based methods take the performance units already
 									// used from the stored transactions. A new asset has none, so

@@ -1,6 +1,5 @@
 using BaseWrapper;
 
-using VWeControls;
 
 using AssetAccountingWrapper;
 using System;
@@ -418,7 +417,7 @@ namespace VFixedAsset
                             CalculationMethod tempData;
                             tempData = mController.GetCachedMethod(mDepreciationsSeq[intRunIndex].FixedAssetGroupArea.DepreciationMethodOid);
 
-                            if (tempData.HasDepreciationSpecificData && tempData.CalculationMethodShortObject.DepreciationType == DepreciationTypeEnum.PERFORMANCE)
+                            if (tempData.HasDepreciationSpecificData && tempData.CalculationMethodShortObject.DepreciationType == DepreciationTypeEnum.Performance)
                             {
 
                                 decimal decConvertedValue_7;

@@ -30,10 +30,10 @@ namespace VFixedAsset {
 
             if (stateEnabled && stateId == VarCom10.StateNavigation.SUBASSET_STATE) {
                 if (mIsHistory) {
-                    retVal = (mBo.FixedAssetShort.HistoryShortData.MainSubAsset == MainSubEnum.MAIN) && stateEnabled;
+                    retVal = (mBo.FixedAssetShort.HistoryShortData.MainSubAsset == MainSubEnum.MAIN_ASSET) && stateEnabled;
                 }
                 else {
-                    retVal = (mBo.FixedAssetShort.FixedAssetShortData.MainSubAsset == MainSubEnum.MAIN) && stateEnabled;
+                    retVal = (mBo.FixedAssetShort.FixedAssetShortData.MainSubAsset == MainSubEnum.MAIN_ASSET) && stateEnabled;
                 }
             }
             else {
@@ -659,7 +659,7 @@ namespace VFixedAsset {
             if (col != 6) {
                 return;
             }
-            formatType = VFormatType.BOOL;
+            formatType = VFormatType.Checkbox;
         }
 
         /// <summary>

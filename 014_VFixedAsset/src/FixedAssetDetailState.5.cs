@@ -144,14 +144,14 @@ namespace VFixedAsset
 			switch (col)
 			{
 			case 0:
-				formatType = VFormatType.VGridString;
+				formatType = VFormatType.Text;
 				break;
 			case 2:
-				formatType = VFormatType.VGridDecimal;
+				formatType = VFormatType.Numeric;
 				DecimalPlaces = 0;
 				break;
 			case 3:
-				formatType = VFormatType.VGridCheckBox;
+				formatType = VFormatType.Checkbox;
 				break;
 			}
 		}
@@ -352,11 +352,11 @@ namespace VFixedAsset
 			switch (col)
 			{
 			case 6:
-				formatType = VFormatType.VGridCheckBox;
+				formatType = VFormatType.Checkbox;
 				break;
 			case 9:
 			case 10:
-				formatType = VFormatType.VGridCurrency;
+				formatType = VFormatType.Currency;
 				break;
 			}
 		}

@@ -9,7 +9,6 @@ using VAssetAccountingStringLists;
 using VarCom10;
 using System.Windows.Forms;
 using VAssetAccountingDialogs;
-using VCostingBaseDialogs;
 using NomledgerWrapper;
 
 namespace VFixedAsset {

@@ -9,9 +9,8 @@ using AssetAccountingWrapper;
 using NomledgerWrapper;
 
 using VAssetAccountingDialogs;
-using VAssetAccountingComponents;
+using VAssetaccountingComponents;
 
-using VWE.Framework.GUIBase;
 
 namespace VFixedAsset
 {
@@ -98,7 +97,7 @@ namespace VFixedAsset
             accAsset,
             editPanel1,
             edit1,
-            ShowAccountTypeEnum.AssetAccountType);
+            ShowAccountTypeEnum.NLASSET);
 
         // The cell shows the panel text as SearchAccount left it, so grid and group area stay in
         // step.
@@ -176,7 +175,7 @@ namespace VFixedAsset
             accAdditionOffset,
             editPanel3,
             edit3,
-            ShowAccountTypeEnum.AdditionOffsetAccountType);
+            ShowAccountTypeEnum.NLADDITIONOFFSET);
 
         mFrame.DepreciationGrid.SetCellValue(col, row, editPanel3.Text);
 
@@ -215,7 +214,7 @@ namespace VFixedAsset
           accDisposalOffset,
           editPanel4,
           edit4,
-          ShowAccountTypeEnum.DisposalOffsetAccountType);
+          ShowAccountTypeEnum.NLDISPOSALOFFSET);
 
         mFrame.DepreciationGrid.SetCellValue(col, row, editPanel4.Text);
 
@@ -982,7 +981,7 @@ namespace VFixedAsset
         return;
       }
 
-      Format = VFormatType.vftInteger;
+      Format = VFormatType.Integer;
       DecimalPlaces = 0;
     }
 

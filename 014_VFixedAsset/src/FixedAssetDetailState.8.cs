@@ -5,15 +5,10 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Resources;
 using System.Windows.Forms;
-using Forward.RecGenerator;
-using ForwardSoftware.Windows.Forms.SharedImageLists;
 using VWE.Framework.Base.Classes;
-using VActionListsControl;
 using VBusinessGraphics;
-using VCostingBaseDialogs;
 using VCostingHelper;
-using VNomledgerHelpers;
-using VBaseHelpers;
+using NomledgerHelpers;
 using VarCom10;
 
 namespace VFixedAsset {
@@ -367,7 +362,7 @@ namespace VFixedAsset {
 						assetaccountingSetup.AnalysisCodeSplitTable;
 					mSplitAnalysisCodes = new TTntStringList();
 					codes =
-						mSplitAnalysisCodeTable.Codes;
+						mSplitAnalysisCodeTable.CodeEntries;
 					for (index = 0; index < codes.Count; index++) {
 						// Stopped analysis codes are not offered for selection.
 						if (!codes[index].Stop) {
@@ -522,7 +517,7 @@ namespace VFixedAsset {
 					tmpDec = fixedAssetCommonOfGroup.Quantity;
 					fixedAssetCommon.Quantity = tmpDec;
 					fixedAssetCommon.QuantityUnit =
-						new FrameworkWrapper.QuantityUnit(fixedAssetCommonOfGroup.QuantityUnit);
+						new BasicCostingWrapper.QuantityUnit(fixedAssetCommonOfGroup.QuantityUnit);
 				}
 				if (!fixedAssetCommon.HasSupplierAccount &&
 					fixedAssetCommonOfGroup.HasSupplierAccount) {
@@ -544,7 +539,7 @@ namespace VFixedAsset {
 					tmpDec = fixedAssetCommonOfGroup.Quantity;
 					fixedAssetCommon.Quantity = tmpDec;
 					fixedAssetCommon.QuantityUnit =
-						new FrameworkWrapper.QuantityUnit(fixedAssetCommonOfGroup.QuantityUnit);
+						new BasicCostingWrapper.QuantityUnit(fixedAssetCommonOfGroup.QuantityUnit);
 				}
 			}
 			codes =
@@ -882,7 +877,7 @@ namespace VFixedAsset {
 								DepreciationType ==
 							AssetAccountingWrapper.
 								DepreciationTypeEnum.
-								depraPerformance)) {
+								Performance)) {
 							tmpDec =
 								fixedAssetGroupAreaOfGroup
 									.

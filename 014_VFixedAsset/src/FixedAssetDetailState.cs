@@ -186,7 +186,7 @@ namespace VFixedAsset
 			try
 			{
 				// FixedAssetAdditionDetailPopup allocate them, otherwise this leads to instable behaviour in the comboboxes
-				if (mFolderType == FolderEnum.History)
+				if (mFolderType == FolderEnum.HISTORY)
 				{
 					mIsHistory = true;
 				}

@@ -4,8 +4,8 @@ namespace VFixedAsset
 	using VarCom10;
 	using BaseWrapper;
 	using VWE.Framework.Base.Classes;
-	using VFrameworkStringLists;
-	using VNomledgerStringLists;
+	using FrameworkStringLists;
+	using NomledgerStringLists;
 	using VAssetaccountingSetup;
 	using VAssetAccountingStringLists;
 	using AssetAccountingWrapper;
@@ -31,6 +31,19 @@ namespace VFixedAsset
 		private FALocationCache mFALocationCache;
 		
 		private FAProjectCache mFAProjectCache;
+		
+		public FixedAssetHistoryListState(TVFixedAssetHistoryListFrame frame, FixedAssetBaseController controller, DataSource<FixedAsset, FATransactionFromAccounting> dataSource)
+			: base(controller)
+		{
+			mFrame = frame;
+			mController = controller;
+			mDataSource = dataSource;
+			mGrid = frame.Grid;
+			mStateHelper = new VAssetaccountingStateHelper();
+			mAssetTypeEnumStringList = new AssetTypeEnumStringList();
+			mFALocationCache = new FALocationCache();
+			mFAProjectCache = new FAProjectCache();
+		}
 		
 		[HandleProcessCorruptedStateExceptions]
 		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using DRADAZO.Framework.Base;
+using VWE.Framework.Base;
 using VarCom10;
 using BaseWrapper;
 using VAssetAccountingStringLists;
@@ -578,7 +578,7 @@ namespace VFixedAsset
 		{
 			if (col == 1)
 			{
-				Format = VFormatType.VF_NUMERIC;
+				Format = VFormatType.Numeric;
 				DecimalPlaces = 2;
 			}
 		}
@@ -604,11 +604,11 @@ namespace VFixedAsset
 				// amount.
 				if (row == 0)
 				{
-					Format = VFormatType.VF_DATETIME;
+					Format = VFormatType.Date;
 				}
 				else
 				{
-					Format = VFormatType.VF_NUMERIC;
+					Format = VFormatType.Numeric;
 					DecimalPlaces = 2;
 				}
 			}

@@ -42,6 +42,26 @@ namespace VFixedAsset
 
 		public static string STATE_ID = "FixedAssetListState";
 
+		public FixedAssetListState(TVFixedAssetListFrame frame, FixedAssetController controller)
+			: base(controller)
+		{
+			mFrame = frame;
+			mController = controller;
+			mGrid = frame.Grid;
+			mStateHelper = new VAssetaccountingStateHelper();
+			mAssetTypeEnumStringList = new AssetTypeEnumStringList();
+			mMainSubEnumStringList = new MainSubEnumStringList();
+			mFALocationCache = new FALocationCache();
+			mFAPersonCache = new FAPersonCache();
+			mFAProjectCache = new FAProjectCache();
+			mFilter = new FixedAssetFilter();
+			mMessages = new TTntStringList();
+			mGroup = new FixedAsset();
+			mGroup.Type = FolderEnum.FOLDER;
+			mFixedAssetTreeListState = new FixedAssetTreeListState(frame, controller);
+			mFixedAssetTreeListState.SetFixedAssetListState(this);
+		}
+
 		private void ReleaseMembers()
 		{
 			StopCallback();
@@ -251,7 +271,7 @@ namespace VFixedAsset
 			// uses the base result unchanged.
 			if (stateId == StateNavigation.SUBASSET_STATE && GetSelected().FixedAssetShort.HasFixedAssetShortData)
 			{
-				result = (((mPos >= 0) && GetSelected().FixedAssetShort.FixedAssetShortData.MainSubAsset == MainSubEnum.MSE_MAIN_ASSET) && flag) ? true : false;
+				result = (((mPos >= 0) && GetSelected().FixedAssetShort.FixedAssetShortData.MainSubAsset == MainSubEnum.MAIN_ASSET) && flag) ? true : false;
 			}
 			else
 			{
@@ -271,14 +291,14 @@ namespace VFixedAsset
 			}
 			else
 			{
-				result = ((mGroup.Type == FolderEnum.FE_FOLDER) ? true : false);
+				result = ((mGroup.Type == FolderEnum.GROUP) ? true : false);
 			}
 			return result;
 		}
 
 		public override bool IsReloadable()
 		{
-			return (mGroup.Type == FolderEnum.FE_FOLDER) ? true : false;
+			return (mGroup.Type == FolderEnum.GROUP) ? true : false;
 		}
 
 		public override bool IsPrintable()
@@ -315,7 +335,7 @@ namespace VFixedAsset
 		{
 			if (col == 7 || col == 8)
 			{
-				pType = VFormatType.FT_DATE;
+				pType = VFormatType.Date;
 			}
 		}
 
@@ -344,20 +364,20 @@ namespace VFixedAsset
 				// Not licensed and temporary licence only show a notice and creation goes on;
 				// licence no longer valid or expired show a warning and throw, and the empty catch
 				// below ends the method without creating anything.
-				if (licenseInfo.LicenseState == LicenseStateEnum.LSE_NOT_LICENSED)
+				if (licenseInfo.LicenseState == LicenseStateEnum.INFORMATION)
 				{
 					mController.ShowLicenseInformation();
 				}
-				else if (licenseInfo.LicenseState == LicenseStateEnum.LSE_NOT_LICENSED_ANY_MORE)
+				else if (licenseInfo.LicenseState == LicenseStateEnum.ATTENTION)
 				{
 					mController.ShowLicenseAttention();
 					throw new InternalException();
 				}
-				else if (licenseInfo.LicenseState == LicenseStateEnum.LSE_TEMPORARY_LICENSE)
+				else if (licenseInfo.LicenseState == LicenseStateEnum.OLD_LICENSE_INFORMATION)
 				{
 					mController.ShowOldLicenseInformation();
 				}
-				else if (licenseInfo.LicenseState == LicenseStateEnum.LSE_LICENSE_EXPIRED)
+				else if (licenseInfo.LicenseState == LicenseStateEnum.OLD_LICENSE_ATTENTION)
 				{
 					mController.ShowOldLicenseAttention();
 					throw new InternalException();
@@ -491,7 +511,7 @@ namespace VFixedAsset
 			// A fresh root-type group makes IsCreateable and IsReloadable return false until a
 			// real group is set.
 			mGroup = new FixedAsset();
-			mGroup.Type = FolderEnum.FE_ROOT;
+			mGroup.Type = FolderEnum.FOLDER;
 			ClearBos();
 			mGrid.Refresh();
 			mDocumentController.SetBoInterface(new EmptyBoInterface());
@@ -659,7 +679,7 @@ namespace VFixedAsset
 		private FixedAssetFilter GetFilterData()
 		{
 			mFilter.Company = mStateHelper.GetCompanyShort();
-			mFilter.Type = FolderEnum.FE_LIST;
+			mFilter.Type = FolderEnum.ASSET;
 			mFilter.ParentOid = mGroup.ObjectID;
 			mFilter.WithFullDisposal = mWithFullDisposal;
 			mFilter.WithAdditionalText = mWithAddText;

@@ -10,7 +10,6 @@ using VarCom10;
 using BaseWrapper;
 using AssetAccountingWrapper;
 using VAssetAccountingStringLists;
-using CashbookWrapper;
 
 /// <summary>
 /// Represents a manual depreciation for a special depreciation state
@@ -32,6 +31,16 @@ public partial class FixedAssetManualDeprDetailState : FixedAssetTransactionBase
 	private int mTabRows;
 	private readonly VFixed mCorrectedNetBookValue;
 
+	public FixedAssetManualDeprDetailState(TVFixedAssetManualDeprDetailFrame frame, FixedAssetBaseController controller, DataSource<FixedAsset, FATransactionFromAccounting> dataSource)
+		: base(ref frame, controller, dataSource)
+	{
+		mDepreciationAllocationEnumStringList = new DepreciationAllocationEnumStringList();
+		mCorrectedNetBookValue = new VFixed();
+		mRowName = new TTntStringList();
+		mRowName.Add("Total");
+		mFrame.AllocationComboBox.Items.AddRange(mDepreciationAllocationEnumStringList.Strings.ToArray());
+	}
+
 	#region VFixedAssetDataSource methods
 
 	/// <summary>
@@ -41,34 +50,34 @@ public partial class FixedAssetManualDeprDetailState : FixedAssetTransactionBase
 		// fill controls with the data of the transaction
 		using(Guard guard = new Guard(mDocumentController))
 		{
-			gw.VFATransactionDateFinancialYearPanel_1.SetTypeLabelCaption(gy.GetString(mTransactionType));
-			gw.VFATransactionDateFinancialYearPanel_1.SetTypeLabelVisible(true);
+			mFrame.VFATransactionDateFinancialYearPanel_1.SetTypeLabelCaption(mTransactionEnumStringList.GetString(mTransactionType));
+			mFrame.VFATransactionDateFinancialYearPanel_1.SetTypeLabelVisible(true);
 			using(var tmpTransactionDate = new VDate(mTransaction.TransactionDate))
-				gw.VFATransactionDateFinancialYearPanel_1.SetDate(tmpTransactionDate);
-			gw.VFATransactionDateFinancialYearPanel_1.SetFinancialYear(mTransaction.FinancialYear);
-			gw.CodeEdit.Text = mBo.FixedAssetShort.Code;
-			gw.CodeShortEdit.Text = mBo.FixedAssetShort.LocalizedShortName;
+				mFrame.VFATransactionDateFinancialYearPanel_1.SetDate(tmpTransactionDate);
+			mFrame.VFATransactionDateFinancialYearPanel_1.SetFinancialYear(mTransaction.FinancialYear);
+			mFrame.CodeEdit.Text = mBo.FixedAssetShort.Code;
+			mFrame.CodeShortEdit.Text = mBo.FixedAssetShort.LocalizedShortName;
 			// select default depreciation area
-			gw.DepreciationAreaComboBox.SelectedIndex = 0;
+			mFrame.DepreciationAreaComboBox.SelectedIndex = 0;
 			int i;
 			for (i = 0; i < mDepreciationAreaStringList.Count; i++)
 			{
 				DepreciationAreaShort depreciationAreaShort = mDepreciationAreaStringList.GetObject(ref i).DepreciationAreaShortObject;
 				if (mTransaction.DepreciationAreaShort.IsEqual(depreciationAreaShort))
 				{
-					gw.DepreciationAreaComboBox.SelectedIndex = i;
+					mFrame.DepreciationAreaComboBox.SelectedIndex = i;
 					break;
 				}
 			}
 			DepreciationAreaComboBoxChange();
 			using(var tmpDocumentDate = new VDate(mTransaction.DocumentDate))
-				gw.VTransactionReferencePanel_1.SetDocumentDate(tmpDocumentDate);
-			gw.VTransactionReferencePanel_1.SetReferenceNumber(mTransaction.ReferenceNumber);
-			gw.VTransactionReferencePanel_1.SetPostingText(mTransaction.PostingText);
+				mFrame.VTransactionReferencePanel_1.SetDocumentDate(tmpDocumentDate);
+			mFrame.VTransactionReferencePanel_1.SetReferenceNumber(mTransaction.ReferenceNumber);
+			mFrame.VTransactionReferencePanel_1.SetPostingText(mTransaction.PostingText);
 			decimal value = mTransaction.Amount;
-			gw.AmountNumberField.SetFixed(value);
-			gw.NoteMemo.Text = mTransaction.Note;
-			mStateHelper.SetAnalysisCodes(mTransaction.AnalysisCodesObj, gw.AnalysisCodesGrid);
+			mFrame.AmountNumberField.SetFixed(value);
+			mFrame.NoteMemo.Text = mTransaction.Note;
+			mStateHelper.SetAnalysisCodes(mTransaction.AnalysisCodesObj, mFrame.AnalysisCodesGrid);
 			AllocationComboBoxChange();
 			InitPeriods();
 		}
@@ -81,35 +90,35 @@ public partial class FixedAssetManualDeprDetailState : FixedAssetTransactionBase
 		// pass data from the form to the transaction
 
 		VDate tmpTransactionDate = null;
-		gw.VFATransactionDateFinancialYearPanel_1.GetDate(ref tmpTransactionDate);
+		mFrame.VFATransactionDateFinancialYearPanel_1.GetDate(ref tmpTransactionDate);
 		using(tmpTransactionDate)
 			{
 				mTransaction.TransactionDate = (DateTime)tmpTransactionDate.ToDateTime();
 			}
-		mTransaction.FinancialYear = gw.VFATransactionDateFinancialYearPanel_1.GetFinancialYear();
-		int depAreaComboSelectedIndex = gw.DepreciationAreaComboBox.SelectedIndex;
+		mTransaction.FinancialYear = mFrame.VFATransactionDateFinancialYearPanel_1.GetFinancialYear();
+		int depAreaComboSelectedIndex = mFrame.DepreciationAreaComboBox.SelectedIndex;
 		mTransaction.DepreciationAreaShort = mDepreciationAreaStringList.GetObject(ref depAreaComboSelectedIndex).DepreciationAreaShortObject;
 		mTransaction.TransactionType = mTransactionType;
 		VDate tmpDocumentDate = null;
-		gw.VTransactionReferencePanel_1.GetDocumentDate(ref tmpDocumentDate);
+		mFrame.VTransactionReferencePanel_1.GetDocumentDate(ref tmpDocumentDate);
 		using(tmpDocumentDate)
 			{
 				mTransaction.DocumentDate = (DateTime)tmpDocumentDate.ToDateTime();
 			}
-		mTransaction.ReferenceNumber = gw.VTransactionReferencePanel_1.GetReferenceNumber();
-		mTransaction.PostingText = gw.VTransactionReferencePanel_1.GetPostingText();
-		decimal aAmount = gw.AmountNumberField.GetDecimal();
+		mTransaction.ReferenceNumber = mFrame.VTransactionReferencePanel_1.GetReferenceNumber();
+		mTransaction.PostingText = mFrame.VTransactionReferencePanel_1.GetPostingText();
+		decimal aAmount = mFrame.AmountNumberField.GetDecimal();
 		mTransaction.Amount = aAmount;
 		// Grid row i maps to mExistingDepreciations[i]. This relies on InitPeriods having written
 		// one row per entry in the same order.
 		for (int i = 0; i < mExistingDepreciations.Count; i++)
 		{
-			decimal target = gw.PeriodsGrid.GetCellValueAsFixed(4, i).ToDecimal();
+			decimal target = mFrame.PeriodsGrid.GetCellValueAsFixed(4, i).ToDecimal();
 			mExistingDepreciations[i].NewAmount = target;
-			mExistingDepreciations[i].IsTransaction = gw.PeriodsGrid.GetCellValueAsBool(3, i);
+			mExistingDepreciations[i].IsTransaction = mFrame.PeriodsGrid.GetCellValueAsBool(3, i);
 		}
-		mTransaction.Note = gw.NoteMemo.Text;
-		var analysisCodes = mStateHelper.GetAnalysisCodes(gw.AnalysisCodesGrid);
+		mTransaction.Note = mFrame.NoteMemo.Text;
+		var analysisCodes = mStateHelper.GetAnalysisCodes(mFrame.AnalysisCodesGrid);
 		mTransaction.AnalysisCodesObj = analysisCodes;
 		NetHelpers.delVec(ref analysisCodes);
 	}
@@ -119,7 +128,7 @@ public partial class FixedAssetManualDeprDetailState : FixedAssetTransactionBase
 	public override void Initialize()
 	{
 		// a new Manual Depreciation-State is initialized
-		gw.SetState(this);
+		mFrame.SetState(this);
 		try
 		{
 			CheckCompany();
@@ -133,7 +142,7 @@ public partial class FixedAssetManualDeprDetailState : FixedAssetTransactionBase
 			if (mNewInitialize)
 			{
 				InitTransaction();
-				gw.AllocationComboBox.SelectedIndex = 0;
+				mFrame.AllocationComboBox.SelectedIndex = 0;
 				this.SetChanged(false);
 				mInitialized = false;
 				FillData();
@@ -163,7 +172,7 @@ public partial class FixedAssetManualDeprDetailState : FixedAssetTransactionBase
 	/// </summary>
 	public override void StartLocaleUpdate()
 	{
-		gw.PeriodsGrid.Translate();
+		mFrame.PeriodsGrid.Translate();
 		// call inherited method
 		base.StartLocaleUpdate();
 	}
@@ -210,10 +219,10 @@ public partial class FixedAssetManualDeprDetailState : FixedAssetTransactionBase
 	public override void TranslationStarted()
 	{
 		// fill lang.-dependent enum stringlists
-		int depAllocation = gw.AllocationComboBox.SelectedIndex;
-		gw.AllocationComboBox.Items.Clear();
-		gw.AllocationComboBox.Items.AddRange(mDepreciationAllocationEnumStringList.Strings.ToArray());
-		gw.AllocationComboBox.SelectedIndex = depAllocation;
+		int depAllocation = mFrame.AllocationComboBox.SelectedIndex;
+		mFrame.AllocationComboBox.Items.Clear();
+		mFrame.AllocationComboBox.Items.AddRange(mDepreciationAllocationEnumStringList.Strings.ToArray());
+		mFrame.AllocationComboBox.SelectedIndex = depAllocation;
 	}
 	#endregion
 
@@ -231,12 +240,12 @@ public partial class FixedAssetManualDeprDetailState : FixedAssetTransactionBase
 		// The checkbox can be changed only with a non-straight-line allocation and never on the
 		// sum row. The amount in column 4 also needs its checkbox ticked.
 		if(col == 3)
-			CanEdit = gw.AllocationComboBox.SelectedIndex != mDepreciationAllocationEnumStringList.GetIndex(DepreciationAllocationEnum.StraightLine) &&
+			CanEdit = mFrame.AllocationComboBox.SelectedIndex != mDepreciationAllocationEnumStringList.GetIndex(DepreciationAllocationEnum.StraightLine) &&
 				row != mTabRows;
 		else if(col == 4)
 			// check disabled, check box inactive, row = mTabRows : can't edit
-			CanEdit = (gw.AllocationComboBox.SelectedIndex != mDepreciationAllocationEnumStringList.GetIndex(DepreciationAllocationEnum.StraightLine) &&
-			gw.PeriodsGrid.GetCellValueAsBool(3, row) &&
+			CanEdit = (mFrame.AllocationComboBox.SelectedIndex != mDepreciationAllocationEnumStringList.GetIndex(DepreciationAllocationEnum.StraightLine) &&
+			mFrame.PeriodsGrid.GetCellValueAsBool(3, row) &&
 			row != mTabRows);
 	}
 
@@ -252,7 +261,7 @@ public partial class FixedAssetManualDeprDetailState : FixedAssetTransactionBase
 		{
 			case 1:
 			case 4:
-				Format = VFormatType.Money;
+				Format = VFormatType.Currency;
 				DecimalPlaces = 2;
 				break;
 			case 3:
@@ -268,8 +277,8 @@ public partial class FixedAssetManualDeprDetailState : FixedAssetTransactionBase
 	/// <param name="e"></param>
 	public void PeriodsGridGetCellColor(DataGridViewCellFormattingEventArgs e)
 	{
-		int row = gw.PeriodsGrid.DataToCellRowIndex(e.RowIndex);
-		int col = gw.PeriodsGrid.DataToCellColumnIndex(e.ColumnIndex);
+		int row = mFrame.PeriodsGrid.DataToCellRowIndex(e.RowIndex);
+		int col = mFrame.PeriodsGrid.DataToCellColumnIndex(e.ColumnIndex);
 		if(col == 0  ||
 			row == mTabRows )
 		{
@@ -301,8 +310,8 @@ public partial class FixedAssetManualDeprDetailState : FixedAssetTransactionBase
 						newValue.op_Assign((VFixed)aValue * -1);
 					}
 					// try to adjust value to new dimension
-					gw.PeriodsGrid.SetCellValue(4, row, newValue);
-					gw.PeriodsGrid.SetCellValue(col, row, newValue);
+					mFrame.PeriodsGrid.SetCellValue(4, row, newValue);
+					mFrame.PeriodsGrid.SetCellValue(col, row, newValue);
 					// When the sum check fails the method returns before updating the sum row, so
 					// the total still shows the last valid state.
 					valid = CheckPeriodAmount();
@@ -330,12 +339,12 @@ public partial class FixedAssetManualDeprDetailState : FixedAssetTransactionBase
 				// column. Unticking clears the cell, which counts as nothing in the sums.
 				if(state)
 				{
-					gw.PeriodsGrid.SetCellValue(4, row, gw.PeriodsGrid.GetCellValueAsFixed(1, row));
+					mFrame.PeriodsGrid.SetCellValue(4, row, mFrame.PeriodsGrid.GetCellValueAsFixed(1, row));
 					CheckPeriodAmount();
 				}
 				else
 				{
-					gw.PeriodsGrid.SetCellValue(4, row, "");
+					mFrame.PeriodsGrid.SetCellValue(4, row, "");
 				}
 				SumOfTargetAmounts();
 				break;
@@ -347,7 +356,7 @@ public partial class FixedAssetManualDeprDetailState : FixedAssetTransactionBase
 	/// </summary>
 	public void PeriodsGridEnter()
 	{
-		gw.PeriodsGrid.SelectCellAt(3, 0);
+		mFrame.PeriodsGrid.SelectCellAt(3, 0);
 	}
 	/// <summary>
 	/// </summary>
@@ -355,11 +364,11 @@ public partial class FixedAssetManualDeprDetailState : FixedAssetTransactionBase
 	{
 		// Enable context menu
 		bool aEnable =
-			gw.AllocationComboBox.SelectedIndex != mDepreciationAllocationEnumStringList.GetIndex(DepreciationAllocationEnum.StraightLine);
+			mFrame.AllocationComboBox.SelectedIndex != mDepreciationAllocationEnumStringList.GetIndex(DepreciationAllocationEnum.StraightLine);
 		// Select all and deselect all work only when the allocation is not straight line, matching
 		// the edit rules of column 3.
-		gw.SelectAllAction.Enabled = aEnable;
-		gw.DeselectAllAction.Enabled = aEnable;
+		mFrame.SelectAllAction.Enabled = aEnable;
+		mFrame.DeselectAllAction.Enabled = aEnable;
 	}
 
 	/// <summary>
@@ -372,7 +381,7 @@ public partial class FixedAssetManualDeprDetailState : FixedAssetTransactionBase
 		// code.
 		string viewValue = FixedHelper.GetViewFixed(mCorrectedNetBookValue.op_Subscript(2));
 		string toolBarText;
-		toolBarText = gw.CurrencyEdit.Text;
+		toolBarText = mFrame.CurrencyEdit.Text;
 		message = String.Format(
 			message,
 			viewValue,
@@ -388,10 +397,10 @@ public partial class FixedAssetManualDeprDetailState : FixedAssetTransactionBase
 		{
 			// Only unticked rows are filled from column 1, so amounts already edited in ticked
 			// rows stay.
-			if(gw.PeriodsGrid.GetCellValueAsBool(3, i) == false)
+			if(mFrame.PeriodsGrid.GetCellValueAsBool(3, i) == false)
 			{
-				gw.PeriodsGrid.SetCellValue(3, i, true);
-				gw.PeriodsGrid.SetCellValue(4, i, gw.PeriodsGrid.GetCellValueAsFixed(1, i));
+				mFrame.PeriodsGrid.SetCellValue(3, i, true);
+				mFrame.PeriodsGrid.SetCellValue(4, i, mFrame.PeriodsGrid.GetCellValueAsFixed(1, i));
 			}
 		}
 		SumOfTargetAmounts();
@@ -403,8 +412,8 @@ public partial class FixedAssetManualDeprDetailState : FixedAssetTransactionBase
 	{
 		for (int i = 0; i < mTabRows; i++)
 		{
-			gw.PeriodsGrid.SetCellValue(3, i, false);
-			gw.PeriodsGrid.SetCellValue(4, i, "");
+			mFrame.PeriodsGrid.SetCellValue(3, i, false);
+			mFrame.PeriodsGrid.SetCellValue(4, i, "");
 		}
 		SumOfTargetAmounts();
 	}
@@ -418,14 +427,14 @@ public partial class FixedAssetManualDeprDetailState : FixedAssetTransactionBase
 		// Choosing the same financial year again returns early, so the grid is not reloaded and
 		// edits are kept.
 		if(mFinancialYear != null &&
-			mFinancialYear.IsEqual(gw.VFATransactionDateFinancialYearPanel_1.GetFinancialYear()))
+			mFinancialYear.IsEqual(mFrame.VFATransactionDateFinancialYearPanel_1.GetFinancialYear()))
 			return;
 		if(mFinancialYear != null)
 			mFinancialYear.Dispose();
 		mFinancialYear = null;
 		try
 		{
-			mFinancialYear = new FAFinancialYearShort(gw.VFATransactionDateFinancialYearPanel_1.GetFinancialYear());
+			mFinancialYear = new FAFinancialYearShort(mFrame.VFATransactionDateFinancialYearPanel_1.GetFinancialYear());
 		}
 		catch(VException ex)
 		{
@@ -450,17 +459,17 @@ public partial class FixedAssetManualDeprDetailState : FixedAssetTransactionBase
 			VDate documentDate = null;
 			VDate emptyDate;
 			bool isEmpty;
-			gw.VTransactionReferencePanel_1.GetDocumentDate(ref documentDate);
+			mFrame.VTransactionReferencePanel_1.GetDocumentDate(ref documentDate);
 			using (documentDate)
 			{
 				isEmpty = documentDate.IsEmpty();
 			}
 			if(isEmpty)
 				using(emptyDate = new VDate())
-				gw.VTransactionReferencePanel_1.SetDocumentDate(emptyDate);
+				mFrame.VTransactionReferencePanel_1.SetDocumentDate(emptyDate);
 			// A date outside the selected financial year only causes a message. The date is still
 			// stored in the state helper.
-			CheckDateForCorrectFY(gw.VTransactionReferencePanel_1.DocumentDateField);
+			CheckDateForCorrectFY(mFrame.VTransactionReferencePanel_1.DocumentDateField);
 			try
 			{
 				// A document date in a closed depreciation area is cleared after the message.
@@ -470,7 +479,7 @@ public partial class FixedAssetManualDeprDetailState : FixedAssetTransactionBase
 					TVMessageDialog.ShowMessage(mMessages.Strings[30]);
 					VDate aDate;
 					using(aDate = new VDate())
-					gw.VTransactionReferencePanel_1.SetDocumentDate(aDate);
+					mFrame.VTransactionReferencePanel_1.SetDocumentDate(aDate);
 				}
 			}
 			catch(VException aEx)
@@ -497,9 +506,9 @@ public partial class FixedAssetManualDeprDetailState : FixedAssetTransactionBase
 		mFixedAssetArea = null;
 		try
 		{
-			int comboBoxIndex = gw.DepreciationAreaComboBox.SelectedIndex;
+			int comboBoxIndex = mFrame.DepreciationAreaComboBox.SelectedIndex;
 			mDepreciationArea = new DepreciationArea(mDepreciationAreaStringList.GetObject(ref comboBoxIndex));
-			gw.CurrencyEdit.Text = mDepreciationArea.DepreciationAreaShortObject.Currency.Code;
+			mFrame.CurrencyEdit.Text = mDepreciationArea.DepreciationAreaShortObject.Currency.Code;
 		}
 		catch(VException ex)
 		{
@@ -512,7 +521,7 @@ public partial class FixedAssetManualDeprDetailState : FixedAssetTransactionBase
 			for (int i = 0; i < mBo.FixedAssetData.FixedAssetAreasList.Count; i++)
 			{
 				fixedAssetGroupArea = mBo.FixedAssetData.FixedAssetAreasList[i].FixedAssetGroupArea;
-				if(mDepreciationArea.IsEqual(gx.GetCachedArea(fixedAssetGroupArea.DepreciationAreaOid)) == true)
+				if(mDepreciationArea.IsEqual(mController.GetCachedArea(fixedAssetGroupArea.DepreciationAreaOid)) == true)
 				{
 					int useDepreciationArea = 0;
 					mFixedAssetArea = new FixedAssetArea(mBo.FixedAssetData.FixedAssetAreasList[i]);
@@ -522,7 +531,7 @@ public partial class FixedAssetManualDeprDetailState : FixedAssetTransactionBase
 					// manual depreciation is not possible on assets with any other status
 					switch (fixedAssetGroupArea.Status)
 					{
-						case StatusEnum.Active:
+						case StatusEnum.ACTIVE:
 						case StatusEnum.PartiallyDiscarded:
 						case StatusEnum.PartiallySold:
 						case StatusEnum.Revalued:
@@ -551,19 +560,19 @@ public partial class FixedAssetManualDeprDetailState : FixedAssetTransactionBase
 		// depreciation with depreciation frequency yearly must not be divided into periods
 		if (mDepreciationArea.DepreciationFrequencies == DepreciationFrequenciesEnum.Yearly)
 		{
-			gw.AllocationComboBox.SelectedIndex = -1;
+			mFrame.AllocationComboBox.SelectedIndex = -1;
 			using(Guard guard = new Guard(mDocumentController))
 			{
-				gw.AllocationComboBox.Enabled = false;
-				gw.PeriodsGrid.FixedRows = 0;
+				mFrame.AllocationComboBox.Enabled = false;
+				mFrame.PeriodsGrid.FixedRows = 0;
 			}
 		}
 		else
 		{
-			if(gw.AllocationComboBox.SelectedIndex == -1)
-				gw.AllocationComboBox.SelectedIndex = mDepreciationAllocationEnumStringList.GetIndex(DepreciationAllocationEnum.StraightLine);
-			gw.AllocationComboBox.Enabled = true;
-			gw.PeriodsGrid.FixedRows = 1;
+			if(mFrame.AllocationComboBox.SelectedIndex == -1)
+				mFrame.AllocationComboBox.SelectedIndex = mDepreciationAllocationEnumStringList.GetIndex(DepreciationAllocationEnum.StraightLine);
+			mFrame.AllocationComboBox.Enabled = true;
+			mFrame.PeriodsGrid.FixedRows = 1;
 		}
 		AllocationComboBoxChange();
 		// During an update the caller refills the grid itself, as FillData does with InitPeriods
@@ -578,6 +587,35 @@ public partial class FixedAssetManualDeprDetailState : FixedAssetTransactionBase
 	}
 
 	/// <summary>
+	/// With straight line the amount is spread evenly over the periods; the last period takes
+	/// the rounding rest. An amount above the corrected net book value is cut down to it unless
+	/// the area depreciates below zero.
+	/// </summary>
+	public void AmountNumberFieldExit()
+	{
+		if(mFrame.AllocationComboBox.SelectedIndex != mDepreciationAllocationEnumStringList.GetIndex(DepreciationAllocationEnum.StraightLine) || mTabRows <= 0)
+			return;
+		decimal amount = Math.Abs(mFrame.AmountNumberField.GetDecimal());
+		if(mFixedAssetArea != null && !mFixedAssetArea.FixedAssetGroupArea.DepBelowZero && amount > mCorrectedNetBookValue.ToDecimal())
+		{
+			PeriodsGridMessages();
+			amount = mCorrectedNetBookValue.ToDecimal();
+		}
+		mFrame.AmountNumberField.SetDecimal(amount);
+		decimal share = Math.Round(amount / mTabRows, 2, MidpointRounding.AwayFromZero);
+		decimal rest = amount;
+		for(int i = 0; i < mTabRows; i++)
+		{
+			decimal value = i == mTabRows - 1 ? rest : share;
+			rest -= value;
+			mFrame.PeriodsGrid.SetCellValue(3, i, true);
+			mFrame.PeriodsGrid.SetCellValue(4, i, value);
+		}
+		SumOfTargetAmounts();
+		FieldChange();
+	}
+
+	/// <summary>
 	/// </summary>
 	public void AllocationComboBoxChange()
 	{
@@ -585,16 +623,16 @@ public partial class FixedAssetManualDeprDetailState : FixedAssetTransactionBase
 		FieldChange();
 		// Every allocation other than straight line takes its amounts from the grid, so the total
 		// amount field is cleared and locked.
-		if(gw.AllocationComboBox.SelectedIndex != mDepreciationAllocationEnumStringList.GetIndex(DepreciationAllocationEnum.StraightLine))
+		if(mFrame.AllocationComboBox.SelectedIndex != mDepreciationAllocationEnumStringList.GetIndex(DepreciationAllocationEnum.StraightLine))
 		{
-			gw.AmountNumberField.Enabled = false;
-			gw.AmountNumberField.Text = "";
+			mFrame.AmountNumberField.Enabled = false;
+			mFrame.AmountNumberField.Text = "";
 		}
 		else
 		{
-			gw.AmountNumberField.Enabled = true;
-			gw.PeriodsGrid.HideInplaceEdit();
-			gw.PeriodsGrid.EditorMode = false;
+			mFrame.AmountNumberField.Enabled = true;
+			mFrame.PeriodsGrid.HideInplaceEdit();
+			mFrame.PeriodsGrid.EditorMode = false;
 		}
 
 		if(!mDocumentController.IsInUpdate())
@@ -610,7 +648,7 @@ public partial class FixedAssetManualDeprDetailState : FixedAssetTransactionBase
 	public void FieldChange()
 	{
 		// Saving is enabled only while a depreciation area is selected.
-		if(gw.DepreciationAreaComboBox.SelectedIndex != -1)
+		if(mFrame.DepreciationAreaComboBox.SelectedIndex != -1)
 			EnableSave();
 		else
 			SetChanged(false);
@@ -639,7 +677,7 @@ public partial class FixedAssetManualDeprDetailState : FixedAssetTransactionBase
 			mStateHelper.SetCompanyShort(aCom);
 			if(mDepreciationAreaStringList != null) mDepreciationAreaStringList.Dispose();
 			mDepreciationAreaStringList = new DepreciationAreaStringList(aCom, false, true);
-			gw.DepreciationAreaComboBox.VItems = mDepreciationAreaStringList;
+			mFrame.DepreciationAreaComboBox.VItems = mDepreciationAreaStringList;
 		}
 		
 		base.CheckCompany();
@@ -648,9 +686,9 @@ public partial class FixedAssetManualDeprDetailState : FixedAssetTransactionBase
 		mStateHelper.GetDate(ref aDate);
 		using(aDate)
 		{
-			gw.VFATransactionDateFinancialYearPanel_1.SetDate(aDate);
+			mFrame.VFATransactionDateFinancialYearPanel_1.SetDate(aDate);
 		}
-		gw.VFATransactionDateFinancialYearPanel_1.SetCompanyShort(mStateHelper.GetCompanyShort());
+		mFrame.VFATransactionDateFinancialYearPanel_1.SetCompanyShort(mStateHelper.GetCompanyShort());
 	}
 
 
@@ -683,7 +721,7 @@ public partial class FixedAssetManualDeprDetailState : FixedAssetTransactionBase
 			// used.
 			mTransaction.DepreciationAreaShort = mDepreciationAreaStringList.GetAreaBalanceSheet().DepreciationAreaShortObject;
 		}
-		mTransaction.TransactionType = gx.GetSelectedTransactionType();
+		mTransaction.TransactionType = mController.GetSelectedTransactionType();
 		mTransactionType = mTransaction.TransactionType;
 	}
 
@@ -696,17 +734,17 @@ public partial class FixedAssetManualDeprDetailState : FixedAssetTransactionBase
 		// fills the last row with the sum of target amounts
 		using(VFixed aSum = new VFixed(0))
 		{
-			if(gw.PeriodsGrid.FixedRows != 1)
+			if(mFrame.PeriodsGrid.FixedRows != 1)
 				return;
 				
 			for(int i = 0; i < mTabRows; i++)
 			{
-				using(VFixed aTmpFixed = new VFixed(gw.PeriodsGrid.GetCellValueAsFixed(4, i)))
+				using(VFixed aTmpFixed = new VFixed(mFrame.PeriodsGrid.GetCellValueAsFixed(4, i)))
 				{
 					aSum.op_Assign(aSum + aTmpFixed);
 				}
 			}
-			gw.PeriodsGrid.SetCellValue(4, mTabRows, aSum);
+			mFrame.PeriodsGrid.SetCellValue(4, mTabRows, aSum);
 		}
 	}
 
@@ -758,17 +796,17 @@ public partial class FixedAssetManualDeprDetailState : FixedAssetTransactionBase
 		tmpAmount = mFixedAssetArea.FixedAssetGroupArea.DepResValue;
 		using(stupidNewNetValue = new VFixed(mFixedAssetArea.NetBookValue - tmpAmount))
 			mCorrectedNetBookValue.op_Assign(stupidNewNetValue);
-		gw.PeriodsGrid.Empty();
+		mFrame.PeriodsGrid.Empty();
 		for (int jj = 0; jj < mExistingDepreciations.Count; jj++)
 		{
 			if(jj > 0)
-				gw.PeriodsGrid.AppendRow();
-			gw.PeriodsGrid.SetCellValue(0, jj, mExistingDepreciations[jj].PeriodName);
+				mFrame.PeriodsGrid.AppendRow();
+			mFrame.PeriodsGrid.SetCellValue(0, jj, mExistingDepreciations[jj].PeriodName);
 			if(mExistingDepreciations[jj].HasTransactionType)
 			{
-				gw.PeriodsGrid.SetCellValue(2, jj, gy.GetString(mExistingDepreciations[jj].TransactionType));
+				mFrame.PeriodsGrid.SetCellValue(2, jj, mTransactionEnumStringList.GetString(mExistingDepreciations[jj].TransactionType));
 				newValueTarget = mExistingDepreciations[jj].ExistingAmount;
-				gw.PeriodsGrid.SetCellValue(1, jj, newValueTarget);
+				mFrame.PeriodsGrid.SetCellValue(1, jj, newValueTarget);
 				newValueExisting = mExistingDepreciations[jj].ExistingAmount;
 				using(result1 = new VFixed(mCorrectedNetBookValue))
 					mCorrectedNetBookValue.op_Assign(result1 + newValueExisting);
@@ -779,7 +817,7 @@ public partial class FixedAssetManualDeprDetailState : FixedAssetTransactionBase
 			
 			// With straight line every period takes part. Fresh rows get NewAmount 0 (amount is
 			// never changed here), and rows already initialized keep their edited value.
-			if(gw.AllocationComboBox.SelectedIndex == mDepreciationAllocationEnumStringList.GetIndex(DepreciationAllocationEnum.StraightLine))
+			if(mFrame.AllocationComboBox.SelectedIndex == mDepreciationAllocationEnumStringList.GetIndex(DepreciationAllocationEnum.StraightLine))
 			{
 				mExistingDepreciations[jj].IsTransaction = true;
 				if(!mInitialized)
@@ -793,36 +831,36 @@ public partial class FixedAssetManualDeprDetailState : FixedAssetTransactionBase
 				decimal tmpValue = mExistingDepreciations[jj].ExistingAmount;
 				mExistingDepreciations[jj].NewAmount = tmpValue;
 			}
-			gw.PeriodsGrid.SetCellValue(3, jj, mExistingDepreciations[jj].IsTransaction);
+			mFrame.PeriodsGrid.SetCellValue(3, jj, mExistingDepreciations[jj].IsTransaction);
 			if(mExistingDepreciations[jj].IsTransaction)
 			{
 				decimal tmp = mExistingDepreciations[jj].NewAmount;
-				gw.PeriodsGrid.SetCellValue(4, jj, tmp);
+				mFrame.PeriodsGrid.SetCellValue(4, jj, tmp);
 			}
 			else
 			{
-				gw.PeriodsGrid.SetCellValue(4, jj, "");
+				mFrame.PeriodsGrid.SetCellValue(4, jj, "");
 			}
 		}
 		// From here on mTabRows is the index of the sum row when FixedRows is 1, and the plain row
 		// count otherwise. Loops with i < mTabRows therefore cover the period rows only and never
 		// the sum row.
-		mTabRows = gw.PeriodsGrid.GetRowCount();
-		if(gw.PeriodsGrid.FixedRows == 1)
+		mTabRows = mFrame.PeriodsGrid.GetRowCount();
+		if(mFrame.PeriodsGrid.FixedRows == 1)
 		{
 			mTabRows--;
-			gw.PeriodsGrid.SetCellValue(0, mTabRows, mRowName.Strings[0]);
-			gw.PeriodsGrid.SetCellValue(1, mTabRows, sumColumn5);
+			mFrame.PeriodsGrid.SetCellValue(0, mTabRows, mRowName.Strings[0]);
+			mFrame.PeriodsGrid.SetCellValue(1, mTabRows, sumColumn5);
 			SumOfTargetAmounts();
 		}
 		// The grid shows all rows plus one spare line, capped at 13 row heights. For example, 20
 		// rows give 13 * RowTemplate.Height + header height + 4.
-		int aTabRows = gw.PeriodsGrid.GetRowCount() + 1;
+		int aTabRows = mFrame.PeriodsGrid.GetRowCount() + 1;
 		if(aTabRows > 13)
 			aTabRows = 13;
-		gw.PeriodsGrid.Height = (aTabRows
-			* gw.PeriodsGrid.RowTemplate.Height)
-			+ gw.PeriodsGrid.ColumnHeadersHeight + 4;
+		mFrame.PeriodsGrid.Height = (aTabRows
+			* mFrame.PeriodsGrid.RowTemplate.Height)
+			+ mFrame.PeriodsGrid.ColumnHeadersHeight + 4;
 		
 		mInitialized = true;
 		}
@@ -832,7 +870,7 @@ public partial class FixedAssetManualDeprDetailState : FixedAssetTransactionBase
 	{
 		if (!mDocumentController.IsInUpdate())
 		{
-			if (!gw.VFATransactionDateFinancialYearPanel_1.GetFinancialYear().IsValidForDate((DateTime)aField.GetDate()))
+			if (!mFrame.VFATransactionDateFinancialYearPanel_1.GetFinancialYear().IsValidForDate((DateTime)aField.GetDate()))
 			{
 				TVMessageDialog.ShowMessage(mMessages.Strings[37]);
 			}
@@ -844,8 +882,8 @@ public partial class FixedAssetManualDeprDetailState : FixedAssetTransactionBase
 	{
 		// pass error message, reset areaComboBox and BaseClass
 		TVMessageDialog.ShowMessage(mMessages.Strings[errNo]);
-		gw.DepreciationAreaComboBox.SelectedIndex = -1;
-		gw.CurrencyEdit.Text = "";
+		mFrame.DepreciationAreaComboBox.SelectedIndex = -1;
+		mFrame.CurrencyEdit.Text = "";
 		FieldChange();
 		if(mDepreciationArea != null) mDepreciationArea.Dispose();
 		mDepreciationArea = null;
@@ -858,7 +896,7 @@ public partial class FixedAssetManualDeprDetailState : FixedAssetTransactionBase
 	private void CheckAmount(VFixed amount)
 	{
 		// sanity check for irregular input in amountfield
-		if (gx.IsBackToolButtonPressed()) return;
+		if (mController.IsBackToolButtonPressed()) return;
 		if (mDocumentController.IsInUpdate()) return;
 		using(VFixed tmpAmount = new VFixed(amount))
 		if(tmpAmount == 0)
@@ -882,7 +920,7 @@ public partial class FixedAssetManualDeprDetailState : FixedAssetTransactionBase
 					string message = mMessages.Strings[31];
 					string viewValue = FixedHelper.GetViewFixed(amount.op_Subscript(2));
 					string toolBarText;
-					toolBarText = gw.CurrencyEdit.Text;
+					toolBarText = mFrame.CurrencyEdit.Text;
 					message = String.Format(
 						message,
 						viewValue,
@@ -904,7 +942,7 @@ public partial class FixedAssetManualDeprDetailState : FixedAssetTransactionBase
 		{
 		for(int i = 0; i < mTabRows; i++)
 		{
-			using(VFixed amount = new VFixed(gw.PeriodsGrid.GetCellValueAsFixed(4, i)))
+			using(VFixed amount = new VFixed(mFrame.PeriodsGrid.GetCellValueAsFixed(4, i)))
 			using(VFixed aTmpAmount = new VFixed(tmpAmount))
 				tmpAmount.op_Assign(aTmpAmount + amount);
 		}
@@ -917,7 +955,7 @@ public partial class FixedAssetManualDeprDetailState : FixedAssetTransactionBase
 		using(VFixed aTmpAmount = new VFixed(tmpAmount))
 		if(aTmpAmount > aCorrectedNetBookValue)
 		{
-			gw.PeriodsGrid.PostGridDetailInvoked(4, 0, false);
+			mFrame.PeriodsGrid.PostGridDetailInvoked(4, 0, false);
 			return false;
 		}
 		}				

@@ -106,6 +106,22 @@ namespace VFixedAsset
             }
         }
 
+        public FixedAssetPerformanceDetailState(TVFixedAssetPerformanceDetailFrame frame, FixedAssetBaseController controller, DataSource<FixedAsset, FATransactionFromAccounting> dataSource)
+            : base(controller, dataSource)
+        {
+            mFrame = frame;
+            mController = controller;
+            mStateHelper = new VAssetaccountingStateHelper();
+            mAllocationEnumStringList = new PerformanceUnitsAllocationEnumStringList();
+            mFrame.AllocationComboBox.VItems = mAllocationEnumStringList;
+            mMessages = new TTntStringList();
+            mMessages.Add("The units of the financial year exceed the remaining units");
+            mMessages.Add("The units of the financial year are 0");
+            mRowName = new TTntStringList();
+            mRowName.Add("Total");
+            mCorrectedRemainUnits = new VFixed();
+        }
+
         public override TVTranslator GetTranslator()
         {
             TVTranslator translator = mFrame.DetailTranslator;
@@ -765,18 +781,18 @@ namespace VFixedAsset
             switch (col)
             {
                 case 1:
-                    Format = VFormatType.VFI_DECIMAL;
+                    Format = VFormatType.Numeric;
                     DecimalPlaces = 0;
                     break;
 
                 case 2:
                     // The totals row has no depreciated flag, so it keeps the default format.
                     if (row != mTabRows)
-                        Format = VFormatType.VFC_BOOLEAN;
+                        Format = VFormatType.Checkbox;
                     break;
 
                 case 3:
-                    Format = VFormatType.VFI_DECIMAL;
+                    Format = VFormatType.Numeric;
                     DecimalPlaces = 2;
                     break;
             }

@@ -9,18 +9,11 @@ using VWE.Framework.Base.Classes;
 using BaseWrapper;
 using VarCom10;
 using ForwardSoftware.Windows.Forms;
-using VCostingBaseDialogs.Dialogs;
-using VCostingBaseDialogs.Services;
-using VCostingBaseDialogs.StringLists;
-using VNomledgerComponents.StringLists;
 
 using AssetAccountingWrapper;
 using FrameworkWrapper;
 using VAssetaccountingSetup;
-using VAssetAccountingDialogs.StringLists;
 using VAssetAccountingStringLists;
-using VFrameworkComponents.Frames;
-using VNomledgerStringLists.StringLists;
 
 namespace VFixedAsset
 {  
@@ -53,6 +46,20 @@ namespace VFixedAsset
     public static string STATE_ID = "FixedAssetPerformanceListState";  
     private List<string> mPeriods;
     
+    public FixedAssetPerformanceListState(TVFixedAssetPerformanceListFrame frame, FixedAssetBaseController controller, DataSource<FixedAsset, FATransactionFromAccounting> dataSource)
+      : base(controller)
+    {
+      mFrame = frame;
+      mController = controller;
+      mDataSource = dataSource;
+      mGrid = frame.Grid;
+      mStateHelper = new VAssetaccountingStateHelper();
+      mAllocationEnumStringList = new PerformanceUnitsAllocationEnumStringList();
+      mMessages = new TTntStringList();
+      mMessages.Add("No depreciation area of this fixed asset depreciates by performance units");
+      mPeriods = new List<string>();
+    }
+
     public override TVTranslator GetTranslator()
     {
       TVTranslator Result = mFrame.ListTranslator;
@@ -371,17 +378,17 @@ namespace VFixedAsset
             {
               case 0:
               case 4:
-                  Format = VFormatType.vftNumeric;
+                  Format = VFormatType.Numeric;
                   DecimalPlaces = 2;
                   break;
               case 1:
               case 2:
               case 3:
-                  Format = VFormatType.vftNumeric;
+                  Format = VFormatType.Numeric;
                   break;
               // Offset 5 is column 8, where FillData writes IsCompletelyDepreciated.
               case 5:
-                  Format = VFormatType.vftDate;
+                  Format = VFormatType.Date;
                   break;
       }
     }

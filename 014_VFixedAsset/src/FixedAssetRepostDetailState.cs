@@ -16,7 +16,7 @@ namespace VFixedAsset
         private VAssetAccountingStringLists.StatusEnumStringList mStatusEnumStringList;
         private System.Collections.Generic.List<AssetAccountingWrapper.FixedAssetTransaction> mTransactions;
         private AssetAccountingWrapper.FixedAsset mFixedAsset;
-        private FrameworkWrapper.QuantityUnit mQuantityUnit;
+        private BasicCostingWrapper.QuantityUnit mQuantityUnit;
         /// <summary>
         /// Quantity held by the source asset, loaded in GetQuantity; zero when the asset has no
         /// quantity unit. It is the upper bound, in absolute value, for the quantity that can be
@@ -56,6 +56,18 @@ namespace VFixedAsset
 
         public static string STATE_ID = "FixedAssetRepostDetailState";
 
+        public FixedAssetRepostDetailState(TVFixedAssetRepostDetailFrame frame, FixedAssetBaseController controller, VarCom10.DataSource<AssetAccountingWrapper.FixedAsset, AssetAccountingWrapper.FATransactionFromAccounting> dataSource)
+            : base(ref frame, controller, dataSource)
+        {
+            mTVFASelectFixedAssetForm = new VAssetAccountingDialogs.TVFASelectFixedAssetForm();
+            mQuantityUnitStringList = new FrameworkStringLists.QuantityUnitStringList(true);
+            mStatusEnumStringList = new VAssetAccountingStringLists.StatusEnumStringList();
+            mMaxQuantity = new BaseWrapper.VFixed();
+            mQuantity = new BaseWrapper.VFixed();
+            mMaxAmount = new BaseWrapper.VFixed();
+            mFrame.QuantityUnitComboBox.VItems = mQuantityUnitStringList;
+        }
+
         /// <summary>
         /// Loads the screen from mTransactions. This assumes there is one transaction per
         /// depreciation area, with the header fields taken from the first transaction. It runs
@@ -70,14 +82,14 @@ namespace VFixedAsset
 
             using (var guard = new VarCom10.Guard(mDocumentController))
             {
-                gw.VFATransactionDateFinancialYearPanel_1.SetTypeLabelCaption(gy.GetString(mTransactionType));
-                gw.VFATransactionDateFinancialYearPanel_1.SetTypeLabelVisible(true);
-                gw.FromCodeEdit.Text = mBo.FixedAssetShort.Code;
-                gw.FromCodeShortEdit.Text = mBo.FixedAssetShort.LocalizedShortName;
+                mFrame.VFATransactionDateFinancialYearPanel_1.SetTypeLabelCaption(mTransactionEnumStringList.GetString(mTransactionType));
+                mFrame.VFATransactionDateFinancialYearPanel_1.SetTypeLabelVisible(true);
+                mFrame.FromCodeEdit.Text = mBo.FixedAssetShort.Code;
+                mFrame.FromCodeShortEdit.Text = mBo.FixedAssetShort.LocalizedShortName;
                 if (mFixedAsset != null)
                 {
-                    gw.ToCodeEditPanel.Text = mFixedAsset.FixedAssetShort.Code;
-                    gw.ToCodeShortEdit.Text = mFixedAsset.FixedAssetShort.LocalizedShortName;
+                    mFrame.ToCodeEditPanel.Text = mFixedAsset.FixedAssetShort.Code;
+                    mFrame.ToCodeShortEdit.Text = mFixedAsset.FixedAssetShort.LocalizedShortName;
                 }
                 bool notFullDisposal = true;
                 bool periodOpen = true;
@@ -88,34 +100,34 @@ namespace VFixedAsset
                         // The header fields are shared by all transactions, so only the first one
                         // is read.
                         trtn = mTransactions[0];
-                        gw.DisposalCheckBox.Checked = trtn.CalculateDisposalDepr;
+                        mFrame.DisposalCheckBox.Checked = trtn.CalculateDisposalDepr;
                         using (BaseWrapper.VDate trDt = new BaseWrapper.VDate(trtn.TransactionDate))
                         {
-                            gw.VFATransactionDateFinancialYearPanel_1.SetDate(trDt);
+                            mFrame.VFATransactionDateFinancialYearPanel_1.SetDate(trDt);
                         }
-                        gw.VFATransactionDateFinancialYearPanel_1.SetFinancialYear(trtn.FinancialYear);
+                        mFrame.VFATransactionDateFinancialYearPanel_1.SetFinancialYear(trtn.FinancialYear);
                         System.DateTime docD = trtn.DocumentDate;
-                        gw.DocumentDateField.SetDate(docD);
-                        gw.ReferenceNumberEdit.Text = trtn.ReferenceNumber;
+                        mFrame.DocumentDateField.SetDate(docD);
+                        mFrame.ReferenceNumberEdit.Text = trtn.ReferenceNumber;
                         System.DateTime procD = trtn.ProcessingDate;
-                        gw.ProcessingDateField.SetDate(procD);
-                        gw.PostingTextEdit.Text = trtn.PostingText;
+                        mFrame.ProcessingDateField.SetDate(procD);
+                        mFrame.PostingTextEdit.Text = trtn.PostingText;
                         if (trtn.TransactionType == AssetAccountingWrapper.TransactionEnum.TE_FIXED_RE_POSTING)
                         {
-                            gw.FullRepostCheckBox.Checked = true;
+                            mFrame.FullRepostCheckBox.Checked = true;
                         }
                         else
                         {
-                            gw.FullRepostCheckBox.Checked = false;
+                            mFrame.FullRepostCheckBox.Checked = false;
                         }
                         ShowQuantity();
-                        gw.TransferQuantityCheckBox.Checked = trtn.IsQuantityForToFixedAsset;
-                        gw.NoteMemo.Text = trtn.Note;
+                        mFrame.TransferQuantityCheckBox.Checked = trtn.IsQuantityForToFixedAsset;
+                        mFrame.NoteMemo.Text = trtn.Note;
                         mStateHelper.SetAnalysisCodes(trtn.AnalysisCodesObj,
-                            gw.AnalysisCodesGrid);
+                            mFrame.AnalysisCodesGrid);
                         // The grid is emptied once, on the first area, and later areas each append
                         // a row. Row i therefore always matches list index i.
-                        gw.DepreciationAreasGrid.Empty();
+                        mFrame.DepreciationAreasGrid.Empty();
                         // Called here to work out which periods are closed for the loaded document
                         // date before the rows are filled. It can also overwrite the processing
                         // date when mDateChanged is false.
@@ -123,16 +135,16 @@ namespace VFixedAsset
                     }
                     else
                     {
-                        gw.DepreciationAreasGrid.AppendRow();
+                        mFrame.DepreciationAreasGrid.AppendRow();
                     }
                     dprc = mDepreciationAreaStringList.GetObject(ref i).DepreciationAreaShortObject;
                     if (dprc.BelongsToBalanceSheet)
                     {
                         mRowBalanceSheet = i;
                     }
-                    gw.DepreciationAreasGrid.SetCellValue(0, i, dprc.Code);
-                    gw.DepreciationAreasGrid.SetCellValue(1, i, false);
-                    gw.DepreciationAreasGrid.SetCellValue(2, i, dprc.Currency.Code);
+                    mFrame.DepreciationAreasGrid.SetCellValue(0, i, dprc.Code);
+                    mFrame.DepreciationAreasGrid.SetCellValue(1, i, false);
+                    mFrame.DepreciationAreasGrid.SetCellValue(2, i, dprc.Currency.Code);
                     // An area is ticked only if it is neither fully disposed nor in a closed
                     // period. Otherwise the stored transaction is shown with the tick cleared.
                     notFullDisposal = !mFullDisposal[i];
@@ -153,9 +165,9 @@ namespace VFixedAsset
                             {
                                 chkedVal = 0;
                             }
-                            gw.DepreciationAreasGrid.SetCellValue(1, i, chkedVal != 0);
+                            mFrame.DepreciationAreasGrid.SetCellValue(1, i, chkedVal != 0);
                             decimal amnt = trnsct.Amount;
-                            gw.DepreciationAreasGrid.SetCellValue(4, i, amnt);
+                            mFrame.DepreciationAreasGrid.SetCellValue(4, i, amnt);
                         }
                         else
                         {
@@ -181,33 +193,33 @@ namespace VFixedAsset
             for (int i = 0; i < mDepreciationAreaStringList.Count; ++i)
             {
 
-                if (!gw.DepreciationAreasGrid.GetCellValueAsBool(1, i))
+                if (!mFrame.DepreciationAreasGrid.GetCellValueAsBool(1, i))
                 {
                     continue;
                 }
                 AssetAccountingWrapper.FixedAssetTransaction trn = new AssetAccountingWrapper.FixedAssetTransaction();
 
-                trn.CalculateDisposalDepr = gw.DisposalCheckBox.Checked;
+                trn.CalculateDisposalDepr = mFrame.DisposalCheckBox.Checked;
                 // GetDate hands back a new VDate, and the using block disposes it.
                 BaseWrapper.VDate trDt = null;
-                gw.VFATransactionDateFinancialYearPanel_1.GetDate(ref trDt);
+                mFrame.VFATransactionDateFinancialYearPanel_1.GetDate(ref trDt);
                 using (trDt)
                 {
                     trn.TransactionDate = (System.DateTime)trDt.ToDateTime();
                 }
-                trn.FinancialYear = gw.VFATransactionDateFinancialYearPanel_1.GetFinancialYear();
+                trn.FinancialYear = mFrame.VFATransactionDateFinancialYearPanel_1.GetFinancialYear();
                 trn.DepreciationAreaShort = mDepreciationAreaStringList.GetObject(ref i).DepreciationAreaShortObject;
-                trn.DocumentDate = (System.DateTime)gw.DocumentDateField.GetVDate().ToDateTime();
-                trn.ReferenceNumber = gw.ReferenceNumberEdit.Text;
-                trn.ProcessingDate = (System.DateTime)gw.ProcessingDateField.GetVDate().ToDateTime();
-                trn.PostingText = gw.PostingTextEdit.Text;
+                trn.DocumentDate = (System.DateTime)mFrame.DocumentDateField.GetVDate().ToDateTime();
+                trn.ReferenceNumber = mFrame.ReferenceNumberEdit.Text;
+                trn.ProcessingDate = (System.DateTime)mFrame.ProcessingDateField.GetVDate().ToDateTime();
+                trn.PostingText = mFrame.PostingTextEdit.Text;
                 // The transaction type chosen on entry, repost addition, takes priority over the
                 // full-repost checkbox.
                 if (mRepostAddition)
                 {
                     trn.TransactionType = AssetAccountingWrapper.TransactionEnum.TE_FIXED_REPOST_ADDITION;
                 }
-                else if (gw.FullRepostCheckBox.Checked)
+                else if (mFrame.FullRepostCheckBox.Checked)
                 {
                     trn.TransactionType = AssetAccountingWrapper.TransactionEnum.TE_FIXED_RE_POSTING;
                 }
@@ -227,19 +239,19 @@ namespace VFixedAsset
                 // negative.
                 decimal qntity = mQuantity.ToDecimal();
                 trn.Quantity = qntity;
-                trn.IsQuantityForToFixedAsset = gw.TransferQuantityCheckBox.Checked;
+                trn.IsQuantityForToFixedAsset = mFrame.TransferQuantityCheckBox.Checked;
                 FrameworkWrapper.VCurrency cur = mDepreciationAreaStringList.GetObject(ref i).DepreciationAreaShortObject.Currency;
                 decimal amt;
                 // Multiplying by -1 turns the positive amount in the grid into the negative amount
                 // posted; for example, a grid value of 1500.00 is stored as -1500.00.
-                using (var field = new BaseWrapper.VFixed(gw.DepreciationAreasGrid.GetCellValueAsFixed(4, i)))
+                using (var field = new BaseWrapper.VFixed(mFrame.DepreciationAreasGrid.GetCellValueAsFixed(4, i)))
                 {
                     amt = (field * -1).ToDecimal();
                 }
                 trn.Amount = amt;
-                trn.Note = gw.NoteMemo.Text;
+                trn.Note = mFrame.NoteMemo.Text;
                 trn.AnalysisCodesObj =
-                    mStateHelper.GetAnalysisCodes(gw.AnalysisCodesGrid);
+                    mStateHelper.GetAnalysisCodes(mFrame.AnalysisCodesGrid);
                 AssetAccountingWrapper.FixedAssetShort mFAShort;
                 mFAShort = mBo.FixedAssetShort;
                 if (mFAShort.HasAssetAccount)
@@ -267,13 +279,13 @@ namespace VFixedAsset
         /// </summary>
         public override void Initialize()
         {
-            gw.SetState(this);
+            mFrame.SetState(this);
             try
             {
                 mRepostAddition = false;
                 // This must be set before FillData, which shows it as the type label, and before
                 // InitTransaction, which copies it onto each transaction.
-                mTransactionType = gx.GetSelectedTransactionType();
+                mTransactionType = mController.GetSelectedTransactionType();
                 if (mTransactionType == AssetAccountingWrapper.TransactionEnum.TE_FIXED_REPOST_ADDITION)
                 {
                     mRepostAddition = true;
@@ -294,8 +306,8 @@ namespace VFixedAsset
                     GetQuantity();
                     SetChanged(false);
                     mDateChanged = false;
-                    gw.ToCodeEditPanel.Text = "";
-                    gw.ToCodeShortEdit.Text = "";
+                    mFrame.ToCodeEditPanel.Text = "";
+                    mFrame.ToCodeShortEdit.Text = "";
                     mFixedAsset = null;
                     // Both flag arrays are rebuilt after InitTransaction, so they match the area
                     // list that CheckCompany may just have replaced.
@@ -324,7 +336,7 @@ namespace VFixedAsset
 
         public override void StartLocaleUpdate()
         {
-            gw.DepreciationAreasGrid.Translate();
+            mFrame.DepreciationAreasGrid.Translate();
             base.StartLocaleUpdate();
         }
 
@@ -390,7 +402,7 @@ namespace VFixedAsset
             AssetAccountingWrapper.FixedAssetShort mFixedAssetShort = null;
             string mssgTxt = null, strFromStatus = null, strToStatus = null;
             // Unless forced, the dialog is skipped when the code field has not been edited.
-            if (!mustShow && !gw.ToCodeEditPanel.IsChanged()) return;
+            if (!mustShow && !mFrame.ToCodeEditPanel.IsChanged()) return;
             assetsToIgnore = new System.Collections.Generic.List<AssetAccountingWrapper.FixedAssetShort>();
             assetsToIgnore.Add(new AssetAccountingWrapper.FixedAssetShort(mBo.FixedAssetShort));
             tvfaSelFaForm = new VAssetAccountingDialogs.TVFASelectFixedAssetForm();
@@ -400,8 +412,8 @@ namespace VFixedAsset
             VarCom10.NetHelpers.delVec(ref assetsToIgnore);
             flt = new AssetAccountingWrapper.FixedAssetFilter();
             flt.Company = mStateHelper.GetCompanyShort();
-            flt.Type = AssetAccountingWrapper.FolderEnum.FE_FIXED;
-            flt.Code = gw.ToCodeEditPanel.Text.Trim();
+            flt.Type = AssetAccountingWrapper.FolderEnum.ASSET;
+            flt.Code = mFrame.ToCodeEditPanel.Text.Trim();
             if (tvfaSelFaForm.ShowFixedAssets(flt, mustShow, false) == System.Windows.Forms.DialogResult.OK)
             {
 
@@ -426,8 +438,8 @@ namespace VFixedAsset
                     return;
                 }
 
-                gw.ToCodeEditPanel.Text = mFixedAsset.FixedAssetShort.Code;
-                gw.ToCodeShortEdit.Text = mFixedAsset.FixedAssetShort.LocalizedShortName;
+                mFrame.ToCodeEditPanel.Text = mFixedAsset.FixedAssetShort.Code;
+                mFrame.ToCodeShortEdit.Text = mFixedAsset.FixedAssetShort.LocalizedShortName;
                 if (CheckFromToStatus(fromStatus, toStatus))
                 {
                     // Full-disposal flags are rebuilt from both assets: an area fully disposed on
@@ -449,20 +461,20 @@ namespace VFixedAsset
                     // SE_PART_OF_GROUP only accepts a target with the same status.
                     mssgTxt = string.Format(mMessages.Strings[25], strFromStatus, strToStatus);
                     VarCom10.TVMessageDialog.ShowMessage(mssgTxt);
-                    gw.ToCodeEditPanel.Text = "";
+                    mFrame.ToCodeEditPanel.Text = "";
                 }
-                gw.ToCodeEditPanel.Focus();
+                mFrame.ToCodeEditPanel.Focus();
 
             }
             else
             {
-                gw.ToCodeEditPanel.Text = "";
+                mFrame.ToCodeEditPanel.Text = "";
             }
             // The code field is empty when the pick was rejected or cancelled, so the target asset
             // is dropped as well.
-            if (string.IsNullOrEmpty(gw.ToCodeEditPanel.Text))
+            if (string.IsNullOrEmpty(mFrame.ToCodeEditPanel.Text))
             {
-                gw.ToCodeShortEdit.Text = "";
+                mFrame.ToCodeShortEdit.Text = "";
                 mFixedAsset?.Dispose();
                 mFixedAsset = null;
             }
@@ -478,7 +490,7 @@ namespace VFixedAsset
         /// </summary>
         public void DepreciationAreasGridVOnCanEditCell(int row, int col, ref bool CanEdit)
         {
-            if (!gw.DepreciationAreasGrid.IsRowIndexValid(row) || !gw.DepreciationAreasGrid.IsColumnIndexValid(col))
+            if (!mFrame.DepreciationAreasGrid.IsRowIndexValid(row) || !mFrame.DepreciationAreasGrid.IsColumnIndexValid(col))
                 return;
 
             CanEdit = false;
@@ -496,7 +508,7 @@ namespace VFixedAsset
             {
                 // The amount can be edited only on a ticked row and only for a partial repost; a
                 // full repost always uses the full acquisition value.
-                if (!gw.FullRepostCheckBox.Checked && gw.DepreciationAreasGrid.GetCellValueAsBool(1, row))
+                if (!mFrame.FullRepostCheckBox.Checked && mFrame.DepreciationAreasGrid.GetCellValueAsBool(1, row))
                 {
                     CanEdit = true;
                 }
@@ -504,7 +516,7 @@ namespace VFixedAsset
             }
         }
 
-        public void DepreciationAreasGridGetFormat(int col, int row, ref VFormatType Format, ref int DecimalPlaces)
+        public void DepreciationAreasGridGetFormat(int col, int row, ref VarCom10.VFormatType Format, ref int DecimalPlaces)
         {
             switch (col)
             {
@@ -513,13 +525,13 @@ namespace VFixedAsset
                     break;
 
                 case 1:
-                    Format = VFormatType.VFTBoolean;
+                    Format = VarCom10.VFormatType.Checkbox;
                     break;
 
                 case 3:
                 case 4:
                 case 5:
-                    Format = VFormatType.VFTNumber;
+                    Format = VarCom10.VFormatType.Numeric;
                     DecimalPlaces = 2;
                     break;
             }
@@ -539,7 +551,7 @@ namespace VFixedAsset
 
             if (state)
             {
-                gw.DepreciationAreasGrid.Refresh();
+                mFrame.DepreciationAreasGrid.Refresh();
             }
             else
             {
@@ -549,9 +561,9 @@ namespace VFixedAsset
                     VarCom10.TVMessageDialog.ShowMessage(mMessages.Strings[1]);
                 }
                 bool foundOne = false;
-                for (int i = 0; i < gw.DepreciationAreasGrid.GetRowCount(); i++)
+                for (int i = 0; i < mFrame.DepreciationAreasGrid.GetRowCount(); i++)
                 {
-                    if (gw.DepreciationAreasGrid.GetCellValueAsBool(1, i))
+                    if (mFrame.DepreciationAreasGrid.GetCellValueAsBool(1, i))
                     {
                         foundOne = true;
                         break;
@@ -561,11 +573,11 @@ namespace VFixedAsset
                 if (!foundOne)
                 {
                     VarCom10.TVMessageDialog.ShowMessage(mMessages.Strings[0]);
-                    gw.DepreciationAreasGrid.SetCellValue(1, row, true);
+                    mFrame.DepreciationAreasGrid.SetCellValue(1, row, true);
                     SetValues(row);
                 }
-                gw.DepreciationAreasGrid.SelectCellAt(1, row);
-                gw.DepreciationAreasGrid.Refresh();
+                mFrame.DepreciationAreasGrid.SelectCellAt(1, row);
+                mFrame.DepreciationAreasGrid.Refresh();
             }
         }
 
@@ -583,12 +595,12 @@ namespace VFixedAsset
             {
                 value *= lesn1;
             }
-            gw.DepreciationAreasGrid.SetCellValue(4, row, value);
+            mFrame.DepreciationAreasGrid.SetCellValue(4, row, value);
             decimal amnt = mMaxAmount.ToDecimal();
             if (value > amnt)
             {
                 infoMssg = string.Format(mMessages.Strings[24],
-                    gw.DepreciationAreasGrid.GetHeaderText(4));
+                    mFrame.DepreciationAreasGrid.GetHeaderText(4));
                 VarCom10.TVMessageDialog.ShowMessage(infoMssg);
             }
             // Recomputes the remaining-value column for every row.
@@ -604,7 +616,7 @@ namespace VFixedAsset
         {
             FrameworkWrapper.VCurrency cur1 = null;
 
-            if (!gw.DepreciationAreasGrid[col, row].IsInEditMode) { return; }
+            if (!mFrame.DepreciationAreasGrid[col, row].IsInEditMode) { return; }
             decimal val = VCostingHelper.MAStringHelper.ToDecimal(Value);
             DepreciationAreasGridValueValidate(col, row, val, ref valid);
 
@@ -613,7 +625,7 @@ namespace VFixedAsset
                 return;
 
             cur1 = mDepreciationAreaStringList.GetObject(ref row).DepreciationAreaShortObject.Currency;
-            for (int lesn1 = 1; lesn1 < gw.DepreciationAreasGrid.GetRowCount(); lesn1++)
+            for (int lesn1 = 1; lesn1 < mFrame.DepreciationAreasGrid.GetRowCount(); lesn1++)
             {
                 // IsAreaActive is false only for a row that is fully disposed with its period
                 // still open. Closed-period rows and unticked rows are still overwritten.
@@ -636,14 +648,14 @@ namespace VFixedAsset
         public void SelectAllActionExecute()
         {
             FieldChange();
-            for (int i = 0; i < gw.DepreciationAreasGrid.GetRowCount(); i++)
+            for (int i = 0; i < mFrame.DepreciationAreasGrid.GetRowCount(); i++)
             {
-                gw.DepreciationAreasGrid.SetCellValue(1,
+                mFrame.DepreciationAreasGrid.SetCellValue(1,
                     i,
                     !mFullDisposal[i] && !mPeriodClosed[i]);
             }
             SetDepreciationAreas();
-            gw.DepreciationAreasGrid.Refresh();
+            mFrame.DepreciationAreasGrid.Refresh();
         }
 
         /// <summary>
@@ -657,7 +669,7 @@ namespace VFixedAsset
             VarCom10.Guard guard1 = null;
             // Leaving the field with the back button skips the checks, so no messages pop up while
             // the user navigates away.
-            if (gx.IsBackToolButtonPressed())
+            if (mController.IsBackToolButtonPressed())
                 return;
 
             using (VarCom10.VWaitCursor cw = new VarCom10.VWaitCursor())
@@ -666,13 +678,13 @@ namespace VFixedAsset
                 // that were closed before.
                 InitPeriodClosed();
 
-                if (gw.DocumentDateField.GetVDate().IsEmpty())
+                if (mFrame.DocumentDateField.GetVDate().IsEmpty())
                 {
                     // An empty document date is replaced with a new VDate before the year check.
-                    gw.DocumentDateField.SetDate(new BaseWrapper.VDate());
+                    mFrame.DocumentDateField.SetDate(new BaseWrapper.VDate());
                 }
-                CheckDateForCorrectFY(gw.DocumentDateField);
-                mStateHelper.SetDate(gw.DocumentDateField.GetVDate());
+                CheckDateForCorrectFY(mFrame.DocumentDateField);
+                mStateHelper.SetDate(mFrame.DocumentDateField.GetVDate());
                 bool periodClosed = false;
 
                 try
@@ -711,8 +723,8 @@ namespace VFixedAsset
                 // ProcessingDateFieldChange, which would set mDateChanged.
                 using (guard1 = new VarCom10.Guard(mDocumentController))
                 {
-                    gw.ProcessingDateField.SetDate(gw.DocumentDateField.GetDate());
-                    CheckDateForCorrectFY(gw.ProcessingDateField);
+                    mFrame.ProcessingDateField.SetDate(mFrame.DocumentDateField.GetDate());
+                    CheckDateForCorrectFY(mFrame.ProcessingDateField);
                 }
             }
         }
@@ -720,7 +732,7 @@ namespace VFixedAsset
         public void ProcessingDateFieldExit()
         {
             // Clearing the processing date goes back to following the document date.
-            if (gw.ProcessingDateField.GetVDate().IsEmpty())
+            if (mFrame.ProcessingDateField.GetVDate().IsEmpty())
             {
                 mDateChanged = false;
                 DocumentDateFieldExit();
@@ -728,7 +740,7 @@ namespace VFixedAsset
 
             if (!mDateChanged) //Date changed by user
                 return;
-            CheckDateForCorrectFY(gw.ProcessingDateField);
+            CheckDateForCorrectFY(mFrame.ProcessingDateField);
         }
 
         public void ProcessingDateFieldChange()
@@ -747,14 +759,14 @@ namespace VFixedAsset
         /// </summary>
         public void FullRepostCheckBoxClick()
         {
-            if (gw.FullRepostCheckBox.Checked)
+            if (mFrame.FullRepostCheckBox.Checked)
             {
                 BaseWrapper.VFixed field = new BaseWrapper.VFixed(mMaxQuantity);
-                gw.QuantityNumberField.SetFixed(new BaseWrapper.VFixed(field * -1));
-                mQuantity.op_Assign(gw.QuantityNumberField.GetFixed());
+                mFrame.QuantityNumberField.SetFixed(new BaseWrapper.VFixed(field * -1));
+                mQuantity.op_Assign(mFrame.QuantityNumberField.GetFixed());
             }
             SetDepreciationAreas();
-            gw.DepreciationAreasGrid.Refresh();
+            mFrame.DepreciationAreasGrid.Refresh();
         }
 
         public void DisposalCheckBoxClick()
@@ -774,7 +786,7 @@ namespace VFixedAsset
             mQuantityUnit?.Dispose();
             mQuantityUnit = null;
             bool hasQuantity = false;
-            if (gw.QuantityUnitComboBox.SelectedIndex > fvIndex1)
+            if (mFrame.QuantityUnitComboBox.SelectedIndex > fvIndex1)
             {
                 BaseWrapper.VFixed field = new BaseWrapper.VFixed(mMaxQuantity);
                 // hasQuantity is true when the quantity held is not zero.
@@ -782,18 +794,18 @@ namespace VFixedAsset
             }
             if (hasQuantity)
             {
-                gw.QuantityNumberField.Enabled = true;
-                int nuInd = gw.QuantityUnitComboBox.SelectedIndex;
-                gw.QuantityNumberField.DecimalPlaces = mQuantityUnitStringList.GetObject(ref nuInd).DecimalPlaces;
-                int quInd = gw.QuantityUnitComboBox.SelectedIndex;
-                mQuantityUnit = new FrameworkWrapper.QuantityUnit(mQuantityUnitStringList.GetObject(ref quInd));
+                mFrame.QuantityNumberField.Enabled = true;
+                int nuInd = mFrame.QuantityUnitComboBox.SelectedIndex;
+                mFrame.QuantityNumberField.DecimalPlaces = mQuantityUnitStringList.GetObject(ref nuInd).DecimalPlaces;
+                int quInd = mFrame.QuantityUnitComboBox.SelectedIndex;
+                mQuantityUnit = new BasicCostingWrapper.QuantityUnit(mQuantityUnitStringList.GetObject(ref quInd));
             }
             else
             {
-                gw.QuantityNumberField.Enabled = false;
+                mFrame.QuantityNumberField.Enabled = false;
                 decimal decValue = fvIndex1;
-                gw.QuantityNumberField.SetFixed(decValue);
-                gw.QuantityNumberField.DecimalPlaces = 0;
+                mFrame.QuantityNumberField.SetFixed(decValue);
+                mFrame.QuantityNumberField.DecimalPlaces = 0;
             }
             QuantityNumberFieldChange();
         }
@@ -808,24 +820,24 @@ namespace VFixedAsset
             int nValue = 0, nVlaue = -1, decimalP;
             string msgStr = null, sVString = null, sMString = null, unStr = null;
 
-            if (gw.QuantityNumberField.GetDecimal() > nValue)
+            if (mFrame.QuantityNumberField.GetDecimal() > nValue)
             {
                 decimal vVlaue = nVlaue;
-                decimal rVal = gw.QuantityNumberField.GetDecimal() * vVlaue;
-                gw.QuantityNumberField.SetDecimal(rVal);
+                decimal rVal = mFrame.QuantityNumberField.GetDecimal() * vVlaue;
+                mFrame.QuantityNumberField.SetDecimal(rVal);
             }
             msgStr = null;
             BaseWrapper.VFixed field, field2;
             field2 = new BaseWrapper.VFixed(mMaxQuantity);
             decimal comparingVal = (field2 * -1).ToDecimal();
-            if (gw.QuantityNumberField.GetDecimal() < comparingVal)
+            if (mFrame.QuantityNumberField.GetDecimal() < comparingVal)
             {
-                decimalP = gw.QuantityUnitComboBox.SelectedIndex;
+                decimalP = mFrame.QuantityUnitComboBox.SelectedIndex;
                 decimalP = mQuantityUnitStringList.GetObject(ref decimalP).DecimalPlaces;
                 sVString = null;
                 sMString = null;
                 unStr = null;
-                sVString = gw.QuantityLabel.Text;
+                sVString = mFrame.QuantityLabel.Text;
                 // The maximum is formatted with the decimal places of the selected unit.
                 sMString = VarCom10.FixedHelper.GetViewFixed(mMaxQuantity.op_Subscript(decimalP));
                 unStr = "";
@@ -836,14 +848,14 @@ namespace VFixedAsset
                 msgStr = string.Format(mMessages.Strings[7], sVString, sMString, unStr);
                 VarCom10.TVMessageDialog.ShowMessage(msgStr);
                 field = new BaseWrapper.VFixed(mMaxQuantity);
-                gw.QuantityNumberField.SetFixed(new BaseWrapper.VFixed(field * -1));
-                gw.QuantityNumberField.Focus();
+                mFrame.QuantityNumberField.SetFixed(new BaseWrapper.VFixed(field * -1));
+                mFrame.QuantityNumberField.Focus();
             }
             else
             {
                 CheckQuantityUnits();
                 // mQuantity is only updated when the entered value is within range.
-                mQuantity.op_Assign(gw.QuantityNumberField.GetFixed());
+                mQuantity.op_Assign(mFrame.QuantityNumberField.GetFixed());
             }
         }
 
@@ -852,22 +864,22 @@ namespace VFixedAsset
             int num = 0;
             FieldChange();
             decimal decValue = num;
-            if (gw.QuantityNumberField.GetDecimal() == decValue)
+            if (mFrame.QuantityNumberField.GetDecimal() == decValue)
             {
                 // Transferring quantity to the target only makes sense when the quantity is not
                 // zero.
-                gw.TransferQuantityCheckBox.Enabled = false;
+                mFrame.TransferQuantityCheckBox.Enabled = false;
             }
             else
             {
-                gw.TransferQuantityCheckBox.Enabled = true;
+                mFrame.TransferQuantityCheckBox.Enabled = true;
             }
         }
 
         public void TransferQuantityCheckBoxClick()
         {
             FieldChange();
-            if (gw.TransferQuantityCheckBox.Checked)
+            if (mFrame.TransferQuantityCheckBox.Checked)
             {
                 CheckQuantityUnits();
             }
@@ -906,9 +918,9 @@ namespace VFixedAsset
             mStateHelper.GetDate(ref date1);
             using (date1)
             {
-                gw.VFATransactionDateFinancialYearPanel_1.SetDate(date1);
+                mFrame.VFATransactionDateFinancialYearPanel_1.SetDate(date1);
             }
-            gw.VFATransactionDateFinancialYearPanel_1.SetCompanyShort(mStateHelper.GetCompanyShort());
+            mFrame.VFATransactionDateFinancialYearPanel_1.SetCompanyShort(mStateHelper.GetCompanyShort());
         }
 
         /// <summary>
@@ -995,7 +1007,7 @@ namespace VFixedAsset
                     int j;
                     for (j = 0; j < mDepreciationAreaStringList.Count; ++j)
                     {
-                        if (gx.GetCachedArea(areGroup.DepreciationAreaOid).IsEqual(mDepreciationAreaStringList.GetObject(ref j)))
+                        if (mController.GetCachedArea(areGroup.DepreciationAreaOid).IsEqual(mDepreciationAreaStringList.GetObject(ref j)))
                         {
                             found = true;
                             break;
@@ -1019,10 +1031,10 @@ namespace VFixedAsset
         void ShowIfAreaIsActive()
         {
             bool actArea;
-            for (int i = 0; i < gw.DepreciationAreasGrid.GetRowCount(); i++)
+            for (int i = 0; i < mFrame.DepreciationAreasGrid.GetRowCount(); i++)
             {
                 actArea = !mFullDisposal[i] && !mPeriodClosed[i];
-                gw.DepreciationAreasGrid.SetCellValue(1, i, actArea);
+                mFrame.DepreciationAreasGrid.SetCellValue(1, i, actArea);
                 if (!actArea && i == mRowBalanceSheet)
                 {
                     VarCom10.TVMessageDialog.ShowMessage(mMessages.Strings[1]);
@@ -1103,7 +1115,7 @@ namespace VFixedAsset
                                 FrameworkWrapper.VCurrency fromCurrency,
                                 FrameworkWrapper.VCurrency toCurrency)
         {
-            return ValueExchange(acquValue, toCurrency, gw.DocumentDateField.GetVDate());
+            return ValueExchange(acquValue, toCurrency, mFrame.DocumentDateField.GetVDate());
         }
 
         decimal ValueExchange(decimal acquValue,
@@ -1119,7 +1131,7 @@ namespace VFixedAsset
 
         decimal ValueExchange(decimal acquValue, FrameworkWrapper.VCurrency toCurrency)
         {
-            return ValueExchange(acquValue, toCurrency, gw.DocumentDateField.GetVDate());
+            return ValueExchange(acquValue, toCurrency, mFrame.DocumentDateField.GetVDate());
         }
 
         /// <summary>
@@ -1139,7 +1151,7 @@ namespace VFixedAsset
                 comm = mBo.FixedAssetData.FixedAssetCommona;
                 if( comm.HasQuantityUnit )
                 {
-                    mQuantityUnit = new FrameworkWrapper.QuantityUnit(comm.QuantityUnit);
+                    mQuantityUnit = new BasicCostingWrapper.QuantityUnit(comm.QuantityUnit);
                     decimal quant = comm.Quantity;
                     mMaxQuantity.op_Assign(quant);
                 }
@@ -1149,7 +1161,7 @@ namespace VFixedAsset
                 fault = e;
                 GeneralExceptionHandler(fault);
             }
-            gw.QuantityUnitComboBox.Enabled = false;
+            mFrame.QuantityUnitComboBox.Enabled = false;
         }
 
         void ShowQuantity()
@@ -1161,23 +1173,23 @@ namespace VFixedAsset
                 {
                     // If the unit cannot be found in the list, index 0 is selected, which counts
                     // as no unit.
-                    gw.QuantityUnitComboBox.SelectedIndex = mQuantityUnitStringList.GetIndex(mQuantityUnit);
+                    mFrame.QuantityUnitComboBox.SelectedIndex = mQuantityUnitStringList.GetIndex(mQuantityUnit);
                 }
                 catch (BaseWrapper.VException e)
                 {
                     fault = e;
                     GeneralExceptionHandler(fault);
-                    gw.QuantityUnitComboBox.SelectedIndex = 0;
+                    mFrame.QuantityUnitComboBox.SelectedIndex = 0;
                 }
             }
             else
             {
-                gw.QuantityUnitComboBox.SelectedIndex = 0;
+                mFrame.QuantityUnitComboBox.SelectedIndex = 0;
             }
             // QuantityUnitComboBoxChange can reset the field to 0, so the stored quantity is
             // written back after it.
             QuantityUnitComboBoxChange();
-            gw.QuantityNumberField.SetFixed(mQuantity);
+            mFrame.QuantityNumberField.SetFixed(mQuantity);
         }
 
         void SetDepreciationAreas()
@@ -1207,7 +1219,7 @@ namespace VFixedAsset
                 {
                     decimal acqVal = areaList[i].AcqusitionValue;
                     AssetAccountingWrapper.FixedAssetGroupArea gArea = areaList[i].FixedAssetGroupArea;
-                    dprc = gx.GetCachedArea(gArea.DepreciationAreaOid).DepreciationAreaShortObject;
+                    dprc = mController.GetCachedArea(gArea.DepreciationAreaOid).DepreciationAreaShortObject;
                     if (dprc.BelongsToBalanceSheet)
                     {
                         using (var field2 = new BaseWrapper.VFixed(acqVal))
@@ -1217,19 +1229,19 @@ namespace VFixedAsset
                     }
                     if (dprc.IsEqual(shrt))
                     {
-                        gw.DepreciationAreasGrid.SetCellValue(3, row, acqVal);
+                        mFrame.DepreciationAreasGrid.SetCellValue(3, row, acqVal);
                         // A full repost always moves the whole acquisition value, so the amount
                         // cell is overwritten.
-                        if (gw.FullRepostCheckBox.Checked)
+                        if (mFrame.FullRepostCheckBox.Checked)
                         {
-                            gw.DepreciationAreasGrid.SetCellValue(4, row, acqVal);
+                            mFrame.DepreciationAreasGrid.SetCellValue(4, row, acqVal);
                         }
-                        using (BaseWrapper.VFixed field2 = new BaseWrapper.VFixed(gw.DepreciationAreasGrid.GetCellValueAsFixed(4, row)))
-                        using (var field3 = new BaseWrapper.VFixed(gw.DepreciationAreasGrid.GetCellValueAsFixed(3, row)))
+                        using (BaseWrapper.VFixed field2 = new BaseWrapper.VFixed(mFrame.DepreciationAreasGrid.GetCellValueAsFixed(4, row)))
+                        using (var field3 = new BaseWrapper.VFixed(mFrame.DepreciationAreasGrid.GetCellValueAsFixed(3, row)))
                         {
                             tVFix = new BaseWrapper.VFixed(field3 - field2);
                         }
-                        gw.DepreciationAreasGrid.SetCellValue(5, row, tVFix);
+                        mFrame.DepreciationAreasGrid.SetCellValue(5, row, tVFix);
                         tVFix?.Dispose();
                     }
                     else { continue; }
@@ -1265,7 +1277,7 @@ namespace VFixedAsset
                 for (int i = 0; i < areasList.Count; ++i)
                 {
                     gArea = areasList[i].FixedAssetGroupArea;
-                    dprc = gx.GetCachedArea(gArea.DepreciationAreaOid).DepreciationAreaShortObject;
+                    dprc = mController.GetCachedArea(gArea.DepreciationAreaOid).DepreciationAreaShortObject;
                     if (dprc.BelongsToBalanceSheet)
                     {
                         VarCom10.NetHelpers.delVec(ref areasList);
@@ -1321,7 +1333,7 @@ namespace VFixedAsset
                     }
                     break;
 
-                case AssetAccountingWrapper.StatusEnum.SE_ACTIVE:
+                case AssetAccountingWrapper.StatusEnum.ACTIVE:
                     switch (toStatus)
                     {
                         case AssetAccountingWrapper.StatusEnum.SE_INVENTORY:
@@ -1384,22 +1396,22 @@ namespace VFixedAsset
         {
             if (!ToFixedAssetSelected())
             {
-                gw.DocumentDateField.Enabled = false;
-                gw.ReferenceNumberEdit.Enabled = false;
-                gw.ProcessingDateField.Enabled = false;
-                gw.PostingTextEdit.Enabled = false;
-                gw.FullRepostCheckBox.Enabled = false;
-                gw.QuantityNumberField.Enabled = false;
-                gw.TransferQuantityCheckBox.Enabled = false;
-                gw.DepreciationAreasGrid.Enabled = false;
+                mFrame.DocumentDateField.Enabled = false;
+                mFrame.ReferenceNumberEdit.Enabled = false;
+                mFrame.ProcessingDateField.Enabled = false;
+                mFrame.PostingTextEdit.Enabled = false;
+                mFrame.FullRepostCheckBox.Enabled = false;
+                mFrame.QuantityNumberField.Enabled = false;
+                mFrame.TransferQuantityCheckBox.Enabled = false;
+                mFrame.DepreciationAreasGrid.Enabled = false;
             }
             else
             {
-                gw.DocumentDateField.Enabled = true;
-                gw.ReferenceNumberEdit.Enabled = true;
-                gw.ProcessingDateField.Enabled = true;
-                gw.PostingTextEdit.Enabled = true;
-                gw.FullRepostCheckBox.Enabled = true;
+                mFrame.DocumentDateField.Enabled = true;
+                mFrame.ReferenceNumberEdit.Enabled = true;
+                mFrame.ProcessingDateField.Enabled = true;
+                mFrame.PostingTextEdit.Enabled = true;
+                mFrame.FullRepostCheckBox.Enabled = true;
                 byte gridEna;
                 if (!IsAllFullDisposal())
                 {
@@ -1409,19 +1421,19 @@ namespace VFixedAsset
                 {
                     gridEna = 0;
                 }
-                gw.DepreciationAreasGrid.Enabled = gridEna != 0;
+                mFrame.DepreciationAreasGrid.Enabled = gridEna != 0;
                 // These calls re-apply the full-repost quantity and the state of the unit field
                 // now that editing is allowed.
                 FullRepostCheckBoxClick();
                 QuantityUnitComboBoxChange();
             }
-            gw.DepreciationAreasGrid.Refresh();
+            mFrame.DepreciationAreasGrid.Refresh();
         }
 
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
         bool ToFixedAssetSelected()
         {
-            if (String.IsNullOrEmpty(gw.ToCodeEditPanel.Text.Trim()))
+            if (String.IsNullOrEmpty(mFrame.ToCodeEditPanel.Text.Trim()))
             {
                 return false;
             }
@@ -1439,7 +1451,7 @@ namespace VFixedAsset
         {
             if (!mDocumentController.IsInUpdate())
             {
-                if (!gw.VFATransactionDateFinancialYearPanel_1.GetFinancialYear().
+                if (!mFrame.VFATransactionDateFinancialYearPanel_1.GetFinancialYear().
                     IsValidForDate((System.DateTime)field.GetDate()))
                 {
                     VarCom10.TVMessageDialog.ShowMessage(mMessages.Strings[37]);
@@ -1460,7 +1472,7 @@ namespace VFixedAsset
             comFA = null;
             if (mFixedAsset != null)
             {
-                if (gw.QuantityNumberField.GetDecimal() != fvIndex1)
+                if (mFrame.QuantityNumberField.GetDecimal() != fvIndex1)
                 {
                     comGroup = mBo.FixedAssetData.FixedAssetCommona;
                     comFA = mFixedAsset.FixedAssetData.FixedAssetCommona;
@@ -1470,7 +1482,7 @@ namespace VFixedAsset
                         if (!comGroup.QuantityUnit.IsEqual(comFA.QuantityUnit))
                         {
                             VarCom10.TVMessageDialog.ShowMessage(mMessages.Strings[26]);
-                            gw.TransferQuantityCheckBox.Checked = false;
+                            mFrame.TransferQuantityCheckBox.Checked = false;
                         }
                     }
                 }

@@ -24,6 +24,13 @@ namespace VFixedAsset
 		private readonly VDate mDeprStartDate;
 		private decimal mMaxAmount;
 		
+		public FixedAssetRevaluationDetailState(TVFixedAssetRevaluationDetailFrame frame, FixedAssetBaseController controller, DataSource<FixedAsset, FATransactionFromAccounting> dataSource)
+			: base(ref frame, controller, dataSource) {
+			mProcessingTimeEnumStringList = new VAssetAccountingStringLists.RevaluationProcessingTimeEnumStringList();
+			mDeprStartDate = new VDate();
+			((System.Windows.Forms.ComboBox)mFrame.ProcessingTimeComboBox).Items.AddRange(mProcessingTimeEnumStringList.Strings.ToArray());
+		}
+		
 		private void ReleaseResources() {
 			if (IsWritingTranslation()) {
 				if (mTVDepreciationPlanForm != null)
@@ -42,26 +49,26 @@ namespace VFixedAsset
 		public override void FillData() {
 			Guard guard = new Guard(mDocumentController);
 			try {
-				gw.VFATransactionDateFinancialYearPanel_1.SetTypeLabelCaption(gy.GetString(mTransactionType));
-				gw.VFATransactionDateFinancialYearPanel_1.SetTypeLabelVisible(true);
+				mFrame.VFATransactionDateFinancialYearPanel_1.SetTypeLabelCaption(mTransactionEnumStringList.GetString(mTransactionType));
+				mFrame.VFATransactionDateFinancialYearPanel_1.SetTypeLabelVisible(true);
 				{
 					VDate transactionDate = new VDate(mTransaction.TransactionDate);
 					try {
-						gw.VFATransactionDateFinancialYearPanel_1.SetDate(transactionDate);
+						mFrame.VFATransactionDateFinancialYearPanel_1.SetDate(transactionDate);
 					}
 					finally {
 						((IDisposable)transactionDate).Dispose();
 					}
 				}
-				gw.VFATransactionDateFinancialYearPanel_1.SetFinancialYear(mTransaction.FinancialYear);
-				((System.Windows.Forms.TextBox)gw.CodeEdit).Text = mBo.FixedAssetShort.Code;
-				((System.Windows.Forms.TextBox)gw.CodeShortEdit).Text = mBo.FixedAssetShort.LocalizedShortName;
+				mFrame.VFATransactionDateFinancialYearPanel_1.SetFinancialYear(mTransaction.FinancialYear);
+				((System.Windows.Forms.TextBox)mFrame.CodeEdit).Text = mBo.FixedAssetShort.Code;
+				((System.Windows.Forms.TextBox)mFrame.CodeShortEdit).Text = mBo.FixedAssetShort.LocalizedShortName;
 				// Falls back to the first area when no list entry equals the transaction's area.
-				gw.DepreciationAreaComboBox.SelectedIndex = 0;
+				mFrame.DepreciationAreaComboBox.SelectedIndex = 0;
 				for (int i = 0; i < mDepreciationAreaStringList.Count; i++) {
 					DepreciationAreaShort areaShort = mDepreciationAreaStringList.GetObject(ref i).DepreciationAreaShortObject;
 					if (mTransaction.DepreciationAreaShort.IsEqual(areaShort)) {
-						gw.DepreciationAreaComboBox.SelectedIndex = i;
+						mFrame.DepreciationAreaComboBox.SelectedIndex = i;
 						break;
 					}
 				}
@@ -71,35 +78,35 @@ namespace VFixedAsset
 				{
 					VDate documentDate = new VDate(mTransaction.DocumentDate);
 					try {
-						gw.VTransactionReferencePanel_1.SetDocumentDate(documentDate);
+						mFrame.VTransactionReferencePanel_1.SetDocumentDate(documentDate);
 					}
 					finally {
 						((IDisposable)documentDate).Dispose();
 					}
 				}
-				gw.VTransactionReferencePanel_1.SetReferenceNumber(mTransaction.ReferenceNumber);
-				gw.VTransactionReferencePanel_1.SetPostingText(mTransaction.PostingText);
+				mFrame.VTransactionReferencePanel_1.SetReferenceNumber(mTransaction.ReferenceNumber);
+				mFrame.VTransactionReferencePanel_1.SetPostingText(mTransaction.PostingText);
 				decimal reserveAmount = mTransaction.ReserveAmount;
-				gw.DepreciationCorrectionField.SetFixed(reserveAmount);
+				mFrame.DepreciationCorrectionField.SetFixed(reserveAmount);
 				decimal amount = mTransaction.Amount;
-				gw.RevaluationAmountField.SetFixed(amount);
+				mFrame.RevaluationAmountField.SetFixed(amount);
 				decimal netBookValue = mTransaction.NetBookValueBeginFY;
-				gw.NewResidualValueField.SetFixed(netBookValue);
+				mFrame.NewResidualValueField.SetFixed(netBookValue);
 				// A positive period counts only together with HasIncreaseLife. Otherwise the field
 				// shows zero.
 				if (mTransaction.HasIncreaseLife && mTransaction.IncreasePeriodInMonths > 0) {
 					decimal increasePeriod = (decimal)mTransaction.IncreasePeriodInMonths;
-					gw.IncreaseReslifeField.SetFixed(increasePeriod);
+					mFrame.IncreaseReslifeField.SetFixed(increasePeriod);
 				}
 				else {
 					decimal noIncrease = (decimal)0;
-					gw.IncreaseReslifeField.SetFixed(noIncrease);
+					mFrame.IncreaseReslifeField.SetFixed(noIncrease);
 				}
 				if (mTransaction.HasProcessingTime) {
-					gw.ProcessingTimeComboBox.SelectedIndex = mProcessingTimeEnumStringList.GetIndex(mTransaction.ProcessingTime);
+					mFrame.ProcessingTimeComboBox.SelectedIndex = mProcessingTimeEnumStringList.GetIndex(mTransaction.ProcessingTime);
 				}
-				gw.NoteMemo.Text = mTransaction.Note;
-				mStateHelper.SetAnalysisCodes(mTransaction.AnalysisCodesObj, gw.AnalysisCodesGrid);
+				mFrame.NoteMemo.Text = mTransaction.Note;
+				mStateHelper.SetAnalysisCodes(mTransaction.AnalysisCodesObj, mFrame.AnalysisCodesGrid);
 			}
 			finally {
 				((IDisposable)guard).Dispose();
@@ -109,7 +116,7 @@ namespace VFixedAsset
 		public override void RetrieveData() {
 			{
 				VDate transactionDate = null;
-				gw.VFATransactionDateFinancialYearPanel_1.GetDate(ref transactionDate);
+				mFrame.VFATransactionDateFinancialYearPanel_1.GetDate(ref transactionDate);
 				try {
 					mTransaction.TransactionDate = (DateTime)transactionDate.ToDateTime();
 				}
@@ -117,13 +124,13 @@ namespace VFixedAsset
 					((VObject)transactionDate).Dispose();
 				}
 			}
-			mTransaction.FinancialYear = gw.VFATransactionDateFinancialYearPanel_1.GetFinancialYear();
-			int i = gw.DepreciationAreaComboBox.SelectedIndex;
+			mTransaction.FinancialYear = mFrame.VFATransactionDateFinancialYearPanel_1.GetFinancialYear();
+			int i = mFrame.DepreciationAreaComboBox.SelectedIndex;
 			mTransaction.DepreciationAreaShort = mDepreciationAreaStringList.GetObject(ref i).DepreciationAreaShortObject;
 			mTransaction.TransactionType = mTransactionType;
 			{
 				VDate documentDate = null;
-				gw.VTransactionReferencePanel_1.GetDocumentDate(ref documentDate);
+				mFrame.VTransactionReferencePanel_1.GetDocumentDate(ref documentDate);
 				try {
 					mTransaction.DocumentDate = (DateTime)documentDate.ToDateTime();
 				}
@@ -131,28 +138,28 @@ namespace VFixedAsset
 					((VObject)documentDate).Dispose();
 				}
 			}
-			mTransaction.ReferenceNumber = gw.VTransactionReferencePanel_1.GetReferenceNumber();
-			mTransaction.PostingText = gw.VTransactionReferencePanel_1.GetPostingText();
-			decimal reserveAmount = gw.DepreciationCorrectionField.GetDecimal();
+			mTransaction.ReferenceNumber = mFrame.VTransactionReferencePanel_1.GetReferenceNumber();
+			mTransaction.PostingText = mFrame.VTransactionReferencePanel_1.GetPostingText();
+			decimal reserveAmount = mFrame.DepreciationCorrectionField.GetDecimal();
 			mTransaction.ReserveAmount = reserveAmount;
-			decimal amount = gw.RevaluationAmountField.GetDecimal();
+			decimal amount = mFrame.RevaluationAmountField.GetDecimal();
 			mTransaction.Amount = amount;
-			decimal netBookValue = gw.NewResidualValueField.GetDecimal();
+			decimal netBookValue = mFrame.NewResidualValueField.GetDecimal();
 			mTransaction.NetBookValueBeginFY = netBookValue;
 			// The life extension is written only for a positive month count. A zero leaves
 			// IncreaseLife and the period on the transaction as they were.
-			if (gw.IncreaseReslifeField.GetInt() > 0) {
+			if (mFrame.IncreaseReslifeField.GetInt() > 0) {
 				mTransaction.IncreaseLife = IncreaseLifeEnum.ADD;
-				mTransaction.IncreasePeriodInMonths = (short)gw.IncreaseReslifeField.GetInt();
+				mTransaction.IncreasePeriodInMonths = (short)mFrame.IncreaseReslifeField.GetInt();
 			}
 			// Index 0 of the method list is treated as no method. Index 0 or no selection clears
 			// the method instead of storing one.
-			if (gw.NewMethodComboBox.SelectedIndex <= 0) {
+			if (mFrame.NewMethodComboBox.SelectedIndex <= 0) {
 				mTransaction.ClearDepreciationMethod();
 			}
 			else {
 				try {
-					int methodIndex = gw.NewMethodComboBox.SelectedIndex;
+					int methodIndex = mFrame.NewMethodComboBox.SelectedIndex;
 					mTransaction.DepreciationMethodShort = mCalculationMethodStringList.GetObject(ref methodIndex);
 				}
 				catch (VException ex) {
@@ -161,10 +168,10 @@ namespace VFixedAsset
 				}
 			}
 			if (mTransaction.HasProcessingTime) {
-				mTransaction.ProcessingTime = mProcessingTimeEnumStringList.GetEnum(gw.ProcessingTimeComboBox.SelectedIndex);
+				mTransaction.ProcessingTime = mProcessingTimeEnumStringList.GetEnum(mFrame.ProcessingTimeComboBox.SelectedIndex);
 			}
-			mTransaction.Note = gw.NoteMemo.Text;
-			System.Collections.Generic.List<VString> analysisCodes = mStateHelper.GetAnalysisCodes(gw.AnalysisCodesGrid);
+			mTransaction.Note = mFrame.NoteMemo.Text;
+			System.Collections.Generic.List<VString> analysisCodes = mStateHelper.GetAnalysisCodes(mFrame.AnalysisCodesGrid);
 			mTransaction.AnalysisCodesObj = analysisCodes;
 			// The transaction has already been given the list, so the local list is freed once the
 			// assignment is done.
@@ -172,7 +179,7 @@ namespace VFixedAsset
 		}
 		
 		public override void Initialize() {
-			gw.SetState(this);
+			mFrame.SetState(this);
 			try {
 				CheckCompany();
 				mBo = mDataSource.GetSelected();
@@ -234,17 +241,17 @@ namespace VFixedAsset
 		public override void TranslationStarted() {
 			// Rebuilding the items clears the selection, so the index is saved and put back after
 			// the translated strings are loaded.
-			int selectedIndex = gw.ProcessingTimeComboBox.SelectedIndex;
-			((System.Windows.Forms.ComboBox)gw.ProcessingTimeComboBox).Items.Clear();
-			((System.Windows.Forms.ComboBox)gw.ProcessingTimeComboBox).Items.AddRange(mProcessingTimeEnumStringList.Strings.ToArray());
-			gw.ProcessingTimeComboBox.SelectedIndex = selectedIndex;
+			int selectedIndex = mFrame.ProcessingTimeComboBox.SelectedIndex;
+			((System.Windows.Forms.ComboBox)mFrame.ProcessingTimeComboBox).Items.Clear();
+			((System.Windows.Forms.ComboBox)mFrame.ProcessingTimeComboBox).Items.AddRange(mProcessingTimeEnumStringList.Strings.ToArray());
+			mFrame.ProcessingTimeComboBox.SelectedIndex = selectedIndex;
 		}
 		
 		public void DocumentDateFieldExit() {
 			using (VWaitCursor waitCursor = new VWaitCursor()) {
 				bool isEmpty;
 				VDate currentDocumentDate = null;
-				gw.VTransactionReferencePanel_1.GetDocumentDate(ref currentDocumentDate);
+				mFrame.VTransactionReferencePanel_1.GetDocumentDate(ref currentDocumentDate);
 				try {
 					isEmpty = currentDocumentDate.IsEmpty();
 				}
@@ -255,7 +262,7 @@ namespace VFixedAsset
 					{
 						VDate emptyDate = new VDate();
 						try {
-							gw.VTransactionReferencePanel_1.SetDocumentDate(emptyDate);
+							mFrame.VTransactionReferencePanel_1.SetDocumentDate(emptyDate);
 						}
 						finally {
 							((IDisposable)emptyDate).Dispose();
@@ -264,14 +271,14 @@ namespace VFixedAsset
 				}
 				// The financial year check runs before the area-open check, so message 37 may
 				// appear and the date is stored in the helper even if it is cleared afterwards.
-				CheckDateForCorrectFY(gw.VTransactionReferencePanel_1.DocumentDateField);
+				CheckDateForCorrectFY(mFrame.VTransactionReferencePanel_1.DocumentDateField);
 				try {
 					if (mDepreciationArea != null && !mStateHelper.IsDepreciationAreaOpen(mDepreciationArea.DepreciationAreaShortObject)) {
 						TVMessageDialog.ShowMessage(mMessages.Strings[30]);
 						{
 							VDate emptyDate = new VDate();
 							try {
-								gw.VTransactionReferencePanel_1.SetDocumentDate(emptyDate);
+								mFrame.VTransactionReferencePanel_1.SetDocumentDate(emptyDate);
 							}
 							finally {
 								((IDisposable)emptyDate).Dispose();
@@ -289,7 +296,7 @@ namespace VFixedAsset
 					System.DateTime retirementDate = shortData.RetirementDate;
 					bool isAfterRetirement;
 					VDate documentDate = null;
-					gw.VTransactionReferencePanel_1.GetDocumentDate(ref documentDate);
+					mFrame.VTransactionReferencePanel_1.GetDocumentDate(ref documentDate);
 					try {
 						isAfterRetirement = (DateTime)documentDate.ToDateTime() >= retirementDate;
 					}
@@ -301,7 +308,7 @@ namespace VFixedAsset
 						{
 							VDate retirementVDate = new VDate(shortData.RetirementDate);
 							try {
-								gw.VTransactionReferencePanel_1.SetDocumentDate(retirementVDate);
+								mFrame.VTransactionReferencePanel_1.SetDocumentDate(retirementVDate);
 							}
 							finally {
 								((IDisposable)retirementVDate).Dispose();
@@ -315,7 +322,7 @@ namespace VFixedAsset
 					return;
 				bool isBeforeDeprStart;
 				VDate checkedDocumentDate = null;
-				gw.VTransactionReferencePanel_1.GetDocumentDate(ref checkedDocumentDate);
+				mFrame.VTransactionReferencePanel_1.GetDocumentDate(ref checkedDocumentDate);
 				try {
 					isBeforeDeprStart = checkedDocumentDate.op_LessThan(mDeprStartDate);
 				}
@@ -325,7 +332,7 @@ namespace VFixedAsset
 				if (!isBeforeDeprStart)
 					return;
 				TVMessageDialog.ShowMessage(mMessages.Strings[34]);
-				gw.VTransactionReferencePanel_1.SetDocumentDate(mDeprStartDate);
+				mFrame.VTransactionReferencePanel_1.SetDocumentDate(mDeprStartDate);
 			}
 		}
 		
@@ -341,10 +348,10 @@ namespace VFixedAsset
 			decimal zero = (decimal)0;
 			mMaxAmount = zero;
 			try {
-				int areaIndex = gw.DepreciationAreaComboBox.SelectedIndex;
+				int areaIndex = mFrame.DepreciationAreaComboBox.SelectedIndex;
 				mDepreciationArea = new DepreciationArea(mDepreciationAreaStringList.GetObject(ref areaIndex));
-				((System.Windows.Forms.TextBox)gw.DepreciationCorrectionCurrency).Text = mDepreciationArea.DepreciationAreaShortObject.Currency.Code;
-				((System.Windows.Forms.TextBox)gw.RevaluationAmountCurrency).Text = mDepreciationArea.DepreciationAreaShortObject.Currency.Code;
+				((System.Windows.Forms.TextBox)mFrame.DepreciationCorrectionCurrency).Text = mDepreciationArea.DepreciationAreaShortObject.Currency.Code;
+				((System.Windows.Forms.TextBox)mFrame.RevaluationAmountCurrency).Text = mDepreciationArea.DepreciationAreaShortObject.Currency.Code;
 			}
 			catch (VException ex) {
 				GeneralExceptionHandler(ex);
@@ -358,7 +365,7 @@ namespace VFixedAsset
 						FixedAssetGroupArea groupArea = assetAreas[i].FixedAssetGroupArea;
 						// Only the first asset area whose depreciation area matches is used. The
 						// break below ends the loop after it even when its status is rejected.
-						if (!mDepreciationArea.IsEqual(gx.GetCachedArea(groupArea.DepreciationAreaOid)))
+						if (!mDepreciationArea.IsEqual(mController.GetCachedArea(groupArea.DepreciationAreaOid)))
 							continue;
 						// A rejected status clears the combo selection and currency texts inside
 						// IsStatusOk, and SetEnabled then disables the dependent fields.
@@ -383,12 +390,12 @@ namespace VFixedAsset
 							// 750.
 							decimal maxAmount = assetAreas[i].TotalGrants + totalDepreciation + totalSpecDepreciation + totalWriteDown - totalWriteUp;
 							mMaxAmount = maxAmount;
-							((System.Windows.Forms.ComboBox)gw.NewMethodComboBox).Items.Clear();
-							((System.Windows.Forms.ComboBox)gw.NewMethodComboBox).Items.AddRange(InitDepreciationComboBox().Strings.ToArray());
-							((System.Windows.Forms.TextBox)gw.NewMethodShortEdit).Text = "";
-							((System.Windows.Forms.Control)gw.NewMethodComboBox).Enabled = groupArea.HasDepreciationMethod;
-							if (!((System.Windows.Forms.Control)gw.NewMethodComboBox).Enabled) {
-								gw.NewMethodComboBox.SelectedIndex = 0;
+							((System.Windows.Forms.ComboBox)mFrame.NewMethodComboBox).Items.Clear();
+							((System.Windows.Forms.ComboBox)mFrame.NewMethodComboBox).Items.AddRange(InitDepreciationComboBox().Strings.ToArray());
+							((System.Windows.Forms.TextBox)mFrame.NewMethodShortEdit).Text = "";
+							((System.Windows.Forms.Control)mFrame.NewMethodComboBox).Enabled = groupArea.HasDepreciationMethod;
+							if (!((System.Windows.Forms.Control)mFrame.NewMethodComboBox).Enabled) {
+								mFrame.NewMethodComboBox.SelectedIndex = 0;
 							}
 						}
 						break;
@@ -407,19 +414,19 @@ namespace VFixedAsset
 		public void NewMethodComboBoxChange() {
 			CalculationMethodShort methodShort = null;
 			FieldChange();
-			((System.Windows.Forms.TextBox)gw.NewMethodShortEdit).Text = "";
-			if (gw.NewMethodComboBox.SelectedIndex > 0) {
-				int methodIndex = gw.NewMethodComboBox.SelectedIndex;
+			((System.Windows.Forms.TextBox)mFrame.NewMethodShortEdit).Text = "";
+			if (mFrame.NewMethodComboBox.SelectedIndex > 0) {
+				int methodIndex = mFrame.NewMethodComboBox.SelectedIndex;
 				methodShort = mCalculationMethodStringList.GetObject(ref methodIndex);
-				((System.Windows.Forms.TextBox)gw.NewMethodShortEdit).Text = methodShort.Shortname;
+				((System.Windows.Forms.TextBox)mFrame.NewMethodShortEdit).Text = methodShort.Shortname;
 			}
 		}
 		
 		public void DepreciationCorrectionValidation() {
 			// Skipped while navigating back, so leaving the screen does not bring up a message.
-			if (gx.IsBackToolButtonPressed())
+			if (mController.IsBackToolButtonPressed())
 				return;
-			decimal correction = gw.DepreciationCorrectionField.GetDecimal();
+			decimal correction = mFrame.DepreciationCorrectionField.GetDecimal();
 			decimal zero = (decimal)0;
 			int minusOne = -1;
 			// Any entered correction is forced negative: its absolute value is taken, then
@@ -428,7 +435,7 @@ namespace VFixedAsset
 			correction *= sign;
 			decimal negate = (decimal)(-1);
 			decimal negativeCorrection = correction * negate;
-			gw.DepreciationCorrectionField.SetDecimal(negativeCorrection);
+			mFrame.DepreciationCorrectionField.SetDecimal(negativeCorrection);
 			// The cap is the absolute value against mMaxAmount. With a max of 1,000, an entry of
 			// 1,500 shows message 40 and the field is reset to -1,000. A max of zero forces any
 			// nonzero correction back to zero.
@@ -436,7 +443,7 @@ namespace VFixedAsset
 				TVMessageDialog.ShowMessage(mMessages.Strings[40]);
 				decimal negateMax = (decimal)(-1);
 				decimal negativeMax = mMaxAmount * negateMax;
-				gw.DepreciationCorrectionField.SetDecimal(negativeMax);
+				mFrame.DepreciationCorrectionField.SetDecimal(negativeMax);
 			}
 		}
 		
@@ -444,19 +451,19 @@ namespace VFixedAsset
 		}
 		
 		public void NewResidualValueValidation() {
-			decimal residualValue = gw.NewResidualValueField.GetDecimal();
+			decimal residualValue = mFrame.NewResidualValueField.GetDecimal();
 			decimal zero = (decimal)0;
 			// A negative residual value is turned positive. Zero and positive values stay as
 			// entered.
 			if (residualValue < zero) {
 				decimal negate = (decimal)(-1);
 				decimal positiveValue = residualValue * negate;
-				gw.NewResidualValueField.SetDecimal(positiveValue);
+				mFrame.NewResidualValueField.SetDecimal(positiveValue);
 			}
 		}
 		
 		public void IncreaseReslifeValidation() {
-			int months = gw.IncreaseReslifeField.GetInt();
+			int months = mFrame.IncreaseReslifeField.GetInt();
 			if (months < 0)
 				months *= -1;
 			// The life extension is stored as a short number of months. Negative entries are made
@@ -465,17 +472,17 @@ namespace VFixedAsset
 				TVMessageDialog.ShowMessage(mMessages.Strings[41]);
 				months = 1200;
 			}
-			gw.IncreaseReslifeField.SetInt(months);
+			mFrame.IncreaseReslifeField.SetInt(months);
 		}
 		
 		public void MethodPopupMenuPopup() {
-			gw.DepreciationPlanAction.Enabled = false;
+			mFrame.DepreciationPlanAction.Enabled = false;
 			try {
-				if (gw.NewMethodComboBox.SelectedIndex > 0) {
-					int methodIndex = gw.NewMethodComboBox.SelectedIndex;
+				if (mFrame.NewMethodComboBox.SelectedIndex > 0) {
+					int methodIndex = mFrame.NewMethodComboBox.SelectedIndex;
 					CalculationMethodShort methodShort = mCalculationMethodStringList.GetObject(ref methodIndex);
 					if (methodShort.GetCalcMethodByOid().HasDepreciationPlanSpecificData) {
-						gw.DepreciationPlanAction.Enabled = true;
+						mFrame.DepreciationPlanAction.Enabled = true;
 					}
 				}
 			}
@@ -490,7 +497,7 @@ namespace VFixedAsset
 			System.Collections.Generic.List<decimal> percents = null;
 			TVDepreciationPlanForm planForm = null;
 			try {
-				int methodIndex = gw.NewMethodComboBox.SelectedIndex;
+				int methodIndex = mFrame.NewMethodComboBox.SelectedIndex;
 				CalculationMethodShort methodShort = mCalculationMethodStringList.GetObject(ref methodIndex);
 				method = methodShort.GetCalcMethodByOid();
 				if (method.HasDepreciationPlanSpecificData) {
@@ -510,7 +517,7 @@ namespace VFixedAsset
 		public void FieldChange() {
 			// An index of -1 means no area, which happens after a rejected status, so there is
 			// nothing to save.
-			if (gw.DepreciationAreaComboBox.SelectedIndex != -1) {
+			if (mFrame.DepreciationAreaComboBox.SelectedIndex != -1) {
 				EnableSave();
 			}
 			else {
@@ -525,20 +532,20 @@ namespace VFixedAsset
 				if (mDepreciationAreaStringList != null)
 					((IDisposable)mDepreciationAreaStringList).Dispose();
 				mDepreciationAreaStringList = new VAssetAccountingStringLists.DepreciationAreaStringList(company, false, true);
-				gw.DepreciationAreaComboBox.VItems = mDepreciationAreaStringList;
+				mFrame.DepreciationAreaComboBox.VItems = mDepreciationAreaStringList;
 			}
 			base.CheckCompany();
 			{
 				VDate currentDate = null;
 				mStateHelper.GetDate(ref currentDate);
 				try {
-					gw.VFATransactionDateFinancialYearPanel_1.SetDate(currentDate);
+					mFrame.VFATransactionDateFinancialYearPanel_1.SetDate(currentDate);
 				}
 				finally {
 					((VObject)currentDate).Dispose();
 				}
 			}
-			gw.VFATransactionDateFinancialYearPanel_1.SetCompanyShort(mStateHelper.GetCompanyShort());
+			mFrame.VFATransactionDateFinancialYearPanel_1.SetCompanyShort(mStateHelper.GetCompanyShort());
 		}
 		
 		private void InitTransaction() {
@@ -554,7 +561,7 @@ namespace VFixedAsset
 			catch (VException) {
 				mTransaction.DepreciationAreaShort = mDepreciationAreaStringList.GetAreaBalanceSheet().DepreciationAreaShortObject;
 			}
-			mTransaction.TransactionType = gx.GetSelectedTransactionType();
+			mTransaction.TransactionType = mController.GetSelectedTransactionType();
 			mTransactionType = mTransaction.TransactionType;
 			{
 				VDate transactionDate = null;
@@ -583,7 +590,7 @@ namespace VFixedAsset
 		private void CheckDateForCorrectFY(TVDateField dateField) {
 			// The check is skipped while the controller is updating. A mismatch only warns and
 			// does not block.
-			if (!mDocumentController.IsInUpdate() && !gw.VFATransactionDateFinancialYearPanel_1.GetFinancialYear().IsValidForDate((DateTime)(dateField.GetDate()))) {
+			if (!mDocumentController.IsInUpdate() && !mFrame.VFATransactionDateFinancialYearPanel_1.GetFinancialYear().IsValidForDate((DateTime)(dateField.GetDate()))) {
 				TVMessageDialog.ShowMessage(mMessages.Strings[37]);
 			}
 			mStateHelper.SetDate(dateField.GetVDate());
@@ -614,11 +621,11 @@ namespace VFixedAsset
 					break;
 			}
 			if (!isOk) {
-				message = System.String.Format(mMessages.Strings[32], gy.GetString(mTransactionType));
+				message = System.String.Format(mMessages.Strings[32], mTransactionEnumStringList.GetString(mTransactionType));
 				TVMessageDialog.ShowMessage(message);
-				gw.DepreciationAreaComboBox.SelectedIndex = -1;
-				((System.Windows.Forms.TextBox)gw.DepreciationCorrectionCurrency).Text = "";
-				((System.Windows.Forms.TextBox)gw.RevaluationAmountCurrency).Text = "";
+				mFrame.DepreciationAreaComboBox.SelectedIndex = -1;
+				((System.Windows.Forms.TextBox)mFrame.DepreciationCorrectionCurrency).Text = "";
+				((System.Windows.Forms.TextBox)mFrame.RevaluationAmountCurrency).Text = "";
 				FieldChange();
 			}
 			return isOk;
@@ -631,13 +638,13 @@ namespace VFixedAsset
 				mCalculationMethodStringList = null;
 				// With no area or no short data, the list is built with only the constructor flag.
 				// Callers must accept this reduced list.
-				if (gw.DepreciationAreaComboBox.SelectedIndex == -1 || !mBo.FixedAssetShort.HasFixedAssetShortData) {
+				if (mFrame.DepreciationAreaComboBox.SelectedIndex == -1 || !mBo.FixedAssetShort.HasFixedAssetShortData) {
 					mCalculationMethodStringList = new CalculationMethodStringList(true);
 					return mCalculationMethodStringList;
 				}
 				try {
-					int areaIndex = gw.DepreciationAreaComboBox.SelectedIndex;
-					mCalculationMethodStringList = new CalculationMethodStringList(MethodTypeEnum.RULE, MethodTypeEnum.FULL_DISPOSAL, mBo.FixedAssetShort.FixedAssetShortData.FixedAssetShortCommon.FixedAssetType, mDepreciationAreaStringList.GetObject(ref areaIndex), true, mStateHelper.GetAssetaccountingSetup().IsPerformRelatedDepr);
+					int areaIndex = mFrame.DepreciationAreaComboBox.SelectedIndex;
+					mCalculationMethodStringList = new CalculationMethodStringList(MethodTypeEnum.DEPRECIATION, MethodTypeEnum.FULL_DISPOSAL, mBo.FixedAssetShort.FixedAssetShortData.FixedAssetShortCommon.FixedAssetType, mDepreciationAreaStringList.GetObject(ref areaIndex), true, mStateHelper.GetAssetaccountingSetup().IsPerformRelatedDepr);
 				}
 				catch (VException ex) {
 					GeneralExceptionHandler(ex);
@@ -647,14 +654,14 @@ namespace VFixedAsset
 		}
 		
 		private void SetEnabled() {
-			bool enabled = gw.DepreciationAreaComboBox.SelectedIndex != -1;
-			gw.VTransactionReferencePanel_1.SetEnabled(enabled);
-			((System.Windows.Forms.Control)gw.DepreciationCorrectionField).Enabled = enabled;
-			((System.Windows.Forms.Control)gw.ProcessingTimeComboBox).Enabled = enabled;
+			bool enabled = mFrame.DepreciationAreaComboBox.SelectedIndex != -1;
+			mFrame.VTransactionReferencePanel_1.SetEnabled(enabled);
+			((System.Windows.Forms.Control)mFrame.DepreciationCorrectionField).Enabled = enabled;
+			((System.Windows.Forms.Control)mFrame.ProcessingTimeComboBox).Enabled = enabled;
 			// The method combo is only disabled here. Whether it is enabled is decided by the
 			// area's HasDepreciationMethod.
 			if (!enabled) {
-				((System.Windows.Forms.Control)gw.NewMethodComboBox).Enabled = enabled;
+				((System.Windows.Forms.Control)mFrame.NewMethodComboBox).Enabled = enabled;
 			}
 		}
 		

@@ -67,6 +67,27 @@ namespace VFixedAsset
 		private bool mIsReloadable;
 		
 		public static string STATE_ID = "FixedAssetSearchState";
+
+		public FixedAssetSearchState(TVFixedAssetSearchFrame frame, FixedAssetController controller)
+			: base(controller)
+		{
+			mFrame = frame;
+			mController = controller;
+			mGrid = frame.Grid;
+			mStateHelper = new VAssetaccountingStateHelper();
+			mFilter = new FixedAssetFilter();
+			mStatusEnumStringList = new VAssetAccountingStringLists.StatusEnumStringList();
+			mAssetTypeEnumStringList = new VAssetAccountingStringLists.AssetTypeEnumStringList();
+			mMainSubEnumStringList = new VAssetAccountingStringLists.MainSubEnumStringList();
+			mFixedAssetShortCache = new FixedAssetShortCache();
+			mFALocationCache = new FALocationCache();
+			mFAPersonCache = new FAPersonCache();
+			mFAProjectCache = new FAProjectCache();
+			mMessages = new TTntStringList();
+			mMessages.Add("\"{0}\" must not be earlier than \"{1}\"");
+			GetTranslator().Register(mMessages, "Messages");
+			mIsReloadable = false;
+		}
 		
 		[HandleProcessCorruptedStateExceptions]
 		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
@@ -372,22 +393,22 @@ namespace VFixedAsset
 				// For the license check, the information states show a message and carry on. The
 				// attention states show a message and abort through InternalException, which is
 				// caught silently below.
-				if (licenseInfo.LicenseState == LicenseStateEnum.LIC_INFORMATION)
+				if (licenseInfo.LicenseState == LicenseStateEnum.INFORMATION)
 				{
 					mController.ShowLicenseInformation();
 				}
 				else
 				{
-					if (licenseInfo.LicenseState == LicenseStateEnum.LIC_ATTENTION)
+					if (licenseInfo.LicenseState == LicenseStateEnum.ATTENTION)
 					{
 						mController.ShowLicenseAttention();
 						throw new InternalException();
 					}
-					if (licenseInfo.LicenseState == LicenseStateEnum.LIC_OLD_INFORMATION)
+					if (licenseInfo.LicenseState == LicenseStateEnum.OLD_LICENSE_INFORMATION)
 					{
 						mController.ShowOldLicenseInformation();
 					}
-					else if (licenseInfo.LicenseState == LicenseStateEnum.LIC_OLD_ATTENTION)
+					else if (licenseInfo.LicenseState == LicenseStateEnum.OLD_LICENSE_ATTENTION)
 					{
 						mController.ShowOldLicenseAttention();
 						throw new InternalException();
@@ -527,7 +548,7 @@ namespace VFixedAsset
 			{
 				// The sub-asset state is offered only when a row is selected, that row is a main
 				// asset, and the base class allows the state.
-				if (mPos >= 0 && GetSelected().FixedAssetShort.FixedAssetShortData.MainSubAsset == MainSubEnum.MAS_MAINASSET && flag3)
+				if (mPos >= 0 && GetSelected().FixedAssetShort.FixedAssetShortData.MainSubAsset == MainSubEnum.MAIN_ASSET && flag3)
 				{
 					flag2 = 1;
 				}
@@ -592,7 +613,7 @@ namespace VFixedAsset
 			// All other columns keep the format passed in.
 			if (col == 8 || col == 9)
 			{
-				refTypeOfFormat = VFormatType.VE_TVD_TYPEOFDATE;
+				refTypeOfFormat = VFormatType.Date;
 				return;
 			}
 			bool flag = (col == 15 || col == 16 || col == 17) ? true : false;
@@ -607,7 +628,7 @@ namespace VFixedAsset
 			}
 			if (flag2 != 0)
 			{
-				refTypeOfFormat = VFormatType.VE_TVD_TYPEOFCURRENCY;
+				refTypeOfFormat = VFormatType.Currency;
 				DecimalPlaces = 2;
 				return;
 			}
@@ -948,7 +969,7 @@ namespace VFixedAsset
 				if (mustShow || !string.IsNullOrEmpty(mFrame.AccountEditPanel.Text))
 				{
 					tVSelectAccountForm = new TVSelectAccountForm();
-					if (tVSelectAccountForm.ShowAccounts(mFrame.AccountEditPanel.Text.Trim(), mStateHelper.GetLedger(), AssetEnum.CR_FA, false, mustShow) == DialogResult.OK)
+					if (tVSelectAccountForm.ShowAccounts(mFrame.AccountEditPanel.Text.Trim(), mStateHelper.GetLedger(), AssetEnum.AE_FIXED_ASSETS, false, mustShow) == DialogResult.OK)
 					{
 						nominalLedgerItemShort = tVSelectAccountForm.GetSelectedAccount();
 						mFrame.AccountEditPanel.Text = nominalLedgerItemShort.GetCode().ToString();
@@ -1178,6 +1199,11 @@ namespace VFixedAsset
             mStateHelper.AnalysisCodesGridVOnCanEditCell(col, row, ref CanEdit);
         }
 
+        public TEditorType AnalysisCodesGridGetEditorType(int col, int row)
+        {
+            return mStateHelper.AnalysisCodesGridGetEditorType(mFrame.AnalysisCodesGrid, col, row);
+        }
+
         public void AnalysisCodesGridEnter()
 		{
 		}
@@ -1341,7 +1367,7 @@ namespace VFixedAsset
 		private FixedAssetFilter GetFilterData()
 		{
 			mFilter.Company = mStateHelper.GetCompanyShort();
-			mFilter.Type = FolderEnum.FE_FOLDER;
+			mFilter.Type = FolderEnum.GROUP;
 			mFilter.Code = mFrame.CodeEdit.Text;
 			mFilter.ShortName = mFrame.ShortNameEdit.Text;
 			mFilter.AssetName = mFrame.NameEdit.Text;
@@ -1425,7 +1451,7 @@ namespace VFixedAsset
 		{
 			// Loads the asset analysis code category and shows an empty code selection in the
 			// grid.
-			mStateHelper.GetCodes(AnalysisCodeCategoryEnum.ANAL_ASSET, true, false);
+			mStateHelper.GetCodes(AnalysisCodeCategoryEnum.AssetAccounting, true, false);
 			mStateHelper.SetAnalysisCodes(new List<VString>(), mFrame.AnalysisCodesGrid);
 		}
 		

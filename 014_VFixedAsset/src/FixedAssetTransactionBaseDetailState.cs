@@ -8,7 +8,6 @@ using CostingStringLists;
 using FrameworkWrapper;
 using NomledgerWrapper;
 using VarCom10;
-using VCostingBaseDialogs;
 using VAssetaccountingSetup;
 using VAssetAccountingStringLists;
 
@@ -296,6 +295,11 @@ public abstract class FixedAssetTransactionBaseDetailState<FRAME_T> : VNewDetail
     public VCellFormatter AnalysisCodesGridCellFormatter(int col, int row)
     {
         return mStateHelper.AnalysisCodesGridCellFormatter(col, row);
+    }
+
+    public TEditorType AnalysisCodesGridGetEditorType(int col, int row)
+    {
+        return mStateHelper.AnalysisCodesGridGetEditorType(mFrame.GetAnalysisCodeGrid(), col, row);
     }
 
     /// <summary>

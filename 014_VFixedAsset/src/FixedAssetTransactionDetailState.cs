@@ -7,6 +7,7 @@ using System.Windows.Forms;
 
 using BaseWrapper;
 using VarCom10;
+using BasicCostingWrapper;
 
 using VAssetaccountingComponents;
 using VNomledgerComponents;
@@ -79,7 +80,7 @@ namespace VFixedAsset
         protected VAssetAccountingStringLists.DepreciationFromUntilEnumStringList mDepreciationFromUntilEnumStringList;
         protected AssetAccountingWrapper.FixedAsset mPresetAsset;
         protected PersonalAccWrapper.PersonalAccountShort mSupplierAccount;
-        protected FrameworkWrapper.QuantityUnit mQuantityUnit;
+        protected BasicCostingWrapper.QuantityUnit mQuantityUnit;
         protected readonly BaseWrapper.VFixed mQuantity = new BaseWrapper.VFixed();
         protected List<AssetAccountingWrapper.FixedAssetTransaction> mTransactions;
         protected List<AssetAccountingWrapper.FixedAssetShort> mSubAssets;
@@ -104,6 +105,28 @@ namespace VFixedAsset
         private int mGrid3Width;
         private int mDispPageControlHeight;
         private AssetAccountingWrapper.AssetExistingEnum mBaseType;
+
+        protected FixedAssetTransactionDetailState(TVFixedAssetTransactionDetailFrame frame, FixedAssetBaseController controller, DataSource<AssetAccountingWrapper.FixedAsset, AssetAccountingWrapper.FATransactionFromAccounting> dataSource, AssetAccountingWrapper.AssetExistingEnum baseType)
+            : base(ref frame, controller, dataSource)
+        {
+            this.mBaseType = baseType;
+            this.mTVFASelectFixedAssetForm = new VAssetAccountingDialogs.TVFASelectFixedAssetForm();
+            this.mTVSelectPersonalAccountForm = new VPersonalAccountDialogs.TVSelectPersonalAccountForm(controller);
+            this.mQuantityUnitStringList = new FrameworkStringLists.QuantityUnitStringList(true);
+            this.mReserveCreationEnumStringList = new VAssetAccountingStringLists.ReserveCreationEnumStringList();
+            this.mDeterminationDisposalValueEnumStringList = new VAssetAccountingStringLists.DeterminationDisposalValueEnumStringList();
+            this.mProcessingTimeEnumStringList = new VAssetAccountingStringLists.CreditNoteProcessingTimeEnumStringList();
+            this.mIncreaseLifeEnumStringList = new VAssetAccountingStringLists.IncreaseLifeEnumStringList();
+            this.mFullDisposDeprecUntilEnumStringList = new VAssetAccountingStringLists.FullDisposDeprecUntilEnumStringList();
+            this.mDepreciationFromUntilEnumStringList = new VAssetAccountingStringLists.DepreciationFromUntilEnumStringList();
+            this.mText = new VarCom10.TTntStringList();
+            this.mText.Add("Maximum quantity:");
+            this.mText.Add("The transaction is settled for this fixed asset alone and is not allocated to its sub-assets");
+            this.mFrame.QuantityUnitComboBox.VItems = this.mQuantityUnitStringList;
+            this.mFrame.PartialQuantityUnitComboBox.VItems = this.mQuantityUnitStringList;
+            this.mFrame.ReserveCreationComboBox.Items.AddRange(this.mReserveCreationEnumStringList.Strings.ToArray());
+            this.mFrame.DeterminationValueComboBox.Items.AddRange(this.mDeterminationDisposalValueEnumStringList.Strings.ToArray());
+        }
 
         protected abstract void GetTransactionDate(ref BaseWrapper.VDate date);
 
@@ -241,11 +264,11 @@ namespace VFixedAsset
 
                         using (BaseWrapper.VDate date = new BaseWrapper.VDate(transaction.DocumentDate))
                         {
-                            gw.VTransactionReferencePanel_1.SetDocumentDate(date);
+                            mFrame.VTransactionReferencePanel_1.SetDocumentDate(date);
                         }
 
-                        gw.VTransactionReferencePanel_1.SetReferenceNumber(transaction.ReferenceNumber);
-                        gw.VTransactionReferencePanel_1.SetPostingText(transaction.PostingText);
+                        mFrame.VTransactionReferencePanel_1.SetReferenceNumber(transaction.ReferenceNumber);
+                        mFrame.VTransactionReferencePanel_1.SetPostingText(transaction.PostingText);
 
                         this.ShowQuantity();
 
@@ -254,29 +277,29 @@ namespace VFixedAsset
                         if (!this.IsSplitTransaction())
                         {
                             decimal num = transaction.Amount;
-                            gw.AmountNumberField.SetDecimal(num);
+                            mFrame.AmountNumberField.SetDecimal(num);
                         }
 
-                        ((TextBox)this.gw.CurrencyEdit).Text = this.mStateHelper.GetBaseCurrency().Code;
+                        ((TextBox)this.mFrame.CurrencyEdit).Text = this.mStateHelper.GetBaseCurrency().Code;
 
                         DateTime commissioningDate = transaction.CommissioningDate;
-                        gw.CommissioningDateField.SetDate(commissioningDate);
+                        mFrame.CommissioningDateField.SetDate(commissioningDate);
                         DateTime processingDate = transaction.ProcessingDate;
-                        gw.DisposalDateField.SetDate(processingDate);
+                        mFrame.DisposalDateField.SetDate(processingDate);
                         decimal salesAmount = transaction.SalesAmount;
-                        gw.FullSalesNumberField.SetDecimal(salesAmount);
-                        ((TextBox)this.gw.FullSalesCurrencyEdit).Text = ((TextBox)this.gw.CurrencyEdit).Text;
+                        mFrame.FullSalesNumberField.SetDecimal(salesAmount);
+                        ((TextBox)this.mFrame.FullSalesCurrencyEdit).Text = ((TextBox)this.mFrame.CurrencyEdit).Text;
                         // Run explicitly so that the reserve combo box is enabled or disabled to
                         // match the loaded sales amount before its own value is set.
                         this.FullSalesNumberFieldChange();
 
                         if (transaction.HasReserveCreation)
                         {
-                            gw.ReserveCreationComboBox.SelectedIndex = this.mReserveCreationEnumStringList.GetIndex(transaction.ReserveCreation);
+                            mFrame.ReserveCreationComboBox.SelectedIndex = this.mReserveCreationEnumStringList.GetIndex(transaction.ReserveCreation);
                         }
                         else
                         {
-                            gw.ReserveCreationComboBox.SelectedIndex = 0;
+                            mFrame.ReserveCreationComboBox.SelectedIndex = 0;
                         }
                         // Enables or disables the reserve amount field for the loaded reserve
                         // mode. The reserve amount is assigned after this call, because the change
@@ -284,16 +307,16 @@ namespace VFixedAsset
                         this.ReserveCreationComboBoxChange();
 
                         decimal reserveAmount = transaction.ReserveAmount;
-                        gw.ReserveNumberField.SetDecimal(reserveAmount);
-                        ((TextBox)this.gw.ReserveCurrencyEdit).Text = ((TextBox)this.gw.CurrencyEdit).Text;
+                        mFrame.ReserveNumberField.SetDecimal(reserveAmount);
+                        ((TextBox)this.mFrame.ReserveCurrencyEdit).Text = ((TextBox)this.mFrame.CurrencyEdit).Text;
 
                         if (transaction.HasDeterminationDisposalValue)
                         {
-                            gw.DeterminationValueComboBox.SelectedIndex = this.mDeterminationDisposalValueEnumStringList.GetIndex(transaction.DeterminationDisposalValue);
+                            mFrame.DeterminationValueComboBox.SelectedIndex = this.mDeterminationDisposalValueEnumStringList.GetIndex(transaction.DeterminationDisposalValue);
                         }
                         else
                         {
-                            gw.DeterminationValueComboBox.SelectedIndex = 0;
+                            mFrame.DeterminationValueComboBox.SelectedIndex = 0;
                         }
                         // Re-evaluates which partial-disposal inputs are editable for the loaded
                         // determination mode. It also resets the net book value column of the
@@ -301,31 +324,31 @@ namespace VFixedAsset
                         this.DeterminationValueComboBoxChange();
 
                         decimal partDisposalPercent = transaction.PartDisposalPercent;
-                        gw.PartialPercentNumberField.SetDecimal(partDisposalPercent);
+                        mFrame.PartialPercentNumberField.SetDecimal(partDisposalPercent);
                         // Under IsVelvitra, or IsDalbeza with a MALAYSIA company, the
                         // disposal-depreciation box is always unchecked, whatever the stored
                         // transaction says.
                         if (this.IsVelvitra
                             || ((LicenseAndISWInfo.GetLicenseAndISWInfo().IsDalbeza() && (this.mDocumentController.GetCurrentCompany().Jurisdiction == BaseWrapper.JurisdictionEnum.MALAYSIA))))
                         {
-                            ((CheckBox)this.gw.CalculateDisposalDeprCheckBox).Checked = false;
+                            ((CheckBox)this.mFrame.CalculateDisposalDeprCheckBox).Checked = false;
                         }
                         else
                         {
-                            ((CheckBox)this.gw.CalculateDisposalDeprCheckBox).Checked = transaction.CalculateDisposalDepr;
+                            ((CheckBox)this.mFrame.CalculateDisposalDeprCheckBox).Checked = transaction.CalculateDisposalDepr;
                         }
-                        ((CheckBox)this.gw.SingleAllocationCheckBox).Checked = transaction.SingleAllocation;
-                        ((CheckBox)this.gw.ExternalAuditCheckBox).Checked = transaction.BasedOnExternalAudit;
-                        gw.NoteMemo.Text = transaction.Note;
+                        ((CheckBox)this.mFrame.SingleAllocationCheckBox).Checked = transaction.SingleAllocation;
+                        ((CheckBox)this.mFrame.ExternalAuditCheckBox).Checked = transaction.BasedOnExternalAudit;
+                        mFrame.NoteMemo.Text = transaction.Note;
 
-                        this.mStateHelper.SetAnalysisCodes(transaction.AnalysisCodesObj, gw.AnalysisCodesGrid);
+                        this.mStateHelper.SetAnalysisCodes(transaction.AnalysisCodesObj, mFrame.AnalysisCodesGrid);
 
-                        gw.DepreciationAreasGrid1.Empty();
-                        gw.DepreciationAreasGrid1Partial.Empty();
-                        gw.DepreciationAreasGrid2.Empty();
-                        gw.DepreciationAreasGrid3.Empty();
-                        gw.DepreciationAreasGrid4.Empty();
-                        gw.DepreciationAreasGrid5.Empty();
+                        mFrame.DepreciationAreasGrid1.Empty();
+                        mFrame.DepreciationAreasGrid1Partial.Empty();
+                        mFrame.DepreciationAreasGrid2.Empty();
+                        mFrame.DepreciationAreasGrid3.Empty();
+                        mFrame.DepreciationAreasGrid4.Empty();
+                        mFrame.DepreciationAreasGrid5.Empty();
 
                         // Runs the document-date logic once the header is loaded: period-closed
                         // flags, financial-year check, grid enabling and disposal date.
@@ -336,24 +359,24 @@ namespace VFixedAsset
                         // Only the last append passes true. The grid call appears to defer its
                         // final update until that row.
                         bool should = (i == (this.mDepreciationAreaStringList.Count - 1)) ? true : false;
-                        gw.DepreciationAreasGrid1.AppendRow(should);
-                        gw.DepreciationAreasGrid1Partial.AppendRow(should);
-                        gw.DepreciationAreasGrid2.AppendRow(should);
-                        gw.DepreciationAreasGrid3.AppendRow(should);
-                        gw.DepreciationAreasGrid4.AppendRow(should);
-                        gw.DepreciationAreasGrid5.AppendRow(should);
+                        mFrame.DepreciationAreasGrid1.AppendRow(should);
+                        mFrame.DepreciationAreasGrid1Partial.AppendRow(should);
+                        mFrame.DepreciationAreasGrid2.AppendRow(should);
+                        mFrame.DepreciationAreasGrid3.AppendRow(should);
+                        mFrame.DepreciationAreasGrid4.AppendRow(should);
+                        mFrame.DepreciationAreasGrid5.AppendRow(should);
                     }
 
                     // Zeroes depreciation, special depreciation and grant of this row, then sets
                     // both net book values from the acquisition value currently in grid 3.
                     this.ResetValues(i);
-                    gw.DepreciationAreasGrid1Partial.SetCellValue(PARTDISP_COL, i, 0);
-                    gw.DepreciationAreasGrid1Partial.SetCellValue(NBVALUE_COL, i, 0);
-                    gw.DepreciationAreasGrid1Partial.SetCellValue(SALESVALUE_COL, i, 0);
-                    gw.DepreciationAreasGrid2.SetCellValue(CURR_COL, i, 0);
-                    gw.DepreciationAreasGrid3.SetCellValue(ACQUVALUE_COL, i, 0);
-                    gw.DepreciationAreasGrid4.SetCellValue(2, i, 0);
-                    gw.DepreciationAreasGrid5.SetCellValue(CURR_COL, i, 0);
+                    mFrame.DepreciationAreasGrid1Partial.SetCellValue(PARTDISP_COL, i, 0);
+                    mFrame.DepreciationAreasGrid1Partial.SetCellValue(NBVALUE_COL, i, 0);
+                    mFrame.DepreciationAreasGrid1Partial.SetCellValue(SALESVALUE_COL, i, 0);
+                    mFrame.DepreciationAreasGrid2.SetCellValue(CURR_COL, i, 0);
+                    mFrame.DepreciationAreasGrid3.SetCellValue(ACQUVALUE_COL, i, 0);
+                    mFrame.DepreciationAreasGrid4.SetCellValue(2, i, 0);
+                    mFrame.DepreciationAreasGrid5.SetCellValue(CURR_COL, i, 0);
 
                     // This area's row index is also the row index in every grid and in the
                     // per-area arrays.
@@ -366,21 +389,21 @@ namespace VFixedAsset
                         this.mRowBalanceSheet = i;
                     }
 
-                    gw.DepreciationAreasGrid1.SetCellValue(AREA_COL, i, depreciationAreaShort.Code);
-                    gw.DepreciationAreasGrid1.SetCellValue(ACTIVATE_COL, i, false);
-                    gw.DepreciationAreasGrid1Partial.SetCellValue(AREA_COL, i, depreciationAreaShort.Code);
-                    gw.DepreciationAreasGrid1Partial.SetCellValue(ACTIVATE_COL, i, true);
-                    gw.DepreciationAreasGrid1Partial.SetCellValue(CURR_COL, i, depreciationAreaShort.Currency.Code);
-                    gw.DepreciationAreasGrid2.SetCellValue(AREA_COL, i, depreciationAreaShort.Code);
-                    gw.DepreciationAreasGrid2.SetCellValue(ACTIVATE_COL, i, false);
-                    gw.DepreciationAreasGrid2.SetCellValue(CURRENCY2_COL, i, depreciationAreaShort.Currency.Code);
-                    gw.DepreciationAreasGrid3.SetCellValue(AREA_COL, i, depreciationAreaShort.Code);
-                    gw.DepreciationAreasGrid3.SetCellValue(CURRENCY_COL, i, depreciationAreaShort.Currency.Code);
-                    gw.DepreciationAreasGrid4.SetCellValue(AREA_COL, i, depreciationAreaShort.Code);
-                    gw.DepreciationAreasGrid4.SetCellValue(CURRENCY_COL, i, depreciationAreaShort.Currency.Code);
-                    gw.DepreciationAreasGrid5.SetCellValue(AREA_COL, i, depreciationAreaShort.Code);
-                    gw.DepreciationAreasGrid5.SetCellValue(ACTIVATE_COL, i, false);
-                    gw.DepreciationAreasGrid5.SetCellValue(CURRENCY2_COL, i, depreciationAreaShort.Currency.Code);
+                    mFrame.DepreciationAreasGrid1.SetCellValue(AREA_COL, i, depreciationAreaShort.Code);
+                    mFrame.DepreciationAreasGrid1.SetCellValue(ACTIVATE_COL, i, false);
+                    mFrame.DepreciationAreasGrid1Partial.SetCellValue(AREA_COL, i, depreciationAreaShort.Code);
+                    mFrame.DepreciationAreasGrid1Partial.SetCellValue(ACTIVATE_COL, i, true);
+                    mFrame.DepreciationAreasGrid1Partial.SetCellValue(CURR_COL, i, depreciationAreaShort.Currency.Code);
+                    mFrame.DepreciationAreasGrid2.SetCellValue(AREA_COL, i, depreciationAreaShort.Code);
+                    mFrame.DepreciationAreasGrid2.SetCellValue(ACTIVATE_COL, i, false);
+                    mFrame.DepreciationAreasGrid2.SetCellValue(CURRENCY2_COL, i, depreciationAreaShort.Currency.Code);
+                    mFrame.DepreciationAreasGrid3.SetCellValue(AREA_COL, i, depreciationAreaShort.Code);
+                    mFrame.DepreciationAreasGrid3.SetCellValue(CURRENCY_COL, i, depreciationAreaShort.Currency.Code);
+                    mFrame.DepreciationAreasGrid4.SetCellValue(AREA_COL, i, depreciationAreaShort.Code);
+                    mFrame.DepreciationAreasGrid4.SetCellValue(CURRENCY_COL, i, depreciationAreaShort.Currency.Code);
+                    mFrame.DepreciationAreasGrid5.SetCellValue(AREA_COL, i, depreciationAreaShort.Code);
+                    mFrame.DepreciationAreasGrid5.SetCellValue(ACTIVATE_COL, i, false);
+                    mFrame.DepreciationAreasGrid5.SetCellValue(CURRENCY2_COL, i, depreciationAreaShort.Currency.Code);
 
                     creationString = null;
 
@@ -411,7 +434,7 @@ namespace VFixedAsset
                                 }
                             }
 
-                            gw.DepreciationAreasGrid1.SetCellValue(ACTIVATE_COL, i, this.IsAreaActive(i));
+                            mFrame.DepreciationAreasGrid1.SetCellValue(ACTIVATE_COL, i, this.IsAreaActive(i));
                             // New transactions on a full disposal get the area's default
                             // "depreciate until" through the check-box handler. Stored
                             // transactions show their saved setting.
@@ -419,11 +442,11 @@ namespace VFixedAsset
                             {
                                 if (transaction.IsNew())
                                 {
-                                    this.DepreciationAreasGridCheckBoxClick(this.gw.DepreciationAreasGrid1, 1, i, true);
+                                    this.DepreciationAreasGridCheckBoxClick(this.mFrame.DepreciationAreasGrid1, 1, i, true);
                                 }
                                 else
                                 {
-                                    gw.DepreciationAreasGrid1.SetCellValue(PART_DEPR_COL, i, this.mFullDisposDeprecUntilEnumStringList.GetString(transaction.FullDisposDepreciation));
+                                    mFrame.DepreciationAreasGrid1.SetCellValue(PART_DEPR_COL, i, this.mFullDisposDeprecUntilEnumStringList.GetString(transaction.FullDisposDepreciation));
                                 }
                             }
 
@@ -434,17 +457,17 @@ namespace VFixedAsset
                             {
                                 if (transaction.IsNew())
                                 {
-                                    this.DepreciationAreasGridCheckBoxClick(this.gw.DepreciationAreasGrid1Partial, 1, i, true);
+                                    this.DepreciationAreasGridCheckBoxClick(this.mFrame.DepreciationAreasGrid1Partial, 1, i, true);
                                 }
                                 else
                                 {
-                                    gw.DepreciationAreasGrid1Partial.SetCellValue(PART_DEPR_COL, i, this.mDepreciationFromUntilEnumStringList.GetString(transaction.PartialDisposDepreciation));
+                                    mFrame.DepreciationAreasGrid1Partial.SetCellValue(PART_DEPR_COL, i, this.mDepreciationFromUntilEnumStringList.GetString(transaction.PartialDisposDepreciation));
                                     decimal num = transaction.Amount;
-                                    gw.DepreciationAreasGrid1Partial.SetCellValue(4, i, num);
+                                    mFrame.DepreciationAreasGrid1Partial.SetCellValue(4, i, num);
                                     num = transaction.PartDisposalNetBookValue;
-                                    gw.DepreciationAreasGrid1Partial.SetCellValue(5, i, num);
+                                    mFrame.DepreciationAreasGrid1Partial.SetCellValue(5, i, num);
                                     num = transaction.SalesAmount;
-                                    gw.DepreciationAreasGrid1Partial.SetCellValue(6, i, num);
+                                    mFrame.DepreciationAreasGrid1Partial.SetCellValue(6, i, num);
                                 }
                             }
 
@@ -455,26 +478,26 @@ namespace VFixedAsset
                                 if (transaction.IsNew())
                                 {
                                     depr = mDepreciationAreaStringList.GetObjectByOid(transaction.DepreciationAreaShort.ObjectID);
-                                    gw.DepreciationAreasGrid2.SetCellValue(7, i, mDepreciationFromUntilEnumStringList.GetString(depr.AddAcquisitions));
+                                    mFrame.DepreciationAreasGrid2.SetCellValue(7, i, mDepreciationFromUntilEnumStringList.GetString(depr.AddAcquisitions));
                                 }
                                 else
                                 {
-                                    gw.DepreciationAreasGrid2.SetCellValue(7, i, mDepreciationFromUntilEnumStringList.GetString(transaction.PartialDisposDepreciation));
+                                    mFrame.DepreciationAreasGrid2.SetCellValue(7, i, mDepreciationFromUntilEnumStringList.GetString(transaction.PartialDisposDepreciation));
                                 }
                             }
-                            gw.DepreciationAreasGrid2.SetCellValue(ACTIVATE_COL, i, this.IsAreaActive(i));
-                            gw.DepreciationAreasGrid2.SetCellValue(CURR_COL, i, amount);
+                            mFrame.DepreciationAreasGrid2.SetCellValue(ACTIVATE_COL, i, this.IsAreaActive(i));
+                            mFrame.DepreciationAreasGrid2.SetCellValue(CURR_COL, i, amount);
                             // When no increase-life choice is stored, active areas show NONE so
                             // that the month column stays read-only.
                             if (transaction.HasIncreaseLife)
                             {
-                                gw.DepreciationAreasGrid2.SetCellValue(INCREASE_COL, i, this.mIncreaseLifeEnumStringList.GetString(transaction.IncreaseLife));
+                                mFrame.DepreciationAreasGrid2.SetCellValue(INCREASE_COL, i, this.mIncreaseLifeEnumStringList.GetString(transaction.IncreaseLife));
                             }
                             else if (this.IsAreaActive(i))
                             {
-                                gw.DepreciationAreasGrid2.SetCellValue(INCREASE_COL, i, this.mIncreaseLifeEnumStringList.GetString(IncreaseLifeEnum.NONE));
+                                mFrame.DepreciationAreasGrid2.SetCellValue(INCREASE_COL, i, this.mIncreaseLifeEnumStringList.GetString(IncreaseLifeEnum.NONE));
                             }
-                            gw.DepreciationAreasGrid2.SetCellValue(LIFEMONTHS_COL, i, (int)transaction.IncreasePeriodInMonths);
+                            mFrame.DepreciationAreasGrid2.SetCellValue(LIFEMONTHS_COL, i, (int)transaction.IncreasePeriodInMonths);
                             // A depreciation method that cannot be read is shown as a single
                             // blank. RetrieveData treats a blank cell, after trimming, as "no
                             // method".
@@ -493,15 +516,15 @@ namespace VFixedAsset
                             {
                                 creationString = " ";
                             }
-                            gw.DepreciationAreasGrid2.SetCellValue(DEPRMETHOD_COL, i, creationString);
+                            mFrame.DepreciationAreasGrid2.SetCellValue(DEPRMETHOD_COL, i, creationString);
 
-                            gw.DepreciationAreasGrid3.SetCellValue(2, i, amount);
+                            mFrame.DepreciationAreasGrid3.SetCellValue(2, i, amount);
                             decimal num2 = transaction.DepreciationAmount;
-                            gw.DepreciationAreasGrid3.SetCellValue(4, i, num2);
+                            mFrame.DepreciationAreasGrid3.SetCellValue(4, i, num2);
                             num2 = transaction.SpecDepreciationAmount;
-                            gw.DepreciationAreasGrid3.SetCellValue(5, i, num2);
+                            mFrame.DepreciationAreasGrid3.SetCellValue(5, i, num2);
                             num2 = transaction.Grant;
-                            gw.DepreciationAreasGrid3.SetCellValue(6, i, num2);
+                            mFrame.DepreciationAreasGrid3.SetCellValue(6, i, num2);
                             decimal num3 = 0M;
                             decimal num4 = 0M;
                             decimal num5 = 0M;
@@ -511,28 +534,28 @@ namespace VFixedAsset
                             // 1,000.00 - 300.00 - 50.00 - 100.00 = 550.00.
                             this.GetValues(i, ref num3, ref num4, ref num5, ref num6);
                             num2 = num3 - num4 - num5 - num6;
-                            gw.DepreciationAreasGrid3.SetCellValue(7, i, num2);
+                            mFrame.DepreciationAreasGrid3.SetCellValue(7, i, num2);
                             num2 = transaction.NetBookValueBeginFY;
-                            gw.DepreciationAreasGrid3.SetCellValue(8, i, num2);
+                            mFrame.DepreciationAreasGrid3.SetCellValue(8, i, num2);
 
-                            gw.DepreciationAreasGrid4.SetCellValue(2, i, amount);
+                            mFrame.DepreciationAreasGrid4.SetCellValue(2, i, amount);
 
-                            gw.DepreciationAreasGrid5.SetCellValue(ACTIVATE_COL, i, this.IsAreaActive(i));
-                            gw.DepreciationAreasGrid5.SetCellValue(CURR_COL, i, amount);
+                            mFrame.DepreciationAreasGrid5.SetCellValue(ACTIVATE_COL, i, this.IsAreaActive(i));
+                            mFrame.DepreciationAreasGrid5.SetCellValue(CURR_COL, i, amount);
                             if (transaction.HasProcessingTime)
                             {
-                                gw.DepreciationAreasGrid5.SetCellValue(PROCESSING_COL, i, this.mProcessingTimeEnumStringList.GetString(transaction.ProcessingTime));
+                                mFrame.DepreciationAreasGrid5.SetCellValue(PROCESSING_COL, i, this.mProcessingTimeEnumStringList.GetString(transaction.ProcessingTime));
                             }
 
                             // Any grid-2 row still without a from/until rule after the steps above
                             // gets the area default, so RetrieveData always finds a value to
                             // convert.
-                            if (string.IsNullOrEmpty(gw.DepreciationAreasGrid2.GetCellValueAsString(7, i)))
+                            if (string.IsNullOrEmpty(mFrame.DepreciationAreasGrid2.GetCellValueAsString(7, i)))
                             {
                                 depreciationArea = this.mDepreciationAreaStringList.GetObjectByOid(transaction.DepreciationAreaShort.ObjectID);
-                                gw.DepreciationAreasGrid2.SetCellValue(7, i, mDepreciationFromUntilEnumStringList.GetString(depreciationArea.AddAcquisitions));
+                                mFrame.DepreciationAreasGrid2.SetCellValue(7, i, mDepreciationFromUntilEnumStringList.GetString(depreciationArea.AddAcquisitions));
                             }
-                            if (string.IsNullOrEmpty(gw.DepreciationAreasGrid5.GetCellValueAsString(PROCESSING_COL, i)))
+                            if (string.IsNullOrEmpty(mFrame.DepreciationAreasGrid5.GetCellValueAsString(PROCESSING_COL, i)))
                             {
                                 depreciationArea = this.mDepreciationAreaStringList.GetObjectByOid(transaction.DepreciationAreaShort.ObjectID);
                             }
@@ -558,8 +581,8 @@ namespace VFixedAsset
 
             // Closes any open editor in grid 2 first, so a value still being typed is committed
             // before the cells are read.
-            this.gw.DepreciationAreasGrid2.HideInplaceEdit();
-            this.gw.DepreciationAreasGrid2.EditorMode = false;
+            this.mFrame.DepreciationAreasGrid2.HideInplaceEdit();
+            this.mFrame.DepreciationAreasGrid2.EditorMode = false;
             this.mTransactions = new List<FixedAssetTransaction>();
             for (i = 0; i < this.mDepreciationAreaStringList.Count; i++)
             {
@@ -568,28 +591,28 @@ namespace VFixedAsset
                 // partial disposal and grid 5 for the remaining types.
                 if (this.IsPostCapitalization())
                 {
-                    if (!this.gw.DepreciationAreasGrid2.GetCellValueAsBool(ACTIVATE_COL, i))
+                    if (!this.mFrame.DepreciationAreasGrid2.GetCellValueAsBool(ACTIVATE_COL, i))
                     {
                         continue;
                     }
                 }
                 else if (this.IsFullDisposal())
                 {
-                    if (!this.gw.DepreciationAreasGrid1.GetCellValueAsBool(ACTIVATE_COL, i))
+                    if (!this.mFrame.DepreciationAreasGrid1.GetCellValueAsBool(ACTIVATE_COL, i))
                     {
                         continue;
                     }
                 }
                 else if (this.IsPartialDisposal())
                 {
-                    if (!this.gw.DepreciationAreasGrid1Partial.GetCellValueAsBool(ACTIVATE_COL, i))
+                    if (!this.mFrame.DepreciationAreasGrid1Partial.GetCellValueAsBool(ACTIVATE_COL, i))
                     {
                         continue;
                     }
                 }
                 else if (!(this.IsNewAddition() || this.IsExistingAddition()))
                 {
-                    if (!this.gw.DepreciationAreasGrid5.GetCellValueAsBool(ACTIVATE_COL, i))
+                    if (!this.mFrame.DepreciationAreasGrid5.GetCellValueAsBool(ACTIVATE_COL, i))
                     {
                         continue;
                     }
@@ -600,7 +623,7 @@ namespace VFixedAsset
                 // notes. Every other type always stores false.
                 if (this.IsNewAddition() || this.IsPartialAddition() || this.IsCreditNote())
                 {
-                    ta.SingleAllocation = ((CheckBox)this.gw.SingleAllocationCheckBox).Checked;
+                    ta.SingleAllocation = ((CheckBox)this.mFrame.SingleAllocationCheckBox).Checked;
                 }
                 else
                 {
@@ -621,13 +644,13 @@ namespace VFixedAsset
 
                 // GetDocumentDate hands over a new VDate, which the using block releases after
                 // each read.
-                this.gw.VTransactionReferencePanel_1.GetDocumentDate(ref date);
+                this.mFrame.VTransactionReferencePanel_1.GetDocumentDate(ref date);
                 using (date)
                 {
                     ta.DocumentDate = (System.DateTime)date.ToDateTime();
                 }
-                ta.ReferenceNumber = gw.VTransactionReferencePanel_1.GetReferenceNumber();
-                ta.PostingText = gw.VTransactionReferencePanel_1.GetPostingText();
+                ta.ReferenceNumber = mFrame.VTransactionReferencePanel_1.GetReferenceNumber();
+                ta.PostingText = mFrame.VTransactionReferencePanel_1.GetPostingText();
 
                 if (this.mQuantityUnit != null)
                 {
@@ -650,79 +673,79 @@ namespace VFixedAsset
                 // remaining types.
                 if (this.IsNewAddition())
                 {
-                    decimal amount = this.gw.DepreciationAreasGrid4.GetCellValueAsFixed(2, i).ToDecimal();
+                    decimal amount = this.mFrame.DepreciationAreasGrid4.GetCellValueAsFixed(2, i).ToDecimal();
                     ta.Amount = amount;
                 }
                 else if (this.IsExistingAddition())
                 {
                     /* acquisition value */
-                    decimal amount = this.gw.DepreciationAreasGrid3.GetCellValueAsFixed(ACQUVALUE_COL, i).ToDecimal();
+                    decimal amount = this.mFrame.DepreciationAreasGrid3.GetCellValueAsFixed(ACQUVALUE_COL, i).ToDecimal();
                     ta.Amount = amount;
 
                     /* total depreciation */
-                    amount = this.gw.DepreciationAreasGrid3.GetCellValueAsFixed(TOTALDEPR_COL, i).ToDecimal();
+                    amount = this.mFrame.DepreciationAreasGrid3.GetCellValueAsFixed(TOTALDEPR_COL, i).ToDecimal();
                     ta.DepreciationAmount = amount;
 
                     /* special depreciation */
-                    amount = this.gw.DepreciationAreasGrid3.GetCellValueAsFixed(TOTALSPECDEPR_COL, i).ToDecimal();
+                    amount = this.mFrame.DepreciationAreasGrid3.GetCellValueAsFixed(TOTALSPECDEPR_COL, i).ToDecimal();
                     ta.SpecDepreciationAmount = amount;
 
                     /* grant */
-                    amount = this.gw.DepreciationAreasGrid3.GetCellValueAsFixed(GRANT_COL, i).ToDecimal();
+                    amount = this.mFrame.DepreciationAreasGrid3.GetCellValueAsFixed(GRANT_COL, i).ToDecimal();
                     ta.Grant = amount;
 
                     /* net book value begin period */
-                    amount = this.gw.DepreciationAreasGrid3.GetCellValueAsFixed(NETBOOKVALUE_COL, i).ToDecimal();
+                    amount = this.mFrame.DepreciationAreasGrid3.GetCellValueAsFixed(NETBOOKVALUE_COL, i).ToDecimal();
                     ta.NetBookValue = amount;
 
                     /* net book value begin financial year */
-                    amount = this.gw.DepreciationAreasGrid3.GetCellValueAsFixed(NETBOOKVALUEFY_COL, i).ToDecimal();
+                    amount = this.mFrame.DepreciationAreasGrid3.GetCellValueAsFixed(NETBOOKVALUEFY_COL, i).ToDecimal();
                     ta.NetBookValueBeginFY = amount;
                 }
                 else if (this.IsFullDisposal())
                 {  /* processing date */
                     // Full-disposal sales and reserve amounts are entered once in base currency
                     // and converted into each area's currency.
-                    ta.ProcessingDate = (System.DateTime)this.gw.DisposalDateField.GetDate();
+                    ta.ProcessingDate = (System.DateTime)this.mFrame.DisposalDateField.GetDate();
 
                     /* sales amount */
-                    decimal amount = this.gw.FullSalesNumberField.GetDecimal();
+                    decimal amount = this.mFrame.FullSalesNumberField.GetDecimal();
                     decimal salesAmount = this.ValueExchange(amount, currency);
                     ta.SalesAmount = salesAmount;
 
                     /* reserve creation */
-                    ta.ReserveCreation = this.mReserveCreationEnumStringList.GetEnum(gw.ReserveCreationComboBox.SelectedIndex);
+                    ta.ReserveCreation = this.mReserveCreationEnumStringList.GetEnum(mFrame.ReserveCreationComboBox.SelectedIndex);
 
                     /* reserve amount */
-                    amount = gw.ReserveNumberField.GetDecimal();
+                    amount = mFrame.ReserveNumberField.GetDecimal();
                     decimal reserveAmount = this.ValueExchange(amount, currency);
                     ta.ReserveAmount = reserveAmount;
 
                     /* depr. until */
-                    ta.FullDisposDepreciation = this.mFullDisposDeprecUntilEnumStringList.GetEnum(gw.DepreciationAreasGrid1.GetCellValueAsString(2, i));
+                    ta.FullDisposDepreciation = this.mFullDisposDeprecUntilEnumStringList.GetEnum(mFrame.DepreciationAreasGrid1.GetCellValueAsString(2, i));
                 }
                 else if (this.IsPartialDisposal())
                 {
                     /* determination of acquisition value */
-                    ta.DeterminationDisposalValue = this.mDeterminationDisposalValueEnumStringList.GetEnum(this.gw.DeterminationValueComboBox.SelectedIndex);
+                    ta.DeterminationDisposalValue = this.mDeterminationDisposalValueEnumStringList.GetEnum(this.mFrame.DeterminationValueComboBox.SelectedIndex);
 
                     /* percentage */
-                    decimal percentage = gw.PartialPercentNumberField.GetDecimal();
+                    decimal percentage = mFrame.PartialPercentNumberField.GetDecimal();
                     ta.PartDisposalPercent = percentage;
 
                     /* depr. up to */
-                    ta.PartialDisposDepreciation = this.mDepreciationFromUntilEnumStringList.GetEnum(gw.DepreciationAreasGrid1Partial.GetCellValueAsString(2, i));
+                    ta.PartialDisposDepreciation = this.mDepreciationFromUntilEnumStringList.GetEnum(mFrame.DepreciationAreasGrid1Partial.GetCellValueAsString(2, i));
 
                     /* acquisition value */
-                    decimal amount = this.gw.DepreciationAreasGrid1Partial.GetCellValueAsFixed(4, i).ToDecimal();
+                    decimal amount = this.mFrame.DepreciationAreasGrid1Partial.GetCellValueAsFixed(4, i).ToDecimal();
                     ta.Amount = amount;
 
                     /* net book value */
-                    amount = this.gw.DepreciationAreasGrid1Partial.GetCellValueAsFixed(5, i).ToDecimal();
+                    amount = this.mFrame.DepreciationAreasGrid1Partial.GetCellValueAsFixed(5, i).ToDecimal();
                     ta.PartDisposalNetBookValue = amount;
 
                     /* sales amount */
-                    amount = this.gw.DepreciationAreasGrid1Partial.GetCellValueAsFixed(6, i).ToDecimal();
+                    amount = this.mFrame.DepreciationAreasGrid1Partial.GetCellValueAsFixed(6, i).ToDecimal();
                     ta.SalesAmount = amount;
                 }
                 else
@@ -732,36 +755,36 @@ namespace VFixedAsset
                     if (this.IsCreditNote() || this.IsPartialAddition())
                     {
                         /* acquisition value */
-                        decimal amount = this.gw.DepreciationAreasGrid5.GetCellValueAsFixed(3, i).ToDecimal();
+                        decimal amount = this.mFrame.DepreciationAreasGrid5.GetCellValueAsFixed(3, i).ToDecimal();
                         ta.Amount = amount;
 
                         /* processing time */
-                        ta.ProcessingTime = this.mProcessingTimeEnumStringList.GetEnum(gw.DepreciationAreasGrid5.GetCellValueAsString(4, i));
+                        ta.ProcessingTime = this.mProcessingTimeEnumStringList.GetEnum(mFrame.DepreciationAreasGrid5.GetCellValueAsString(4, i));
                     }
 
                     if (this.IsCreditNote())
                     {
                         /* based on disposal depreciation */
-                        ta.CalculateDisposalDepr = ((CheckBox)this.gw.CalculateDisposalDeprCheckBox).Checked;
+                        ta.CalculateDisposalDepr = ((CheckBox)this.mFrame.CalculateDisposalDeprCheckBox).Checked;
                     }
                     if (this.IsPostCapitalization())
                     {
                         /* acquisition value */
-                        decimal amount = this.gw.DepreciationAreasGrid2.GetCellValueAsFixed(3, i).ToDecimal();
+                        decimal amount = this.mFrame.DepreciationAreasGrid2.GetCellValueAsFixed(3, i).ToDecimal();
                         ta.Amount = amount;
 
                         /* commissioning date */
-                        ta.CommissioningDate = (System.DateTime)gw.CommissioningDateField.GetVDate().ToDateTime();
+                        ta.CommissioningDate = (System.DateTime)mFrame.CommissioningDateField.GetVDate().ToDateTime();
 
                         /* depr. from/until */
-                        ta.PartialDisposDepreciation = this.mDepreciationFromUntilEnumStringList.GetEnum(this.gw.DepreciationAreasGrid2.GetCellValueAsString(7, i));
+                        ta.PartialDisposDepreciation = this.mDepreciationFromUntilEnumStringList.GetEnum(this.mFrame.DepreciationAreasGrid2.GetCellValueAsString(7, i));
 
                         // A missing or unreadable increase-life choice clears the value instead of
                         // aborting the save.
                         try
                         {
                             /* increase life */
-                            ta.IncreaseLife = this.mIncreaseLifeEnumStringList.GetEnum(this.gw.DepreciationAreasGrid2.GetCellValueAsString(INCREASE_COL, i));
+                            ta.IncreaseLife = this.mIncreaseLifeEnumStringList.GetEnum(this.mFrame.DepreciationAreasGrid2.GetCellValueAsString(INCREASE_COL, i));
                         }
                         catch (VException)
                         {
@@ -769,9 +792,9 @@ namespace VFixedAsset
                         }
 
                         /* increase life in months */
-                        ta.IncreasePeriodInMonths = (System.Int16)this.gw.DepreciationAreasGrid2.GetCellValueAsInt(LIFEMONTHS_COL, i);
+                        ta.IncreasePeriodInMonths = (System.Int16)this.mFrame.DepreciationAreasGrid2.GetCellValueAsInt(LIFEMONTHS_COL, i);
 
-                        if (string.IsNullOrEmpty(this.gw.DepreciationAreasGrid2.GetCellValueAsString(DEPRMETHOD_COL, i).Trim()))
+                        if (string.IsNullOrEmpty(this.mFrame.DepreciationAreasGrid2.GetCellValueAsString(DEPRMETHOD_COL, i).Trim()))
                         {
                             ta.ClearDepreciationMethod();
                         }
@@ -781,7 +804,7 @@ namespace VFixedAsset
                             // without a method instead of failing the whole retrieval.
                             try
                             {
-                                ta.DepreciationMethodShort = this.InitDepreciationComboBox(i).GetObject(this.gw.DepreciationAreasGrid2.GetCellValueAsString(DEPRMETHOD_COL, i));
+                                ta.DepreciationMethodShort = this.InitDepreciationComboBox(i).GetObject(this.mFrame.DepreciationAreasGrid2.GetCellValueAsString(DEPRMETHOD_COL, i));
                             }
                             catch (VException error2)
                             {
@@ -791,12 +814,12 @@ namespace VFixedAsset
                             }
                         }
 
-                        ta.BasedOnExternalAudit = ((CheckBox)this.gw.ExternalAuditCheckBox).Checked;
+                        ta.BasedOnExternalAudit = ((CheckBox)this.mFrame.ExternalAuditCheckBox).Checked;
                     }
                 }
 
-                ta.Note = gw.NoteMemo.Text;
-                ta.AnalysisCodesObj = this.mStateHelper.GetAnalysisCodes(gw.AnalysisCodesGrid);
+                ta.Note = mFrame.NoteMemo.Text;
+                ta.AnalysisCodesObj = this.mStateHelper.GetAnalysisCodes(mFrame.AnalysisCodesGrid);
 
                 // Every transaction takes the asset account of the selected asset, or none when
                 // the asset has none.
@@ -826,7 +849,7 @@ namespace VFixedAsset
         {
             List<FATransactionFromAccounting> accTransactions = null;
 
-            this.gw.SetState(this);
+            this.mFrame.SetState(this);
             this.mInitialized = false;
 
             try
@@ -840,8 +863,8 @@ namespace VFixedAsset
 
                 this.mDocumentController.SetBoInterface(new BaseWrapper.EmptyBoInterface());
 
-                this.gw.CodeEditPanel.ButtonControl.Visible = false;
-                this.gw.GroupEditPanel.ButtonControl.Visible = false;
+                this.mFrame.CodeEditPanel.ButtonControl.Visible = false;
+                this.mFrame.GroupEditPanel.ButtonControl.Visible = false;
 
                 // An empty area list throws, because every grid and per-area array is sized from
                 // it.
@@ -852,7 +875,7 @@ namespace VFixedAsset
 
                 // A return with the back button keeps the entered values. Only FillData runs
                 // again.
-                if (!this.gx.IsBackToolButtonPressed() && this.mNewInitialize)
+                if (!this.mController.IsBackToolButtonPressed() && this.mNewInitialize)
                 {
                     // Set before the Init calls, so change handlers fired during initialisation
                     // treat a "no unit" selection as a real choice.
@@ -868,10 +891,10 @@ namespace VFixedAsset
                     this.mCodeEditEnabled = false;
                     this.mDisposalDateChanged = false;
 
-                    this.gw.GroupEditPanel.Text = "";
-                    ((TextBox)this.gw.GroupShortEdit).Text = "";
-                    this.gw.CodeEditPanel.Text = "";
-                    ((TextBox)this.gw.CodeShortEdit).Text = "";
+                    this.mFrame.GroupEditPanel.Text = "";
+                    ((TextBox)this.mFrame.GroupShortEdit).Text = "";
+                    this.mFrame.CodeEditPanel.Text = "";
+                    ((TextBox)this.mFrame.CodeShortEdit).Text = "";
 
                     // For new additions the type comes from the transaction built by
                     // InitTransaction. For all other cases it comes from the type the user
@@ -883,7 +906,7 @@ namespace VFixedAsset
                     }
                     else
                     {
-                        this.mTransactionType = this.gx.GetSelectedTransactionType();
+                        this.mTransactionType = this.mController.GetSelectedTransactionType();
                     }
 
                     // A new-addition split skips visibility, group defaults and full-disposal
@@ -978,11 +1001,11 @@ namespace VFixedAsset
             bool newState,
                 should = false;
 
-            newState = this.gx.IsBackToolButtonPressed();
+            newState = this.mController.IsBackToolButtonPressed();
 
             if (this.IsAdditionTransactionStarted())
             {
-                if (newState || this.gx.IsNewToolButtonPressed())
+                if (newState || this.mController.IsNewToolButtonPressed())
                 {
                     if (!this.ShouldLeave())
                     {
@@ -1025,7 +1048,7 @@ namespace VFixedAsset
 
                         for (i = 0; i < this.mSubAssets.Count; i++)
                         {
-                            if (this.gw.SubAssetsDisposalGrid.GetCellValueAsBool(1, i))
+                            if (this.mFrame.SubAssetsDisposalGrid.GetCellValueAsBool(1, i))
                             {
                                 subs.Add(new FixedAssetShort(this.mSubAssets[i]));
                             }
@@ -1038,12 +1061,12 @@ namespace VFixedAsset
                     // InternalException so nothing is saved.
                     if (this.IsPostCapitalization()
                         && (this.mRowBalanceSheet > -1)
-                        && this.gw.DepreciationAreasGrid2.GetCellValueAsBool(ACTIVATE_COL, this.mRowBalanceSheet)
-                        && string.IsNullOrEmpty(this.gw.DepreciationAreasGrid2.GetCellValueAsString(DEPRMETHOD_COL, this.mRowBalanceSheet).Trim())
+                        && this.mFrame.DepreciationAreasGrid2.GetCellValueAsBool(ACTIVATE_COL, this.mRowBalanceSheet)
+                        && string.IsNullOrEmpty(this.mFrame.DepreciationAreasGrid2.GetCellValueAsString(DEPRMETHOD_COL, this.mRowBalanceSheet).Trim())
                         && this.mBo.FixedAssetData.FixedAssetAreasList[this.mRowBalanceSheet].FixedAssetGroupArea.HasDepreciationMethod)
                     {
                         /* check if changes occure in the balance sheet area without a depreciation method */
-                        CalculationMethod method = this.gx.GetCachedMethod(this.mBo.FixedAssetData.FixedAssetAreasList[this.mRowBalanceSheet].FixedAssetGroupArea.DepreciationMethodOid);
+                        CalculationMethod method = this.mController.GetCachedMethod(this.mBo.FixedAssetData.FixedAssetAreasList[this.mRowBalanceSheet].FixedAssetGroupArea.DepreciationMethodOid);
                         if (method.CalculationMethodShortObject.DepreciationType == AssetAccountingWrapper.DepreciationTypeEnum.NONE)
                         {
                             var dlgResult = TVMessageDialog.MessageDlg(this.mMessages.Strings[38], MessageBoxIcon.Question, MessageBoxButtons.YesNo, 0);
@@ -1086,15 +1109,15 @@ namespace VFixedAsset
         /// </summary>
 		public override void TranslationStarted()
         {
-            int row = this.gw.ReserveCreationComboBox.SelectedIndex;
-            this.gw.ReserveCreationComboBox.Items.Clear();
-            this.gw.ReserveCreationComboBox.Items.AddRange(this.mReserveCreationEnumStringList.Strings.ToArray());
-            this.gw.ReserveCreationComboBox.SelectedIndex = row;
+            int row = this.mFrame.ReserveCreationComboBox.SelectedIndex;
+            this.mFrame.ReserveCreationComboBox.Items.Clear();
+            this.mFrame.ReserveCreationComboBox.Items.AddRange(this.mReserveCreationEnumStringList.Strings.ToArray());
+            this.mFrame.ReserveCreationComboBox.SelectedIndex = row;
 
-            row = this.gw.DeterminationValueComboBox.SelectedIndex;
-            this.gw.DeterminationValueComboBox.Items.Clear();
-            this.gw.DeterminationValueComboBox.Items.AddRange(this.mDeterminationDisposalValueEnumStringList.Strings.ToArray());
-            this.gw.DeterminationValueComboBox.SelectedIndex = row;
+            row = this.mFrame.DeterminationValueComboBox.SelectedIndex;
+            this.mFrame.DeterminationValueComboBox.Items.Clear();
+            this.mFrame.DeterminationValueComboBox.Items.AddRange(this.mDeterminationDisposalValueEnumStringList.Strings.ToArray());
+            this.mFrame.DeterminationValueComboBox.SelectedIndex = row;
         }
 
         public override void NextState(int id)
@@ -1126,7 +1149,7 @@ namespace VFixedAsset
 
         public void GetDocumentDate(ref VDate date)
         {
-            this.gw.VTransactionReferencePanel_1.GetDocumentDate(ref date);
+            this.mFrame.VTransactionReferencePanel_1.GetDocumentDate(ref date);
         }
 
         /// <summary>
@@ -1154,7 +1177,7 @@ namespace VFixedAsset
 
             // The asset code is always taken from the code edit panel, even when it is empty
             // because numbers are allocated automatically.
-            this.mBo.FixedAssetShort.Code = this.gw.CodeEditPanel.Text;
+            this.mBo.FixedAssetShort.Code = this.mFrame.CodeEditPanel.Text;
 
             // The supplier list on the asset is rebuilt to hold at most the one selected supplier.
             // Copies are stored so that disposing mSupplierAccount later does not affect the
@@ -1173,13 +1196,13 @@ namespace VFixedAsset
             NetHelpers.delVec(ref tmp);
 
             /* quantity unit */
-            if (this.gw.QuantityUnitComboBox.SelectedIndex > 0)
+            if (this.mFrame.QuantityUnitComboBox.SelectedIndex > 0)
             {
                 try
                 {
-                    int indexQ = this.gw.QuantityUnitComboBox.SelectedIndex;
-                    this.mBo.FixedAssetData.FixedAssetCommona.QuantityUnit = (FrameworkWrapper.QuantityUnit)this.mQuantityUnitStringList.GetObject(ref indexQ);
-                    decimal quantity = this.gw.QuantityNumberField.GetDecimal();
+                    int indexQ = this.mFrame.QuantityUnitComboBox.SelectedIndex;
+                    this.mBo.FixedAssetData.FixedAssetCommona.QuantityUnit = (BasicCostingWrapper.QuantityUnit)this.mQuantityUnitStringList.GetObject(ref indexQ);
+                    decimal quantity = this.mFrame.QuantityNumberField.GetDecimal();
                     this.mBo.FixedAssetData.FixedAssetCommona.Quantity = quantity;
                 }
                 catch (VException error2)
@@ -1207,7 +1230,7 @@ namespace VFixedAsset
             // document date as the acquisition date.
             if (!this.IsExistingAddition())
             {
-                gw.VTransactionReferencePanel_1.GetDocumentDate(ref date);
+                mFrame.VTransactionReferencePanel_1.GetDocumentDate(ref date);
                 using (date)
                 {
                     this.mBo.FixedAssetShort.FixedAssetShortData.AcquisitionDate = (System.DateTime)(date.ToDateTime());
@@ -1294,9 +1317,9 @@ namespace VFixedAsset
         {
             try
             {
-                this.gw.VTransactionReferencePanel_1.SetReferenceNumber(value);
-                this.gw.VTransactionReferencePanel_1.SetPostingText(value);
-                this.gw.VTransactionReferencePanel_1.SetDocumentDate(date);
+                this.mFrame.VTransactionReferencePanel_1.SetReferenceNumber(value);
+                this.mFrame.VTransactionReferencePanel_1.SetPostingText(value);
+                this.mFrame.VTransactionReferencePanel_1.SetDocumentDate(date);
             }
             finally
             {
@@ -1322,7 +1345,7 @@ namespace VFixedAsset
             VException error = null;
             AssetAccountingWrapper.FixedAsset backup = null;
 
-            if (!mustShow && !(this.gw.PresetEditPanel.IsChanged()))
+            if (!mustShow && !(this.mFrame.PresetEditPanel.IsChanged()))
             {
                 return;
             }
@@ -1352,22 +1375,22 @@ namespace VFixedAsset
             /* initialize filter */
             filter = new FixedAssetFilter();
             filter.Company = this.mStateHelper.GetCompanyShort();
-            filter.Code = this.gw.PresetEditPanel.Text.Trim();
+            filter.Code = this.mFrame.PresetEditPanel.Text.Trim();
 
             try
             {
-                if (mustShow || !string.IsNullOrEmpty(this.gw.PresetEditPanel.Text))
+                if (mustShow || !string.IsNullOrEmpty(this.mFrame.PresetEditPanel.Text))
                 {
                     form = new TVFASelectFixedAssetForm();
                     if (form.ShowFixedAssets(filter, mustShow, false) == DialogResult.OK)
                     {
                         selectedFAShort = form.GetSelectedFixedAssetShort();
-                        gw.PresetEditPanel.Text = selectedFAShort.Code;
+                        mFrame.PresetEditPanel.Text = selectedFAShort.Code;
                         // FieldChange only runs when the choice really differs from the previous
                         // preset.
                         if (!found || !selectedFAShort.IsEqual(backup.FixedAssetShort))
                         {
-                            gw.PresetShortEdit.Text = selectedFAShort.LocalizedShortName;
+                            mFrame.PresetShortEdit.Text = selectedFAShort.LocalizedShortName;
 
                             backup = AssetAccountingWrapper.FixedAsset.GetFixedAsset(selectedFAShort.ObjectID);
 
@@ -1379,11 +1402,11 @@ namespace VFixedAsset
                     {
                         if (found)
                         {
-                            this.gw.PresetEditPanel.Text = backup.FixedAssetShort.Code;
+                            this.mFrame.PresetEditPanel.Text = backup.FixedAssetShort.Code;
                         }
                         else
                         {
-                            this.gw.PresetEditPanel.Text = "";
+                            this.mFrame.PresetEditPanel.Text = "";
                         }
                     }
 
@@ -1401,13 +1424,13 @@ namespace VFixedAsset
                 // After a lookup error the field is cleared and found is forced true. The check
                 // below then clears the short text and calls FieldChange, which leaves no preset.
                 found = true;
-                this.gw.PresetEditPanel.Text = "";
+                this.mFrame.PresetEditPanel.Text = "";
             }
 
-            if (string.IsNullOrEmpty(this.gw.PresetEditPanel.Text) && found)
+            if (string.IsNullOrEmpty(this.mFrame.PresetEditPanel.Text) && found)
             {
                 found = false;
-                this.gw.PresetShortEdit.Text = "";
+                this.mFrame.PresetShortEdit.Text = "";
 
                 this.FieldChange();
             }
@@ -1432,7 +1455,7 @@ namespace VFixedAsset
             filter = null;
             string pattern = null;
 
-            if (!(mustShow || this.IsSplitTransaction() || gw.SupplierEditPanel.IsChanged()))
+            if (!(mustShow || this.IsSplitTransaction() || mFrame.SupplierEditPanel.IsChanged()))
             {
                 return;
             }
@@ -1456,7 +1479,7 @@ namespace VFixedAsset
 
             try
             {
-                pattern = this.gw.SupplierEditPanel.Text;
+                pattern = this.mFrame.SupplierEditPanel.Text;
                 filter.SetCompany(this.mStateHelper.GetCompanyShort());
                 filter.SetPersonalAccountType(PersonalAccWrapper.PersonalAccountTypeEnum.CRED);
                 using (BaseWrapper.VString pattern2 = new BaseWrapper.VString(pattern))
@@ -1464,16 +1487,16 @@ namespace VFixedAsset
                     filter.SetCode(pattern2);
                 }
 
-                if (mustShow || !string.IsNullOrEmpty(this.gw.SupplierEditPanel.Text))
+                if (mustShow || !string.IsNullOrEmpty(this.mFrame.SupplierEditPanel.Text))
                 {
                     // The selection form is created elsewhere and reused. The handler assumes it
                     // already exists.
                     if (this.mTVSelectPersonalAccountForm.ShowForm(filter, false, mustShow, true) == DialogResult.OK)
                     {
-                        this.gw.SupplierEditPanel.Text = this.mTVSelectPersonalAccountForm.GetSelectedAccount().GetCode().ToString();
+                        this.mFrame.SupplierEditPanel.Text = this.mTVSelectPersonalAccountForm.GetSelectedAccount().GetCode().ToString();
                         if (!found || !this.mTVSelectPersonalAccountForm.GetSelectedAccount().IsEqual(selected))
                         {
-                            this.gw.SupplierShortEdit.Text = this.mTVSelectPersonalAccountForm.GetSelectedAccount().GetShortAddress().ToString();
+                            this.mFrame.SupplierShortEdit.Text = this.mTVSelectPersonalAccountForm.GetSelectedAccount().GetShortAddress().ToString();
                             selected = new PersonalAccountShort(this.mTVSelectPersonalAccountForm.GetSelectedAccount());
 
                             found = true;
@@ -1484,19 +1507,19 @@ namespace VFixedAsset
                     {
                         if (found)
                         {
-                            this.gw.SupplierEditPanel.Text = selected.GetCode().ToString();
+                            this.mFrame.SupplierEditPanel.Text = selected.GetCode().ToString();
                         }
                         else
                         {
-                            this.gw.SupplierEditPanel.Text = "";
+                            this.mFrame.SupplierEditPanel.Text = "";
                         }
                     }
                 }
 
-                if (string.IsNullOrEmpty(this.gw.SupplierEditPanel.Text) && found)
+                if (string.IsNullOrEmpty(this.mFrame.SupplierEditPanel.Text) && found)
                 {
                     found = false;
-                    this.gw.SupplierShortEdit.Text = "";
+                    this.mFrame.SupplierShortEdit.Text = "";
 
                     this.FieldChange();
                 }
@@ -1520,7 +1543,7 @@ namespace VFixedAsset
         /// </summary>
         public void DepreciationAreasGrid1VOnCanEditCell(int row, int col, ref bool CanEdit)
         {
-            if (!this.gw.DepreciationAreasGrid1.IsRowIndexValid(row) || !this.gw.DepreciationAreasGrid1.IsColumnIndexValid(col))
+            if (!this.mFrame.DepreciationAreasGrid1.IsRowIndexValid(row) || !this.mFrame.DepreciationAreasGrid1.IsColumnIndexValid(col))
             {
                 return;
             }
@@ -1543,7 +1566,7 @@ namespace VFixedAsset
                 }
                 else if (col == PART_DEPR_COL)
                 {
-                    CanEdit = this.gw.DepreciationAreasGrid1.GetCellValueAsBool(ACTIVATE_COL, row);
+                    CanEdit = this.mFrame.DepreciationAreasGrid1.GetCellValueAsBool(ACTIVATE_COL, row);
                 }
             }
         }
@@ -1555,7 +1578,7 @@ namespace VFixedAsset
                 return;
             }
 
-            Format = VFormatType.VCHKF_CHECKBOX;
+            Format = VFormatType.Checkbox;
         }
 
         /// <summary>
@@ -1568,7 +1591,7 @@ namespace VFixedAsset
         {
             AssetAccountingWrapper.DeterminationDisposalValueEnum determination;
 
-            if (!this.gw.DepreciationAreasGrid1Partial.IsRowIndexValid(row) || !this.gw.DepreciationAreasGrid1Partial.IsColumnIndexValid(col))
+            if (!this.mFrame.DepreciationAreasGrid1Partial.IsRowIndexValid(row) || !this.mFrame.DepreciationAreasGrid1Partial.IsColumnIndexValid(col))
             {
                 return;
             }
@@ -1584,7 +1607,7 @@ namespace VFixedAsset
                 && (this.mDepreciationAreaStringList.Count > 0))
             {
                 /* get determination */
-                determination = this.mDeterminationDisposalValueEnumStringList.GetEnum(this.gw.DeterminationValueComboBox.SelectedIndex);
+                determination = this.mDeterminationDisposalValueEnumStringList.GetEnum(this.mFrame.DeterminationValueComboBox.SelectedIndex);
 
                 if (col == ACTIVATE_COL)
                 {
@@ -1594,11 +1617,11 @@ namespace VFixedAsset
                 }
                 else if (col == PART_DEPR_COL)
                 {
-                    CanEdit = this.gw.DepreciationAreasGrid1Partial.GetCellValueAsBool(ACTIVATE_COL, row);
+                    CanEdit = this.mFrame.DepreciationAreasGrid1Partial.GetCellValueAsBool(ACTIVATE_COL, row);
                 }
                 else if (col == 4)
                 {
-                    if (this.gw.DepreciationAreasGrid1Partial.GetCellValueAsBool(ACTIVATE_COL, row) && ((determination == AssetAccountingWrapper.DeterminationDisposalValueEnum.MANUAL) || (determination == AssetAccountingWrapper.DeterminationDisposalValueEnum.BOTH_MANUAL)))
+                    if (this.mFrame.DepreciationAreasGrid1Partial.GetCellValueAsBool(ACTIVATE_COL, row) && ((determination == AssetAccountingWrapper.DeterminationDisposalValueEnum.MANUAL) || (determination == AssetAccountingWrapper.DeterminationDisposalValueEnum.BOTH_MANUAL)))
                     {
                         CanEdit = true;
                     }
@@ -1609,7 +1632,7 @@ namespace VFixedAsset
                 }
                 else if (col == 5)
                 {
-                    if (this.gw.DepreciationAreasGrid1Partial.GetCellValueAsBool(ACTIVATE_COL, row) && (determination == AssetAccountingWrapper.DeterminationDisposalValueEnum.BOTH_MANUAL))
+                    if (this.mFrame.DepreciationAreasGrid1Partial.GetCellValueAsBool(ACTIVATE_COL, row) && (determination == AssetAccountingWrapper.DeterminationDisposalValueEnum.BOTH_MANUAL))
                     {
                         CanEdit = true;
                     }
@@ -1620,7 +1643,7 @@ namespace VFixedAsset
                 }
                 else if (col == 6)
                 {
-                    CanEdit = this.gw.DepreciationAreasGrid1Partial.GetCellValueAsBool(ACTIVATE_COL, row);
+                    CanEdit = this.mFrame.DepreciationAreasGrid1Partial.GetCellValueAsBool(ACTIVATE_COL, row);
                 }
             }
         }
@@ -1630,12 +1653,12 @@ namespace VFixedAsset
             switch (col)
             {
                 case 1:
-                    Format = VarCom10.VFormatType.VCHKF_CHECKBOX;
+                    Format = VarCom10.VFormatType.Checkbox;
                     break;
                 case 4:
                 case 5:
                 case 6:
-                    Format = VarCom10.VFormatType.VCMNF_NUMBER;
+                    Format = VarCom10.VFormatType.Numeric;
                     DecimalPlaces = 2;
                     break;
             }
@@ -1664,14 +1687,14 @@ namespace VFixedAsset
 
                         // The negated value is stored before the range check, so an out-of-range
                         // value stays in the cell after the message.
-                        this.gw.DepreciationAreasGrid1Partial.SetCellValue(4, row, Value);
+                        this.mFrame.DepreciationAreasGrid1Partial.SetCellValue(4, row, Value);
 
                         /* check if the given acquisition value is lower than 
                          * -mAcquistionValue
                          */
                         if (Value < -(this.mAcquistionValue))
                         {
-                            mesg = string.Format(this.mMessages.Strings[11], this.gw.DepreciationAreasGrid1Partial.GetHeaderText(4));
+                            mesg = string.Format(this.mMessages.Strings[11], this.mFrame.DepreciationAreasGrid1Partial.GetHeaderText(4));
                             TVMessageDialog.ShowMessage(mesg);
                         }
 
@@ -1688,17 +1711,17 @@ namespace VFixedAsset
 
                         /* calculate net value after partial disposal depending on determination of
                            acquisition value */
-                        AssetAccountingWrapper.DeterminationDisposalValueEnum determinationObj = this.mDeterminationDisposalValueEnumStringList.GetEnum(gw.DeterminationValueComboBox.SelectedIndex);
+                        AssetAccountingWrapper.DeterminationDisposalValueEnum determinationObj = this.mDeterminationDisposalValueEnumStringList.GetEnum(mFrame.DeterminationValueComboBox.SelectedIndex);
 
                         // Under BOTH_MANUAL with a ticked row and an empty net book value, the net
                         // book value is prefilled as the negative of the capped amount. Example:
                         // an entry of 400 with a reduced net book value of 300 gives -300.
-                        if (this.gw.DepreciationAreasGrid1Partial.GetCellValueAsBool(1, row)
+                        if (this.mFrame.DepreciationAreasGrid1Partial.GetCellValueAsBool(1, row)
                             && (determinationObj == AssetAccountingWrapper.DeterminationDisposalValueEnum.BOTH_MANUAL)
-                            && (gw.DepreciationAreasGrid1Partial.GetCellValueAsFixed(5, row).ToDecimal() == 0))
+                            && (mFrame.DepreciationAreasGrid1Partial.GetCellValueAsFixed(5, row).ToDecimal() == 0))
                         {
                             lValue = -Value;
-                            this.gw.DepreciationAreasGrid1Partial.SetCellValue(5, row, lValue);
+                            this.mFrame.DepreciationAreasGrid1Partial.SetCellValue(5, row, lValue);
                         }
                         break;
                     }
@@ -1708,16 +1731,16 @@ namespace VFixedAsset
                         {
                             Value = Value * position;
                         }
-                        this.gw.DepreciationAreasGrid1Partial.SetCellValue(5, row, Value);
+                        this.mFrame.DepreciationAreasGrid1Partial.SetCellValue(5, row, Value);
 
-                        decimal acqValue = this.gw.DepreciationAreasGrid1Partial.GetCellValueAsFixed(4, row).ToDecimal();
+                        decimal acqValue = this.mFrame.DepreciationAreasGrid1Partial.GetCellValueAsFixed(4, row).ToDecimal();
 
                         /* check if the given net book value is lower than the acquisition value
                          * or lower than the reduced net book value
                          */
                         if ((Value < acqValue) || (Value < -(this.mReducedNetBookValue)))
                         {
-                            mesg = string.Format(this.mMessages.Strings[21], this.gw.DepreciationAreasGrid1Partial.GetHeaderText(5));
+                            mesg = string.Format(this.mMessages.Strings[21], this.mFrame.DepreciationAreasGrid1Partial.GetHeaderText(5));
                             TVMessageDialog.ShowMessage(mesg);
                         }
                         break;
@@ -1728,7 +1751,7 @@ namespace VFixedAsset
                         {
                             Value = Value * position;
                         }
-                        this.gw.DepreciationAreasGrid1Partial.SetCellValue(6, row, Value);
+                        this.mFrame.DepreciationAreasGrid1Partial.SetCellValue(6, row, Value);
                         break;
                     }
             }
@@ -1755,9 +1778,9 @@ namespace VFixedAsset
                 currentCurrency = this.mDepreciationAreaStringList.GetObject(ref row).DepreciationAreaShortObject.Currency;
 
                 /* set values for other rows */
-                for (int i = 1; i < this.gw.DepreciationAreasGrid1Partial.GetRowCount(); i++)
+                for (int i = 1; i < this.mFrame.DepreciationAreasGrid1Partial.GetRowCount(); i++)
                 {
-                    if (!this.gw.DepreciationAreasGrid1Partial.GetCellValueAsBool(ACTIVATE_COL, i))
+                    if (!this.mFrame.DepreciationAreasGrid1Partial.GetCellValueAsBool(ACTIVATE_COL, i))
                     {
                         continue;
                     }
@@ -1785,7 +1808,7 @@ namespace VFixedAsset
         {
             decimal d;
 
-            if (!gw.DepreciationAreasGrid1Partial[col, row].IsInEditMode)
+            if (!mFrame.DepreciationAreasGrid1Partial[col, row].IsInEditMode)
             {
                 return;
             }
@@ -1803,7 +1826,7 @@ namespace VFixedAsset
         /// </summary>
         public void DepreciationAreasGrid2VOnCanEditCell(int row, int col, ref bool CanEdit)
         {
-            if (!this.gw.DepreciationAreasGrid2.IsRowIndexValid(row) || !this.gw.DepreciationAreasGrid2.IsColumnIndexValid(col))
+            if (!this.mFrame.DepreciationAreasGrid2.IsRowIndexValid(row) || !this.mFrame.DepreciationAreasGrid2.IsColumnIndexValid(col))
             {
                 return;
             }
@@ -1828,13 +1851,13 @@ namespace VFixedAsset
                     case 3:
                     case 4:
                     case 6:
-                        CanEdit = this.gw.DepreciationAreasGrid2.GetCellValueAsBool(ACTIVATE_COL, row);
+                        CanEdit = this.mFrame.DepreciationAreasGrid2.GetCellValueAsBool(ACTIVATE_COL, row);
                         break;
                     case 5:
                         try
                         {
-                            if (this.gw.DepreciationAreasGrid2.GetCellValueAsBool(ACTIVATE_COL, row)
-                                && (this.mIncreaseLifeEnumStringList.GetEnum(this.gw.DepreciationAreasGrid2.GetCellValueAsString(INCREASE_COL, row)) != IncreaseLifeEnum.NONE))
+                            if (this.mFrame.DepreciationAreasGrid2.GetCellValueAsBool(ACTIVATE_COL, row)
+                                && (this.mIncreaseLifeEnumStringList.GetEnum(this.mFrame.DepreciationAreasGrid2.GetCellValueAsString(INCREASE_COL, row)) != IncreaseLifeEnum.NONE))
                             {
                                 CanEdit = true;
                             }
@@ -1849,7 +1872,7 @@ namespace VFixedAsset
                         }
                         break;
                     case 7:
-                        CanEdit = this.gw.DepreciationAreasGrid2.GetCellValueAsBool(ACTIVATE_COL, row);
+                        CanEdit = this.mFrame.DepreciationAreasGrid2.GetCellValueAsBool(ACTIVATE_COL, row);
                         break;
                 }
             }
@@ -1860,14 +1883,14 @@ namespace VFixedAsset
             switch (col)
             {
                 case 1:
-                    Format = VFormatType.VCHKF_CHECKBOX;
+                    Format = VFormatType.Checkbox;
                     break;
                 case 3:
-                    Format = VFormatType.VCMNF_NUMBER;
+                    Format = VFormatType.Numeric;
                     DecimalPlaces = 2;
                     break;
                 case 5:
-                    Format = VFormatType.VCMNF_NUMBER;
+                    Format = VFormatType.Numeric;
                     break;
             }
         }
@@ -1882,7 +1905,7 @@ namespace VFixedAsset
             {
                 if (index == this.mIncreaseLifeEnumStringList.GetIndex(IncreaseLifeEnum.NONE))
                 {
-                    this.gw.DepreciationAreasGrid2.SetCellValue(LIFEMONTHS_COL, row, "");
+                    this.mFrame.DepreciationAreasGrid2.SetCellValue(LIFEMONTHS_COL, row, "");
                 }
 
                 this.SetRemainingLifeIncreaseInMonths(row);
@@ -1913,7 +1936,7 @@ namespace VFixedAsset
                 return;
             }
 
-            if (!this.gw.DepreciationAreasGrid3.IsRowIndexValid(row) || !this.gw.DepreciationAreasGrid3.IsColumnIndexValid(col))
+            if (!this.mFrame.DepreciationAreasGrid3.IsRowIndexValid(row) || !this.mFrame.DepreciationAreasGrid3.IsColumnIndexValid(col))
             {
                 return;
             }
@@ -1924,15 +1947,15 @@ namespace VFixedAsset
                     CanEdit = true;
                     break;
                 case 3: /* integrate net book value in the balance sheet */
-                    CanEdit = (this.gw.DepreciationAreasGrid3.GetCellValueAsFixed(2, row) != 0);
+                    CanEdit = (this.mFrame.DepreciationAreasGrid3.GetCellValueAsFixed(2, row) != 0);
                     break;
                 case 4: /* total depreciation */
 
                     // mStatusNoDepr is indexed by row, so it must have at least as many entries as
                     // the grid has rows.
-                    if ((this.gw.DepreciationAreasGrid3.GetCellValueAsFixed(2, row) != 0)
+                    if ((this.mFrame.DepreciationAreasGrid3.GetCellValueAsFixed(2, row) != 0)
                         && !this.mStatusNoDepr[row]
-                        && !this.gw.DepreciationAreasGrid3.GetCellValueAsBool(INPUTNET_COL, row))
+                        && !this.mFrame.DepreciationAreasGrid3.GetCellValueAsBool(INPUTNET_COL, row))
                     {
                         CanEdit = true;
                     }
@@ -1946,10 +1969,10 @@ namespace VFixedAsset
                     /* check if special depreciation is active */
                     try
                     {
-                        if ((this.gw.DepreciationAreasGrid3.GetCellValueAsFixed(2, row) != 0)
+                        if ((this.mFrame.DepreciationAreasGrid3.GetCellValueAsFixed(2, row) != 0)
                             && this.mDepreciationAreaStringList.GetObject(ref row).DepreciationAreaShortObject.SpecialDep
                             && !this.mStatusNoDepr[row]
-                            && !this.gw.DepreciationAreasGrid3.GetCellValueAsBool(INPUTNET_COL, row))
+                            && !this.mFrame.DepreciationAreasGrid3.GetCellValueAsBool(INPUTNET_COL, row))
                         {
                             CanEdit = true;
                         }
@@ -1965,8 +1988,8 @@ namespace VFixedAsset
                     }
                     break;
                 case 6: /* grant */
-                    if ((this.gw.DepreciationAreasGrid3.GetCellValueAsFixed(2, row) != 0)
-                        && !this.gw.DepreciationAreasGrid3.GetCellValueAsBool(INPUTNET_COL, row))
+                    if ((this.mFrame.DepreciationAreasGrid3.GetCellValueAsFixed(2, row) != 0)
+                        && !this.mFrame.DepreciationAreasGrid3.GetCellValueAsBool(INPUTNET_COL, row))
                     {
                         CanEdit = true;
                     }
@@ -1976,8 +1999,8 @@ namespace VFixedAsset
                     }
                     break;
                 case 7: /* net book value */
-                    if ((this.gw.DepreciationAreasGrid3.GetCellValueAsFixed(2, row) != 0)
-                        && this.gw.DepreciationAreasGrid3.GetCellValueAsBool(INPUTNET_COL, row))
+                    if ((this.mFrame.DepreciationAreasGrid3.GetCellValueAsFixed(2, row) != 0)
+                        && this.mFrame.DepreciationAreasGrid3.GetCellValueAsBool(INPUTNET_COL, row))
                     {
                         CanEdit = true;
                     }
@@ -1987,7 +2010,7 @@ namespace VFixedAsset
                     }
                     break;
                 case 8: /* net book value in financial year */
-                    CanEdit = (this.gw.DepreciationAreasGrid3.GetCellValueAsFixed(2, row) != 0);
+                    CanEdit = (this.mFrame.DepreciationAreasGrid3.GetCellValueAsFixed(2, row) != 0);
                     break;
             }
         }
@@ -2002,11 +2025,11 @@ namespace VFixedAsset
                 case 6:
                 case 7:
                 case 8:
-                    Format = VFormatType.VCMNF_NUMBER;
+                    Format = VFormatType.Numeric;
                     DecimalPlaces = 2;
                     break;
                 case 3:
-                    Format = VFormatType.VCHKF_CHECKBOX;
+                    Format = VFormatType.Checkbox;
                     break;
             }
         }
@@ -2022,7 +2045,7 @@ namespace VFixedAsset
                 this.ResetValues(row);
             }
 
-            this.gw.DepreciationAreasGrid3.Refresh();
+            this.mFrame.DepreciationAreasGrid3.Refresh();
         }
 
         /// <summary>
@@ -2060,7 +2083,7 @@ namespace VFixedAsset
                 case 2:   /* acquisition value */
                     // Commits the editor first, so GetValues reads the stored depreciation,
                     // special depreciation and grant.
-                    this.gw.DepreciationAreasGrid3.EndEdit();   /* set content of cell (value) */
+                    this.mFrame.DepreciationAreasGrid3.EndEdit();   /* set content of cell (value) */
 
                     this.GetValues(row, ref acquValue, ref totalDepr, ref totalSpecDepr, ref grant);
 
@@ -2074,7 +2097,7 @@ namespace VFixedAsset
                     // the balance-sheet row it also posts a message. A new-addition split rejects
                     // the zero outright, because its balance-sheet area must carry an amount.
                     if ((acquValue == 0)
-                        && (this.gw.DepreciationAreasGrid3.GetCellValueAsBool(ACTIVATE_COL, row)))
+                        && (this.mFrame.DepreciationAreasGrid3.GetCellValueAsBool(ACTIVATE_COL, row)))
                     {
                         if (row == this.mRowBalanceSheet)
                         {
@@ -2086,7 +2109,7 @@ namespace VFixedAsset
                             {
                                 this.mMessageInt = 1;
                             }
-                            this.gw.DepreciationAreasGrid3.PostGridDetailInvoked(col, row, false);
+                            this.mFrame.DepreciationAreasGrid3.PostGridDetailInvoked(col, row, false);
                             if (this.mBaseType == AssetAccountingWrapper.AssetExistingEnum.NEW_ADDITION_SPLIT)
                             {
                                 valid = false;
@@ -2094,7 +2117,7 @@ namespace VFixedAsset
                             }
                         }
                         this.EraseGrid3Line(row);
-                        this.gw.DepreciationAreasGrid3.Refresh();
+                        this.mFrame.DepreciationAreasGrid3.Refresh();
                         break;
                     }
 
@@ -2114,25 +2137,25 @@ namespace VFixedAsset
                         // entered there.
                         if (!this.mInput)
                         {
-                            for (i = 1; i < this.gw.DepreciationAreasGrid3.GetRowCount(); i++)
+                            for (i = 1; i < this.mFrame.DepreciationAreasGrid3.GetRowCount(); i++)
                             {
                                 currency = this.mDepreciationAreaStringList.GetObject(ref i).DepreciationAreaShortObject.Currency;
 
                                 netBookValue = this.ValueExchange(acquValue, currency);
 
-                                this.gw.DepreciationAreasGrid3.SetCellValue(2, i, netBookValue);
-                                this.gw.DepreciationAreasGrid3.SetCellValue(NETBOOKVALUE_COL, i, netBookValue);
-                                this.gw.DepreciationAreasGrid3.SetCellValue(NETBOOKVALUEFY_COL, i, netBookValue);
+                                this.mFrame.DepreciationAreasGrid3.SetCellValue(2, i, netBookValue);
+                                this.mFrame.DepreciationAreasGrid3.SetCellValue(NETBOOKVALUE_COL, i, netBookValue);
+                                this.mFrame.DepreciationAreasGrid3.SetCellValue(NETBOOKVALUEFY_COL, i, netBookValue);
                             }
                         }
                     }
 
                     if (valid)
                     {
-                        this.gw.DepreciationAreasGrid3.SetCellValue(2, row, acquValue);
+                        this.mFrame.DepreciationAreasGrid3.SetCellValue(2, row, acquValue);
                     }
 
-                    this.gw.DepreciationAreasGrid3.Refresh();
+                    this.mFrame.DepreciationAreasGrid3.Refresh();
 
                     break;
                 case 4:  /* total depreciation */
@@ -2162,7 +2185,7 @@ namespace VFixedAsset
                     /* set total depreciation */
                     if (valid)
                     {
-                        this.gw.DepreciationAreasGrid3.SetCellValue(TOTALDEPR_COL, row, totalDepr);
+                        this.mFrame.DepreciationAreasGrid3.SetCellValue(TOTALDEPR_COL, row, totalDepr);
                     }
                     break;
                 case 5:    /* total special depreciation */
@@ -2187,8 +2210,8 @@ namespace VFixedAsset
                     if (totalSpecDepr > acquValue)
                     {
                         this.mMessageInt = 5;
-                        this.gw.DepreciationAreasGrid3.PostGridDetailInvoked(col, row, false);
-                        this.gw.DepreciationAreasGrid3.Focus();
+                        this.mFrame.DepreciationAreasGrid3.PostGridDetailInvoked(col, row, false);
+                        this.mFrame.DepreciationAreasGrid3.Focus();
 
                         valid = false;
                         break;
@@ -2200,7 +2223,7 @@ namespace VFixedAsset
                     /* set total special depreciation */
                     if (valid)
                     {
-                        this.gw.DepreciationAreasGrid3.SetCellValue(TOTALSPECDEPR_COL, row, totalSpecDepr);
+                        this.mFrame.DepreciationAreasGrid3.SetCellValue(TOTALSPECDEPR_COL, row, totalSpecDepr);
                     }
                     break;
                 case 6:    /* grant */
@@ -2224,8 +2247,8 @@ namespace VFixedAsset
                     if (grant > acquValue)
                     {
                         this.mMessageInt = 5;
-                        this.gw.DepreciationAreasGrid3.PostGridDetailInvoked(col, row, false);
-                        this.gw.DepreciationAreasGrid3.Focus();
+                        this.mFrame.DepreciationAreasGrid3.PostGridDetailInvoked(col, row, false);
+                        this.mFrame.DepreciationAreasGrid3.Focus();
 
                         valid = false;
                         break;
@@ -2237,7 +2260,7 @@ namespace VFixedAsset
                     /* set grant */
                     if (valid)
                     {
-                        this.gw.DepreciationAreasGrid3.SetCellValue(GRANT_COL, row, grant);
+                        this.mFrame.DepreciationAreasGrid3.SetCellValue(GRANT_COL, row, grant);
                     }
                     break;
                 case 7:   /* net book value */
@@ -2267,8 +2290,8 @@ namespace VFixedAsset
                     if (netBookValue > acquValue)
                     {
                         this.mMessageInt = 20;
-                        this.gw.DepreciationAreasGrid3.PostGridDetailInvoked(col, row, false);
-                        this.gw.DepreciationAreasGrid3.Focus();
+                        this.mFrame.DepreciationAreasGrid3.PostGridDetailInvoked(col, row, false);
+                        this.mFrame.DepreciationAreasGrid3.Focus();
 
                         valid = false;
                     }
@@ -2276,13 +2299,13 @@ namespace VFixedAsset
                     if (valid)
                     {
                         /* set net book value after current financial year */
-                        this.gw.DepreciationAreasGrid3.SetCellValue(NETBOOKVALUE_COL, row, netBookValue);
+                        this.mFrame.DepreciationAreasGrid3.SetCellValue(NETBOOKVALUE_COL, row, netBookValue);
 
                         /* set total depreciation value in current period */
                         decimal l = acquValue - netBookValue;
-                        this.gw.DepreciationAreasGrid3.SetCellValue(TOTALDEPR_COL, row, (decimal)l);
+                        this.mFrame.DepreciationAreasGrid3.SetCellValue(TOTALDEPR_COL, row, (decimal)l);
                         /* set net value at the beginning of current financial year */
-                        this.gw.DepreciationAreasGrid3.SetCellValue(NETBOOKVALUEFY_COL, row, (decimal)netBookValue);
+                        this.mFrame.DepreciationAreasGrid3.SetCellValue(NETBOOKVALUEFY_COL, row, (decimal)netBookValue);
                     }
                     break;
                 case 8:    /* net book value in financial year */
@@ -2326,8 +2349,8 @@ namespace VFixedAsset
 
                     if (this.mMessageInt != -1)
                     {
-                        this.gw.DepreciationAreasGrid3.PostGridDetailInvoked(col, row, false);
-                        this.gw.DepreciationAreasGrid3.Focus();
+                        this.mFrame.DepreciationAreasGrid3.PostGridDetailInvoked(col, row, false);
+                        this.mFrame.DepreciationAreasGrid3.Focus();
 
                         valid = false;
                     }
@@ -2335,7 +2358,7 @@ namespace VFixedAsset
                     if (valid)
                     {
                         /* set net book value in financial year */
-                        this.gw.DepreciationAreasGrid3.SetCellValue(NETBOOKVALUEFY_COL, row, netBookValue);
+                        this.mFrame.DepreciationAreasGrid3.SetCellValue(NETBOOKVALUEFY_COL, row, netBookValue);
                     }
 
                     break;
@@ -2348,8 +2371,8 @@ namespace VFixedAsset
         /// </summary>
         public void DepreciationAreasGrid3Enter()
         {
-            this.gw.DepreciationAreasGrid3.SelectCellAt(0, 0);
-            this.gw.DepreciationAreasGrid3.EndEdit();
+            this.mFrame.DepreciationAreasGrid3.SelectCellAt(0, 0);
+            this.mFrame.DepreciationAreasGrid3.EndEdit();
         }
 
         /// <summary>
@@ -2371,7 +2394,7 @@ namespace VFixedAsset
                 return;
             }
 
-            if (!this.gw.DepreciationAreasGrid4.IsRowIndexValid(row) || !this.gw.DepreciationAreasGrid4.IsColumnIndexValid(col)
+            if (!this.mFrame.DepreciationAreasGrid4.IsRowIndexValid(row) || !this.mFrame.DepreciationAreasGrid4.IsColumnIndexValid(col)
                 || (row >= this.mDepreciationAreaStringList.Count))
             {
                 return;
@@ -2390,7 +2413,7 @@ namespace VFixedAsset
                 return;
             }
 
-            Format = VFormatType.VCMNF_NUMBER;
+            Format = VFormatType.Numeric;
             DecimalPlaces = 2;
         }
 
@@ -2403,7 +2426,7 @@ namespace VFixedAsset
             int i;
             FrameworkWrapper.VCurrency currency = null;
 
-            if (!this.gw.DepreciationAreasGrid4[col, row].IsInEditMode)
+            if (!this.mFrame.DepreciationAreasGrid4[col, row].IsInEditMode)
             {
                 return;
             }
@@ -2426,36 +2449,36 @@ namespace VFixedAsset
                     // remaining-life months, so the value is read back from the field afterwards.
                     if (row == this.mRowBalanceSheet)
                     {
-                        this.gw.AmountNumberField.SetDecimal(totalValue);
+                        this.mFrame.AmountNumberField.SetDecimal(totalValue);
                         this.AmountNumberFieldExit();
 
-                        totalValue = this.gw.AmountNumberField.GetDecimal();
+                        totalValue = this.mFrame.AmountNumberField.GetDecimal();
                     }
 
                     if (!this.mInput)
                     {
-                        for (i = 1; i < this.gw.DepreciationAreasGrid4.GetRowCount(); i++)
+                        for (i = 1; i < this.mFrame.DepreciationAreasGrid4.GetRowCount(); i++)
                         {
                             currency = this.mDepreciationAreaStringList.GetObject(ref i).DepreciationAreaShortObject.Currency;
                             l1 = this.ValueExchange(totalValue, currency);
-                            this.gw.DepreciationAreasGrid4.SetCellValue(2, i, l1);
+                            this.mFrame.DepreciationAreasGrid4.SetCellValue(2, i, l1);
                         }
                     }
 
                     if (valid)
                     {
-                        this.gw.DepreciationAreasGrid4.SetCellValue(2, row, totalValue);
+                        this.mFrame.DepreciationAreasGrid4.SetCellValue(2, row, totalValue);
                     }
 
-                    this.gw.DepreciationAreasGrid4.Refresh();
+                    this.mFrame.DepreciationAreasGrid4.Refresh();
                     break;
             }
         }
 
         public void DepreciationAreasGrid4Enter()
         {
-            this.gw.DepreciationAreasGrid4.SelectCellAt(0, 0);
-            this.gw.DepreciationAreasGrid4.EndEdit();
+            this.mFrame.DepreciationAreasGrid4.SelectCellAt(0, 0);
+            this.mFrame.DepreciationAreasGrid4.EndEdit();
         }
 
         /// <summary>
@@ -2464,7 +2487,7 @@ namespace VFixedAsset
         /// </summary>
         public void DepreciationAreasGrid5VOnCanEditCell(int row, int col, ref bool CanEdit)
         {
-            if (!this.gw.DepreciationAreasGrid5.IsRowIndexValid(row) || !this.gw.DepreciationAreasGrid5.IsColumnIndexValid(col))
+            if (!this.mFrame.DepreciationAreasGrid5.IsRowIndexValid(row) || !this.mFrame.DepreciationAreasGrid5.IsColumnIndexValid(col))
             {
                 return;
             }
@@ -2487,7 +2510,7 @@ namespace VFixedAsset
                 }
                 else if (col == CURR_COL || col == PROCESSING_COL)
                 {
-                    CanEdit = this.gw.DepreciationAreasGrid5.GetCellValueAsBool(ACTIVATE_COL, row);
+                    CanEdit = this.mFrame.DepreciationAreasGrid5.GetCellValueAsBool(ACTIVATE_COL, row);
                 }
             }
         }
@@ -2497,10 +2520,10 @@ namespace VFixedAsset
             switch (col)
             {
                 case 1:
-                    Format = VFormatType.VCHKF_CHECKBOX;
+                    Format = VFormatType.Checkbox;
                     break;
                 case 3:
-                    Format = VFormatType.VCMNF_NUMBER;
+                    Format = VFormatType.Numeric;
                     DecimalPlaces = 2;
                     break;
             }
@@ -2508,8 +2531,8 @@ namespace VFixedAsset
 
         public void DepreciationAreasGrid5Enter()
         {
-            this.gw.DepreciationAreasGrid5.SelectCellAt(0, 0);
-            this.gw.DepreciationAreasGrid5.EndEdit();
+            this.mFrame.DepreciationAreasGrid5.SelectCellAt(0, 0);
+            this.mFrame.DepreciationAreasGrid5.EndEdit();
         }
 
         /// <summary>
@@ -2599,10 +2622,10 @@ namespace VFixedAsset
 
                         if (row == this.mRowBalanceSheet)
                         {
-                            this.gw.AmountNumberField.SetDecimal(acquValue);
+                            this.mFrame.AmountNumberField.SetDecimal(acquValue);
                             this.AmountNumberFieldExit();
 
-                            acquValue = this.gw.AmountNumberField.GetDecimal();
+                            acquValue = this.mFrame.AmountNumberField.GetDecimal();
                         }
 
                         if (!this.mInput)
@@ -2657,21 +2680,21 @@ namespace VFixedAsset
             {
                 // Grids are told apart by control name, so every grid on the frame must have its
                 // own name.
-                if (grid.Name == this.gw.DepreciationAreasGrid1.Name)
+                if (grid.Name == this.mFrame.DepreciationAreasGrid1.Name)
                 {
                     if (this.IsFullDisposal())
                     {
                         grid.SetCellValue(2, row, this.mFullDisposDeprecUntilEnumStringList.GetString(this.mDepreciationAreaStringList.GetObject(ref row).CompleteRetirement));
                     }
                 }
-                else if (grid.Name == this.gw.DepreciationAreasGrid1Partial.Name)
+                else if (grid.Name == this.mFrame.DepreciationAreasGrid1Partial.Name)
                 {
                     if (this.IsPartialDisposal())
                     {
                         grid.SetCellValue(2, row, this.mDepreciationFromUntilEnumStringList.GetString(this.mDepreciationAreaStringList.GetObject(ref row).PartialRetirement));
                     }
                 }
-                else if (grid.Name == this.gw.DepreciationAreasGrid2.Name)
+                else if (grid.Name == this.mFrame.DepreciationAreasGrid2.Name)
                 {
                     if (this.mDepreciationAreaStringList.GetObject(ref row).CalcRemLifeForPostCapitalization)
                     {
@@ -2682,7 +2705,7 @@ namespace VFixedAsset
                         grid.SetCellValue(INCREASE_COL, row, this.mIncreaseLifeEnumStringList.GetString(IncreaseLifeEnum.NONE));
                     }
                 }
-                else if (grid.Name == this.gw.DepreciationAreasGrid5.Name)
+                else if (grid.Name == this.mFrame.DepreciationAreasGrid5.Name)
                 {
                     // The processing-time defaults use the asset's area at this row index, so
                     // FixedAssetAreasList must be in the same order as the grid rows. Areas with
@@ -2753,19 +2776,19 @@ namespace VFixedAsset
                 }
                 else
                 {
-                    if (grid.Name == this.gw.DepreciationAreasGrid1.Name)
+                    if (grid.Name == this.mFrame.DepreciationAreasGrid1.Name)
                     {
                         this.EraseGrid1Line(row);
                     }
-                    if (grid.Name == this.gw.DepreciationAreasGrid1Partial.Name)
+                    if (grid.Name == this.mFrame.DepreciationAreasGrid1Partial.Name)
                     {
                         this.EraseGrid1PartialLine(row);
                     }
-                    else if (grid.Name == this.gw.DepreciationAreasGrid2.Name)
+                    else if (grid.Name == this.mFrame.DepreciationAreasGrid2.Name)
                     {
                         this.EraseGrid2Line(row);
                     }
-                    else if (grid.Name == this.gw.DepreciationAreasGrid5.Name)
+                    else if (grid.Name == this.mFrame.DepreciationAreasGrid5.Name)
                     {
                         this.EraseGrid5Line(row);
                     }
@@ -2785,13 +2808,13 @@ namespace VFixedAsset
             VGrid grid = null;
             bool state;
 
-            grid = this.gw.AreasPopupMenu.SourceControl as VGrid;
+            grid = this.mFrame.AreasPopupMenu.SourceControl as VGrid;
             if (grid == null)
             {
-                grid = this.gw.AreasPopupMenu2.SourceControl as VGrid;
+                grid = this.mFrame.AreasPopupMenu2.SourceControl as VGrid;
                 if (grid == null)
                 {
-                    grid = this.gw.AreasPopupMenu3.SourceControl as VGrid;
+                    grid = this.mFrame.AreasPopupMenu3.SourceControl as VGrid;
                 }
             }
 
@@ -2822,7 +2845,7 @@ namespace VFixedAsset
                 return;
             }
 
-            format = VarCom10.VFormatType.VCHKF_CHECKBOX;
+            format = VarCom10.VFormatType.Checkbox;
         }
 
         public void SubAssetsDisposalGridVOnCanEditCell(int row, int col, ref bool canEdit)
@@ -2846,15 +2869,15 @@ namespace VFixedAsset
         /// </summary>
         public void SelectAllSubAssetsActionExecute([MarshalAs(UnmanagedType.U1)] bool select)
         {
-            for (int i = 0; i < this.gw.SubAssetsDisposalGrid.GetRowCount(); i++)
+            for (int i = 0; i < this.mFrame.SubAssetsDisposalGrid.GetRowCount(); i++)
             {
-                this.gw.SubAssetsDisposalGrid.SetCellValue(1, i, select);
+                this.mFrame.SubAssetsDisposalGrid.SetCellValue(1, i, select);
             }
         }
 
         public override void StartLocaleUpdate()
         {
-            gw.DepreciationAreasGrid3.Translate();
+            mFrame.DepreciationAreasGrid3.Translate();
             base.StartLocaleUpdate();
         }
 
@@ -2869,7 +2892,7 @@ namespace VFixedAsset
             VDate date = null;
             bool isEmpty;
 
-            this.gw.VTransactionReferencePanel_1.GetDocumentDate(ref date);
+            this.mFrame.VTransactionReferencePanel_1.GetDocumentDate(ref date);
             using (date)
             {
                 isEmpty = date.IsEmpty();
@@ -2879,16 +2902,16 @@ namespace VFixedAsset
             {
                 using (VDate newDate = new VDate())
                 {
-                    gw.VTransactionReferencePanel_1.SetDocumentDate(newDate);
+                    mFrame.VTransactionReferencePanel_1.SetDocumentDate(newDate);
                 }
             }
 
             this.InitPeriodClosed();
-            this.CheckDateForCorrectFY(gw.VTransactionReferencePanel_1.DocumentDateField);
+            this.CheckDateForCorrectFY(mFrame.VTransactionReferencePanel_1.DocumentDateField);
 
             if (this.IsExistingAddition())
             {
-                gw.DepreciationAreasGrid3.Enabled = true;
+                mFrame.DepreciationAreasGrid3.Enabled = true;
                 return;
             }
 
@@ -2925,26 +2948,26 @@ namespace VFixedAsset
                 // other one is enabled under the general rule.
                 if (this.IsFullDisposal())
                 {
-                    gw.DepreciationAreasGrid1.Enabled = this.EnableGrid(true);
-                    gw.DepreciationAreasGrid1Partial.Enabled = this.EnableGrid(false);
-                    gw.DepreciationAreasGrid1Partial.Refresh();
+                    mFrame.DepreciationAreasGrid1.Enabled = this.EnableGrid(true);
+                    mFrame.DepreciationAreasGrid1Partial.Enabled = this.EnableGrid(false);
+                    mFrame.DepreciationAreasGrid1Partial.Refresh();
                 }
                 else if (this.IsPartialDisposal())
                 {
-                    gw.DepreciationAreasGrid1Partial.Enabled = this.EnableGrid(true);
-                    gw.DepreciationAreasGrid1.Enabled = this.EnableGrid(false);
-                    gw.DepreciationAreasGrid1.Refresh();
+                    mFrame.DepreciationAreasGrid1Partial.Enabled = this.EnableGrid(true);
+                    mFrame.DepreciationAreasGrid1.Enabled = this.EnableGrid(false);
+                    mFrame.DepreciationAreasGrid1.Refresh();
                 }
 
-                gw.DepreciationAreasGrid2.Enabled = this.EnableGrid(false);
-                gw.DepreciationAreasGrid3.Enabled = this.EnableGrid(false);
-                gw.DepreciationAreasGrid4.Enabled = this.EnableGrid(false);
-                gw.DepreciationAreasGrid5.Enabled = this.EnableGrid(false);
+                mFrame.DepreciationAreasGrid2.Enabled = this.EnableGrid(false);
+                mFrame.DepreciationAreasGrid3.Enabled = this.EnableGrid(false);
+                mFrame.DepreciationAreasGrid4.Enabled = this.EnableGrid(false);
+                mFrame.DepreciationAreasGrid5.Enabled = this.EnableGrid(false);
 
-                gw.DepreciationAreasGrid2.Refresh();
-                gw.DepreciationAreasGrid3.Refresh();
-                gw.DepreciationAreasGrid4.Refresh();
-                gw.DepreciationAreasGrid5.Refresh();
+                mFrame.DepreciationAreasGrid2.Refresh();
+                mFrame.DepreciationAreasGrid3.Refresh();
+                mFrame.DepreciationAreasGrid4.Refresh();
+                mFrame.DepreciationAreasGrid5.Refresh();
 
                 if (closed)
                 {
@@ -2958,10 +2981,10 @@ namespace VFixedAsset
                     using (Guard guard = new Guard(this.mDocumentController))
                     {
                         VDate vdate = null;
-                        this.gw.VTransactionReferencePanel_1.GetDocumentDate(ref vdate);
+                        this.mFrame.VTransactionReferencePanel_1.GetDocumentDate(ref vdate);
 
-                        this.gw.DisposalDateField.SetDate(vdate);
-                        this.CheckDateForCorrectFY(this.gw.DisposalDateField);
+                        this.mFrame.DisposalDateField.SetDate(vdate);
+                        this.CheckDateForCorrectFY(this.mFrame.DisposalDateField);
                     }
                 }
             }
@@ -2973,17 +2996,17 @@ namespace VFixedAsset
         /// </summary>
         public void CommissioningDateFieldExit()
         {
-            if (!this.gw.CommissioningDateField.GetVDate().IsEmpty())
+            if (!this.mFrame.CommissioningDateField.GetVDate().IsEmpty())
             {
                 bool lowerThan;
                 using (VDate minDate = new VDate(this.mBo.FixedAssetShort.FixedAssetShortData.AcquisitionDate))
                 {
-                    lowerThan = this.gw.CommissioningDateField.GetVDate().op_LessThan(minDate);
+                    lowerThan = this.mFrame.CommissioningDateField.GetVDate().op_LessThan(minDate);
                 }
                 if (lowerThan)
                 {
                     TVMessageDialog.ShowMessage(this.mMessages.Strings[22]);
-                    this.gw.CommissioningDateField.SetDate(VDate.EMPTYDATE);
+                    this.mFrame.CommissioningDateField.SetDate(VDate.EMPTYDATE);
                 }
             }
         }
@@ -2994,7 +3017,7 @@ namespace VFixedAsset
         /// </summary>
         public void DisposalDateFieldExit()
         {
-            if (this.gw.DisposalDateField.GetVDate().IsEmpty())
+            if (this.mFrame.DisposalDateField.GetVDate().IsEmpty())
             {
                 this.mDisposalDateChanged = false;
                 this.DocumentDateFieldExit();
@@ -3005,7 +3028,7 @@ namespace VFixedAsset
                 return;
             }
 
-            this.CheckDateForCorrectFY(this.gw.DisposalDateField);
+            this.CheckDateForCorrectFY(this.mFrame.DisposalDateField);
         }
 
         /// <summary>
@@ -3034,20 +3057,20 @@ namespace VFixedAsset
             this.FieldChange();
 
             this.mQuantityUnit = null;
-            if ((this.mQuantityUnitStringList.Count == 0) || (this.gw.QuantityUnitComboBox.SelectedIndex <= 0))
+            if ((this.mQuantityUnitStringList.Count == 0) || (this.mFrame.QuantityUnitComboBox.SelectedIndex <= 0))
             {
-                gw.QuantityNumberField.Enabled = false;
+                mFrame.QuantityNumberField.Enabled = false;
                 decimal l = i;
-                gw.QuantityNumberField.SetDecimal(l);
-                gw.QuantityNumberField.DecimalPlaces = 0;
+                mFrame.QuantityNumberField.SetDecimal(l);
+                mFrame.QuantityNumberField.DecimalPlaces = 0;
             }
             else
             {
-                gw.QuantityNumberField.Enabled = true;
-                int indexDP = gw.QuantityUnitComboBox.SelectedIndex;
-                gw.QuantityNumberField.DecimalPlaces = (int)this.mQuantityUnitStringList.GetObject(ref indexDP).DecimalPlaces;
+                mFrame.QuantityNumberField.Enabled = true;
+                int indexDP = mFrame.QuantityUnitComboBox.SelectedIndex;
+                mFrame.QuantityNumberField.DecimalPlaces = (int)this.mQuantityUnitStringList.GetObject(ref indexDP).DecimalPlaces;
 
-                int index = gw.QuantityUnitComboBox.SelectedIndex;
+                int index = mFrame.QuantityUnitComboBox.SelectedIndex;
                 this.mQuantityUnit = new QuantityUnit(this.mQuantityUnitStringList.GetObject(ref index));
             }
         }
@@ -3059,16 +3082,16 @@ namespace VFixedAsset
         public void QuantityNumberFieldExit()
         {
             decimal amount;
-            decimal original = this.gw.QuantityNumberField.GetDecimal();
+            decimal original = this.mFrame.QuantityNumberField.GetDecimal();
             amount = this.AmountSign(original);
 
-            this.gw.QuantityNumberField.SetDecimal(amount);
-            this.mQuantity.op_Assign(this.gw.QuantityNumberField.GetFixed());
+            this.mFrame.QuantityNumberField.SetDecimal(amount);
+            this.mQuantity.op_Assign(this.mFrame.QuantityNumberField.GetFixed());
         }
 
         public virtual void AmountNumberFieldExit()
         {
-            this.AmountFieldExit(this.gw.AmountNumberField);
+            this.AmountFieldExit(this.mFrame.AmountNumberField);
             this.SetRemainingLifeIncreaseInMonths();
         }
 
@@ -3081,10 +3104,10 @@ namespace VFixedAsset
                 multiple = (-1),
                 i = (int)lowerThan;
             decimal amount;
-            if (this.gw.FullSalesNumberField.GetDecimal() < i)
+            if (this.mFrame.FullSalesNumberField.GetDecimal() < i)
             {
-                amount = this.gw.FullSalesNumberField.GetDecimal() * multiple;
-                this.gw.FullSalesNumberField.SetDecimal(amount);
+                amount = this.mFrame.FullSalesNumberField.GetDecimal() * multiple;
+                this.mFrame.FullSalesNumberField.SetDecimal(amount);
             }
         }
 
@@ -3098,15 +3121,15 @@ namespace VFixedAsset
             this.FieldChange();
 
             decimal l = i;
-            if (this.gw.FullSalesNumberField.GetDecimal() == l)
+            if (this.mFrame.FullSalesNumberField.GetDecimal() == l)
             {
-                gw.ReserveCreationComboBox.Enabled = false;
-                gw.ReserveCreationComboBox.SelectedIndex = this.mReserveCreationEnumStringList.GetIndex(ReserveCreationEnum.NONE);
+                mFrame.ReserveCreationComboBox.Enabled = false;
+                mFrame.ReserveCreationComboBox.SelectedIndex = this.mReserveCreationEnumStringList.GetIndex(ReserveCreationEnum.NONE);
                 this.ReserveCreationComboBoxChange();
             }
             else
             {
-                gw.ReserveCreationComboBox.Enabled = true;
+                mFrame.ReserveCreationComboBox.Enabled = true;
             }
         }
 
@@ -3120,22 +3143,22 @@ namespace VFixedAsset
 
             this.FieldChange();
 
-            if (this.gw.ReserveCreationComboBox.SelectedIndex == this.mReserveCreationEnumStringList.GetIndex(ReserveCreationEnum.MANUAL))
+            if (this.mFrame.ReserveCreationComboBox.SelectedIndex == this.mReserveCreationEnumStringList.GetIndex(ReserveCreationEnum.MANUAL))
             {
-                this.gw.ReserveNumberField.Enabled = true;
+                this.mFrame.ReserveNumberField.Enabled = true;
 
                 if (!this.mDocumentController.IsInUpdate())
                 {
-                    decimal amount = this.gw.FullSalesNumberField.GetDecimal();
-                    this.gw.ReserveNumberField.SetDecimal(amount);
+                    decimal amount = this.mFrame.FullSalesNumberField.GetDecimal();
+                    this.mFrame.ReserveNumberField.SetDecimal(amount);
                 }
             }
             else
             {
-                this.gw.ReserveNumberField.Enabled = false;
+                this.mFrame.ReserveNumberField.Enabled = false;
 
                 decimal resAmount = i;
-                this.gw.ReserveNumberField.SetDecimal(resAmount);
+                this.mFrame.ReserveNumberField.SetDecimal(resAmount);
             }
         }
 
@@ -3149,21 +3172,21 @@ namespace VFixedAsset
                 reserveAmount;
             string mesg = null;
 
-            this.AmountFieldExit(this.gw.ReserveNumberField);
+            this.AmountFieldExit(this.mFrame.ReserveNumberField);
 
-            reserveAmount = this.gw.ReserveNumberField.GetDecimal();
-            salesAmount = this.gw.FullSalesNumberField.GetDecimal();
+            reserveAmount = this.mFrame.ReserveNumberField.GetDecimal();
+            salesAmount = this.mFrame.FullSalesNumberField.GetDecimal();
 
             decimal i = 0;
 
             if ((reserveAmount == i)
                 || (reserveAmount > salesAmount))
             {
-                mesg = string.Format(this.mMessages.Strings[9], this.gw.ReserveLabel.Text, this.gw.FullSalesLabel.Text);
+                mesg = string.Format(this.mMessages.Strings[9], this.mFrame.ReserveLabel.Text, this.mFrame.FullSalesLabel.Text);
                 TVMessageDialog.ShowMessage(mesg);
 
-                this.gw.ReserveNumberField.SetDecimal(salesAmount);
-                this.gw.ReserveNumberField.Focus();
+                this.mFrame.ReserveNumberField.SetDecimal(salesAmount);
+                this.mFrame.ReserveNumberField.Focus();
             }
         }
 
@@ -3182,42 +3205,42 @@ namespace VFixedAsset
             // spreads that reset to the other rows.
             this.DepreciationAreasGrid1PartialRowValidate(NBVALUE_COL, 0, (decimal)i);
 
-            this.gw.PartialQuantityNumberField.Required = false;
+            this.mFrame.PartialQuantityNumberField.Required = false;
 
-            if ((this.gw.DeterminationValueComboBox.SelectedIndex == this.mDeterminationDisposalValueEnumStringList.GetIndex(AssetAccountingWrapper.DeterminationDisposalValueEnum.MANUAL))
-                || (this.gw.DeterminationValueComboBox.SelectedIndex == this.mDeterminationDisposalValueEnumStringList.GetIndex(AssetAccountingWrapper.DeterminationDisposalValueEnum.BOTH_MANUAL)))
+            if ((this.mFrame.DeterminationValueComboBox.SelectedIndex == this.mDeterminationDisposalValueEnumStringList.GetIndex(AssetAccountingWrapper.DeterminationDisposalValueEnum.MANUAL))
+                || (this.mFrame.DeterminationValueComboBox.SelectedIndex == this.mDeterminationDisposalValueEnumStringList.GetIndex(AssetAccountingWrapper.DeterminationDisposalValueEnum.BOTH_MANUAL)))
             {
-                this.gw.PartialPercentNumberField.Enabled = false;
+                this.mFrame.PartialPercentNumberField.Enabled = false;
 
                 decimal percentage = i;
-                this.gw.PartialPercentNumberField.SetDecimal(percentage);
+                this.mFrame.PartialPercentNumberField.SetDecimal(percentage);
             }
-            else if (this.gw.DeterminationValueComboBox.SelectedIndex == this.mDeterminationDisposalValueEnumStringList.GetIndex(AssetAccountingWrapper.DeterminationDisposalValueEnum.PARTIAL))
+            else if (this.mFrame.DeterminationValueComboBox.SelectedIndex == this.mDeterminationDisposalValueEnumStringList.GetIndex(AssetAccountingWrapper.DeterminationDisposalValueEnum.PARTIAL))
             {
-                this.gw.PartialPercentNumberField.Enabled = true;
+                this.mFrame.PartialPercentNumberField.Enabled = true;
             }
-            else if ((this.gw.PartialQuantityUnitComboBox.SelectedIndex == 0)
+            else if ((this.mFrame.PartialQuantityUnitComboBox.SelectedIndex == 0)
                 || (this.mMaxPartialQuantity == i))
             {
-                lMessage = string.Format(this.mMessages.Strings[10], this.gw.CodeEditPanel.Text);
+                lMessage = string.Format(this.mMessages.Strings[10], this.mFrame.CodeEditPanel.Text);
                 TVMessageDialog.ShowMessage(lMessage);
 
-                this.gw.DeterminationValueComboBox.SelectedIndex = this.mDeterminationDisposalValueEnumStringList.GetIndex(AssetAccountingWrapper.DeterminationDisposalValueEnum.MANUAL);
-                this.gw.PartialPercentNumberField.Enabled = false;
+                this.mFrame.DeterminationValueComboBox.SelectedIndex = this.mDeterminationDisposalValueEnumStringList.GetIndex(AssetAccountingWrapper.DeterminationDisposalValueEnum.MANUAL);
+                this.mFrame.PartialPercentNumberField.Enabled = false;
 
                 decimal tmp = i;
-                this.gw.PartialPercentNumberField.SetDecimal(tmp);
+                this.mFrame.PartialPercentNumberField.SetDecimal(tmp);
             }
             else
             {
-                this.gw.PartialQuantityNumberField.Required = true;
-                this.gw.PartialPercentNumberField.Enabled = false;
+                this.mFrame.PartialQuantityNumberField.Required = true;
+                this.mFrame.PartialPercentNumberField.Enabled = false;
 
                 decimal tmp = i;
-                this.gw.PartialPercentNumberField.SetDecimal(tmp);
+                this.mFrame.PartialPercentNumberField.SetDecimal(tmp);
             }
 
-            this.gw.DepreciationAreasGrid1Partial.Refresh();
+            this.mFrame.DepreciationAreasGrid1Partial.Refresh();
         }
 
         /// <summary>
@@ -3231,24 +3254,24 @@ namespace VFixedAsset
             this.FieldChange();
 
             this.mQuantityUnit = null;
-            if ((this.gw.PartialQuantityUnitComboBox.SelectedIndex > 0)
+            if ((this.mFrame.PartialQuantityUnitComboBox.SelectedIndex > 0)
                 && (mMaxPartialQuantity != i))
             {
-                this.gw.PartialQuantityNumberField.Enabled = true;
-                int indexDP = this.gw.PartialQuantityUnitComboBox.SelectedIndex;
+                this.mFrame.PartialQuantityNumberField.Enabled = true;
+                int indexDP = this.mFrame.PartialQuantityUnitComboBox.SelectedIndex;
 
-                this.gw.PartialQuantityNumberField.DecimalPlaces = (int)this.mQuantityUnitStringList.GetObject(ref indexDP).DecimalPlaces;
-                int index = this.gw.PartialQuantityUnitComboBox.SelectedIndex;
+                this.mFrame.PartialQuantityNumberField.DecimalPlaces = (int)this.mQuantityUnitStringList.GetObject(ref indexDP).DecimalPlaces;
+                int index = this.mFrame.PartialQuantityUnitComboBox.SelectedIndex;
 
-                this.mQuantityUnit = new FrameworkWrapper.QuantityUnit(this.mQuantityUnitStringList.GetObject(ref index));
+                this.mQuantityUnit = new BasicCostingWrapper.QuantityUnit(this.mQuantityUnitStringList.GetObject(ref index));
             }
             else
             {
-                this.gw.PartialQuantityNumberField.Enabled = false;
+                this.mFrame.PartialQuantityNumberField.Enabled = false;
                 decimal l = i;
 
-                this.gw.PartialQuantityNumberField.SetDecimal(l);
-                this.gw.PartialQuantityNumberField.DecimalPlaces = 0;
+                this.mFrame.PartialQuantityNumberField.SetDecimal(l);
+                this.mFrame.PartialQuantityNumberField.DecimalPlaces = 0;
             }
         }
 
@@ -3274,22 +3297,22 @@ namespace VFixedAsset
                 newValue;
 
             decimal lowerThan = (decimal)i;
-            if (this.gw.PartialQuantityNumberField.GetDecimal() > lowerThan)
+            if (this.mFrame.PartialQuantityNumberField.GetDecimal() > lowerThan)
             {
                 position = (decimal)temp;
-                multiple = this.gw.PartialQuantityNumberField.GetDecimal() * position;
+                multiple = this.mFrame.PartialQuantityNumberField.GetDecimal() * position;
 
-                this.gw.PartialQuantityNumberField.SetDecimal(multiple);
+                this.mFrame.PartialQuantityNumberField.SetDecimal(multiple);
             }
 
             /* check if quantity is 0 for determination of disposal value by quantity */
             lMessage = null;
 
-            if (this.gw.DeterminationValueComboBox.SelectedIndex == this.mDeterminationDisposalValueEnumStringList.GetIndex(AssetAccountingWrapper.DeterminationDisposalValueEnum.QUANTITY))
+            if (this.mFrame.DeterminationValueComboBox.SelectedIndex == this.mDeterminationDisposalValueEnumStringList.GetIndex(AssetAccountingWrapper.DeterminationDisposalValueEnum.QUANTITY))
             {
-                if (this.gw.PartialQuantityNumberField.GetDecimal() == i)
+                if (this.mFrame.PartialQuantityNumberField.GetDecimal() == i)
                 {
-                    lMessage = string.Format(this.mMessages.Strings[4], this.gw.PartialQuantityLabel.Text);
+                    lMessage = string.Format(this.mMessages.Strings[4], this.mFrame.PartialQuantityLabel.Text);
                     TVMessageDialog.ShowMessage(lMessage);
 
                     return;
@@ -3302,12 +3325,12 @@ namespace VFixedAsset
             // has. Example: with a maximum of 10, -12 is refused.
             newValue = mMaxPartialQuantity * position;
 
-            if (this.gw.PartialQuantityNumberField.GetDecimal() < newValue)
+            if (this.mFrame.PartialQuantityNumberField.GetDecimal() < newValue)
             {
-                int unitIndex = this.gw.PartialQuantityUnitComboBox.SelectedIndex;
+                int unitIndex = this.mFrame.PartialQuantityUnitComboBox.SelectedIndex;
                 int numberDecPlaces = this.mQuantityUnitStringList.GetObject(ref unitIndex).DecimalPlaces;
 
-                quantity2 = this.gw.PartialQuantityLabel.Text;
+                quantity2 = this.mFrame.PartialQuantityLabel.Text;
 
                 using (BaseWrapper.VFixed vfix = new VFixed(mMaxPartialQuantity))
                 {
@@ -3324,13 +3347,13 @@ namespace VFixedAsset
 
                 position = (decimal)temp;
                 maxFixed = mMaxPartialQuantity * position;
-                this.gw.PartialQuantityNumberField.SetFixed(maxFixed);
+                this.mFrame.PartialQuantityNumberField.SetFixed(maxFixed);
 
-                this.gw.PartialQuantityNumberField.Focus();
+                this.mFrame.PartialQuantityNumberField.Focus();
             }
             else
             {
-                this.mQuantity.op_Assign(this.gw.PartialQuantityNumberField.GetFixed());
+                this.mQuantity.op_Assign(this.mFrame.PartialQuantityNumberField.GetFixed());
 
                 this.ShowPartialAcquisitionValue();
             }
@@ -3353,9 +3376,9 @@ namespace VFixedAsset
                 minPercent = 0;
 
             decimal lowerThan = (decimal)minPercent;
-            if ((this.gw.PartialPercentNumberField.GetDecimal() <= lowerThan) || (this.gw.PartialPercentNumberField.GetDecimal() > maxPercent))
+            if ((this.mFrame.PartialPercentNumberField.GetDecimal() <= lowerThan) || (this.mFrame.PartialPercentNumberField.GetDecimal() > maxPercent))
             {
-                mesg2 = this.gw.PartialPercentLabel.Text;
+                mesg2 = this.mFrame.PartialPercentLabel.Text;
                 mesg3 = "100";
                 mesg4 = "";
                 mesg = string.Format(this.mMessages.Strings[7], mesg2, mesg3, mesg4);
@@ -3390,54 +3413,54 @@ namespace VFixedAsset
             quantity3 = null;
             quantity2 = null;
             quantity = null;
-            if (string.IsNullOrEmpty(this.gw.GroupEditPanel.Text.Trim()))
+            if (string.IsNullOrEmpty(this.mFrame.GroupEditPanel.Text.Trim()))
             {
                 if (!IsSplitTransaction())
                 {
-                    this.gw.PageControl1.ActivePage = this.gw.DetailsTabSheet;
-                    gw.GroupEditPanel.Focus();
+                    this.mFrame.PageControl1.ActivePage = this.mFrame.DetailsTabSheet;
+                    mFrame.GroupEditPanel.Focus();
                 }
 
-                mesg = string.Format(this.mMessages.Strings[4], this.gw.GroupLabel.Text);
+                mesg = string.Format(this.mMessages.Strings[4], this.mFrame.GroupLabel.Text);
                 TVMessageDialog.ShowMessage(mesg);
 
                 ok = false;
             }
-            else if (this.gw.CodeEditPanel.Enabled && string.IsNullOrEmpty(this.gw.CodeEditPanel.Text.Trim()))
+            else if (this.mFrame.CodeEditPanel.Enabled && string.IsNullOrEmpty(this.mFrame.CodeEditPanel.Text.Trim()))
             {
                 if (!IsSplitTransaction())
                 {
-                    this.gw.PageControl1.ActivePage = this.gw.DetailsTabSheet;
-                    gw.CodeEditPanel.Focus();
+                    this.mFrame.PageControl1.ActivePage = this.mFrame.DetailsTabSheet;
+                    mFrame.CodeEditPanel.Focus();
                 }
 
-                mesg = string.Format(this.mMessages.Strings[4], this.gw.CodeLabel.Text);
+                mesg = string.Format(this.mMessages.Strings[4], this.mFrame.CodeLabel.Text);
                 TVMessageDialog.ShowMessage(mesg);
 
                 ok = false;
             }
-            else if (string.IsNullOrEmpty(this.gw.VTransactionReferencePanel_1.GetReferenceNumber().Trim()))
+            else if (string.IsNullOrEmpty(this.mFrame.VTransactionReferencePanel_1.GetReferenceNumber().Trim()))
             {
                 if (!IsSplitTransaction())
                 {
-                    this.gw.PageControl1.ActivePage = this.gw.DetailsTabSheet;
-                    gw.VTransactionReferencePanel_1.ReferenceNumberEdit.Focus();
+                    this.mFrame.PageControl1.ActivePage = this.mFrame.DetailsTabSheet;
+                    mFrame.VTransactionReferencePanel_1.ReferenceNumberEdit.Focus();
                 }
 
-                mesg = string.Format(this.mMessages.Strings[4], this.gw.VTransactionReferencePanel_1.GetReferenceNumberLabelCaption());
+                mesg = string.Format(this.mMessages.Strings[4], this.mFrame.VTransactionReferencePanel_1.GetReferenceNumberLabelCaption());
                 TVMessageDialog.ShowMessage(mesg);
 
                 ok = false;
             }
-            else if (string.IsNullOrEmpty(this.gw.VTransactionReferencePanel_1.GetPostingText().Trim()))
+            else if (string.IsNullOrEmpty(this.mFrame.VTransactionReferencePanel_1.GetPostingText().Trim()))
             {
                 if (!IsSplitTransaction())
                 {
-                    this.gw.PageControl1.ActivePage = this.gw.DetailsTabSheet;
-                    gw.VTransactionReferencePanel_1.PostingTextEdit.Focus();
+                    this.mFrame.PageControl1.ActivePage = this.mFrame.DetailsTabSheet;
+                    mFrame.VTransactionReferencePanel_1.PostingTextEdit.Focus();
                 }
 
-                mesg = string.Format(this.mMessages.Strings[4], this.gw.VTransactionReferencePanel_1.GetPostingTextLabelCaption());
+                mesg = string.Format(this.mMessages.Strings[4], this.mFrame.VTransactionReferencePanel_1.GetPostingTextLabelCaption());
                 TVMessageDialog.ShowMessage(mesg);
 
                 ok = false;
@@ -3453,14 +3476,14 @@ namespace VFixedAsset
                     ok = true;
 
                     /* check the balance sheet area against the remaining amount of the accounting transaction */
-                    for (i2 = 0; i2 < this.gw.DepreciationAreasGrid3.GetRowCount(); i2++)
+                    for (i2 = 0; i2 < this.mFrame.DepreciationAreasGrid3.GetRowCount(); i2++)
                     {
                         if (i2 != this.mRowBalanceSheet)
                         {
                             continue;
                         }
 
-                        amount1 = this.gw.DepreciationAreasGrid3.GetCellValueAsFixed(7, i2).ToDecimal();
+                        amount1 = this.mFrame.DepreciationAreasGrid3.GetCellValueAsFixed(7, i2).ToDecimal();
                         amount2 = this.mAccTa.RemainingAmount;
 
                         decimal zero = (decimal)i;
@@ -3475,7 +3498,7 @@ namespace VFixedAsset
                             continue;
                         }
 
-                        quantity = this.gw.DepreciationAreasGrid3.GetHeaderText(NETBOOKVALUE_COL);
+                        quantity = this.mFrame.DepreciationAreasGrid3.GetHeaderText(NETBOOKVALUE_COL);
 
                         using (BaseWrapper.VFixed vfix = new VFixed(amount2))
                         {
@@ -3496,9 +3519,9 @@ namespace VFixedAsset
             {
                 ok = false;
 
-                for (i2 = 0; i2 < this.gw.DepreciationAreasGrid2.GetRowCount(); i2++)
+                for (i2 = 0; i2 < this.mFrame.DepreciationAreasGrid2.GetRowCount(); i2++)
                 {
-                    if (this.gw.DepreciationAreasGrid2.GetCellValueAsBool(ACTIVATE_COL, i2))
+                    if (this.mFrame.DepreciationAreasGrid2.GetCellValueAsBool(ACTIVATE_COL, i2))
                     {
                         ok = true;
                         break;
@@ -3514,9 +3537,9 @@ namespace VFixedAsset
             {
                 ok = false;
 
-                for (j = 0; j < this.gw.DepreciationAreasGrid1.GetRowCount(); j++)
+                for (j = 0; j < this.mFrame.DepreciationAreasGrid1.GetRowCount(); j++)
                 {
-                    if (this.gw.DepreciationAreasGrid1.GetCellValueAsBool(ACTIVATE_COL, j))
+                    if (this.mFrame.DepreciationAreasGrid1.GetCellValueAsBool(ACTIVATE_COL, j))
                     {
                         ok = true;
                         break;
@@ -3593,7 +3616,7 @@ namespace VFixedAsset
 
         public void SingleAllocationCheckBox_Click(object sender, System.EventArgs e)
         {
-            if (((CheckBox)this.gw.SingleAllocationCheckBox).Checked)
+            if (((CheckBox)this.mFrame.SingleAllocationCheckBox).Checked)
             {
                 TVMessageDialog.MessageDlg(mText.Strings[1], MessageBoxIcon.Information, MessageBoxButtons.OK, 0);
             }
@@ -3617,13 +3640,13 @@ namespace VFixedAsset
                 {
                     // Grid 3 is narrowed by the hidden column's width, based on the width saved in
                     // mGrid3Width.
-                    this.gw.DepreciationAreasGrid3.Width = this.mGrid3Width - this.gw.DepreciationAreasGrid3.Columns[5].Width;
-                    this.gw.DepreciationAreasGrid3.HideColumn(TOTALSPECDEPR_COL);
+                    this.mFrame.DepreciationAreasGrid3.Width = this.mGrid3Width - this.mFrame.DepreciationAreasGrid3.Columns[5].Width;
+                    this.mFrame.DepreciationAreasGrid3.HideColumn(TOTALSPECDEPR_COL);
                 }
                 else
                 {
-                    this.gw.DepreciationAreasGrid3.Width = this.mGrid3Width;
-                    this.gw.DepreciationAreasGrid3.UnHideColumn(TOTALSPECDEPR_COL);
+                    this.mFrame.DepreciationAreasGrid3.Width = this.mGrid3Width;
+                    this.mFrame.DepreciationAreasGrid3.UnHideColumn(TOTALSPECDEPR_COL);
                 }
 
                 if (this.mDepreciationAreaStringList != null)
@@ -3654,12 +3677,12 @@ namespace VFixedAsset
 
             this.mBo.GetParent();
 
-            this.gw.GroupEditPanel.Text = this.mBo.Parent.FixedAssetShort.Code;
-            this.gw.GroupShortEdit.Text = this.mBo.Parent.FixedAssetShort.LocalizedShortName;
+            this.mFrame.GroupEditPanel.Text = this.mBo.Parent.FixedAssetShort.Code;
+            this.mFrame.GroupShortEdit.Text = this.mBo.Parent.FixedAssetShort.LocalizedShortName;
 
             if (this.mBo.Parent.GroupSpecificData.FixedAssetCommonb.HasQuantityUnit)
             {
-                this.mQuantityUnit = new FrameworkWrapper.QuantityUnit(this.mBo.Parent.GroupSpecificData.FixedAssetCommonb.QuantityUnit);
+                this.mQuantityUnit = new BasicCostingWrapper.QuantityUnit(this.mBo.Parent.GroupSpecificData.FixedAssetCommonb.QuantityUnit);
                 decimal quantity = this.mBo.Parent.GroupSpecificData.FixedAssetCommonb.Quantity;
                 this.mMaxPartialQuantity = quantity;
                 using (q = new BaseWrapper.VFixed(this.mMaxPartialQuantity))
@@ -3669,11 +3692,11 @@ namespace VFixedAsset
                     l = -(mQuantityUnit.DecimalPlaces);
 
                     /* show tool tip for maximum quantity */
-                    this.gw.toolTip1.SetToolTip(
-                    this.gw.PartialQuantityNumberField,
+                    this.mFrame.toolTip1.SetToolTip(
+                    this.mFrame.PartialQuantityNumberField,
                     mText.Strings[0] + " " + q.Format(l).GetViewFixed() + " " + this.mQuantityUnit.Code);
                 }
-                this.gw.QuantityUnitComboBox.Enabled = false;
+                this.mFrame.QuantityUnitComboBox.Enabled = false;
 
                 this.ShowQuantity();
             }
@@ -3683,11 +3706,11 @@ namespace VFixedAsset
                 // With automatic asset numbering the code field is locked and emptied, and the
                 // server is asked to check the automatic code.
                 bool result = !this.CheckAutomaticAssetNumber(this.mBo.Parent);
-                this.gw.CodeEditPanel.Enabled = result;
+                this.mFrame.CodeEditPanel.Enabled = result;
 
                 if (!result)
                 {
-                    this.gw.CodeEditPanel.Text = "";
+                    this.mFrame.CodeEditPanel.Text = "";
                     AssetAccountingWrapper.FixedAsset.CheckAutomaticAssetCode(this.mBo.Parent.ObjectID);
                 }
 
@@ -3717,7 +3740,7 @@ namespace VFixedAsset
 
                 for (j = 0; j < this.mDepreciationAreaStringList.Count; j++)
                 {
-                    if (this.gx.GetCachedArea(ga.DepreciationAreaOid).IsEqual(this.mDepreciationAreaStringList.GetObject(ref j)))
+                    if (this.mController.GetCachedArea(ga.DepreciationAreaOid).IsEqual(this.mDepreciationAreaStringList.GetObject(ref j)))
                     {
                         found = true;
                         break;
@@ -3745,11 +3768,11 @@ namespace VFixedAsset
             if (this.IsVelvitra
                 || ((LicenseAndISWInfo.GetLicenseAndISWInfo().IsDalbeza() && (this.mDocumentController.GetCurrentCompany().Jurisdiction == BaseWrapper.JurisdictionEnum.MALAYSIA))))
             {
-                ((CheckBox)this.gw.CalculateDisposalDeprCheckBox).Checked = false;
+                ((CheckBox)this.mFrame.CalculateDisposalDeprCheckBox).Checked = false;
             }
 
-            this.gw.DepreciationAreasGrid3.Refresh();
-            this.gw.DepreciationAreasGrid4.Refresh();
+            this.mFrame.DepreciationAreasGrid3.Refresh();
+            this.mFrame.DepreciationAreasGrid4.Refresh();
 
             this.mDataSource.SetSelectedBo(this.mBo);
         }
@@ -3778,8 +3801,8 @@ namespace VFixedAsset
         {
             bool result;
 
-            if ((this.gw.GroupEditPanel.Enabled && string.IsNullOrEmpty(this.gw.GroupEditPanel.Text.Trim()))
-                || (this.gw.CodeEditPanel.ButtonControl.Visible && string.IsNullOrEmpty(this.gw.CodeEditPanel.Text.Trim())))
+            if ((this.mFrame.GroupEditPanel.Enabled && string.IsNullOrEmpty(this.mFrame.GroupEditPanel.Text.Trim()))
+                || (this.mFrame.CodeEditPanel.ButtonControl.Visible && string.IsNullOrEmpty(this.mFrame.CodeEditPanel.Text.Trim())))
             {
                 result = false;
             }
@@ -3848,20 +3871,20 @@ namespace VFixedAsset
         {
             int i = 0;
 
-            while (i < this.gw.DepreciationAreasGrid1.GetRowCount())
+            while (i < this.mFrame.DepreciationAreasGrid1.GetRowCount())
             {
                 bool active = this.IsAreaActive(i);
-                this.gw.DepreciationAreasGrid1.SetCellValue(ACTIVATE_COL, i, active);
-                this.gw.DepreciationAreasGrid1Partial.SetCellValue(ACTIVATE_COL, i, active);
-                gw.DepreciationAreasGrid2.SetCellValue(ACTIVATE_COL, i, active);
-                gw.DepreciationAreasGrid5.SetCellValue(ACTIVATE_COL, i, active);
+                this.mFrame.DepreciationAreasGrid1.SetCellValue(ACTIVATE_COL, i, active);
+                this.mFrame.DepreciationAreasGrid1Partial.SetCellValue(ACTIVATE_COL, i, active);
+                mFrame.DepreciationAreasGrid2.SetCellValue(ACTIVATE_COL, i, active);
+                mFrame.DepreciationAreasGrid5.SetCellValue(ACTIVATE_COL, i, active);
 
                 if (!active)
                 {
-                    this.gw.DepreciationAreasGrid2.SetCellValue(CURR_COL, i, 0);
-                    this.gw.DepreciationAreasGrid3.SetCellValue(ACQUVALUE_COL, i, 0);
-                    this.gw.DepreciationAreasGrid4.SetCellValue(2, i, 0);
-                    this.gw.DepreciationAreasGrid5.SetCellValue(CURR_COL, i, 0);
+                    this.mFrame.DepreciationAreasGrid2.SetCellValue(CURR_COL, i, 0);
+                    this.mFrame.DepreciationAreasGrid3.SetCellValue(ACQUVALUE_COL, i, 0);
+                    this.mFrame.DepreciationAreasGrid4.SetCellValue(2, i, 0);
+                    this.mFrame.DepreciationAreasGrid5.SetCellValue(CURR_COL, i, 0);
 
                     this.EraseGrid1Line(i);
                     this.EraseGrid1PartialLine(i);
@@ -3877,11 +3900,11 @@ namespace VFixedAsset
                 }
                 else if (this.IsFullDisposal())
                 {
-                    this.DepreciationAreasGridCheckBoxClick(this.gw.DepreciationAreasGrid1, 1, i, true);
+                    this.DepreciationAreasGridCheckBoxClick(this.mFrame.DepreciationAreasGrid1, 1, i, true);
                 }
                 else if (this.IsPartialDisposal())
                 {
-                    this.DepreciationAreasGridCheckBoxClick(this.gw.DepreciationAreasGrid1Partial, 1, i, true);
+                    this.DepreciationAreasGridCheckBoxClick(this.mFrame.DepreciationAreasGrid1Partial, 1, i, true);
                 }
 
                 i++;
@@ -3925,11 +3948,11 @@ namespace VFixedAsset
                     this.mSupplierAccount.Dispose();
                 }
                 this.mSupplierAccount = new PersonalAccountShort(this.mAccTa.PersAccount);
-                gw.SupplierEditPanel.Enabled = false;
+                mFrame.SupplierEditPanel.Enabled = false;
             }
             else
             {
-                gw.SupplierEditPanel.Enabled = true;
+                mFrame.SupplierEditPanel.Enabled = true;
             }
         }
 
@@ -3937,13 +3960,13 @@ namespace VFixedAsset
         {
             if (this.mSupplierAccount != null)
             {
-                this.gw.SupplierEditPanel.Text = this.mSupplierAccount.GetCode().ToString();
-                gw.SupplierShortEdit.Text = this.mSupplierAccount.GetShortAddress().ToString();
+                this.mFrame.SupplierEditPanel.Text = this.mSupplierAccount.GetCode().ToString();
+                mFrame.SupplierShortEdit.Text = this.mSupplierAccount.GetShortAddress().ToString();
             }
             else
             {
-                this.gw.SupplierEditPanel.Text = "";
-                gw.SupplierShortEdit.Text = "";
+                this.mFrame.SupplierEditPanel.Text = "";
+                mFrame.SupplierShortEdit.Text = "";
             }
         }
 
@@ -3978,7 +4001,7 @@ namespace VFixedAsset
                 faCommon = AssetAccountingWrapper.FixedAsset.GetFixedAsset(fa.ObjectID).GroupSpecificData.FixedAssetCommonb;
                 if (faCommon.HasQuantityUnit)
                 {
-                    this.mQuantityUnit = new FrameworkWrapper.QuantityUnit(faCommon.QuantityUnit);
+                    this.mQuantityUnit = new BasicCostingWrapper.QuantityUnit(faCommon.QuantityUnit);
                     decimal quantity = faCommon.Quantity;
                     this.mMaxPartialQuantity = quantity;
                     using (BaseWrapper.VFixed vfix = new VFixed(this.mMaxPartialQuantity))
@@ -3986,8 +4009,8 @@ namespace VFixedAsset
                         multiple = -(mQuantityUnit.DecimalPlaces);
 
                         /* show tool tip for maximum quantity */
-                        this.gw.toolTip1.SetToolTip(
-                        this.gw.PartialQuantityNumberField,
+                        this.mFrame.toolTip1.SetToolTip(
+                        this.mFrame.PartialQuantityNumberField,
                         mText.Strings[0] + " " + vfix.Format(multiple).GetViewFixed() + " " + this.mQuantityUnit.Code);
                     }
                 }
@@ -3998,8 +4021,8 @@ namespace VFixedAsset
                 this.GeneralExceptionHandler(error);
             }
 
-            this.gw.QuantityUnitComboBox.Enabled = false;
-            this.gw.PartialQuantityUnitComboBox.Enabled = false;
+            this.mFrame.QuantityUnitComboBox.Enabled = false;
+            this.mFrame.PartialQuantityUnitComboBox.Enabled = false;
             this.ShowQuantity();
         }
 
@@ -4029,7 +4052,7 @@ namespace VFixedAsset
 
                 if (faCommon.HasQuantityUnit)
                 {
-                    this.mQuantityUnit = new FrameworkWrapper.QuantityUnit(faCommon.QuantityUnit);
+                    this.mQuantityUnit = new BasicCostingWrapper.QuantityUnit(faCommon.QuantityUnit);
                     decimal quantity = faCommon.Quantity;
                     this.mMaxPartialQuantity = quantity;
                     using (BaseWrapper.VFixed vfix = new VFixed(this.mMaxPartialQuantity))
@@ -4037,8 +4060,8 @@ namespace VFixedAsset
                         multiple = -(mQuantityUnit.DecimalPlaces);
 
                         /* show tool tip for maximum quantity */
-                        this.gw.toolTip1.SetToolTip(
-                        this.gw.PartialQuantityNumberField,
+                        this.mFrame.toolTip1.SetToolTip(
+                        this.mFrame.PartialQuantityNumberField,
                         mText.Strings[0] + " " + vfix.Format(multiple).GetViewFixed() + " " + this.mQuantityUnit.Code);
                     }
                 }
@@ -4049,8 +4072,8 @@ namespace VFixedAsset
                 this.GeneralExceptionHandler(error);
             }
 
-            this.gw.QuantityUnitComboBox.Enabled = false;
-            this.gw.PartialQuantityUnitComboBox.Enabled = false;
+            this.mFrame.QuantityUnitComboBox.Enabled = false;
+            this.mFrame.PartialQuantityUnitComboBox.Enabled = false;
         }
 
         /// <summary>
@@ -4094,15 +4117,15 @@ namespace VFixedAsset
             VException error = null;
 
             /* set default value */
-            this.gw.QuantityUnitComboBox.SelectedIndex = 0;
-            this.gw.PartialQuantityUnitComboBox.SelectedIndex = 0;
+            this.mFrame.QuantityUnitComboBox.SelectedIndex = 0;
+            this.mFrame.PartialQuantityUnitComboBox.SelectedIndex = 0;
 
             if (this.mQuantityUnit != null)
             {
                 try
                 {
-                    this.gw.QuantityUnitComboBox.SelectedIndex = this.mQuantityUnitStringList.GetIndex(this.mQuantityUnit);
-                    this.gw.PartialQuantityUnitComboBox.SelectedIndex = this.mQuantityUnitStringList.GetIndex(this.mQuantityUnit);
+                    this.mFrame.QuantityUnitComboBox.SelectedIndex = this.mQuantityUnitStringList.GetIndex(this.mQuantityUnit);
+                    this.mFrame.PartialQuantityUnitComboBox.SelectedIndex = this.mQuantityUnitStringList.GetIndex(this.mQuantityUnit);
                 }
                 catch (VException error2)
                 {
@@ -4112,12 +4135,12 @@ namespace VFixedAsset
             }
 
             this.QuantityUnitComboBoxChange();
-            this.gw.QuantityNumberField.SetFixed(this.mQuantity);
+            this.mFrame.QuantityNumberField.SetFixed(this.mQuantity);
 
             if (this.IsDisposalTransaction())
             {
                 this.PartialQuantityUnitComboBoxChange();
-                this.gw.PartialQuantityNumberField.SetFixed(this.mQuantity);
+                this.mFrame.PartialQuantityNumberField.SetFixed(this.mQuantity);
             }
         }
 
@@ -4151,18 +4174,18 @@ namespace VFixedAsset
 
                     if (area.Status == AssetAccountingWrapper.StatusEnum.BALANCE)
                     {
-                        this.gw.DepreciationAreasGrid5.SetCellValue(PROCESSING_COL, i1, this.mProcessingTimeEnumStringList.GetString(CreditNoteProcessingTimeEnum.AS_BALANCE_CHANGE));
+                        this.mFrame.DepreciationAreasGrid5.SetCellValue(PROCESSING_COL, i1, this.mProcessingTimeEnumStringList.GetString(CreditNoteProcessingTimeEnum.AS_BALANCE_CHANGE));
                     }
                     else if (this.mTransactions[0].DepreciationAreaShort.HasDepreciationCountry && (this.mTransactions[0].DepreciationAreaShort.DepreciationCountry == BaseWrapper.JurisdictionEnum.NEW_ZEALAND))
                     {
-                        this.gw.DepreciationAreasGrid5.SetCellValue(PROCESSING_COL, i1, this.mProcessingTimeEnumStringList.GetString(CreditNoteProcessingTimeEnum.SIX_MONTH_PRO_RATA));
+                        this.mFrame.DepreciationAreasGrid5.SetCellValue(PROCESSING_COL, i1, this.mProcessingTimeEnumStringList.GetString(CreditNoteProcessingTimeEnum.SIX_MONTH_PRO_RATA));
                     }
                     else
                     {
-                        this.gw.DepreciationAreasGrid5.SetCellValue(PROCESSING_COL, i1, this.mProcessingTimeEnumStringList.GetString(CreditNoteProcessingTimeEnum.YEAR_PRO_RATA));
+                        this.mFrame.DepreciationAreasGrid5.SetCellValue(PROCESSING_COL, i1, this.mProcessingTimeEnumStringList.GetString(CreditNoteProcessingTimeEnum.YEAR_PRO_RATA));
                     }
 
-                    if (this.gx.GetCachedArea(area.DepreciationAreaOid).DepreciationAreaShortObject.BelongsToBalanceSheet)
+                    if (this.mController.GetCachedArea(area.DepreciationAreaOid).DepreciationAreaShortObject.BelongsToBalanceSheet)
                     {
                         decimal temp = areaList[i1].AcqusitionValue;
                         mAcquistionValue = temp;
@@ -4170,9 +4193,9 @@ namespace VFixedAsset
                         decimal j = areaList[i1].NetBookValue - areaList[i1].FixedAssetGroupArea.DepResValue;
                         mReducedNetBookValue = j;
 
-                        gw.toolTip1.IsBalloon = true;
-                        gw.toolTip1.AutomaticDelay = 1;
-                        gw.toolTip1.AutoPopDelay = 5000;
+                        mFrame.toolTip1.IsBalloon = true;
+                        mFrame.toolTip1.AutomaticDelay = 1;
+                        mFrame.toolTip1.AutoPopDelay = 5000;
                     }
                 }
             }
@@ -4318,32 +4341,32 @@ namespace VFixedAsset
         /// </summary>
         protected void SetVisible()
         {
-            this.gw.PresetPanel.Visible = false;
-            this.gw.SupplierPanel.Visible = false;
-            this.gw.CommissioningDatePanel.Visible = false;
-            this.gw.AmountPanel.Visible = false;
-            this.gw.QuantityPanel.Visible = false;
-            this.gw.DisposalPageControlWithoutTabs.Visible = false;
-            this.gw.SubAssetDisposalPanel.Visible = false;
-            this.gw.SubAssetsDisposalGrid.Empty();
+            this.mFrame.PresetPanel.Visible = false;
+            this.mFrame.SupplierPanel.Visible = false;
+            this.mFrame.CommissioningDatePanel.Visible = false;
+            this.mFrame.AmountPanel.Visible = false;
+            this.mFrame.QuantityPanel.Visible = false;
+            this.mFrame.DisposalPageControlWithoutTabs.Visible = false;
+            this.mFrame.SubAssetDisposalPanel.Visible = false;
+            this.mFrame.SubAssetsDisposalGrid.Empty();
             NetHelpers.delVec(ref this.mSubAssets);
 
             if (this.IsDisposalTransaction())
             {
-                this.gw.DisposalPageControlWithoutTabs.Visible = true;
+                this.mFrame.DisposalPageControlWithoutTabs.Visible = true;
 
                 if (this.IsFullDisposal())
                 {
-                    this.gw.DisposalPageControlWithoutTabs.ActivePage = this.gw.FullDisposalTabSheet;
-                    this.gw.DepreciationAreasGrid1Partial.Visible = false;
-                    this.gw.DepreciationAreasGrid1.Visible = true;
+                    this.mFrame.DisposalPageControlWithoutTabs.ActivePage = this.mFrame.FullDisposalTabSheet;
+                    this.mFrame.DepreciationAreasGrid1Partial.Visible = false;
+                    this.mFrame.DepreciationAreasGrid1.Visible = true;
 
                     if (!(this.mBaseType == AssetAccountingWrapper.AssetExistingEnum.NEW_ADDITION_SPLIT
-                        && string.IsNullOrEmpty(this.gw.CodeEditPanel.Text)))
+                        && string.IsNullOrEmpty(this.mFrame.CodeEditPanel.Text)))
                     {
                         this.mSubAssets = AssetAccountingWrapper.FixedAssetShort.GetSubFixedAssetShorts(this.mBo.ObjectID, true);
 
-                        gw.SubAssetDisposalPanel.Visible = (mSubAssets.Count > 0) ? true : false;
+                        mFrame.SubAssetDisposalPanel.Visible = (mSubAssets.Count > 0) ? true : false;
 
                         // Row 0 already exists, so rows are only appended from the second
                         // sub-asset on.
@@ -4352,62 +4375,62 @@ namespace VFixedAsset
                             if (i > 0)
                             {
                                 bool should = (i == this.mSubAssets.Count - 1) ? true : false;
-                                this.gw.SubAssetsDisposalGrid.AppendRow(should);
+                                this.mFrame.SubAssetsDisposalGrid.AppendRow(should);
                             }
 
-                            this.gw.SubAssetsDisposalGrid.SetCellValue(0, i, this.mSubAssets[i].Code);
+                            this.mFrame.SubAssetsDisposalGrid.SetCellValue(0, i, this.mSubAssets[i].Code);
                         }
                     }
                 }
                 else
                 {
-                    this.gw.DisposalPageControlWithoutTabs.ActivePage = this.gw.PartialDisposalTabSheet;
-                    this.gw.DepreciationAreasGrid1.Visible = false;
-                    this.gw.DepreciationAreasGrid1Partial.Visible = true;
+                    this.mFrame.DisposalPageControlWithoutTabs.ActivePage = this.mFrame.PartialDisposalTabSheet;
+                    this.mFrame.DepreciationAreasGrid1.Visible = false;
+                    this.mFrame.DepreciationAreasGrid1Partial.Visible = true;
                 }
             }
             else
             {
                 if (this.IsNewAddition())
                 {
-                    this.gw.PresetPanel.Visible = true;
+                    this.mFrame.PresetPanel.Visible = true;
                 }
 
-                this.gw.SupplierPanel.Visible = true;
+                this.mFrame.SupplierPanel.Visible = true;
 
                 if (this.IsPostCapitalization())
                 {
-                    this.gw.CommissioningDatePanel.Visible = true;
+                    this.mFrame.CommissioningDatePanel.Visible = true;
                 }
 
-                this.gw.QuantityPanel.Visible = true;
+                this.mFrame.QuantityPanel.Visible = true;
             }
 
             if (this.IsNewAddition())
             {
-                this.gw.TransactionTypePageControlWithoutTabs.ActivePage = this.gw.NewAssetTabSheet;
+                this.mFrame.TransactionTypePageControlWithoutTabs.ActivePage = this.mFrame.NewAssetTabSheet;
             }
             else if (this.IsExistingAddition())
             {
-                this.gw.TransactionTypePageControlWithoutTabs.ActivePage = this.gw.ExistingAssetTabSheet;
+                this.mFrame.TransactionTypePageControlWithoutTabs.ActivePage = this.mFrame.ExistingAssetTabSheet;
             }
             else if (this.IsPostCapitalization())
             {
-                this.gw.TransactionTypePageControlWithoutTabs.ActivePage = this.gw.PostCapitalizationTabSheet;
+                this.mFrame.TransactionTypePageControlWithoutTabs.ActivePage = this.mFrame.PostCapitalizationTabSheet;
             }
             else if (this.IsFullDisposal() || this.IsPartialDisposal())
             {
-                gw.QuantityPanel.Visible = false;
-                this.gw.TransactionTypePageControlWithoutTabs.ActivePage = this.gw.DisposalTabSheet;
+                mFrame.QuantityPanel.Visible = false;
+                this.mFrame.TransactionTypePageControlWithoutTabs.ActivePage = this.mFrame.DisposalTabSheet;
             }
             else
             {
-                this.gw.TransactionTypePageControlWithoutTabs.ActivePage = this.gw.DefaultTabSheet;
-                gw.DisposalDeprPanel.Visible = this.IsCreditNote();
+                this.mFrame.TransactionTypePageControlWithoutTabs.ActivePage = this.mFrame.DefaultTabSheet;
+                mFrame.DisposalDeprPanel.Visible = this.IsCreditNote();
             }
 
-            this.gw.PageControl1.ActivePage = this.gw.DetailsTabSheet;
-            this.gw.SubAssetsDisposalGrid.Invalidate();
+            this.mFrame.PageControl1.ActivePage = this.mFrame.DetailsTabSheet;
+            this.mFrame.SubAssetsDisposalGrid.Invalidate();
         }
 
         protected void ResetPresetAsset()
@@ -4417,8 +4440,8 @@ namespace VFixedAsset
                 (this.mPresetAsset as IDisposable).Dispose();
             }
             this.mPresetAsset = null;
-            this.gw.PresetEditPanel.Text = "";
-            this.gw.PresetShortEdit.Text = "";
+            this.mFrame.PresetEditPanel.Text = "";
+            this.mFrame.PresetShortEdit.Text = "";
         }
 
         /// <summary>
@@ -4544,15 +4567,15 @@ namespace VFixedAsset
                     /* check transaction type from accounting transaction */
                     if (this.mAccTa.TransactionType == AssetAccountingWrapper.TransactionTypeEnum.CR_NOTE)
                     {
-                        transaction.TransactionType = AssetAccountingWrapper.TransactionEnum.CR_NOTE;
+                        transaction.TransactionType = AssetAccountingWrapper.TransactionEnum.CreditNote;
                     }
                     else if (this.mAccTa.TransactionType == AssetAccountingWrapper.TransactionTypeEnum.INCOME)
                     {
-                        transaction.TransactionType = AssetAccountingWrapper.TransactionEnum.PARTIAL_RETIREMENT;
+                        transaction.TransactionType = AssetAccountingWrapper.TransactionEnum.PartialGoneOf;
                     }
                     else if (this.mAccTa.RemainingAmount < i2)
                     {
-                        transaction.TransactionType = AssetAccountingWrapper.TransactionEnum.REVALUATION;
+                        transaction.TransactionType = AssetAccountingWrapper.TransactionEnum.Revaluation;
                     }
 
                     // Header data (document date, reference, posting text, quantity, supplier,
@@ -4602,7 +4625,7 @@ namespace VFixedAsset
                     // A credit note must carry a negative amount. Example: a remaining amount of
                     // 250.00 on a credit note is stored as -250.00. Amounts that are already
                     // negative or zero are left as they are.
-                    if (transaction.TransactionType == AssetAccountingWrapper.TransactionEnum.CR_NOTE)
+                    if (transaction.TransactionType == AssetAccountingWrapper.TransactionEnum.CreditNote)
                     {
                         if (transaction.Amount > i2)
                         {
@@ -4779,7 +4802,7 @@ namespace VFixedAsset
                     this.mCalculationMethodStringList.Dispose();
                 }
                 mCalculationMethodStringList = null;
-                if (!string.IsNullOrEmpty(gw.CodeEditPanel.Text.Trim()) && this.mBo.FixedAssetShort.HasFixedAssetShortData)
+                if (!string.IsNullOrEmpty(mFrame.CodeEditPanel.Text.Trim()) && this.mBo.FixedAssetShort.HasFixedAssetShortData)
                 {
                     try
                     {
@@ -4824,15 +4847,15 @@ namespace VFixedAsset
             grant = 0;
             netBookValue = 0;
 
-            this.gw.DepreciationAreasGrid3.SetCellValue(TOTALDEPR_COL, row, 0);
-            this.gw.DepreciationAreasGrid3.SetCellValue(TOTALSPECDEPR_COL, row, 0);
-            this.gw.DepreciationAreasGrid3.SetCellValue(GRANT_COL, row, 0);
+            this.mFrame.DepreciationAreasGrid3.SetCellValue(TOTALDEPR_COL, row, 0);
+            this.mFrame.DepreciationAreasGrid3.SetCellValue(TOTALSPECDEPR_COL, row, 0);
+            this.mFrame.DepreciationAreasGrid3.SetCellValue(GRANT_COL, row, 0);
 
             this.GetValues(row, ref acquValue, ref totalDepr, ref totalSpecDepr, ref grant);
 
             netBookValue = acquValue - totalDepr - totalSpecDepr - grant;
-            this.gw.DepreciationAreasGrid3.SetCellValue(NETBOOKVALUE_COL, row, netBookValue);
-            this.gw.DepreciationAreasGrid3.SetCellValue(NETBOOKVALUEFY_COL, row, netBookValue);
+            this.mFrame.DepreciationAreasGrid3.SetCellValue(NETBOOKVALUE_COL, row, netBookValue);
+            this.mFrame.DepreciationAreasGrid3.SetCellValue(NETBOOKVALUEFY_COL, row, netBookValue);
         }
 
         private void GetValues(int row, ref decimal acquValue, ref decimal totalDepr, ref decimal totalSpecDepr, ref decimal grant)
@@ -4845,16 +4868,16 @@ namespace VFixedAsset
             l2 = 0;
             l3 = 0;
 
-            l1 = this.gw.DepreciationAreasGrid3.GetCellValueAsFixed(2, row).ToDecimal();
+            l1 = this.mFrame.DepreciationAreasGrid3.GetCellValueAsFixed(2, row).ToDecimal();
             acquValue = l1;
 
-            l2 = this.gw.DepreciationAreasGrid3.GetCellValueAsFixed(TOTALDEPR_COL, row).ToDecimal();
+            l2 = this.mFrame.DepreciationAreasGrid3.GetCellValueAsFixed(TOTALDEPR_COL, row).ToDecimal();
             totalDepr = l2;
 
-            l3 = this.gw.DepreciationAreasGrid3.GetCellValueAsFixed(TOTALSPECDEPR_COL, row).ToDecimal();
+            l3 = this.mFrame.DepreciationAreasGrid3.GetCellValueAsFixed(TOTALSPECDEPR_COL, row).ToDecimal();
             totalSpecDepr = l3;
 
-            l3 = this.gw.DepreciationAreasGrid3.GetCellValueAsFixed(GRANT_COL, row).ToDecimal();
+            l3 = this.mFrame.DepreciationAreasGrid3.GetCellValueAsFixed(GRANT_COL, row).ToDecimal();
             grant = l3;
         }
 
@@ -4888,8 +4911,8 @@ namespace VFixedAsset
             {
 
                 this.mMessageInt = 5;
-                this.gw.DepreciationAreasGrid3.PostGridDetailInvoked(col, row, false);
-                this.gw.DepreciationAreasGrid3.Focus();
+                this.mFrame.DepreciationAreasGrid3.PostGridDetailInvoked(col, row, false);
+                this.mFrame.DepreciationAreasGrid3.Focus();
 
                 valid = false;
                 ret = false;
@@ -4917,53 +4940,53 @@ namespace VFixedAsset
                 if (result < i)
                 {
                     this.mMessageInt = 5;
-                    this.gw.DepreciationAreasGrid3.PostGridDetailInvoked(col, row, false);
-                    this.gw.DepreciationAreasGrid3.Focus();
+                    this.mFrame.DepreciationAreasGrid3.PostGridDetailInvoked(col, row, false);
+                    this.mFrame.DepreciationAreasGrid3.Focus();
 
                     valid = false;
                     return;
                 }
             }
 
-            this.gw.DepreciationAreasGrid3.SetCellValue(NETBOOKVALUE_COL, row, result);
-            this.gw.DepreciationAreasGrid3.SetCellValue(NETBOOKVALUEFY_COL, row, result);
+            this.mFrame.DepreciationAreasGrid3.SetCellValue(NETBOOKVALUE_COL, row, result);
+            this.mFrame.DepreciationAreasGrid3.SetCellValue(NETBOOKVALUEFY_COL, row, result);
         }
 
 
         private void EraseGrid1Line(int row)
         {
-            this.gw.DepreciationAreasGrid1.SetCellValue(PART_DEPR_COL, row, "");
+            this.mFrame.DepreciationAreasGrid1.SetCellValue(PART_DEPR_COL, row, "");
         }
 
         private void EraseGrid1PartialLine(int row)
         {
-            this.gw.DepreciationAreasGrid1Partial.SetCellValue(PART_DEPR_COL, row, "");
-            this.gw.DepreciationAreasGrid1Partial.SetCellValue(4, row, 0);
-            this.gw.DepreciationAreasGrid1Partial.SetCellValue(5, row, 0);
-            this.gw.DepreciationAreasGrid1Partial.SetCellValue(6, row, 0);
+            this.mFrame.DepreciationAreasGrid1Partial.SetCellValue(PART_DEPR_COL, row, "");
+            this.mFrame.DepreciationAreasGrid1Partial.SetCellValue(4, row, 0);
+            this.mFrame.DepreciationAreasGrid1Partial.SetCellValue(5, row, 0);
+            this.mFrame.DepreciationAreasGrid1Partial.SetCellValue(6, row, 0);
         }
 
         private void EraseGrid2Line(int row)
         {
-            this.gw.DepreciationAreasGrid2.SetCellValue(CURR_COL, row, 0);
-            this.gw.DepreciationAreasGrid2.SetCellValue(INCREASE_COL, row, "");
-            this.gw.DepreciationAreasGrid2.SetCellValue(LIFEMONTHS_COL, row, "");
-            this.gw.DepreciationAreasGrid2.SetCellValue(DEPRMETHOD_COL, row, "");
+            this.mFrame.DepreciationAreasGrid2.SetCellValue(CURR_COL, row, 0);
+            this.mFrame.DepreciationAreasGrid2.SetCellValue(INCREASE_COL, row, "");
+            this.mFrame.DepreciationAreasGrid2.SetCellValue(LIFEMONTHS_COL, row, "");
+            this.mFrame.DepreciationAreasGrid2.SetCellValue(DEPRMETHOD_COL, row, "");
         }
 
         private void EraseGrid3Line(int row)
         {
-            this.gw.DepreciationAreasGrid3.SetCellValue(TOTALDEPR_COL, row, 0);
-            this.gw.DepreciationAreasGrid3.SetCellValue(TOTALSPECDEPR_COL, row, 0);
-            this.gw.DepreciationAreasGrid3.SetCellValue(GRANT_COL, row, 0);
-            this.gw.DepreciationAreasGrid3.SetCellValue(NETBOOKVALUE_COL, row, 0);
-            this.gw.DepreciationAreasGrid3.SetCellValue(NETBOOKVALUEFY_COL, row, 0);
+            this.mFrame.DepreciationAreasGrid3.SetCellValue(TOTALDEPR_COL, row, 0);
+            this.mFrame.DepreciationAreasGrid3.SetCellValue(TOTALSPECDEPR_COL, row, 0);
+            this.mFrame.DepreciationAreasGrid3.SetCellValue(GRANT_COL, row, 0);
+            this.mFrame.DepreciationAreasGrid3.SetCellValue(NETBOOKVALUE_COL, row, 0);
+            this.mFrame.DepreciationAreasGrid3.SetCellValue(NETBOOKVALUEFY_COL, row, 0);
         }
 
         private void EraseGrid5Line(int row)
         {
-            this.gw.DepreciationAreasGrid5.SetCellValue(CURR_COL, row, 0);
-            this.gw.DepreciationAreasGrid5.SetCellValue(PROCESSING_COL, row, "");
+            this.mFrame.DepreciationAreasGrid5.SetCellValue(CURR_COL, row, 0);
+            this.mFrame.DepreciationAreasGrid5.SetCellValue(PROCESSING_COL, row, "");
         }
 
         /// <summary>
@@ -5014,9 +5037,9 @@ namespace VFixedAsset
             VException error = null;
             decimal percentage;
 
-            if (gw.PartialPercentNumberField.Enabled)
+            if (mFrame.PartialPercentNumberField.Enabled)
             {
-                percentage = this.gw.PartialPercentNumberField.GetDecimal();
+                percentage = this.mFrame.PartialPercentNumberField.GetDecimal();
             }
             else
             {
@@ -5028,7 +5051,7 @@ namespace VFixedAsset
                 this.GetTransactionDate(ref vtransDate);
                 using (vtransDate)
                 {
-                    this.gw.VTransactionReferencePanel_1.GetDocumentDate(ref vdocDate);
+                    this.mFrame.VTransactionReferencePanel_1.GetDocumentDate(ref vdocDate);
                     using (vdocDate)
                     {
                         ret = AssetAccountingWrapper.FixedAssetTransaction.GetPartialAcquisitionValue(
@@ -5036,16 +5059,16 @@ namespace VFixedAsset
                             vdocDate.ToIdl(),
                             vtransDate.ToIdl(),
                             percentage.ToString(),
-                            this.gw.PartialQuantityNumberField.GetFixed().ToIdl(),
+                            this.mFrame.PartialQuantityNumberField.GetFixed().ToIdl(),
                             this.GetFinancialYearShort().ObjectID);
                     }
                 }
-                if (gw.DeterminationValueComboBox.SelectedIndex != mDeterminationDisposalValueEnumStringList.GetIndex(AssetAccountingWrapper.DeterminationDisposalValueEnum.PARTIAL)
-                    || (gw.DeterminationValueComboBox.SelectedIndex == mDeterminationDisposalValueEnumStringList.GetIndex(AssetAccountingWrapper.DeterminationDisposalValueEnum.PARTIAL)
-                    && gw.PartialPercentNumberField.GetDecimal() == i))
+                if (mFrame.DeterminationValueComboBox.SelectedIndex != mDeterminationDisposalValueEnumStringList.GetIndex(AssetAccountingWrapper.DeterminationDisposalValueEnum.PARTIAL)
+                    || (mFrame.DeterminationValueComboBox.SelectedIndex == mDeterminationDisposalValueEnumStringList.GetIndex(AssetAccountingWrapper.DeterminationDisposalValueEnum.PARTIAL)
+                    && mFrame.PartialPercentNumberField.GetDecimal() == i))
                 {
                     percentage = ret.PartDisposPercentage;
-                    this.gw.PartialPercentNumberField.SetDecimal(percentage);
+                    this.mFrame.PartialPercentNumberField.SetDecimal(percentage);
                 }
 
                 decimal zero;
@@ -5071,7 +5094,7 @@ namespace VFixedAsset
         [return: MarshalAs(UnmanagedType.U1)]
         private bool ShouldLeave()
         {
-            this.gx.GetVDocument().BringToFront();
+            this.mController.GetVDocument().BringToFront();
 
             bool leave;
 
@@ -5092,10 +5115,10 @@ namespace VFixedAsset
             bool ok;
 
             if (this.IsAdditionTransaction()
-                && !(string.IsNullOrEmpty(gw.GroupEditPanel.Text)))
+                && !(string.IsNullOrEmpty(mFrame.GroupEditPanel.Text)))
             {
-                if ((this.IsNewAddition() && this.gw.DepreciationAreasGrid4.GetCellValueAsFixed(2, 0) != 0)
-                    || (this.IsExistingAddition() && this.gw.DepreciationAreasGrid3.GetCellValueAsFixed(ACQUVALUE_COL, 0) != 0)
+                if ((this.IsNewAddition() && this.mFrame.DepreciationAreasGrid4.GetCellValueAsFixed(2, 0) != 0)
+                    || (this.IsExistingAddition() && this.mFrame.DepreciationAreasGrid3.GetCellValueAsFixed(ACQUVALUE_COL, 0) != 0)
                     || this.IsNewAdditionSplit())
                 {
                     ok = true;
@@ -5150,7 +5173,7 @@ namespace VFixedAsset
             /* is this calculation necessary to do? */
             if (!(this.IsPostCapitalization())
                 || string.IsNullOrEmpty(
-                    this.gw.DepreciationAreasGrid2.GetCellValueAsString(INCREASE_COL, row).Trim()))
+                    this.mFrame.DepreciationAreasGrid2.GetCellValueAsString(INCREASE_COL, row).Trim()))
             {
                 return;
             }
@@ -5159,7 +5182,7 @@ namespace VFixedAsset
             // it is known that the row maps to an area. Keep the grid row count and the area list
             // count equal.
             if ((this.mIncreaseLifeEnumStringList.GetEnum(
-                    this.gw.DepreciationAreasGrid2.GetCellValueAsString(INCREASE_COL, row)) != IncreaseLifeEnum.REM_LIFE)
+                    this.mFrame.DepreciationAreasGrid2.GetCellValueAsString(INCREASE_COL, row)) != IncreaseLifeEnum.REM_LIFE)
                 || (row >= this.mDepreciationAreaStringList.Count))
             {
                 return;
@@ -5175,19 +5198,19 @@ namespace VFixedAsset
 
             try
             {
-                this.gw.VTransactionReferencePanel_1.GetDocumentDate(ref vdocDate);
+                this.mFrame.VTransactionReferencePanel_1.GetDocumentDate(ref vdocDate);
                 int months;
                 using (vdocDate)
                 {
                     // The current amount field and document date are the inputs. Changing either
                     // without calling this method again leaves a stale month count in the grid.
                     months = FixedAssetTransaction.GetRemainingLifeIncreaseInMonths(
-                        this.gw.AmountNumberField.GetFixed().ToIdl(),
+                        this.mFrame.AmountNumberField.GetFixed().ToIdl(),
                         vdocDate.ToIdl(),
                         this.mBo.ObjectID,
                         this.mDepreciationAreaStringList.GetObject(ref row).ObjectID);
                 }
-                this.gw.DepreciationAreasGrid2.SetCellValue(LIFEMONTHS_COL, row, months);
+                this.mFrame.DepreciationAreasGrid2.SetCellValue(LIFEMONTHS_COL, row, months);
             }
             catch (VException error2)
             {
@@ -5202,7 +5225,7 @@ namespace VFixedAsset
         /// </summary>
         private void SetRemainingLifeIncreaseInMonths()
         {
-            for (int i = 0; i < this.gw.DepreciationAreasGrid2.GetRowCount(); i++)
+            for (int i = 0; i < this.mFrame.DepreciationAreasGrid2.GetRowCount(); i++)
             {
                 this.SetRemainingLifeIncreaseInMonths(i);
             }
@@ -5216,11 +5239,11 @@ namespace VFixedAsset
         {
             if (this.mStateHelper.GetAssetaccountingSetup().IsPostTextToAsset)
             {
-                this.gx.PostText = this.gw.VTransactionReferencePanel_1.GetPostingText();
+                this.mController.PostText = this.mFrame.VTransactionReferencePanel_1.GetPostingText();
             }
             else
             {
-                this.gx.PostText = "";
+                this.mController.PostText = "";
             }
         }
     }

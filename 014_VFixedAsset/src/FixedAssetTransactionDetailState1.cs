@@ -11,7 +11,7 @@ using VNomledgerComponents;
 using FrameworkWrapper;
 using BasicCostingWrapper;
 using System.Windows.Forms;
-using IGF.Framework;
+using VWE.Framework;
 using PersonalAccWrapper;
 using VBusinessGraphics;
 
@@ -106,7 +106,7 @@ namespace VFixedAsset
                 // already had.
                 if (mTransactions.Count > 0)
                 {
-                    FATransactionFromAccounting transaction = mTransactions[0];
+                    FixedAssetTransaction transaction = mTransactions[0];
 
                     using (VDate date = new VDate(transaction.TransactionDate))
                     {

@@ -21,7 +21,7 @@ namespace VFixedAsset
   /// A state in this state machine.
   /// </remark>
   /// \endif
-public class FixedAssetTransactionDetailState3:FixedAssetTransactionDetailState
+public partial class FixedAssetTransactionDetailState3:FixedAssetTransactionDetailState
 {
 
 public static string STATE_ID = "FixedAssetTransactionDetailState3";
@@ -641,7 +641,7 @@ public void TransactionComboBoxChange()
      BooleanType selected = mFrame.TransactionComboBox.Focused;
      mTransactionType = mTransactionEnumStringList.GetEnum(mFrame.TransactionComboBox.SelectedIndex);
 
-     ((Control)mFrame.AllocationPanel).Visible = ((mTransactionType == TransactionEnum.PostCapitalisation || mTransactionType == default(TransactionEnum) || mTransactionType == TransactionEnum.PurchaseInvoice) && (mAccTa.TransactionType == TransactionTypeEnum.CreditnoteDisposal));
+     ((Control)mFrame.AllocationPanel).Visible = ((mTransactionType == TransactionEnum.PostCapitalization || mTransactionType == default(TransactionEnum) || mTransactionType == TransactionEnum.PurchaseInvoice) && (mAccTa.TransactionType == TransactionTypeEnum.CreditnoteDisposal));
 
      // The extra-group split actions and the account column (column 2) are offered only for
      // new-addition splits on an offset account, when the setup asks for offset-account checks.
@@ -1681,7 +1681,7 @@ public override void Save()
                          {
                               CalculationMethod method = mController.GetCachedMethod(group.DepreciationMethodOid);
 
-                              if (method.CalculationMethodShortObject.DepreciationType == DepreciationTypeEnum.Without)
+                              if (method.CalculationMethodShortObject.DepreciationType == DepreciationTypeEnum.NONE)
                               {
                                    if (TVMessageDialog.MessageDlg(mMessages.Strings[38], MessageBoxIcon.Question, MessageBoxButtons.YesNo, 0) == System.Windows.Forms.DialogResult.Yes)
                                    {
@@ -1742,20 +1742,20 @@ public override BooleanType CheckInput()
           {
                // Check license
                info = AssetAccountingWrapper.LicenseInfo.GetLicenseInfo();
-               if (info.LicenseState == AssetAccountingWrapper.LicenseStateEnum.undefiniert)
+               if (info.LicenseState == AssetAccountingWrapper.LicenseStateEnum.INFORMATION)
                {
                     mController.ShowLicenseInformation();
 
-               } else if (info.LicenseState == AssetAccountingWrapper.LicenseStateEnum.Ablauf)
+               } else if (info.LicenseState == AssetAccountingWrapper.LicenseStateEnum.ATTENTION)
                {
                     mController.ShowLicenseAttention();
                     return false;
 
-               } else if (info.LicenseState == AssetAccountingWrapper.LicenseStateEnum.own_x0020_old_x0020_license___x002e_x002e_x002e_)
+               } else if (info.LicenseState == AssetAccountingWrapper.LicenseStateEnum.OLD_LICENSE_INFORMATION)
                {
                     mController.ShowOldLicenseInformation();
 
-               } else if (info.LicenseState == AssetAccountingWrapper.LicenseStateEnum.own_x0020_old_x0020_license)
+               } else if (info.LicenseState == AssetAccountingWrapper.LicenseStateEnum.OLD_LICENSE_ATTENTION)
                {
                     mController.ShowOldLicenseAttention();
                     return false;
@@ -2419,7 +2419,7 @@ private void SearchAccount(BooleanType mustShow, int row)
      {
           nominalLedgerOperation = new NominalLedgerItemShort(mSplits[row].AssetAccount);
      }
-     nominalLedgerOperation = mStateHelper.SearchAccount(form, mustShow, ref breakTrue, nominalLedgerOperation, NomledgerWrapper.AssetEnum.Fixedassets, panel, edit);
+     nominalLedgerOperation = mStateHelper.SearchAccount(form, mustShow, ref breakTrue, nominalLedgerOperation, NomledgerWrapper.AssetEnum.AE_FIXED_ASSETS, panel, edit);
 
      // Set grid data
      mFrame.SplitGrid.SetCellValue(2, row, panel.Text);

@@ -1,4 +1,4 @@
-using ForwardFixedAsset;
+using AssetAccountingWrapper;
 
 namespace VFixedAsset
 {

@@ -319,7 +319,7 @@ namespace VFixedAsset
 				mFrame.ResidualValueNumberField.SetFixed(mTa.PartDisposNetBookValue);
 				mFrame.ProfitLossNumberField.SetFixed(mTa.ProfitOrLoss);
 				
-				if (mTa.HasIncreaseLife && mTa.IncreaseLife != IncreaseLifeEnum.None)
+				if (mTa.HasIncreaseLife && mTa.IncreaseLife != IncreaseLifeEnum.NONE)
 				{
 					string label = string.Format(mLabels.Strings[2], 
 						mIncreaseLifeEnumStringList.GetString(mTa.IncreaseLife));
@@ -524,7 +524,7 @@ namespace VFixedAsset
 				mFrame.NoteMemo.Text = mTa.Note;
 
 				//Settings used for ReValuation and transaction "Depr. Correction"
-				if (mTransactionType == TransactionEnum.ReValuation)
+				if (mTransactionType == TransactionEnum.Revaluation)
 				{
 					mFrame.AmountLabel.Text = mLabels.Strings[5];
 					mFrame.ReserveLabel.Text = mLabels.Strings[7];
@@ -760,10 +760,10 @@ namespace VFixedAsset
 				mustShow, 
 				ref hasOldAccount, 
 				nlia,
-				NomledgerWrapper.AccountTypeEnum.PURCHASE | 
-				NomledgerWrapper.AccountTypeEnum.SALES,
+				NomledgerWrapper.AccountTypeEnum.ATE_LOSS | 
+				NomledgerWrapper.AccountTypeEnum.ATE_PROFIT,
 				mFrame.NLAccountEditPanel, 
-				mFrame.NLAccountShortEdit, ShowAccountTypeEnum.OnlyNormal);
+				mFrame.NLAccountShortEdit, ShowAccountTypeEnum.NLGENERAL);
 
 			if (mNLAccount != null)
 				EnableSave();
@@ -925,6 +925,11 @@ namespace VFixedAsset
 			mStateHelper.AnalysisCodesGridVOnCanEditCell(col, row, ref CanEdit);
 		}
 
+		public TEditorType AnalysisCodesGridGetEditorType(int col, int row)
+		{
+			return mStateHelper.AnalysisCodesGridGetEditorType(mFrame.AnalysisCodesGrid, col, row);
+		}
+
 		public VCellFormatter AnalysisCodesGridCellFormatter(int col, int row)
 		{
 			VCellFormatter format = 
@@ -1010,7 +1015,7 @@ namespace VFixedAsset
 				mTransactionType == TransactionEnum.NewAddition ||
 				mTransactionType == TransactionEnum.ExistingTransfer ||
 				mTransactionType == TransactionEnum.ExistingTransport ||
-				mTransactionType == TransactionEnum.PartialDisposition)
+				mTransactionType == TransactionEnum.PartialGoneOf)
 			{
 				mFrame.QuantityPanel.Visible = true;
 			}
@@ -1026,34 +1031,34 @@ namespace VFixedAsset
 			if (mTransactionType == TransactionEnum.ExistingAddition)
 				mFrame.ExistingAdditionPanel.Visible = true;
 
-			if (mTransactionType == TransactionEnum.Disposal || mTransactionType == TransactionEnum.PartialDisposition)
+			if (mTransactionType == TransactionEnum.Disposal || mTransactionType == TransactionEnum.PartialGoneOf)
 				mFrame.SalesAmountPanel.Visible = true;
 
-			if (mTransactionType == TransactionEnum.Disposal || mTransactionType == TransactionEnum.ReValuation)
+			if (mTransactionType == TransactionEnum.Disposal || mTransactionType == TransactionEnum.Revaluation)
 				mFrame.ReservePanel.Visible = true;
 
-			if (mTransactionType == TransactionEnum.Disposal || mTransactionType == TransactionEnum.PartialDisposition)
+			if (mTransactionType == TransactionEnum.Disposal || mTransactionType == TransactionEnum.PartialGoneOf)
 				mFrame.DisposalPanel.Visible = true;
 
-			if (mTransactionType == TransactionEnum.NewAddition || mTransactionType == TransactionEnum.ReValuation)
+			if (mTransactionType == TransactionEnum.NewAddition || mTransactionType == TransactionEnum.Revaluation)
 			{
 				mFrame.IncreaseLifePanel.Visible = true;
 				// The month field is shown only when the life increase has a real value, matching
 				// the label set in FillData.
-				mFrame.IncreaseLifeNumberField.Visible = mTa.HasIncreaseLife && mTa.IncreaseLife != IncreaseLifeEnum.None;
+				mFrame.IncreaseLifeNumberField.Visible = mTa.HasIncreaseLife && mTa.IncreaseLife != IncreaseLifeEnum.NONE;
 			}
 
 			if (mTransactionType == TransactionEnum.NewAddition || 
 				mTransactionType == TransactionEnum.AutomaticIndexRevaluation ||
 				mTransactionType == TransactionEnum.Update ||
 				mTransactionType == TransactionEnum.AutomaticReserveRevaluation ||
-				mTransactionType == TransactionEnum.ReValuation)
+				mTransactionType == TransactionEnum.Revaluation)
 			{
 				mFrame.NewMethodPanel.Visible = true;
 				mNewMethodPanelVisible = true;
 			}
 
-			if (mTransactionType == TransactionEnum.ReValuation)
+			if (mTransactionType == TransactionEnum.Revaluation)
 				mFrame.NewResidualValuePanel.Visible = true;
 
 			if (mTransactionType == TransactionEnum.AutomaticIndexRevaluation)
@@ -1141,7 +1146,7 @@ namespace VFixedAsset
 				mTransactionType == TransactionEnum.FullCreditNote ||
 				mTransactionType == TransactionEnum.ExistingTransfer ||
 				mTransactionType == TransactionEnum.ExistingTransport ||
-				mTransactionType == TransactionEnum.PartialDisposition ||
+				mTransactionType == TransactionEnum.PartialGoneOf ||
 				mTransactionType == TransactionEnum.Disposal || 
 				mTransactionType == TransactionEnum.Update ||
 				mTransactionType == TransactionEnum.AutomaticReserveRevaluation ||
@@ -1247,7 +1252,7 @@ namespace VFixedAsset
 				{
 					mCalculationMethodStringList = 
 						new VAssetAccountingStringLists.CalculationMethodStringList(
-						MethodTypeEnum.DepreciationMethod,
+						MethodTypeEnum.DEPRECIATION,
 						MethodTypeEnum.BookMethod,
 						this.mBo.FixedAssetShort.FixedAssetShortData.FixedAssetShortCommon.FixedAssetType,
 						this.mArea,

@@ -98,6 +98,21 @@ namespace VFixedAsset
             }
         }
 
+        public FixedAssetTransactionsState(TVFixedAssetTransactionsFrame frame, FixedAssetBaseController controller)
+            : this(frame, controller, null)
+        {
+        }
+
+        public FixedAssetTransactionsState(TVFixedAssetTransactionsFrame frame, FixedAssetBaseController controller, DataSource<FixedAsset, FATransactionFromAccounting> dataSource)
+            : base(controller)
+        {
+            mFrame = frame;
+            mController = controller;
+            mDataSource = dataSource;
+            mGrid = frame.Grid;
+            Init();
+        }
+
         public override TVTranslator GetTranslator()
         {
             TVTranslator lTVTranslator = mFrame.ListTranslator;
@@ -375,7 +390,7 @@ namespace VFixedAsset
             // class also allows it.
             if(mDataSource != null && stateId == StateNavigation.SUBASSET_STATE)
 			{
-				if (mDataSource.GetSelected().FixedAssetShort.FixedAssetShortData.MainSubAsset == MainSubEnum.MAINASSET && lReturnValue == true)
+				if (mDataSource.GetSelected().FixedAssetShort.FixedAssetShortData.MainSubAsset == MainSubEnum.MAIN_ASSET && lReturnValue == true)
 				{
 					lIsStateEnabled = true;
 				}
@@ -970,7 +985,7 @@ namespace VFixedAsset
             {
                 lFixedAssetTransaction = lSelectedBoList[i];
 
-                if (lFixedAssetTransaction.IsCancellation || lFixedAssetTransaction.IsCanceled || lFixedAssetTransaction.TransactionType == TransactionEnum.ACQUISITION || lFixedAssetTransaction.TransactionType == TransactionEnum.CREATEFIXEDASSETGROUP || lFixedAssetTransaction.TransactionType == TransactionEnum.DEPRECIATIONCALCULATIONFREERUN || lFixedAssetTransaction.TransactionType == TransactionEnum.PAYMENTPLANDEPRECIATION || (this.mIsFullDisposed && lFixedAssetTransaction.TransactionType != TransactionEnum.FULLDISPOSAL))
+                if (lFixedAssetTransaction.IsCancellation || lFixedAssetTransaction.IsCanceled || lFixedAssetTransaction.TransactionType == TransactionEnum.ACQUISITION || lFixedAssetTransaction.TransactionType == TransactionEnum.CREATEFIXEDASSETGROUP || lFixedAssetTransaction.TransactionType == TransactionEnum.DEPRECIATIONCALCULATIONFREERUN || lFixedAssetTransaction.TransactionType == TransactionEnum.PAYMENTPLANDEPRECIATION || (this.mIsFullDisposed && lFixedAssetTransaction.TransactionType != TransactionEnum.FullGoneOf))
                 {
                     lReturnValue = false;
                     break;

@@ -29,6 +29,11 @@ namespace VFixedAsset {
 		private bool mValuationDeprAccountEnabled;
 		private readonly BaseWrapper.VDate mDeprStartDate;
 		private int mRowBalanceSheet;
+		public FixedAssetTransferDetailState(TVFixedAssetTransferDetailFrame frame, FixedAssetBaseController controller, VarCom10.DataSource<AssetAccountingWrapper.FixedAsset, AssetAccountingWrapper.FATransactionFromAccounting> dataSource)
+			: base(ref frame, controller, dataSource) {
+			mDeprStartDate = new BaseWrapper.VDate();
+			mRowBalanceSheet = -1;
+		}
 		private void ReleaseResources() {
 			if (base.IsWritingTranslation()) {
 				mTVSelectAccountForm?.Dispose();
@@ -61,79 +66,79 @@ namespace VFixedAsset {
 			lBAStr = null;
 			bool recordFollows;
 			using (VarCom10.Guard allProperies = new VarCom10.Guard(mDocumentController)) {
-				Frame.VFATransactionDateFinancialYearPanel_1.SetTypeLabelCaption(mTransactionEnumList.GetString(mTransactionType));
-				Frame.VFATransactionDateFinancialYearPanel_1.SetTypeLabelVisible(true);
+				mFrame.VFATransactionDateFinancialYearPanel_1.SetTypeLabelCaption(mTransactionEnumStringList.GetString(mTransactionType));
+				mFrame.VFATransactionDateFinancialYearPanel_1.SetTypeLabelVisible(true);
 				lAssetGroupShort = mBo.FixedAssetShort;
 				lFixedAssetData = mBo.FixedAssetData;
 				System.Collections.Generic.List<AssetAccountingWrapper.FixedAssetArea> lAssetAreas = lFixedAssetData.FixedAssetAreasList;
-				Frame.CodeEdit.Text = lAssetGroupShort.Code;
-				Frame.CodeShortEdit.Text = lAssetGroupShort.LocalizedShortName;
+				mFrame.CodeEdit.Text = lAssetGroupShort.Code;
+				mFrame.CodeShortEdit.Text = lAssetGroupShort.LocalizedShortName;
 				for (i = 0; i < mDepreciationAreaStringList.Count; i++) {
 					if (i == 0) {
 						transaction = mTransactions[0];
 						BaseWrapper.VDate lProcessingDate;
 						using (lProcessingDate = new BaseWrapper.VDate(transaction.TransactionDate)) {
-							Frame.VFATransactionDateFinancialYearPanel_1.SetDate(lProcessingDate);
+							mFrame.VFATransactionDateFinancialYearPanel_1.SetDate(lProcessingDate);
 						}
-						Frame.VFATransactionDateFinancialYearPanel_1.SetFinancialYear(transaction.FinancialYear);
+						mFrame.VFATransactionDateFinancialYearPanel_1.SetFinancialYear(transaction.FinancialYear);
 						try {
-							Frame.DepreciationAreaComboBox.SelectedIndex = mDepreciationAreaStringList.GetIndexShort(transaction.DepreciationAreaShort);
+							mFrame.DepreciationAreaComboBox.SelectedIndex = mDepreciationAreaStringList.GetIndexShort(transaction.DepreciationAreaShort);
 						} catch (BaseWrapper.VException) {
-							Frame.DepreciationAreaComboBox.SelectedIndex = 0;
+							mFrame.DepreciationAreaComboBox.SelectedIndex = 0;
 						}
 						using (lDocDate = new BaseWrapper.VDate(transaction.DocumentDate)) {
-							Frame.VTransactionReferencePanel_1.SetDocumentDate(lDocDate);
+							mFrame.VTransactionReferencePanel_1.SetDocumentDate(lDocDate);
 						}
 						if (transaction.IsNew()) {
 							BaseWrapper.VDate tempDate = null;
-							Frame.VTransactionReferencePanel_1.GetDocumentDate(ref tempDate);
-							Frame.ProcessTimeDateField.SetDate( tempDate );
+							mFrame.VTransactionReferencePanel_1.GetDocumentDate(ref tempDate);
+							mFrame.ProcessTimeDateField.SetDate( tempDate );
 						} else {
 							using (periodCalcDate = new BaseWrapper.VDate( transaction.ProcessingDate )) {
 								if (!periodCalcDate.IsEmpty()) {
 									System.DateTime processingDate = transaction.ProcessingDate;
-									Frame.ProcessTimeDateField.SetDate( processingDate );
+									mFrame.ProcessTimeDateField.SetDate( processingDate );
 								}
 							}
 						}
-						Frame.VTransactionReferencePanel_1.SetReferenceNumber(transaction.ReferenceNumber);
-						Frame.VTransactionReferencePanel_1.SetPostingText(transaction.PostingText);
+						mFrame.VTransactionReferencePanel_1.SetReferenceNumber(transaction.ReferenceNumber);
+						mFrame.VTransactionReferencePanel_1.SetPostingText(transaction.PostingText);
 						if (mAssetGroup != null) {
-							Frame.NewAssetGroupEditPanel.Text = mAssetGroup.Code;
-							Frame.NewAssetGroupShortEdit.Text = mAssetGroup.LocalizedShortName;
+							mFrame.NewAssetGroupEditPanel.Text = mAssetGroup.Code;
+							mFrame.NewAssetGroupShortEdit.Text = mAssetGroup.LocalizedShortName;
 						} else {
-							Frame.NewAssetGroupEditPanel.Text = "";
-							Frame.NewAssetGroupShortEdit.Text = "";
+							mFrame.NewAssetGroupEditPanel.Text = "";
+							mFrame.NewAssetGroupShortEdit.Text = "";
 						}
 						if (mCostCentre != null) {
-							Frame.NewCostCentreEditPanel.Text = mCostCentre.Code;
-							Frame.NewCostCentreShortEdit.Text = mCostCentre.Description.GetString();
+							mFrame.NewCostCentreEditPanel.Text = mCostCentre.Code;
+							mFrame.NewCostCentreShortEdit.Text = mCostCentre.Description.GetString();
 						} else {
-							Frame.NewCostCentreEditPanel.Text = "";
-							Frame.NewCostCentreShortEdit.Text = "";
+							mFrame.NewCostCentreEditPanel.Text = "";
+							mFrame.NewCostCentreShortEdit.Text = "";
 						}
 						if (mLocation != null) {
-							Frame.NewLocationEditPanel.Text = mLocation.Code;
-							Frame.NewLocationShortEdit.Text = mLocation.LocalizedName;
+							mFrame.NewLocationEditPanel.Text = mLocation.Code;
+							mFrame.NewLocationShortEdit.Text = mLocation.LocalizedName;
 						} else {
-							Frame.NewLocationEditPanel.Text = "";
-							Frame.NewLocationShortEdit.Text = "";
+							mFrame.NewLocationEditPanel.Text = "";
+							mFrame.NewLocationShortEdit.Text = "";
 						}
-						Frame.ChangeCodeCheckBox.Checked = false;
-						Frame.NewCodeEdit.Text = "";
+						mFrame.ChangeCodeCheckBox.Checked = false;
+						mFrame.NewCodeEdit.Text = "";
 						ShowNewCodeEdit = false;
-						Frame.NoteMemo.Text = transaction.Note;
-						mStateHelper.SetAnalysisCodes(transaction.AnalysisCodesObj, Frame.AnalysisCodesGrid);
-						Frame.DepreciationAreasGrid.Empty();
+						mFrame.NoteMemo.Text = transaction.Note;
+						mStateHelper.SetAnalysisCodes(transaction.AnalysisCodesObj, mFrame.AnalysisCodesGrid);
+						mFrame.DepreciationAreasGrid.Empty();
 					} else {
-						Frame.DepreciationAreasGrid.AppendRow();
+						mFrame.DepreciationAreasGrid.AppendRow();
 					}
 					lDepreciationAreaShort = mDepreciationAreaStringList.GetObject(ref i).DepreciationAreaShortObject;
 					if (lDepreciationAreaShort.BelongsToBalanceSheet) {
 						mRowBalanceSheet = i;
 					}
-					Frame.DepreciationAreasGrid.SetCellValue(COL_NAME, i, lDepreciationAreaShort.Code);
-					Frame.DepreciationAreasGrid.SetCellValue(COL_CHECKBOX, i, false);
+					mFrame.DepreciationAreasGrid.SetCellValue(COL_NAME, i, lDepreciationAreaShort.Code);
+					mFrame.DepreciationAreasGrid.SetCellValue(COL_CHECKBOX, i, false);
 					int index = 0;
 					while (index < mTransactions.Count) {
 						lTransaction = mTransactions[index];
@@ -145,16 +150,16 @@ namespace VFixedAsset {
 							} else {
 								lBAStr = "";
 							}
-							Frame.DepreciationAreasGrid.SetCellValue(COL_ACCOUNTNEW, i, lBAStr);
+							mFrame.DepreciationAreasGrid.SetCellValue(COL_ACCOUNTNEW, i, lBAStr);
 							if (lTransaction.HasAccValuationDeprNew) {
 								lBAStr = lTransaction.AccValuationDeprNew.GetCode().ToString();
 							} else {
 								lBAStr = "";
 							}
-							Frame.DepreciationAreasGrid.SetCellValue(COL_VALDEPRACCOUNTNEW, i, lBAStr);
+							mFrame.DepreciationAreasGrid.SetCellValue(COL_VALDEPRACCOUNTNEW, i, lBAStr);
 							InitOldAccounts(lTransaction);
-							Frame.DepreciationAreasGrid.SetCellValue(COL_CHECKBOX, i, IsAreaActive(i));
-							Frame.DepreciationAreasGrid.SetCellValue(COL_PERIODS, i, lTransaction.IncreasePeriodInMonths);
+							mFrame.DepreciationAreasGrid.SetCellValue(COL_CHECKBOX, i, IsAreaActive(i));
+							mFrame.DepreciationAreasGrid.SetCellValue(COL_PERIODS, i, lTransaction.IncreasePeriodInMonths);
 							if (lTransaction.HasDepreciationMethod) {
 								try {
 									lBAStr = lTransaction.DepreciationMethodShort.Code;
@@ -164,7 +169,7 @@ namespace VFixedAsset {
 							} else {
 								lBAStr = "";
 							}
-							Frame.DepreciationAreasGrid.SetCellValue(COL_CALCMETHOD, i, lBAStr);
+							mFrame.DepreciationAreasGrid.SetCellValue(COL_CALCMETHOD, i, lBAStr);
 							if (lTransaction.HasAccountGroupNew) {
 								try {
 									lBAStr = lTransaction.AccountGroupNew.Code;
@@ -174,28 +179,28 @@ namespace VFixedAsset {
 							} else {
 								lBAStr = "";
 							}
-							Frame.DepreciationAreasGrid.SetCellValue(COL_ACCOUNT_GROUP_NEW, i, lBAStr);
+							mFrame.DepreciationAreasGrid.SetCellValue(COL_ACCOUNT_GROUP_NEW, i, lBAStr);
 							break;
 						}
 						index++;
 					}
 				}
 				VarCom10.NetHelpers.delVec(ref lAssetAreas);
-				Frame.OldAssetGroupEdit.Text = mBo.Parent.FixedAssetShort.Code;
-				Frame.OldAssetGroupShortEdit.Text = mBo.Parent.FixedAssetShort.LocalizedShortName;
+				mFrame.OldAssetGroupEdit.Text = mBo.Parent.FixedAssetShort.Code;
+				mFrame.OldAssetGroupShortEdit.Text = mBo.Parent.FixedAssetShort.LocalizedShortName;
 				if (lAssetGroupShort.HasCostCentre) {
-					Frame.OldCostCentreEdit.Text = lAssetGroupShort.CostCentre.Code;
-					Frame.OldCostCentreShortEdit.Text = lAssetGroupShort.CostCentre.Description.GetString();
+					mFrame.OldCostCentreEdit.Text = lAssetGroupShort.CostCentre.Code;
+					mFrame.OldCostCentreShortEdit.Text = lAssetGroupShort.CostCentre.Description.GetString();
 				} else {
-					Frame.OldCostCentreEdit.Text = "";
-					Frame.OldCostCentreShortEdit.Text = "";
+					mFrame.OldCostCentreEdit.Text = "";
+					mFrame.OldCostCentreShortEdit.Text = "";
 				}
 				if (lAssetGroupShort.HasLocation) {
-					Frame.OldLocationEdit.Text = lAssetGroupShort.Location.Code;
-					Frame.OldLocationShortEdit.Text = lAssetGroupShort.Location.LocalizedName;
+					mFrame.OldLocationEdit.Text = lAssetGroupShort.Location.Code;
+					mFrame.OldLocationShortEdit.Text = lAssetGroupShort.Location.LocalizedName;
 				} else {
-					Frame.OldLocationEdit.Text = "";
-					Frame.OldLocationShortEdit.Text = "";
+					mFrame.OldLocationEdit.Text = "";
+					mFrame.OldLocationShortEdit.Text = "";
 				}
 				// FillData must not leave mRowBalanceSheet at -1: the value is parked, cleared so
 				// DocumentDateFieldExit's ShowIfAreaIsActive never matches a row and shows no
@@ -219,21 +224,21 @@ namespace VFixedAsset {
 			BaseWrapper.VException invalidNumberTyped;
 			AssetAccountingWrapper.FixedAssetShort lAssetGroupShort = null;
 			invalidNumberTyped = null;
-			Frame.DepreciationAreasGrid.HideInplaceEdit();
-			Frame.DepreciationAreasGrid.EditorMode = false;
+			mFrame.DepreciationAreasGrid.HideInplaceEdit();
+			mFrame.DepreciationAreasGrid.EditorMode = false;
 			newList = new System.Collections.Generic.List<AssetAccountingWrapper.FixedAssetTransaction>();
 			for (i = 0; i < mDepreciationAreaStringList.Count; i++) {
 				// Activation and nominal ledger transfer save one transaction per ticked row;
 				// every other transfer type saves only the balance-sheet area.
 				if (IsActivateAssetUnderConstr() || IsNomLedgerTransfer()) {
-					if (!Frame.DepreciationAreasGrid.GetCellValueAsBool(COL_CHECKBOX, i)){ continue; }
+					if (!mFrame.DepreciationAreasGrid.GetCellValueAsBool(COL_CHECKBOX, i)){ continue; }
 				} else if (!mDepreciationAreaStringList.GetObject(ref i).DepreciationAreaShortObject.BelongsToBalanceSheet){ continue; }
 				recordFollows = false;
 				int index;
 				for (index = 0; index < mTransactions.Count; index++) {
 					// Finds the transaction for this row's area; afterwards index points at it.
 					// Rows with no matching transaction are skipped.
-					if (AssetContext.GetCachedArea(mDepreciationAreaStringList.GetObject(ref i).ObjectID).DepreciationAreaShortObject.IsEqual(mTransactions[index].DepreciationAreaShort)) {
+					if (mController.GetCachedArea(mDepreciationAreaStringList.GetObject(ref i).ObjectID).DepreciationAreaShortObject.IsEqual(mTransactions[index].DepreciationAreaShort)) {
 						recordFollows = true;
 						break;
 					}
@@ -243,19 +248,19 @@ namespace VFixedAsset {
 				// mTransactions unchanged until the swap at the end.
 				lTransaction = new AssetAccountingWrapper.FixedAssetTransaction( mTransactions [ index ] );
 				lProcessingDate = null;
-				Frame.VFATransactionDateFinancialYearPanel_1.GetDate(ref lProcessingDate);
+				mFrame.VFATransactionDateFinancialYearPanel_1.GetDate(ref lProcessingDate);
 				lTransaction.TransactionDate = lProcessingDate.ToDateTime();
 				lProcessingDate.Dispose();
-				lTransaction.FinancialYear = Frame.VFATransactionDateFinancialYearPanel_1.GetFinancialYear();
+				lTransaction.FinancialYear = mFrame.VFATransactionDateFinancialYearPanel_1.GetFinancialYear();
 				lTransaction.DepreciationAreaShort = mDepreciationAreaStringList.GetObject(ref i).DepreciationAreaShortObject;
 				lTransaction.TransactionType = mTransactionType;
 				lDocDate = null;
-				Frame.VTransactionReferencePanel_1.GetDocumentDate(ref lDocDate);
+				mFrame.VTransactionReferencePanel_1.GetDocumentDate(ref lDocDate);
 				lTransaction.DocumentDate = lDocDate.ToDateTime();
 				lDocDate.Dispose();
-				lTransaction.ProcessingDate = Frame.ProcessTimeDateField.GetVDate().ToDateTime();
-				lTransaction.ReferenceNumber = Frame.VTransactionReferencePanel_1.GetReferenceNumber();
-				lTransaction.PostingText = Frame.VTransactionReferencePanel_1.GetPostingText();
+				lTransaction.ProcessingDate = mFrame.ProcessTimeDateField.GetVDate().ToDateTime();
+				lTransaction.ReferenceNumber = mFrame.VTransactionReferencePanel_1.GetReferenceNumber();
+				lTransaction.PostingText = mFrame.VTransactionReferencePanel_1.GetPostingText();
 				lAssetGroupShort = mBo.FixedAssetShort;
 				if (mAssetGroup != null) {
 					lTransaction.AssetGroupNew = mAssetGroup;
@@ -269,11 +274,11 @@ namespace VFixedAsset {
 				if (IsActivateAssetUnderConstr() || IsNomLedgerTransfer()) {
 					// A blank account group clears the field. An account group code that cannot be
 					// resolved is reported and also cleared, so saving goes on.
-					if (string.IsNullOrEmpty(Frame.DepreciationAreasGrid.GetCellValueAsString(COL_ACCOUNT_GROUP_NEW, i).Trim())) {
+					if (string.IsNullOrEmpty(mFrame.DepreciationAreasGrid.GetCellValueAsString(COL_ACCOUNT_GROUP_NEW, i).Trim())) {
 						lTransaction.ClearAccountGroupNew();
 					} else {
 						try {
-							lTransaction.AccountGroupNew = InitAccountGroupComboBox(i).GetObject(Frame.DepreciationAreasGrid.GetCellValueAsString(COL_ACCOUNT_GROUP_NEW, i));
+							lTransaction.AccountGroupNew = InitAccountGroupComboBox(i).GetObject(mFrame.DepreciationAreasGrid.GetCellValueAsString(COL_ACCOUNT_GROUP_NEW, i));
 						} catch (BaseWrapper.VException e) {
 							invalidNumberTyped = e;
 							GeneralExceptionHandler(invalidNumberTyped);
@@ -285,23 +290,23 @@ namespace VFixedAsset {
 					// Periods, method and a new asset number are taken from the grid only when an
 					// asset under construction is activated; the other transfer types keep the
 					// copied values.
-					lTransaction.IncreasePeriodInMonths = (short)Frame.DepreciationAreasGrid.GetCellValueAsInt(COL_PERIODS, i);
-					if (string.IsNullOrEmpty(Frame.DepreciationAreasGrid.GetCellValueAsString(COL_CALCMETHOD, i).Trim())) {
+					lTransaction.IncreasePeriodInMonths = (short)mFrame.DepreciationAreasGrid.GetCellValueAsInt(COL_PERIODS, i);
+					if (string.IsNullOrEmpty(mFrame.DepreciationAreasGrid.GetCellValueAsString(COL_CALCMETHOD, i).Trim())) {
 						lTransaction.ClearDepreciationMethod();
 					} else {
 						try {
-							lTransaction.DepreciationMethodShort = InitDepreciationComboBox(i).GetObject(Frame.DepreciationAreasGrid.GetCellValueAsString(COL_CALCMETHOD, i));
+							lTransaction.DepreciationMethodShort = InitDepreciationComboBox(i).GetObject(mFrame.DepreciationAreasGrid.GetCellValueAsString(COL_CALCMETHOD, i));
 						} catch (BaseWrapper.VException e2) {
 							invalidNumberTyped = e2;
 							GeneralExceptionHandler(invalidNumberTyped);
 							lTransaction.ClearDepreciationMethod();
 						}
 					}
-					lTransaction.ChangeAssetNumber = Frame.ChangeCodeCheckBox.Checked;
-					lTransaction.NewAssetNumber = Frame.NewCodeEdit.Text;
+					lTransaction.ChangeAssetNumber = mFrame.ChangeCodeCheckBox.Checked;
+					lTransaction.NewAssetNumber = mFrame.NewCodeEdit.Text;
 				}
-				lTransaction.Note = Frame.NoteMemo.Text;
-				lTransaction.AnalysisCodesObj = mStateHelper.GetAnalysisCodes(Frame.AnalysisCodesGrid);
+				lTransaction.Note = mFrame.NoteMemo.Text;
+				lTransaction.AnalysisCodesObj = mStateHelper.GetAnalysisCodes(mFrame.AnalysisCodesGrid);
 				newList.Add(lTransaction);
 			}
 			// The old list is released before it is replaced by a copy of the new one; the
@@ -312,9 +317,9 @@ namespace VFixedAsset {
 		}
 		public override void Initialize() {
 			AssetAccountingWrapper.AssetaccountingSetup lAssetaccountingSetup = null;
-			Frame.SetState(this);
+			mFrame.SetState(this);
 			try {
-				mTransactionType = AssetContext.GetSelectedTransactionType();
+				mTransactionType = mController.GetSelectedTransactionType();
 				CheckCompany();
 				mBo = mDataSource.GetSelected();
 				mBo.Reload();
@@ -340,38 +345,38 @@ namespace VFixedAsset {
 					mCostCentre = null;
 					(mLocation as System.IDisposable)?.Dispose();
 					mLocation = null;
-					Frame.DepreciationAreaPanel.Visible = false;
-					Frame.AssetGroupPanel.Visible = false;
-					Frame.CostCentrePanel.Visible = false;
-					Frame.DepreciationAreasPanel.Visible = false;
-					Frame.NewAssetNumberPanel.Visible = false;
+					mFrame.DepreciationAreaPanel.Visible = false;
+					mFrame.AssetGroupPanel.Visible = false;
+					mFrame.CostCentrePanel.Visible = false;
+					mFrame.DepreciationAreasPanel.Visible = false;
+					mFrame.NewAssetNumberPanel.Visible = false;
 					lAssetaccountingSetup = mStateHelper.GetAssetaccountingSetup();
 					if (!lAssetaccountingSetup.IsIndirDeprValuationAcc) {
-						Frame.DepreciationAreasGrid.HideColumn(COL_VALDEPRACCOUNTNEW);
-						Frame.DepreciationAreasGrid.HideColumn(COL_VALDEPRACCOUNTOLD);
+						mFrame.DepreciationAreasGrid.HideColumn(COL_VALDEPRACCOUNTNEW);
+						mFrame.DepreciationAreasGrid.HideColumn(COL_VALDEPRACCOUNTOLD);
 					}
 					if (IsActivateAssetUnderConstr()) {
-						Frame.AssetGroupPanel.Visible = true;
+						mFrame.AssetGroupPanel.Visible = true;
 						// The last visible column is sized by hand so the grid layout fits the
 						// columns shown for this transfer type.
-						Frame.DepreciationAreasGrid.Columns[Frame.DepreciationAreasGrid.GetVisibleColumnCount() - 1].AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.NotSet;
-						Frame.DepreciationAreasGrid.Columns[Frame.DepreciationAreasGrid.GetVisibleColumnCount() - 1].MinimumWidth = 5;
-						Frame.DepreciationAreasGrid.UnHideColumn(COL_PERIODS);
-						Frame.DepreciationAreasGrid.UnHideColumn(COL_CALCMETHOD);
-						Frame.DepreciationAreasPanel.Visible = true;
-						Frame.NewAssetNumberPanel.Visible = true;
+						mFrame.DepreciationAreasGrid.Columns[mFrame.DepreciationAreasGrid.GetVisibleColumnCount() - 1].AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.NotSet;
+						mFrame.DepreciationAreasGrid.Columns[mFrame.DepreciationAreasGrid.GetVisibleColumnCount() - 1].MinimumWidth = 5;
+						mFrame.DepreciationAreasGrid.UnHideColumn(COL_PERIODS);
+						mFrame.DepreciationAreasGrid.UnHideColumn(COL_CALCMETHOD);
+						mFrame.DepreciationAreasPanel.Visible = true;
+						mFrame.NewAssetNumberPanel.Visible = true;
 					} else if (IsNomLedgerTransfer()) {
-						Frame.AssetGroupPanel.Visible = true;
-						Frame.DepreciationAreasGrid.HideColumn(COL_PERIODS);
-						Frame.DepreciationAreasGrid.HideColumn(COL_CALCMETHOD);
-						Frame.DepreciationAreasGrid.Columns[Frame.DepreciationAreasGrid.GetVisibleColumnCount() - 1].AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
-						Frame.DepreciationAreasGrid.Columns[Frame.DepreciationAreasGrid.GetVisibleColumnCount() - 1].MinimumWidth = 65;
-						Frame.DepreciationAreasPanel.Visible = true;
+						mFrame.AssetGroupPanel.Visible = true;
+						mFrame.DepreciationAreasGrid.HideColumn(COL_PERIODS);
+						mFrame.DepreciationAreasGrid.HideColumn(COL_CALCMETHOD);
+						mFrame.DepreciationAreasGrid.Columns[mFrame.DepreciationAreasGrid.GetVisibleColumnCount() - 1].AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
+						mFrame.DepreciationAreasGrid.Columns[mFrame.DepreciationAreasGrid.GetVisibleColumnCount() - 1].MinimumWidth = 65;
+						mFrame.DepreciationAreasPanel.Visible = true;
 					} else if (IsCostCentreTransfer()) {
-						Frame.DepreciationAreaPanel.Visible = true;
-						Frame.CostCentrePanel.Visible = true;
+						mFrame.DepreciationAreaPanel.Visible = true;
+						mFrame.CostCentrePanel.Visible = true;
 					}
-					Frame.PageControl1.ActivePage = Frame.DetailsTabSheet;
+					mFrame.PageControl1.ActivePage = mFrame.DetailsTabSheet;
 				}
 				FillData();
 				mNewInitialize = true;
@@ -398,7 +403,7 @@ namespace VFixedAsset {
 					mNewInitialize = true;
 					mFixedAssetTransactionsState.SetLoaded(false);
 					if ( mAssetGroup != null && mFixedAssetListState != null ) {
-						Frame.SetState ( null );
+						mFrame.SetState ( null );
 						mFixedAssetListState.Reload();
 						mDocumentController.SetState( mFixedAssetListState );
 					} else {
@@ -415,7 +420,7 @@ namespace VFixedAsset {
 		public override void CheckValues() {
 			// When activating with no new asset account on the balance-sheet row, the user is
 			// asked; answering No aborts the check with an InternalException.
-			if (IsActivateAssetUnderConstr() && string.IsNullOrEmpty(Frame.DepreciationAreasGrid.GetCellValueAsString(COL_ACCOUNTNEW, mRowBalanceSheet)) && VarCom10.TVMessageDialog.MessageDlg(mMessages.Strings[39], System.Windows.Forms.MessageBoxIcon.Question, System.Windows.Forms.MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.No) {
+			if (IsActivateAssetUnderConstr() && string.IsNullOrEmpty(mFrame.DepreciationAreasGrid.GetCellValueAsString(COL_ACCOUNTNEW, mRowBalanceSheet)) && VarCom10.TVMessageDialog.MessageDlg(mMessages.Strings[39], System.Windows.Forms.MessageBoxIcon.Question, System.Windows.Forms.MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.No) {
 				throw new BaseWrapper.InternalException();
 			}
 		}
@@ -423,20 +428,20 @@ namespace VFixedAsset {
 			mFixedAssetListState = value;
 		}
 		public void ProcessDocumentDateFieldExit() {
-			if (!CheckDateForCorrectFY(Frame.ProcessTimeDateField) && Frame.ProcessTimeDateField.CanFocus) {
-				Frame.ProcessTimeDateField.SetFocus();
+			if (!CheckDateForCorrectFY(mFrame.ProcessTimeDateField) && mFrame.ProcessTimeDateField.CanFocus) {
+				mFrame.ProcessTimeDateField.SetFocus();
 			}
 			BaseWrapper.VDate docDate;
-			if (!Frame.ProcessTimeDateField.GetVDate().IsEmpty()) {
+			if (!mFrame.ProcessTimeDateField.GetVDate().IsEmpty()) {
 				bool dateOk;
 				// A processing date before the asset's acquisition date is rejected: the user is
 				// told and the field is emptied.
 				using (docDate = new BaseWrapper.VDate(mBo.FixedAssetShort.FixedAssetShortData.AcquisitionDate)) {
-					dateOk = Frame.ProcessTimeDateField.GetVDate().op_LessThan(docDate);
+					dateOk = mFrame.ProcessTimeDateField.GetVDate().op_LessThan(docDate);
 				}
 				if (dateOk) {
 					VarCom10.TVMessageDialog.ShowMessage(mMessages.Strings[22]);
-					Frame.ProcessTimeDateField.SetDate ( BaseWrapper.VDate.EMPTYDATE );
+					mFrame.ProcessTimeDateField.SetDate ( BaseWrapper.VDate.EMPTYDATE );
 				}
 			}
 		}
@@ -450,17 +455,17 @@ namespace VFixedAsset {
 				// The closed-period flags are rebuilt from scratch on every date change; otherwise
 				// a period closed for an earlier date would stay flagged.
 				InitPeriodClosed();
-				Frame.VTransactionReferencePanel_1.GetDocumentDate(ref lDocDate);
+				mFrame.VTransactionReferencePanel_1.GetDocumentDate(ref lDocDate);
 				bool lDocDate_IsEmpty = lDocDate.IsEmpty();
 				lDocDate.Dispose();
 				// An empty document date is replaced by a fresh VDate before the financial-year
 				// check, so that check always gets a date.
 				if (lDocDate_IsEmpty) {
 					using (docDate = new BaseWrapper.VDate()) {
-						Frame.VTransactionReferencePanel_1.SetDocumentDate(docDate);
+						mFrame.VTransactionReferencePanel_1.SetDocumentDate(docDate);
 					}
 				}
-				CheckDateForCorrectFY(Frame.VTransactionReferencePanel_1.DocumentDateField);
+				CheckDateForCorrectFY(mFrame.VTransactionReferencePanel_1.DocumentDateField);
 				period = false;
 				try {
 					for (i = 0; i < mDepreciationAreaStringList.Count; i++) {
@@ -476,20 +481,20 @@ namespace VFixedAsset {
 				// Row activity and the grid's enabled state depend on mPeriodClosed, so they must
 				// be refreshed after the loop above.
 				ShowIfAreaIsActive();
-				Frame.DepreciationAreasGrid.Enabled = EnableGrid();
-				Frame.DepreciationAreasGrid.Refresh();
+				mFrame.DepreciationAreasGrid.Enabled = EnableGrid();
+				mFrame.DepreciationAreasGrid.Refresh();
 				if (period) {
 					VarCom10.TVMessageDialog.ShowMessage(mMessages.Strings[13]);
 				}
 				// The processing date always follows the document date after an exit from that
 				// field, overwriting any processing date typed earlier.
-				Frame.ProcessTimeDateField.SetDate( Frame.VTransactionReferencePanel_1.DocumentDateField.GetDate() );
+				mFrame.ProcessTimeDateField.SetDate( mFrame.VTransactionReferencePanel_1.DocumentDateField.GetDate() );
 			}
 		}
 		public void DepreciationAreasGridVOnCanEditCell(int row, int col, ref bool CanEdit) {
 			// An out-of-range cell, or a call before the account flags exist, leaves CanEdit as it
 			// came in; every later path starts from false.
-			if (!Frame.DepreciationAreasGrid.IsRowIndexValid(row) || !Frame.DepreciationAreasGrid.IsColumnIndexValid(col) || mAreaWithDiffAcc == null) {
+			if (!mFrame.DepreciationAreasGrid.IsRowIndexValid(row) || !mFrame.DepreciationAreasGrid.IsColumnIndexValid(col) || mAreaWithDiffAcc == null) {
 				return;
 			}
 			CanEdit = false;
@@ -504,26 +509,26 @@ namespace VFixedAsset {
 				// The asset account can be edited only on ticked rows whose area allows a
 				// differing account; the valuation depreciation account also needs the setup
 				// switch.
-				CanEdit = Frame.DepreciationAreasGrid.GetCellValueAsBool(COL_CHECKBOX, row) && mAreaWithDiffAcc[row];
+				CanEdit = mFrame.DepreciationAreasGrid.GetCellValueAsBool(COL_CHECKBOX, row) && mAreaWithDiffAcc[row];
 				break;
 			case COL_VALDEPRACCOUNTNEW:
-				CanEdit = Frame.DepreciationAreasGrid.GetCellValueAsBool(COL_CHECKBOX, row) && (mValuationDeprAccountEnabled && mAreaWithDiffAcc[row]);
+				CanEdit = mFrame.DepreciationAreasGrid.GetCellValueAsBool(COL_CHECKBOX, row) && (mValuationDeprAccountEnabled && mAreaWithDiffAcc[row]);
 				break;
 			case COL_PERIODS:
 			case COL_CALCMETHOD:
 			case COL_ACCOUNT_GROUP_NEW:
-				CanEdit = Frame.DepreciationAreasGrid.GetCellValueAsBool(COL_CHECKBOX, row);
+				CanEdit = mFrame.DepreciationAreasGrid.GetCellValueAsBool(COL_CHECKBOX, row);
 				break;
 			}
 		}
-		public void DepreciationAreasGridGetFormat(int col, int row, ref VFormatType Format, ref int DecimalPlaces) {
+		public void DepreciationAreasGridGetFormat(int col, int row, ref VarCom10.VFormatType Format, ref int DecimalPlaces) {
 			switch ( col )
 			{
 			case COL_CHECKBOX:
-				Format = VFormatType.Strings;
+				Format = VarCom10.VFormatType.Text;
 				break;
 			case COL_PERIODS:
-				Format = VFormatType.Text;
+				Format = VarCom10.VFormatType.Text;
 				break;
 			}
 		}
@@ -558,7 +563,7 @@ namespace VFixedAsset {
 			}
 		}
 		public void DepreciationAreasGridEnter() {
-			Frame.DepreciationAreasGrid.SelectCellAt(COL_CHECKBOX, 0);
+			mFrame.DepreciationAreasGrid.SelectCellAt(COL_CHECKBOX, 0);
 		}
 		public void DepreciationAreasGridCheckBoxClick(Object Sender, int col, int row, bool state) {
 			if (col != COL_CHECKBOX) {
@@ -569,32 +574,32 @@ namespace VFixedAsset {
 			// is undone if no row would stay ticked.
 			if (state) {
 				InitOldAccounts(mTransactions[row]);
-				Frame.DepreciationAreasGrid.Refresh();
+				mFrame.DepreciationAreasGrid.Refresh();
 			} else {
 				FieldChange();
 				if (row == mRowBalanceSheet) {
 					VarCom10.TVMessageDialog.ShowMessage(mMessages.Strings[1]);
 				}
 				bool active = false;
-				for (int i = 0; i < Frame.DepreciationAreasGrid.GetRowCount(); i++) {
-					if (Frame.DepreciationAreasGrid.GetCellValueAsBool(COL_CHECKBOX, i)) {
+				for (int i = 0; i < mFrame.DepreciationAreasGrid.GetRowCount(); i++) {
+					if (mFrame.DepreciationAreasGrid.GetCellValueAsBool(COL_CHECKBOX, i)) {
 						active = true;
 						break;
 					}
 				}
 				if (!active) {
 					VarCom10.TVMessageDialog.ShowMessage(mMessages.Strings[0]);
-					Frame.DepreciationAreasGrid.SetCellValue(COL_CHECKBOX, row, true);
-					Frame.DepreciationAreasGrid.Refresh();
+					mFrame.DepreciationAreasGrid.SetCellValue(COL_CHECKBOX, row, true);
+					mFrame.DepreciationAreasGrid.Refresh();
 					EnableNewFields(row);
 				} else {
 					EraseGridLine(row);
 				}
-				Frame.DepreciationAreasGrid.SelectCellAt(COL_CHECKBOX, row);
+				mFrame.DepreciationAreasGrid.SelectCellAt(COL_CHECKBOX, row);
 			}
 		}
 		public void DepreciationAreasGridVOnDetailInvoked(int col, int row, bool mustShow) {
-			if (!Frame.DepreciationAreasGrid.IsRowIndexValid(row))
+			if (!mFrame.DepreciationAreasGrid.IsRowIndexValid(row))
 				return;
 			if (col == COL_ACCOUNTNEW) {
 				NomledgerWrapper.NominalLedgerItemShort lDefaultAccount = null;
@@ -618,12 +623,12 @@ namespace VFixedAsset {
 				}
 				VarCom10.TVEditPanel editPanel = new VarCom10.TVEditPanel();
 				VarCom10.TVEdit lAccountField = new VarCom10.TVEdit();
-				editPanel.Text = Frame.DepreciationAreasGrid.GetCellValueAsString(col, row);
+				editPanel.Text = mFrame.DepreciationAreasGrid.GetCellValueAsString(col, row);
 				((System.Windows.Forms.TextBoxBase)editPanel.EditControl).Modified = true;
 				VNomledgerDialogs.TVSelectAccountForm lSelectAccountForm = new VNomledgerDialogs.TVSelectAccountForm();
-				lDefaultAccount = mStateHelper.SearchAccount(lSelectAccountForm, mustShow, ref lAccount, lDefaultAccount, NomledgerWrapper.AssetEnum.Asset, editPanel, lAccountField, lAccountsToIgnore);
+				lDefaultAccount = mStateHelper.SearchAccount(lSelectAccountForm, mustShow, ref lAccount, lDefaultAccount, NomledgerWrapper.AssetEnum.AE_FIXED_ASSETS, editPanel, lAccountField, lAccountsToIgnore);
 				VarCom10.NetHelpers.delVec(ref lAccountsToIgnore);
-				Frame.DepreciationAreasGrid.SetCellValue(col, row, editPanel.Text);
+				mFrame.DepreciationAreasGrid.SetCellValue(col, row, editPanel.Text);
 				// The flag passed by reference tells whether a valid account was chosen; otherwise
 				// the transaction's account is cleared.
 				if (lAccount) {
@@ -656,11 +661,11 @@ namespace VFixedAsset {
 				lSelectAccountForm.SetAccountsToIgnore(accountsToIgnore);
 				VarCom10.TVEditPanel editPanel = new VarCom10.TVEditPanel();
 				VarCom10.TVEdit lAccountField = new VarCom10.TVEdit();
-				editPanel.Text = Frame.DepreciationAreasGrid.GetCellValueAsString(col, row);
+				editPanel.Text = mFrame.DepreciationAreasGrid.GetCellValueAsString(col, row);
 				((System.Windows.Forms.TextBoxBase)editPanel.EditControl).Modified = true;
-				lDefaultAccount = mStateHelper.SearchAccount(lSelectAccountForm, mustShow, ref chosenLimit, lDefaultAccount, NomledgerWrapper.AccountTypeEnum.All, editPanel, lAccountField, AssetAccountingWrapper.ShowAccountTypeEnum.Depreciation, accountsToIgnore);
+				lDefaultAccount = mStateHelper.SearchAccount(lSelectAccountForm, mustShow, ref chosenLimit, lDefaultAccount, NomledgerWrapper.AccountTypeEnum.ATE_ALL, editPanel, lAccountField, AssetAccountingWrapper.ShowAccountTypeEnum.Depreciation, accountsToIgnore);
 				VarCom10.NetHelpers.delVec(ref accountsToIgnore);
-				Frame.DepreciationAreasGrid.SetCellValue(col, row, editPanel.Text);
+				mFrame.DepreciationAreasGrid.SetCellValue(col, row, editPanel.Text);
 				if (chosenLimit) {
 					mTransactions[row].AccValuationDeprNew = lDefaultAccount;
 					FieldChange();
@@ -672,7 +677,7 @@ namespace VFixedAsset {
 		}
 		public void SelectAllActionExecute() {
 			VarCom10.VGrid controlToShow;
-			controlToShow = Frame.AreasPopupMenu.SourceControl as VarCom10.VGrid;
+			controlToShow = mFrame.AreasPopupMenu.SourceControl as VarCom10.VGrid;
 			if (controlToShow != null) {
 				FieldChange();
 				for (int i = 0; i < controlToShow.GetRowCount(); i++) {
@@ -688,7 +693,7 @@ namespace VFixedAsset {
 			AssetAccountingWrapper.FixedAssetFilter lFixedAssetFilter = null;
 			System.Collections.Generic.List<AssetAccountingWrapper.FixedAssetShort> toDisabList = null;
 			lFixedAssetFilter = null;
-			if (!showDialog && !Frame.NewAssetGroupEditPanel.IsChanged()) {
+			if (!showDialog && !mFrame.NewAssetGroupEditPanel.IsChanged()) {
 				return;
 			}
 			lBufferAssetGroup = null;
@@ -706,25 +711,25 @@ namespace VFixedAsset {
 			tinyFormDialog.SetAssetsToIgnore(toDisabList);
 			lFixedAssetFilter = new AssetAccountingWrapper.FixedAssetFilter();
 			lFixedAssetFilter.Company = mStateHelper.GetCompanyShort();
-			lFixedAssetFilter.Code = Frame.NewAssetGroupEditPanel.Text;
-			if (showDialog || !string.IsNullOrEmpty(Frame.NewAssetGroupEditPanel.Text)) {
+			lFixedAssetFilter.Code = mFrame.NewAssetGroupEditPanel.Text;
+			if (showDialog || !string.IsNullOrEmpty(mFrame.NewAssetGroupEditPanel.Text)) {
 				if (tinyFormDialog.ShowFixedAssetGroups( lFixedAssetFilter, showDialog, false ) == System.Windows.Forms.DialogResult.OK) {
-					Frame.NewAssetGroupEditPanel.Text = tinyFormDialog.GetSelectedFixedAssetShort().Code;
-					Frame.NewAssetGroupShortEdit.Text = tinyFormDialog.GetSelectedFixedAssetShort().LocalizedShortName;
+					mFrame.NewAssetGroupEditPanel.Text = tinyFormDialog.GetSelectedFixedAssetShort().Code;
+					mFrame.NewAssetGroupShortEdit.Text = tinyFormDialog.GetSelectedFixedAssetShort().LocalizedShortName;
 					lBufferAssetGroup = new AssetAccountingWrapper.FixedAssetShort(tinyFormDialog.GetSelectedFixedAssetShort());
 					loProceed = true;
 					InitFromAssetGroup(lBufferAssetGroup);
 				} else if (loProceed) {
-					Frame.NewAssetGroupEditPanel.Text = lBufferAssetGroup.Code;
+					mFrame.NewAssetGroupEditPanel.Text = lBufferAssetGroup.Code;
 				} else {
-					Frame.NewAssetGroupEditPanel.Text = "";
+					mFrame.NewAssetGroupEditPanel.Text = "";
 				}
 			}
 			tinyFormDialog?.Dispose();
 			// An empty code always means no new group, whatever the dialog returned.
-			if (string.IsNullOrEmpty(Frame.NewAssetGroupEditPanel.Text)) {
+			if (string.IsNullOrEmpty(mFrame.NewAssetGroupEditPanel.Text)) {
 				loProceed = false;
-				Frame.NewAssetGroupShortEdit.Text = "";
+				mFrame.NewAssetGroupShortEdit.Text = "";
 			}
 			VarCom10.NetHelpers.delVec(ref toDisabList);
 			(mAssetGroup as System.IDisposable)?.Dispose();
@@ -743,7 +748,7 @@ namespace VFixedAsset {
 			AssetAccountingWrapper.FixedAssetShort lFixedAsset = null;
 			System.Collections.Generic.List<BasicCostingWrapper.CostCentreBase> toDisabList = null;
 			lFixedAsset = null;
-			if (!showDialog && !Frame.NewCostCentreEditPanel.IsChanged()) {
+			if (!showDialog && !mFrame.NewCostCentreEditPanel.IsChanged()) {
 				return;
 			}
 			loProceed = mCostCentre != null;
@@ -761,23 +766,23 @@ namespace VFixedAsset {
 				toDisabList.Add(new BasicCostingWrapper.CostCentreBase(lFixedAsset.CostCentre));
 			}
 			mCCDialog = new CostingEditDialogs.TVTinyCCForm();
-			mCCDialog.DefaultParameter(Frame.NewCostCentreEditPanel.Text, AssetContext.GetCurrentCompany().ObjectID);
+			mCCDialog.DefaultParameter(mFrame.NewCostCentreEditPanel.Text, mController.GetCurrentCompany().ObjectID);
 			mCCDialog.AlreadySelectedCostCentreBases = toDisabList;
-			if (showDialog || !string.IsNullOrEmpty(Frame.NewCostCentreEditPanel.Text)) {
+			if (showDialog || !string.IsNullOrEmpty(mFrame.NewCostCentreEditPanel.Text)) {
 				if (mCCDialog.ShowForm(showDialog) == System.Windows.Forms.DialogResult.OK) {
-					Frame.NewCostCentreEditPanel.Text = mCCDialog.GetSelectedCC().Code;
-					Frame.NewCostCentreShortEdit.Text = mCCDialog.GetSelectedCC().Description.GetString();
+					mFrame.NewCostCentreEditPanel.Text = mCCDialog.GetSelectedCC().Code;
+					mFrame.NewCostCentreShortEdit.Text = mCCDialog.GetSelectedCC().Description.GetString();
 					lBufferCostCentre = new BasicCostingWrapper.CostCentreBase(mCCDialog.GetSelectedCC());
 					loProceed = true;
 				} else if (loProceed) {
-					Frame.NewCostCentreEditPanel.Text = lBufferCostCentre.Code;
+					mFrame.NewCostCentreEditPanel.Text = lBufferCostCentre.Code;
 				} else {
-					Frame.NewCostCentreEditPanel.Text = "";
+					mFrame.NewCostCentreEditPanel.Text = "";
 				}
 			}
-			if (string.IsNullOrEmpty(Frame.NewCostCentreEditPanel.Text)) {
+			if (string.IsNullOrEmpty(mFrame.NewCostCentreEditPanel.Text)) {
 				loProceed = false;
-				Frame.NewCostCentreShortEdit.Text = "";
+				mFrame.NewCostCentreShortEdit.Text = "";
 			}
 			VarCom10.NetHelpers.delVec(ref toDisabList);
 			(mCostCentre as System.IDisposable)?.Dispose();
@@ -793,7 +798,7 @@ namespace VFixedAsset {
 			AssetAccountingWrapper.FixedAssetShort lFixedAsset = null;
 			System.Collections.Generic.List<AssetAccountingWrapper.FALocation> toDisabList = null;
 			lFixedAsset = null;
-			if (!showDialog && !Frame.NewLocationEditPanel.IsChanged()) {
+			if (!showDialog && !mFrame.NewLocationEditPanel.IsChanged()) {
 				return;
 			}
 			lBufferLocation = null;
@@ -811,22 +816,22 @@ namespace VFixedAsset {
 			VAssetAccountingDialogs.TVSelectLocationForm lLocationForm = new VAssetAccountingDialogs.TVSelectLocationForm();
 			lLocationForm.SetLocationsToIgnore(toDisabList);
 			BaseWrapper.CompanyShort lCompanyShort = mStateHelper.GetCompanyShort();
-			if (showDialog || !string.IsNullOrEmpty(Frame.NewLocationEditPanel.Text)) {
-				if (lLocationForm.ShowLocations(Frame.NewLocationEditPanel.Text.Trim(), lCompanyShort, showDialog, false) == System.Windows.Forms.DialogResult.OK) {
-					Frame.NewLocationEditPanel.Text = lLocationForm.GetSelectedLocation().Code;
-					Frame.NewLocationShortEdit.Text = lLocationForm.GetSelectedLocation().LocalizedName;
+			if (showDialog || !string.IsNullOrEmpty(mFrame.NewLocationEditPanel.Text)) {
+				if (lLocationForm.ShowLocations(mFrame.NewLocationEditPanel.Text.Trim(), lCompanyShort, showDialog, false) == System.Windows.Forms.DialogResult.OK) {
+					mFrame.NewLocationEditPanel.Text = lLocationForm.GetSelectedLocation().Code;
+					mFrame.NewLocationShortEdit.Text = lLocationForm.GetSelectedLocation().LocalizedName;
 					lBufferLocation = new AssetAccountingWrapper.FALocation(lLocationForm.GetSelectedLocation());
 					loProceed = true;
 				} else if (loProceed) {
-					Frame.NewLocationEditPanel.Text = lBufferLocation.Code;
+					mFrame.NewLocationEditPanel.Text = lBufferLocation.Code;
 				} else {
-					Frame.NewLocationEditPanel.Text = "";
+					mFrame.NewLocationEditPanel.Text = "";
 				}
 			}
 			lLocationForm?.Dispose();
-			if (string.IsNullOrEmpty(Frame.NewLocationEditPanel.Text)) {
+			if (string.IsNullOrEmpty(mFrame.NewLocationEditPanel.Text)) {
 				loProceed = false;
-				Frame.NewLocationShortEdit.Text = "";
+				mFrame.NewLocationShortEdit.Text = "";
 			}
 			VarCom10.NetHelpers.delVec(ref toDisabList);
 			mLocation = null;
@@ -853,14 +858,14 @@ namespace VFixedAsset {
 				}
 				lGroupAssetData = lFixedAsset.GroupSpecificData;
 				if (!(thisIsGroupAsset = !lGroupAssetData.HasAutomaticNumber)) {
-					ShowNewCodeEdit = Frame.ChangeCodeCheckBox.Checked;
-					if (Frame.ChangeCodeCheckBox.Checked) {
-						Frame.NewCodeEdit.Text = AssetAccountingWrapper.FixedAssetTransaction.GetNextAutomaticFixedAssetNumber(AssetContext.GetCurrentCompany().ObjectID, lFixedAsset.ObjectID);
+					ShowNewCodeEdit = mFrame.ChangeCodeCheckBox.Checked;
+					if (mFrame.ChangeCodeCheckBox.Checked) {
+						mFrame.NewCodeEdit.Text = AssetAccountingWrapper.FixedAssetTransaction.GetNextAutomaticFixedAssetNumber(mController.GetCurrentCompany().ObjectID, lFixedAsset.ObjectID);
 					}
 					return;
 				}
 			}
-			ShowNewCodeEdit = Frame.ChangeCodeCheckBox.Checked && thisIsGroupAsset;
+			ShowNewCodeEdit = mFrame.ChangeCodeCheckBox.Checked && thisIsGroupAsset;
 		}
 		public void FieldChange() {
 			// These two transfer types always allow saving; the others do so only when the grid is
@@ -885,14 +890,14 @@ namespace VFixedAsset {
 				mStateHelper.SetCompanyShort(lCurrentCompany);
 				mDepreciationAreaStringList?.Dispose();
 				mDepreciationAreaStringList = new VAssetAccountingStringLists.DepreciationAreaStringList(lCurrentCompany, false, true);
-				Frame.DepreciationAreaComboBox.VItems = mDepreciationAreaStringList;
+				mFrame.DepreciationAreaComboBox.VItems = mDepreciationAreaStringList;
 				mRowBalanceSheet = -1;
 			}
 			base.CheckCompany();
 			mStateHelper.GetDate(ref lDate);
-			Frame.VFATransactionDateFinancialYearPanel_1.SetDate(lDate);
+			mFrame.VFATransactionDateFinancialYearPanel_1.SetDate(lDate);
 			lDate.Dispose();
-			Frame.VFATransactionDateFinancialYearPanel_1.SetCompanyShort(mStateHelper.GetCompanyShort());
+			mFrame.VFATransactionDateFinancialYearPanel_1.SetCompanyShort(mStateHelper.GetCompanyShort());
 			// && binds before ||, so activation always enables valuation depreciation accounts,
 			// while a nominal ledger transfer needs the setup switch too.
 			mValuationDeprAccountEnabled = IsActivateAssetUnderConstr() || IsNomLedgerTransfer() && mStateHelper.GetAssetaccountingSetup().IsIndirDeprValuationAcc;
@@ -904,7 +909,7 @@ namespace VFixedAsset {
 			int i;
 			int lNumberOfAreas;
 			BaseWrapper.VException invalidNumberTyped = null;
-			Frame.SetState(this);
+			mFrame.SetState(this);
 			VarCom10.NetHelpers.delVec(ref mTransactions);
 			mTransactions = new System.Collections.Generic.List<AssetAccountingWrapper.FixedAssetTransaction>();
 			// Cost centre and location transfers use a single transaction on the balance-sheet
@@ -948,20 +953,20 @@ namespace VFixedAsset {
 			AssetAccountingWrapper.FixedAssetData lFixedAssetData = null;
 			lAreas = null;
 			lGroupArea = null;
-			Frame.SetState(this);
+			mFrame.SetState(this);
 			lFixedAssetData = mBo.FixedAssetData;
 			lAreas = lFixedAssetData.FixedAssetAreasList;
 			for (i = 0; i < lAreas.Count; i++) {
 				lGroupArea = lAreas[i].FixedAssetGroupArea;
 				recordFollows = false;
 				for (int index = 0; index < mDepreciationAreaStringList.Count; index++) {
-					if (AssetContext.GetCachedArea(lGroupArea.DepreciationAreaOid).DepreciationAreaShortObject.IsEqual(transaction.DepreciationAreaShort)) {
+					if (mController.GetCachedArea(lGroupArea.DepreciationAreaOid).DepreciationAreaShortObject.IsEqual(transaction.DepreciationAreaShort)) {
 						recordFollows = true;
 						break;
 					}
 				}
 				if (!recordFollows){ continue; }
-				if (lGroupArea.Status != AssetAccountingWrapper.StatusEnum.UnderConstr) {
+				if (lGroupArea.Status != AssetAccountingWrapper.StatusEnum.UNDERCONSTRUCTION) {
 					// Years and months are combined into months, for example 5 years and 3 months
 					// give 63; areas under construction keep the default of 1.
 					transaction.IncreasePeriodInMonths = (short)(lGroupArea.PeriodInYears * 12 + lGroupArea.PeriodInMonths);
@@ -983,7 +988,7 @@ namespace VFixedAsset {
 			AssetAccountingWrapper.FixedAsset lFixedAsset;
 			lTransaction = null;
 			lGroupArea = null;
-			Frame.SetState(this);
+			mFrame.SetState(this);
 			// Only activation and nominal ledger transfer carry per-area accounts taken from the
 			// new group.
 			if (!IsActivateAssetUnderConstr() && !IsNomLedgerTransfer()){ return; }
@@ -1004,25 +1009,25 @@ namespace VFixedAsset {
 						lGroupArea = lAreas[i];
 						bool recordFollows = false;
 						for (int index = 0; index < mDepreciationAreaStringList.Count; index++) {
-							if (AssetContext.GetCachedArea(lGroupArea.DepreciationAreaOid).DepreciationAreaShortObject.IsEqual(lTransaction.DepreciationAreaShort)) {
+							if (mController.GetCachedArea(lGroupArea.DepreciationAreaOid).DepreciationAreaShortObject.IsEqual(lTransaction.DepreciationAreaShort)) {
 								recordFollows = true;
 								break;
 							}
 						}
 						if (!recordFollows){ continue; }
-						if (Frame.DepreciationAreasGrid.GetCellValueAsBool(COL_CHECKBOX, p)) {
+						if (mFrame.DepreciationAreasGrid.GetCellValueAsBool(COL_CHECKBOX, p)) {
 							if (assetGroup.HasAssetAccount && mAreaWithDiffAcc [p] ) {
-								Frame.DepreciationAreasGrid.SetCellValue(COL_ACCOUNTNEW, p, assetGroup.AssetAccount.GetCode().ToString());
+								mFrame.DepreciationAreasGrid.SetCellValue(COL_ACCOUNTNEW, p, assetGroup.AssetAccount.GetCode().ToString());
 								lTransaction.AssetAccount = assetGroup.AssetAccount;
 							} else {
-								Frame.DepreciationAreasGrid.SetCellValue(COL_ACCOUNTNEW, p, "");
+								mFrame.DepreciationAreasGrid.SetCellValue(COL_ACCOUNTNEW, p, "");
 								lTransaction.ClearAssetAccount();
 							}
 							if (lFixedAsset.GroupSpecificData.FixedAssetCommonb.HasAccValuationDepr && mAreaWithDiffAcc [p] ) {
-								Frame.DepreciationAreasGrid.SetCellValue(COL_VALDEPRACCOUNTNEW, p, lFixedAsset.GroupSpecificData.FixedAssetCommonb.AccValuationDepr.GetCode().ToString());
+								mFrame.DepreciationAreasGrid.SetCellValue(COL_VALDEPRACCOUNTNEW, p, lFixedAsset.GroupSpecificData.FixedAssetCommonb.AccValuationDepr.GetCode().ToString());
 								lTransaction.AccValuationDeprNew = lFixedAsset.GroupSpecificData.FixedAssetCommonb.AccValuationDepr;
 							} else {
-								Frame.DepreciationAreasGrid.SetCellValue(COL_VALDEPRACCOUNTNEW, p, "");
+								mFrame.DepreciationAreasGrid.SetCellValue(COL_VALDEPRACCOUNTNEW, p, "");
 								lTransaction.ClearAccValuationDeprNew();
 							}
 							// A nominal ledger transfer takes only the accounts; periods, method
@@ -1034,16 +1039,16 @@ namespace VFixedAsset {
 							if (lTotalPeriodInMonths == 0) {
 								lTotalPeriodInMonths = 1;
 							}
-							Frame.DepreciationAreasGrid.SetCellValue(COL_PERIODS, p, lTotalPeriodInMonths);
+							mFrame.DepreciationAreasGrid.SetCellValue(COL_PERIODS, p, lTotalPeriodInMonths);
 							if (lGroupArea.HasDepreciationMethod) {
-								Frame.DepreciationAreasGrid.SetCellValue(COL_CALCMETHOD, p, AssetAccountingWrapper.CalculationMethodShort.GetCalcMethodShort(lGroupArea.DepreciationMethodOid).Code);
+								mFrame.DepreciationAreasGrid.SetCellValue(COL_CALCMETHOD, p, AssetAccountingWrapper.CalculationMethodShort.GetCalcMethodShort(lGroupArea.DepreciationMethodOid).Code);
 							} else {
-								Frame.DepreciationAreasGrid.SetCellValue(COL_CALCMETHOD, p, "");
+								mFrame.DepreciationAreasGrid.SetCellValue(COL_CALCMETHOD, p, "");
 							}
 							if (lGroupArea.HasAccountGroup) {
-								Frame.DepreciationAreasGrid.SetCellValue(COL_ACCOUNT_GROUP_NEW, p, lGroupArea.AccountGroup.Code);
+								mFrame.DepreciationAreasGrid.SetCellValue(COL_ACCOUNT_GROUP_NEW, p, lGroupArea.AccountGroup.Code);
 							} else {
-								Frame.DepreciationAreasGrid.SetCellValue(COL_ACCOUNT_GROUP_NEW, p, "");
+								mFrame.DepreciationAreasGrid.SetCellValue(COL_ACCOUNT_GROUP_NEW, p, "");
 							}
 						}
 						// Only the first group area matching this transaction is used.
@@ -1071,11 +1076,11 @@ namespace VFixedAsset {
 			lFACommon = lFixedAssetData.FixedAssetCommona;
 			lAreas = lFixedAssetData.FixedAssetAreasList;
 			for (i = 0; i < lAreas.Count; i++) {
-				if (!Frame.DepreciationAreasGrid.GetCellValueAsBool(COL_CHECKBOX, i)){ continue; }
+				if (!mFrame.DepreciationAreasGrid.GetCellValueAsBool(COL_CHECKBOX, i)){ continue; }
 				lAreaCommon = lAreas[i].FixedAssetGroupArea;
 				recordFollows = false;
 				for (int index = 0; index < mDepreciationAreaStringList.Count; index++) {
-					if (AssetContext.GetCachedArea(lAreaCommon.DepreciationAreaOid).DepreciationAreaShortObject.IsEqual(transaction.DepreciationAreaShort)) {
+					if (mController.GetCachedArea(lAreaCommon.DepreciationAreaOid).DepreciationAreaShortObject.IsEqual(transaction.DepreciationAreaShort)) {
 						recordFollows = true;
 						break;
 					}
@@ -1094,7 +1099,7 @@ namespace VFixedAsset {
 					lAccountStr = "";
 					transaction.ClearAssetAccountOld();
 				}
-				Frame.DepreciationAreasGrid.SetCellValue(COL_ACCOUNTOLD, i, lAccountStr);
+				mFrame.DepreciationAreasGrid.SetCellValue(COL_ACCOUNTOLD, i, lAccountStr);
 				if (i == mRowBalanceSheet && lFACommon.HasAccValuationDepr) {
 					lAccountStr = lFACommon.AccValuationDepr.GetCode().ToString();
 					transaction.AccValuationDeprOld = lFACommon.AccValuationDepr;
@@ -1105,7 +1110,7 @@ namespace VFixedAsset {
 					lAccountStr = "";
 					transaction.ClearAccValuationDeprOld();
 				}
-				Frame.DepreciationAreasGrid.SetCellValue(COL_VALDEPRACCOUNTOLD, i, lAccountStr);
+				mFrame.DepreciationAreasGrid.SetCellValue(COL_VALDEPRACCOUNTOLD, i, lAccountStr);
 				// Stops after the first ticked matching area, since one transaction has one area.
 				break;
 			}
@@ -1157,7 +1162,7 @@ namespace VFixedAsset {
 				for (j = 0; j < mDepreciationAreaStringList.Count; j++) {
 					// When no list entry matches, j ends equal to the list count; the continue
 					// below is what keeps that out-of-range j from indexing the flag arrays.
-					if (AssetContext.GetCachedArea(lGroupArea.DepreciationAreaOid).IsEqual(mDepreciationAreaStringList.GetObject(ref j))) {
+					if (mController.GetCachedArea(lGroupArea.DepreciationAreaOid).IsEqual(mDepreciationAreaStringList.GetObject(ref j))) {
 						recordFollows = true;
 						break;
 					}
@@ -1167,7 +1172,7 @@ namespace VFixedAsset {
 				// not by the asset's own area position (i), so grid rows and flags line up even
 				// when the asset has fewer areas than the list.
 				mFullDisposal[j] = lAreas [ i ].IsFullDisposed;
-				mStatusUnderConstr[j] = lGroupArea.Status == AssetAccountingWrapper.StatusEnum.UnderConstr;
+				mStatusUnderConstr[j] = lGroupArea.Status == AssetAccountingWrapper.StatusEnum.UNDERCONSTRUCTION;
 				// An area may take a new account only if it is the balance-sheet area or its area
 				// allows a differing asset account; IsAreaActive and the account cells both read
 				// this flag.
@@ -1176,18 +1181,18 @@ namespace VFixedAsset {
 		}
 		private void ShowIfAreaIsActive() {
 			if (IsNomLedgerTransfer()) {
-				Frame.NewAssetGroupEditPanel.Enabled = true;
+				mFrame.NewAssetGroupEditPanel.Enabled = true;
 				return;
 			}
 			if (IsCostCentreTransfer()) {
 				return;
 			}
-			for (int i = 0; i < Frame.DepreciationAreasGrid.GetRowCount(); i++) {
+			for (int i = 0; i < mFrame.DepreciationAreasGrid.GetRowCount(); i++) {
 				// Rows that cannot be active are unticked, never ticked again here; ticked active
 				// rows stay as the user left them.
 				bool wasActive = IsAreaActive ( i );
 				if (!wasActive) {
-					Frame.DepreciationAreasGrid.SetCellValue ( COL_CHECKBOX, i, wasActive );
+					mFrame.DepreciationAreasGrid.SetCellValue ( COL_CHECKBOX, i, wasActive );
 				}
 				EnableNewFields(i);
 				if (!wasActive && i == mRowBalanceSheet) {
@@ -1247,7 +1252,7 @@ namespace VFixedAsset {
 		/// </summary>
 		private bool CheckDateForCorrectFY(VarCom10.TVDateField dateField) {
 			bool correctFY = true;
-			if (!mDocumentController.IsInUpdate() && !Frame.VFATransactionDateFinancialYearPanel_1.GetFinancialYear().IsValidForDate(dateField.GetDate())) {
+			if (!mDocumentController.IsInUpdate() && !mFrame.VFATransactionDateFinancialYearPanel_1.GetFinancialYear().IsValidForDate(dateField.GetDate())) {
 				VarCom10.TVMessageDialog.ShowMessage(mMessages.Strings[37]);
 				correctFY = false;
 			}
@@ -1256,32 +1261,45 @@ namespace VFixedAsset {
 		}
 		private void EnableNewFields(int row) {
 			if (row == mRowBalanceSheet) {
-				Frame.NewAssetGroupEditPanel.Enabled = Frame.DepreciationAreasGrid.GetCellValueAsBool(COL_CHECKBOX, row);
+				mFrame.NewAssetGroupEditPanel.Enabled = mFrame.DepreciationAreasGrid.GetCellValueAsBool(COL_CHECKBOX, row);
 				// Unticking the balance-sheet row drops any chosen new asset group, because the
 				// group is bound to that row.
-				if (!Frame.NewAssetGroupEditPanel.Enabled) {
-					Frame.NewAssetGroupEditPanel.Text = "";
-					Frame.NewAssetGroupShortEdit.Text = "";
+				if (!mFrame.NewAssetGroupEditPanel.Enabled) {
+					mFrame.NewAssetGroupEditPanel.Text = "";
+					mFrame.NewAssetGroupShortEdit.Text = "";
 					(mAssetGroup as System.IDisposable)?.Dispose();
 					mAssetGroup = null;
 				}
 			}
 		}
 		private void EraseGridLine(int row) {
-			Frame.DepreciationAreasGrid.SetCellValue(COL_ACCOUNTNEW, row, "");
-			Frame.DepreciationAreasGrid.SetCellValue(COL_ACCOUNTOLD, row, "");
-			Frame.DepreciationAreasGrid.SetCellValue(COL_VALDEPRACCOUNTNEW, row, "");
-			Frame.DepreciationAreasGrid.SetCellValue(COL_VALDEPRACCOUNTOLD, row, "");
-			Frame.DepreciationAreasGrid.SetCellValue(COL_PERIODS, row, "");
-			Frame.DepreciationAreasGrid.SetCellValue(COL_CALCMETHOD, row, "");
-			Frame.DepreciationAreasGrid.SetCellValue(COL_ACCOUNT_GROUP_NEW, row, "");
+			mFrame.DepreciationAreasGrid.SetCellValue(COL_ACCOUNTNEW, row, "");
+			mFrame.DepreciationAreasGrid.SetCellValue(COL_ACCOUNTOLD, row, "");
+			mFrame.DepreciationAreasGrid.SetCellValue(COL_VALDEPRACCOUNTNEW, row, "");
+			mFrame.DepreciationAreasGrid.SetCellValue(COL_VALDEPRACCOUNTOLD, row, "");
+			mFrame.DepreciationAreasGrid.SetCellValue(COL_PERIODS, row, "");
+			mFrame.DepreciationAreasGrid.SetCellValue(COL_CALCMETHOD, row, "");
+			mFrame.DepreciationAreasGrid.SetCellValue(COL_ACCOUNT_GROUP_NEW, row, "");
+		}
+		public VarCom10.TEditorType DepreciationAreasGridGetEditorType(int col, int row) {
+			VarCom10.TTntStringList items = null;
+			if (col == COL_CALCMETHOD) {
+				items = InitDepreciationComboBox(row);
+			} else if (col == COL_ACCOUNT_GROUP_NEW) {
+				items = InitAccountGroupComboBox(row);
+			}
+			if (items == null) {
+				return VarCom10.TEditorType.String;
+			}
+			mFrame.DepreciationAreasGrid.AssignComboItems(items);
+			return VarCom10.TEditorType.ComboList;
 		}
 		private VAssetAccountingStringLists.CalculationMethodStringList InitDepreciationComboBox(int row) {
 			using (VarCom10.VWaitCursor cursor = new VarCom10.VWaitCursor()) {
 				mCalculationMethodStringList?.Dispose();
 				mCalculationMethodStringList = null;
 				try {
-					mCalculationMethodStringList = new VAssetAccountingStringLists.CalculationMethodStringList(AssetAccountingWrapper.MethodTypeEnum.AcquisitionValue, AssetAccountingWrapper.MethodTypeEnum.Depreciation, mBo.FixedAssetShort.FixedAssetShortData.FixedAssetShortCommon.FixedAssetType, mDepreciationAreaStringList.GetObject(ref row), true, mStateHelper.GetAssetaccountingSetup().IsPerformRelatedDepr);
+					mCalculationMethodStringList = new VAssetAccountingStringLists.CalculationMethodStringList(AssetAccountingWrapper.MethodTypeEnum.DEPRECIATION, AssetAccountingWrapper.MethodTypeEnum.DEPRECIATION, mBo.FixedAssetShort.FixedAssetShortData.FixedAssetShortCommon.FixedAssetType, mDepreciationAreaStringList.GetObject(ref row), true, mStateHelper.GetAssetaccountingSetup().IsPerformRelatedDepr);
 				} catch (BaseWrapper.VException e) {
 					BaseWrapper.VException invalidNumberTyped = e;
 					GeneralExceptionHandler(invalidNumberTyped);
@@ -1316,10 +1334,10 @@ namespace VFixedAsset {
 		}
 		public bool ShowNewCodeEdit {
 			set {
-				Frame.NewCodeEdit.Enabled = value;
+				mFrame.NewCodeEdit.Enabled = value;
 				// Turning the edit off also empties it, so a hidden code is never saved.
 				if (!value) {
-					Frame.NewCodeEdit.Text = "";
+					mFrame.NewCodeEdit.Text = "";
 				}
 			}
 		}

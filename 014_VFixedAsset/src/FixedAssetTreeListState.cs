@@ -9,10 +9,8 @@ using System.Security;
 using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 using VarCom10;
-using VarCom10.Controls;
 using BaseWrapper;
 using VCostingHelper;
-using VFrameworkComponents.SetupAndConfig;
 using VAssetaccountingSetup;
 using AssetAccountingWrapper;
 
@@ -47,6 +45,23 @@ namespace VFixedAsset
         private int mShowGroupName;
         private bool mWithFullDisposal;
         private bool mWithAddText;
+
+        public FixedAssetTreeListState(TVFixedAssetListFrame frame, FixedAssetController controller)
+            : base(controller)
+        {
+            mFrame = frame;
+            mController = controller;
+            mStateHelper = new VAssetaccountingStateHelper();
+            mMessages = new TTntStringList();
+            mMessages.Add("Move the fixed asset \"{0}\" into the asset group \"{1}\"?");
+            mRootName = new TTntStringList();
+            mRootName.Add("Fixed assets");
+            mShowGroupCode = 1;
+            mShowGroupName = 1;
+            GetTranslator().Register(mMessages, "Messages");
+            GetTranslator().Register(mRootName, "RootName");
+            GetSettings();
+        }
 
         // Lifecycle
         /// <summary>
@@ -1231,7 +1246,7 @@ namespace VFixedAsset
             setting.SetValue((mFrame.ToggleWithAddTextAction.Checked == true ? "T" : "F"));
             settings.Add(setting);
 
-            using (VString userId = new VString(Varial.Instance().GetUserID()))
+            using (VString userId = new VString(Priravio.Instance().GetUserID()))
             {
                 Setting.Save(settings, userId.ToString(), "FixedAssetTreeSettings");
                 VarCom10.NetHelpers.delVec(ref settings);
@@ -1265,7 +1280,7 @@ namespace VFixedAsset
 
             settings = null;
 
-            using (VString userId = new VString(Varial.Instance().GetUserID()))
+            using (VString userId = new VString(Priravio.Instance().GetUserID()))
             {
                 settings = Setting.GetSettings(userId.ToString(), "FixedAssetTreeSettings");
                 for (i = 0; i < settings.Count; i++)
@@ -1274,13 +1289,13 @@ namespace VFixedAsset
                         (settings[i].GetIdent() == "ExpandAll")
                     )
                     {
-                        mExpandAll = settings[i].GetValue().ToInt();
+                        mExpandAll = VCostingHelper.MAStringHelper.ToInt(settings[i].GetValue());
                     }
                     if ((settings[i].GetSection() == "Init") &&
                         (settings[i].GetIdent() == "TreeWidth")
                     )
                     {
-                        width = settings[i].GetValue().ToInt();
+                        width = VCostingHelper.MAStringHelper.ToInt(settings[i].GetValue());
                         if (width > 0)
                         {
                             mFrame.TreePanel.Width = width;
@@ -1290,13 +1305,13 @@ namespace VFixedAsset
                         (settings[i].GetIdent() == "ShowCode")
                     )
                     {
-                        mShowGroupCode = settings[i].GetValue().ToInt();
+                        mShowGroupCode = VCostingHelper.MAStringHelper.ToInt(settings[i].GetValue());
                     }
                     if ((settings[i].GetSection() == "Init") &&
                         (settings[i].GetIdent() == "ShowName")
                     )
                     {
-                        mShowGroupName = settings[i].GetValue().ToInt();
+                        mShowGroupName = VCostingHelper.MAStringHelper.ToInt(settings[i].GetValue());
                     }
                     if ((settings[i].GetSection() == "Init") &&
                         (settings[i].GetIdent() == "WithFullDisposal")

@@ -27,6 +27,12 @@ namespace VFixedAsset{
 		
 		private decimal mMaxAmount;
 		
+		public FixedAssetWriteUpDownDetailState(TVFixedAssetWriteUpDownDetailFrame frame, FixedAssetBaseController controller, VarCom10.DataSource<AssetAccountingWrapper.FixedAsset, AssetAccountingWrapper.FATransactionFromAccounting> dataSource)
+			: base(ref frame, controller, dataSource){
+			this.mProcessingTimeEnumStringList = new VAssetAccountingStringLists.WriteUpDownProcessingTimeEnumStringList();
+			this.mFrame.ProcessingTimeComboBox.Items.AddRange(this.mProcessingTimeEnumStringList.Strings.ToArray());
+		}
+		
 		/// <summary>
 		/// Dialog forms are disposed here only while a translation is being written; the string
 		/// list, transaction and area are always released.
@@ -48,23 +54,23 @@ namespace VFixedAsset{
 			// IsInUpdate is true.
 			using (Guard guard = new Guard(this.mDocumentController))
 			{
-				this.gw.VFATransactionDateFinancialYearPanel_1.SetTypeLabelCaption(this.gy.GetString(this.mTransactionType));
-				this.gw.VFATransactionDateFinancialYearPanel_1.SetTypeLabelVisible(true);
+				this.mFrame.VFATransactionDateFinancialYearPanel_1.SetTypeLabelCaption(this.mTransactionEnumStringList.GetString(this.mTransactionType));
+				this.mFrame.VFATransactionDateFinancialYearPanel_1.SetTypeLabelVisible(true);
 				using (VDate date = new VDate(this.mTransaction.TransactionDate))
 				{
-					this.gw.VFATransactionDateFinancialYearPanel_1.SetDate(date);
+					this.mFrame.VFATransactionDateFinancialYearPanel_1.SetDate(date);
 				}
-				this.gw.VFATransactionDateFinancialYearPanel_1.SetFinancialYear(this.mTransaction.FinancialYear);
-				this.gw.CodeEdit.Text = this.mBo.FixedAssetShort.Code;
-				this.gw.CodeShortEdit.Text = this.mBo.FixedAssetShort.LocalizedShortName;
+				this.mFrame.VFATransactionDateFinancialYearPanel_1.SetFinancialYear(this.mTransaction.FinancialYear);
+				this.mFrame.CodeEdit.Text = this.mBo.FixedAssetShort.Code;
+				this.mFrame.CodeShortEdit.Text = this.mBo.FixedAssetShort.LocalizedShortName;
 				// Index 0 is the fallback when the transaction's area is not in the list.
-				this.gw.DepreciationAreaComboBox.SelectedIndex = 0;
+				this.mFrame.DepreciationAreaComboBox.SelectedIndex = 0;
 				for (int i = 0; i < this.mDepreciationAreaStringList.Count; i++)
 				{
 					AssetAccountingWrapper.DepreciationAreaShort depreciationAreaShortObject = this.mDepreciationAreaStringList.GetObject(ref i).DepreciationAreaShortObject;
 					if (this.mTransaction.DepreciationAreaShort.IsEqual(depreciationAreaShortObject))
 					{
-						this.gw.DepreciationAreaComboBox.SelectedIndex = i;
+						this.mFrame.DepreciationAreaComboBox.SelectedIndex = i;
 						break;
 					}
 				}
@@ -74,30 +80,30 @@ namespace VFixedAsset{
 				this.DepreciationAreaComboBoxChange();
 				using (VDate date = new VDate(this.mTransaction.DocumentDate))
 				{
-					this.gw.VTransactionReferencePanel_1.SetDocumentDate(date);
+					this.mFrame.VTransactionReferencePanel_1.SetDocumentDate(date);
 				}
-				this.gw.VTransactionReferencePanel_1.SetReferenceNumber(this.mTransaction.ReferenceNumber);
-				this.gw.VTransactionReferencePanel_1.SetPostingText(this.mTransaction.PostingText);
+				this.mFrame.VTransactionReferencePanel_1.SetReferenceNumber(this.mTransaction.ReferenceNumber);
+				this.mFrame.VTransactionReferencePanel_1.SetPostingText(this.mTransaction.PostingText);
 				decimal amount = this.mTransaction.Amount;
-				this.gw.AmountNumberField.SetFixed(amount);
+				this.mFrame.AmountNumberField.SetFixed(amount);
 				if (this.mTransaction.HasAssetAccount)
 				{
-					this.gw.AssetAccountEditPanel.Text = this.mTransaction.AssetAccount.GetCode().ToString();
-					this.gw.AssetAccountShortEdit.Text = this.mTransaction.AssetAccount.GetShortname().ToString();
+					this.mFrame.AssetAccountEditPanel.Text = this.mTransaction.AssetAccount.GetCode().ToString();
+					this.mFrame.AssetAccountShortEdit.Text = this.mTransaction.AssetAccount.GetShortname().ToString();
 				}
 				else
 				{
-					this.gw.AssetAccountEditPanel.Text = "";
-					this.gw.AssetAccountShortEdit.Text = "";
+					this.mFrame.AssetAccountEditPanel.Text = "";
+					this.mFrame.AssetAccountShortEdit.Text = "";
 				}
-				this.gw.ExternalAuditCheckBox.Checked = this.mTransaction.BasedOnExternalAudit;
-				this.gw.PostCheckBox.Checked = this.mTransaction.Post;
+				this.mFrame.ExternalAuditCheckBox.Checked = this.mTransaction.BasedOnExternalAudit;
+				this.mFrame.PostCheckBox.Checked = this.mTransaction.Post;
 				if (this.mTransaction.HasProcessingTime)
 				{
-					this.gw.ProcessingTimeComboBox.SelectedIndex = this.mProcessingTimeEnumStringList.GetIndex(this.mTransaction.ProcessingTime);
+					this.mFrame.ProcessingTimeComboBox.SelectedIndex = this.mProcessingTimeEnumStringList.GetIndex(this.mTransaction.ProcessingTime);
 				}
-				this.gw.NoteMemo.Text = this.mTransaction.Note;
-				this.mStateHelper.SetAnalysisCodes(this.mTransaction.AnalysisCodesObj, this.gw.AnalysisCodesGrid);
+				this.mFrame.NoteMemo.Text = this.mTransaction.Note;
+				this.mStateHelper.SetAnalysisCodes(this.mTransaction.AnalysisCodesObj, this.mFrame.AnalysisCodesGrid);
 				// This runs last so that the Post checkbox's enabled state matches the loaded
 				// external-audit flag. If the flag is off, Post is forced back to checked.
 				this.ExternalAuditCheckBoxClick();
@@ -106,28 +112,28 @@ namespace VFixedAsset{
 		
 		public override void RetrieveData(){
 			VDate transactionDate = null;
-			this.gw.VFATransactionDateFinancialYearPanel_1.GetDate(ref transactionDate);
+			this.mFrame.VFATransactionDateFinancialYearPanel_1.GetDate(ref transactionDate);
 			using (transactionDate)
 			{
 				this.mTransaction.TransactionDate = transactionDate.ToDateTime();
 			}
-			this.mTransaction.FinancialYear = this.gw.VFATransactionDateFinancialYearPanel_1.GetFinancialYear();
-			int selectedIndex = this.gw.DepreciationAreaComboBox.SelectedIndex;
+			this.mTransaction.FinancialYear = this.mFrame.VFATransactionDateFinancialYearPanel_1.GetFinancialYear();
+			int selectedIndex = this.mFrame.DepreciationAreaComboBox.SelectedIndex;
 			this.mTransaction.DepreciationAreaShort = this.mDepreciationAreaStringList.GetObject(ref selectedIndex).DepreciationAreaShortObject;
 			this.mTransaction.TransactionType = this.mTransactionType;
 			VDate documentDate = null;
-			this.gw.VTransactionReferencePanel_1.GetDocumentDate(ref documentDate);
+			this.mFrame.VTransactionReferencePanel_1.GetDocumentDate(ref documentDate);
 			using (documentDate)
 			{
 				this.mTransaction.DocumentDate = documentDate.ToDateTime();
 			}
-			this.mTransaction.ReferenceNumber = this.gw.VTransactionReferencePanel_1.GetReferenceNumber();
-			this.mTransaction.PostingText = this.gw.VTransactionReferencePanel_1.GetPostingText();
-			decimal @decimal = this.gw.AmountNumberField.GetDecimal();
+			this.mTransaction.ReferenceNumber = this.mFrame.VTransactionReferencePanel_1.GetReferenceNumber();
+			this.mTransaction.PostingText = this.mFrame.VTransactionReferencePanel_1.GetPostingText();
+			decimal @decimal = this.mFrame.AmountNumberField.GetDecimal();
 			this.mTransaction.Amount = @decimal;
 			// Index 0 of the method list means "no new method", so index 0 or no selection clears
 			// any method.
-			if (this.gw.NewMethodComboBox.SelectedIndex <= 0)
+			if (this.mFrame.NewMethodComboBox.SelectedIndex <= 0)
 			{
 				this.mTransaction.ClearDepreciationMethod();
 			}
@@ -135,7 +141,7 @@ namespace VFixedAsset{
 			{
 				try
 				{
-					int selectedIndex2 = this.gw.NewMethodComboBox.SelectedIndex;
+					int selectedIndex2 = this.mFrame.NewMethodComboBox.SelectedIndex;
 					this.mTransaction.DepreciationMethodShort = this.mCalculationMethodStringList.GetObject(ref selectedIndex2);
 				}
 				catch (VException ex)
@@ -144,21 +150,21 @@ namespace VFixedAsset{
 					this.mTransaction.ClearDepreciationMethod();
 				}
 			}
-			this.mTransaction.BasedOnExternalAudit = this.gw.ExternalAuditCheckBox.Checked;
-			this.mTransaction.Post = this.gw.PostCheckBox.Checked;
+			this.mTransaction.BasedOnExternalAudit = this.mFrame.ExternalAuditCheckBox.Checked;
+			this.mTransaction.Post = this.mFrame.PostCheckBox.Checked;
 			if (this.mTransaction.HasProcessingTime)
 			{
-				this.mTransaction.ProcessingTime = this.mProcessingTimeEnumStringList.GetEnum(this.gw.ProcessingTimeComboBox.SelectedIndex);
+				this.mTransaction.ProcessingTime = this.mProcessingTimeEnumStringList.GetEnum(this.mFrame.ProcessingTimeComboBox.SelectedIndex);
 			}
-			this.mTransaction.Note = this.gw.NoteMemo.Text;
-			List<VString> analysisCodes = this.mStateHelper.GetAnalysisCodes(this.gw.AnalysisCodesGrid);
+			this.mTransaction.Note = this.mFrame.NoteMemo.Text;
+			List<VString> analysisCodes = this.mStateHelper.GetAnalysisCodes(this.mFrame.AnalysisCodesGrid);
 			this.mTransaction.AnalysisCodesObj = analysisCodes;
 			// The transaction has received the codes, so the temporary vector is freed here.
 			NetHelpers.delVec<VString>(ref analysisCodes);
 		}
 		
 		public override void Initialize(){
-			this.gw.SetState(this);
+			this.mFrame.SetState(this);
 			try
 			{
 				this.CheckCompany();
@@ -178,10 +184,10 @@ namespace VFixedAsset{
 					this.InitTransaction();
 					base.SetChanged(false);
 				}
-				this.gw.GrantPanel.Visible = this.IsGrant();
-				this.gw.ExternalAuditPanel.Visible = (this.IsWriteDownCurrValue() || this.IsWriteUp());
-				this.gw.PostPanel.Visible = this.IsWriteDownCurrValue();
-				this.gw.ProcessingTimePanel.Visible = (this.IsWriteDownCurrValue() || this.IsWriteUp());
+				this.mFrame.GrantPanel.Visible = this.IsGrant();
+				this.mFrame.ExternalAuditPanel.Visible = (this.IsWriteDownCurrValue() || this.IsWriteUp());
+				this.mFrame.PostPanel.Visible = this.IsWriteDownCurrValue();
+				this.mFrame.ProcessingTimePanel.Visible = (this.IsWriteDownCurrValue() || this.IsWriteUp());
 				this.FillData();
 				this.mNewInitialize = true;
 			}
@@ -228,10 +234,10 @@ namespace VFixedAsset{
 		public override void TranslationStarted(){
 			// Refilling the items resets the selection, so the index is saved and restored around
 			// the refill.
-			int selectedIndex = this.gw.ProcessingTimeComboBox.SelectedIndex;
-			this.gw.ProcessingTimeComboBox.Items.Clear();
-			this.gw.ProcessingTimeComboBox.Items.AddRange(this.mProcessingTimeEnumStringList.Strings.ToArray());
-			this.gw.ProcessingTimeComboBox.SelectedIndex = selectedIndex;
+			int selectedIndex = this.mFrame.ProcessingTimeComboBox.SelectedIndex;
+			this.mFrame.ProcessingTimeComboBox.Items.Clear();
+			this.mFrame.ProcessingTimeComboBox.Items.AddRange(this.mProcessingTimeEnumStringList.Strings.ToArray());
+			this.mFrame.ProcessingTimeComboBox.SelectedIndex = selectedIndex;
 		}
 		
 		public void DocumentDateFieldExit(){
@@ -239,7 +245,7 @@ namespace VFixedAsset{
 			using (VWaitCursor vWaitCursor = new VWaitCursor())
 			{
 				VDate vDate = null;
-				this.gw.VTransactionReferencePanel_1.GetDocumentDate(ref vDate);
+				this.mFrame.VTransactionReferencePanel_1.GetDocumentDate(ref vDate);
 				bool isEmpty;
 				using (vDate)
 				{
@@ -251,12 +257,12 @@ namespace VFixedAsset{
 				{
 					using (VDate date = new VDate())
 					{
-						this.gw.VTransactionReferencePanel_1.SetDocumentDate(date);
+						this.mFrame.VTransactionReferencePanel_1.SetDocumentDate(date);
 					}
 				}
 				// This only warns when the date lies outside the chosen financial year; the date
 				// is kept.
-				this.CheckDateForCorrectFY(this.gw.VTransactionReferencePanel_1.DocumentDateField);
+				this.CheckDateForCorrectFY(this.mFrame.VTransactionReferencePanel_1.DocumentDateField);
 				try
 				{
 					if (this.mDepreciationArea != null)
@@ -266,7 +272,7 @@ namespace VFixedAsset{
 							TVMessageDialog.ShowMessage(this.mMessages.Strings[30]);
 							using (VDate date = new VDate())
 							{
-								this.gw.VTransactionReferencePanel_1.SetDocumentDate(date);
+								this.mFrame.VTransactionReferencePanel_1.SetDocumentDate(date);
 							}
 						}
 					}
@@ -284,7 +290,7 @@ namespace VFixedAsset{
 				{
 					DateTime retirementDate = fixedAssetShortData.RetirementDate;
 					VDate vDate2 = null;
-					this.gw.VTransactionReferencePanel_1.GetDocumentDate(ref vDate2);
+					this.mFrame.VTransactionReferencePanel_1.GetDocumentDate(ref vDate2);
 					bool isAfterRetirement;
 					using (vDate2)
 					{
@@ -295,7 +301,7 @@ namespace VFixedAsset{
 						TVMessageDialog.ShowMessage(this.mMessages.Strings[33]);
 						using (VDate documentDate = new VDate(fixedAssetShortData.RetirementDate))
 						{
-							this.gw.VTransactionReferencePanel_1.SetDocumentDate(documentDate);
+							this.mFrame.VTransactionReferencePanel_1.SetDocumentDate(documentDate);
 						}
 					}
 				}
@@ -306,7 +312,7 @@ namespace VFixedAsset{
 					return;
 				}
 				VDate vDate3 = null;
-				this.gw.VTransactionReferencePanel_1.GetDocumentDate(ref vDate3);
+				this.mFrame.VTransactionReferencePanel_1.GetDocumentDate(ref vDate3);
 				bool isBeforeDeprStart;
 				using (vDate3)
 				{
@@ -316,7 +322,7 @@ namespace VFixedAsset{
 				if (isBeforeDeprStart)
 				{
 					TVMessageDialog.ShowMessage(this.mMessages.Strings[34]);
-					this.gw.VTransactionReferencePanel_1.SetDocumentDate(this.mDeprStartDate);
+					this.mFrame.VTransactionReferencePanel_1.SetDocumentDate(this.mDeprStartDate);
 				}
 			}
 		}
@@ -344,10 +350,10 @@ namespace VFixedAsset{
 			int num2;
 			try
 			{
-				int selectedIndex = this.gw.DepreciationAreaComboBox.SelectedIndex;
+				int selectedIndex = this.mFrame.DepreciationAreaComboBox.SelectedIndex;
 				depreciationArea2 = this.mDepreciationAreaStringList.GetObject(ref selectedIndex);
 				this.mDepreciationArea = new AssetAccountingWrapper.DepreciationArea(depreciationArea2);
-				this.gw.CurrencyEdit.Text = this.mDepreciationArea.DepreciationAreaShortObject.Currency.Code;
+				this.mFrame.CurrencyEdit.Text = this.mDepreciationArea.DepreciationAreaShortObject.Currency.Code;
 			}
 			catch (VException ex2)
 			{
@@ -363,7 +369,7 @@ namespace VFixedAsset{
 				while (num2 < list.Count)
 				{
 					fixedAssetGroupArea = list[num2].FixedAssetGroupArea;
-					if (this.mDepreciationArea.IsEqual(this.gx.GetCachedArea(fixedAssetGroupArea.DepreciationAreaOid)))
+					if (this.mDepreciationArea.IsEqual(this.mController.GetCachedArea(fixedAssetGroupArea.DepreciationAreaOid)))
 					{
 						// IsStatusOk may clear the area selection itself. In that case the loop
 						// still stops, and SetEnabled then disables the inputs.
@@ -395,27 +401,27 @@ namespace VFixedAsset{
 								decimal num3 = list[num2].TotalGrants + totalDepreciation + totalSpecDepreciation + totalWriteDownCurrValue - totalWriteUp;
 								this.mMaxAmount = num3;
 							}
-							this.gw.NewMethodComboBox.Items.Clear();
-							this.gw.NewMethodComboBox.Items.AddRange(this.InitDepreciationComboBox().Strings.ToArray());
-							this.gw.NewMethodShortEdit.Text = "";
+							this.mFrame.NewMethodComboBox.Items.Clear();
+							this.mFrame.NewMethodComboBox.Items.AddRange(this.InitDepreciationComboBox().Strings.ToArray());
+							this.mFrame.NewMethodShortEdit.Text = "";
 							// If the group area has no depreciation method, the combo is locked on
 							// index 0, "no new method".
-							this.gw.NewMethodComboBox.Enabled = fixedAssetGroupArea.HasDepreciationMethod;
-							if (!this.gw.NewMethodComboBox.Enabled)
+							this.mFrame.NewMethodComboBox.Enabled = fixedAssetGroupArea.HasDepreciationMethod;
+							if (!this.mFrame.NewMethodComboBox.Enabled)
 							{
-								this.gw.NewMethodComboBox.SelectedIndex = 0;
+								this.mFrame.NewMethodComboBox.SelectedIndex = 0;
 							}
 							if (this.IsGrant())
 							{
 								// For a grant, an asset account is only possible when the area
 								// transfers financial or cost data. Otherwise any chosen account
 								// is dropped.
-								this.gw.AssetAccountEditPanel.Enabled = (this.mDepreciationArea.TransferDataFin || this.mDepreciationArea.TransferDataCost);
-								if (!this.gw.AssetAccountEditPanel.Enabled)
+								this.mFrame.AssetAccountEditPanel.Enabled = (this.mDepreciationArea.TransferDataFin || this.mDepreciationArea.TransferDataCost);
+								if (!this.mFrame.AssetAccountEditPanel.Enabled)
 								{
 									this.mTransaction.ClearAssetAccount();
-									this.gw.AssetAccountEditPanel.Text = "";
-									this.gw.AssetAccountShortEdit.Text = "";
+									this.mFrame.AssetAccountEditPanel.Text = "";
+									this.mFrame.AssetAccountShortEdit.Text = "";
 								}
 							}
 						}
@@ -436,19 +442,19 @@ namespace VFixedAsset{
 		public void NewMethodComboBoxChange(){
 			AssetAccountingWrapper.CalculationMethodShort calculationMethodShort = null;
 			this.FieldChange();
-			this.gw.NewMethodShortEdit.Text = "";
-			if (this.gw.NewMethodComboBox.SelectedIndex > 0)
+			this.mFrame.NewMethodShortEdit.Text = "";
+			if (this.mFrame.NewMethodComboBox.SelectedIndex > 0)
 			{
-				int selectedIndex = this.gw.NewMethodComboBox.SelectedIndex;
+				int selectedIndex = this.mFrame.NewMethodComboBox.SelectedIndex;
 				calculationMethodShort = this.mCalculationMethodStringList.GetObject(ref selectedIndex);
-				this.gw.NewMethodShortEdit.Text = calculationMethodShort.Shortname;
+				this.mFrame.NewMethodShortEdit.Text = calculationMethodShort.Shortname;
 			}
 		}
 		
 		public void AmountNumberFieldExit(){
 			int num = 0;
 			int num2 = -1;
-			decimal @decimal = this.gw.AmountNumberField.GetDecimal();
+			decimal @decimal = this.mFrame.AmountNumberField.GetDecimal();
 			// Sign convention: write-downs and grants are entered as positive numbers and
 			// write-ups as negative ones. A wrong sign is flipped, so -200 on a write-down becomes
 			// 200.
@@ -456,7 +462,7 @@ namespace VFixedAsset{
 			{
 				decimal num4 = num2;
 				@decimal *= num4;
-				this.gw.AmountNumberField.SetDecimal(@decimal);
+				this.mFrame.AmountNumberField.SetDecimal(@decimal);
 			}
 			this.CheckAmount();
 		}
@@ -466,16 +472,16 @@ namespace VFixedAsset{
 			AssetAccountingWrapper.CalculationMethodShort obj = null;
 			// The plan action starts disabled and is enabled only for a chosen method that has
 			// plan-specific data.
-			this.gw.DepreciationPlanAction.Enabled = false;
+			this.mFrame.DepreciationPlanAction.Enabled = false;
 			try
 			{
-				if (this.gw.NewMethodComboBox.SelectedIndex > 0)
+				if (this.mFrame.NewMethodComboBox.SelectedIndex > 0)
 				{
-					int selectedIndex = this.gw.NewMethodComboBox.SelectedIndex;
+					int selectedIndex = this.mFrame.NewMethodComboBox.SelectedIndex;
 					obj = this.mCalculationMethodStringList.GetObject(ref selectedIndex);
 					if (obj.GetCalcMethodByOid().HasDepreciationPlanSpecificData)
 					{
-						this.gw.DepreciationPlanAction.Enabled = true;
+						this.mFrame.DepreciationPlanAction.Enabled = true;
 					}
 				}
 			}
@@ -494,7 +500,7 @@ namespace VFixedAsset{
 			AssetAccountingWrapper.DepreciationPlanMethodData depreciationPlanMethodData = null;
 			try
 			{
-				int selectedIndex = this.gw.NewMethodComboBox.SelectedIndex;
+				int selectedIndex = this.mFrame.NewMethodComboBox.SelectedIndex;
 				AssetAccountingWrapper.CalculationMethodShort @object = this.mCalculationMethodStringList.GetObject(ref selectedIndex);
 				calculationMethod = @object.GetCalcMethodByOid();
 				if (calculationMethod.HasDepreciationPlanSpecificData)
@@ -530,7 +536,7 @@ namespace VFixedAsset{
 			bool flag = this.mTransaction.HasAssetAccount;
 			// SearchAccount updates flag. flag decides whether the account is set or cleared,
 			// whatever was there before.
-			nominalLedgerItemShort = this.mStateHelper.SearchAccount(tVSelectAccountForm, showDialog, ref flag, nominalLedgerItemShort2, NomledgerWrapper.AccountTypeEnum.IS_ASSET, this.gw.AssetAccountEditPanel, this.gw.AssetAccountShortEdit, AssetAccountingWrapper.ShowAccountTypeEnum.SHOW_ASSET_ACCOUNT);
+			nominalLedgerItemShort = this.mStateHelper.SearchAccount(tVSelectAccountForm, showDialog, ref flag, nominalLedgerItemShort2, NomledgerWrapper.AccountTypeEnum.ATE_ASSET, this.mFrame.AssetAccountEditPanel, this.mFrame.AssetAccountShortEdit, AssetAccountingWrapper.ShowAccountTypeEnum.NLASSET);
 			// Save is enabled only when a different account was picked.
 			if (nominalLedgerItemShort != null && !((object)nominalLedgerItemShort).Equals(this.mTransaction.AssetAccount))
 			{
@@ -555,16 +561,16 @@ namespace VFixedAsset{
 			this.FieldChange();
 			// Posting is only optional for transactions based on an external audit. Without one,
 			// Post is forced to checked.
-			this.gw.PostCheckBox.Enabled = this.gw.ExternalAuditCheckBox.Checked;
-			if (!this.gw.ExternalAuditCheckBox.Checked)
+			this.mFrame.PostCheckBox.Enabled = this.mFrame.ExternalAuditCheckBox.Checked;
+			if (!this.mFrame.ExternalAuditCheckBox.Checked)
 			{
-				this.gw.PostCheckBox.Checked = true;
+				this.mFrame.PostCheckBox.Checked = true;
 			}
 		}
 		
 		public void FieldChange(){
 			// Without a selected area the screen counts as unchanged, so there is nothing to save.
-			if (this.gw.DepreciationAreaComboBox.SelectedIndex != -1)
+			if (this.mFrame.DepreciationAreaComboBox.SelectedIndex != -1)
 			{
 				this.EnableSave();
 			}
@@ -588,16 +594,16 @@ namespace VFixedAsset{
 					disposable.Dispose();
 				}
 				this.mDepreciationAreaStringList = new VAssetAccountingStringLists.DepreciationAreaStringList(companyShort, false, true);
-				this.gw.DepreciationAreaComboBox.VItems = this.mDepreciationAreaStringList;
+				this.mFrame.DepreciationAreaComboBox.VItems = this.mDepreciationAreaStringList;
 			}
 			base.CheckCompany();
 			VDate date = null;
 			this.mStateHelper.GetDate(ref date);
 			using (date)
 			{
-				this.gw.VFATransactionDateFinancialYearPanel_1.SetDate(date);
+				this.mFrame.VFATransactionDateFinancialYearPanel_1.SetDate(date);
 			}
-			this.gw.VFATransactionDateFinancialYearPanel_1.SetCompanyShort(this.mStateHelper.GetCompanyShort());
+			this.mFrame.VFATransactionDateFinancialYearPanel_1.SetCompanyShort(this.mStateHelper.GetCompanyShort());
 		}
 		
 		private void InitTransaction(){
@@ -618,7 +624,7 @@ namespace VFixedAsset{
 			{
 				this.mTransaction.DepreciationAreaShort = this.mDepreciationAreaStringList.GetAreaBalanceSheet().DepreciationAreaShortObject;
 			}
-			this.mTransaction.TransactionType = this.gx.GetSelectedTransactionType();
+			this.mTransaction.TransactionType = this.mController.GetSelectedTransactionType();
 			this.mTransactionType = this.mTransaction.TransactionType;
 			VDate transactionDate = null;
 			this.mStateHelper.GetDate(ref transactionDate);
@@ -647,7 +653,7 @@ namespace VFixedAsset{
 		private void CheckDateForCorrectFY(TVDateField dateField){
 			// This check is skipped while the controller is in an update, so filling the form
 			// shows no warning.
-			if (!this.mDocumentController.IsInUpdate() && !this.gw.VFATransactionDateFinancialYearPanel_1.GetFinancialYear().IsValidForDate(dateField.GetDate()))
+			if (!this.mDocumentController.IsInUpdate() && !this.mFrame.VFATransactionDateFinancialYearPanel_1.GetFinancialYear().IsValidForDate(dateField.GetDate()))
 			{
 				TVMessageDialog.ShowMessage(this.mMessages.Strings[37]);
 			}
@@ -658,11 +664,11 @@ namespace VFixedAsset{
 			int num = -1;
 			// When the Back button is pressed, the amount is not checked, so leaving the screen
 			// shows no dialog.
-			if (this.gx.IsBackToolButtonPressed())
+			if (this.mController.IsBackToolButtonPressed())
 			{
 				return;
 			}
-			decimal num2 = this.gw.AmountNumberField.GetDecimal();
+			decimal num2 = this.mFrame.AmountNumberField.GetDecimal();
 			// Write-up amounts are negative, so they are flipped to compare against the positive
 			// cap. For example, -600 against a cap of 500 gets clamped to -500.
 			if (this.IsWriteUp())
@@ -683,13 +689,13 @@ namespace VFixedAsset{
 					return;
 				}
 				TVMessageDialog.ShowMessage(this.mMessages.Strings[35]);
-				this.gw.AmountNumberField.SetDecimal(this.mMaxAmount);
+				this.mFrame.AmountNumberField.SetDecimal(this.mMaxAmount);
 				return;
 			}
 			TVMessageDialog.ShowMessage(this.mMessages.Strings[36]);
 			decimal num4 = num;
 			decimal num5 = this.mMaxAmount * num4;
-			this.gw.AmountNumberField.SetDecimal(num5);
+			this.mFrame.AmountNumberField.SetDecimal(num5);
 		}
 		
 		private bool IsStatusOk(AssetAccountingWrapper.StatusEnum status){
@@ -725,10 +731,10 @@ namespace VFixedAsset{
 			if (!flag)
 			{
 				text = null;
-				text = string.Format(this.mMessages.Strings[32], this.gy.GetString(this.mTransactionType));
+				text = string.Format(this.mMessages.Strings[32], this.mTransactionEnumStringList.GetString(this.mTransactionType));
 				TVMessageDialog.ShowMessage(text);
-				this.gw.DepreciationAreaComboBox.SelectedIndex = -1;
-				this.gw.CurrencyEdit.Text = "";
+				this.mFrame.DepreciationAreaComboBox.SelectedIndex = -1;
+				this.mFrame.CurrencyEdit.Text = "";
 				this.FieldChange();
 			}
 			return flag;
@@ -747,7 +753,7 @@ namespace VFixedAsset{
 				// With no area or no asset data, the unfiltered list is used. Otherwise methods
 				// are filtered by asset type and area. If building the list fails, the field stays
 				// null.
-				if (this.gw.DepreciationAreaComboBox.SelectedIndex == -1 || !this.mBo.FixedAssetShort.HasFixedAssetShortData)
+				if (this.mFrame.DepreciationAreaComboBox.SelectedIndex == -1 || !this.mBo.FixedAssetShort.HasFixedAssetShortData)
 				{
 					this.mCalculationMethodStringList = new VAssetAccountingStringLists.CalculationMethodStringList(true);
 					result = this.mCalculationMethodStringList;
@@ -756,8 +762,8 @@ namespace VFixedAsset{
 				{
 					try
 					{
-						int selectedIndex = this.gw.DepreciationAreaComboBox.SelectedIndex;
-						this.mCalculationMethodStringList = new VAssetAccountingStringLists.CalculationMethodStringList(AssetAccountingWrapper.MethodTypeEnum.GROUP_FUNCTION, AssetAccountingWrapper.MethodTypeEnum.REAL_DEPRECIATION, this.mBo.FixedAssetShort.FixedAssetShortData.FixedAssetShortCommon.FixedAssetType, this.mDepreciationAreaStringList.GetObject(ref selectedIndex), true, this.mStateHelper.GetAssetaccountingSetup().IsPerformRelatedDepr);
+						int selectedIndex = this.mFrame.DepreciationAreaComboBox.SelectedIndex;
+						this.mCalculationMethodStringList = new VAssetAccountingStringLists.CalculationMethodStringList(AssetAccountingWrapper.MethodTypeEnum.DEPRECIATION, AssetAccountingWrapper.MethodTypeEnum.REAL_DEPRECIATION, this.mBo.FixedAssetShort.FixedAssetShortData.FixedAssetShortCommon.FixedAssetType, this.mDepreciationAreaStringList.GetObject(ref selectedIndex), true, this.mStateHelper.GetAssetaccountingSetup().IsPerformRelatedDepr);
 					}
 					catch (VException ex)
 					{
@@ -771,7 +777,7 @@ namespace VFixedAsset{
 		
 		private void SetEnabled(){
 			int num;
-			if (this.gw.DepreciationAreaComboBox.SelectedIndex != -1)
+			if (this.mFrame.DepreciationAreaComboBox.SelectedIndex != -1)
 			{
 				num = 1;
 			}
@@ -780,15 +786,15 @@ namespace VFixedAsset{
 				num = 0;
 			}
 			bool flag = num != 0;
-			this.gw.VTransactionReferencePanel_1.SetEnabled(flag);
-			this.gw.AmountNumberField.Enabled = flag;
-			this.gw.ProcessingTimeComboBox.Enabled = flag;
+			this.mFrame.VTransactionReferencePanel_1.SetEnabled(flag);
+			this.mFrame.AmountNumberField.Enabled = flag;
+			this.mFrame.ProcessingTimeComboBox.Enabled = flag;
 			// Enabling leaves the method combo and asset account alone, because
 			// DepreciationAreaComboBoxChange decides those for each area.
 			if (!flag)
 			{
-				this.gw.NewMethodComboBox.Enabled = flag;
-				this.gw.AssetAccountEditPanel.Enabled = flag;
+				this.mFrame.NewMethodComboBox.Enabled = flag;
+				this.mFrame.AssetAccountEditPanel.Enabled = flag;
 			}
 		}
 		

@@ -101,7 +101,7 @@ namespace VFixedAsset
             bool enabled = base.IsStateEnabled(stateId);
             if (stateId == StateNavigation.SUBASSET_STATE)
             {
-                return mBo != null && mBo.FixedAssetShort.FixedAssetShortData.MainSubAsset == MainSubEnum.Main && enabled;
+                return mBo != null && mBo.FixedAssetShort.FixedAssetShortData.MainSubAsset == MainSubEnum.MAIN_ASSET && enabled;
             }
             return enabled;
         }
@@ -303,7 +303,7 @@ namespace VFixedAsset
                 mFrame.DocumentGrid.SetCellValue(1, i, sizeInKb.op_Subscript(1));
                 int row = mFrame.DocumentGrid.DataToCellRowIndex(i);
                 int column = mFrame.DocumentGrid.DataToCellColumnIndex(0);
-                mFrame.DocumentGrid.AddMultiImage(column, row, 0, CellHAlign.haBeforeText, CellVAlign.vaCenter);
+                mFrame.DocumentGrid.AddMultiImage(column, row, 0, CellHAlign.Left, CellVAlign.Center);
                 // Without a dot, LastIndexOf gives -1 and the start becomes 0, so the whole name
                 // is compared as an extension and the default icon 43 is kept.
                 int extensionStart = filename.LastIndexOf(".");
@@ -363,6 +363,7 @@ namespace VFixedAsset
             mFrame.SaveDocumentDialog.Filter = "";
             int row = mFrame.DocumentGrid.GetSelectedRowIndex();
             string filename = mFrame.DocumentGrid.GetCellValueAsString(0, row);
+            mStream = mDocuments[row].Attachment;
             mFrame.SaveDocumentDialog.FileName = filename;
             mFrame.SaveDocumentDialog.RestoreDirectory = true;
             if (mFrame.SaveDocumentDialog.ShowDialog() == DialogResult.OK)

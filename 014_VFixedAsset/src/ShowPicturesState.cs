@@ -6,7 +6,6 @@ using System.Drawing.Printing;
 using System.Data;
 using System.Windows.Forms;
 using VWE.Framework.Base;
-using VCostingEditBase;
 using VCostingHelper;
 using VarCom10;
 using AssetAccountingWrapper;
@@ -138,7 +137,7 @@ namespace VFixedAsset
             #region FixedAssetPicture
 
             NetHelpers.delVec(ref mPictures);
-            mPictures = FixedAssetAttachment.GetFixedAssetAttachments(mBo.ObjectID, AssetAccountingWrapper.AttachmentEnum.ATT_FA);
+            mPictures = FixedAssetAttachment.GetFixedAssetAttachments(mBo.ObjectID, AssetAccountingWrapper.AttachmentEnum.attachmentPicture);
 
             #endregion
 
@@ -230,7 +229,7 @@ namespace VFixedAsset
       bool ok = base.IsStateEnabled(stateId);
       
       if (stateId == StateNavigation.SUBASSET_STATE)
-        return (mBo != null && mBo.FixedAssetShort.FixedAssetShortData.MainSubAsset == MainSubEnum.MAIN_FA && ok);
+        return (mBo != null && mBo.FixedAssetShort.FixedAssetShortData.MainSubAsset == MainSubEnum.MAIN_ASSET && ok);
 
       return ok;
     }
@@ -314,7 +313,7 @@ namespace VFixedAsset
 
           #region FixedAssetPicture
 
-          FixedAssetAttachment.SetFixedAssetAttachments(mPictures, mBo.ObjectID, AssetAccountingWrapper.AttachmentEnum.ATT_FA);
+          FixedAssetAttachment.SetFixedAssetAttachments(mPictures, mBo.ObjectID, AssetAccountingWrapper.AttachmentEnum.attachmentPicture);
 
           #endregion
 
@@ -600,9 +599,9 @@ namespace VFixedAsset
       Bitmap pic = null;
 
       pic = new Bitmap(mFrame.PictureImage.Image);
-      if (effect == EffectEnum.EE_MIRROR)
+      if (effect == EffectEnum.MirrorHorizEffect)
         pic.RotateFlip(RotateFlipType.RotateNoneFlipX);
-      else if (effect == EffectEnum.EE_UPSIDEDOWN)
+      else if (effect == EffectEnum.MirrorVertEffect)
         pic.RotateFlip(RotateFlipType.Rotate180FlipX);
       mFrame.PictureImage.Image = pic;
     }

@@ -135,7 +135,7 @@ namespace VFixedAsset
           mFrame.CodeEdit.Text = mBo.Code;
           mFrame.ShortNameEdit.Text = mBo.LocalizedShortName;
 
-          if (mBo.FixedAssetShort.FixedAssetShortData.MainSubAsset == MainSubEnum.eSubAsset)
+          if (mBo.FixedAssetShort.FixedAssetShortData.MainSubAsset == MainSubEnum.SUB)
           {
             return;
           }
@@ -314,7 +314,7 @@ namespace VFixedAsset
         CheckCompany();
         mFixedAsset = new FixedAsset(mBo);
         // The page control is shown only for main assets.
-        mFrame.VPageControl1.Visible = mBo.FixedAssetShort.FixedAssetShortData.MainSubAsset == MainSubEnum.eMainAsset;
+        mFrame.VPageControl1.Visible = mBo.FixedAssetShort.FixedAssetShortData.MainSubAsset == MainSubEnum.MAIN_ASSET;
         FillData();
       }
       mDocumentController.UpdateActions();
@@ -371,7 +371,7 @@ namespace VFixedAsset
     {
       if (col == 4)
       {
-        format = VFormatType.FORMAT_DATE;
+        format = VFormatType.Date;
         return;
       }
 
@@ -379,31 +379,31 @@ namespace VFixedAsset
       {
         case 5:
           {
-            format = VFormatType.FORMAT_CURRENCY;
+            format = VFormatType.Currency;
             decimalPlaces = 2;
             break;
           }
         case 6:
           {
-            format = VFormatType.FORMAT_CURRENCY;
+            format = VFormatType.Currency;
             decimalPlaces = 2;
             break;
           }
         case 7:
           {
-            format = VFormatType.FORMAT_CURRENCY;
+            format = VFormatType.Currency;
             decimalPlaces = 2;
             break;
           }
         case 8:
           {
-            format = VFormatType.FORMAT_CURRENCY;
+            format = VFormatType.Currency;
             decimalPlaces = 2;
             break;
           }
         case 9:
           {
-            format = VFormatType.FORMAT_CURRENCY;
+            format = VFormatType.Currency;
             decimalPlaces = 2;
             break;
           }

@@ -5,14 +5,13 @@ using VarCom10;
 using Burkovsky.Controls;
 using VWE.Framework.Base;
 using CostingStringLists;
-using NomdialogsBase;
+using VNomledgerDialogs;
 using NomledgerWrapper;
 using BasicCostingWrapper;
 
-using Breeze.Framework;
 using VFixedAsset;
-using AssetAccDialogsBase;
-using VAssetaccountingWrapper;
+using VAssetAccountingDialogs;
+using AssetAccountingWrapper;
 
 namespace VFixedAsset
 {

@@ -6,7 +6,7 @@ namespace VFixedAsset
 	using System.Drawing;
 	using System.ComponentModel;
 	using System.Windows.Forms;
-	using SelreRen.Windows.Forms;
+	using ForwardSoftware.Windows.Forms;
 
 	using VFrameworkComponents;
 	using VarCom10;
@@ -551,7 +551,7 @@ namespace VFixedAsset
 			this.Grid.VFixedColumns = 0;
 			this.Grid.VRowSelection = true;
 			this.Grid.OnCanEditCell += new OnCanEditCellEvent(this.GridVOnCanEditCell);
-			this.Grid.VOnFormatCell += new OnFormatCellEvent(this.GridVOnFormatCell);
+			this.Grid.OnFormatCell += new OnFormatCellEvent(this.GridVOnFormatCell);
 			this.Grid.OnGetFormatType += new OnGetFormatTypeEvent(this.GridGetFormatType);
 			this.Grid.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.GridClickCell);
 			this.Grid.CellPainting += new System.Windows.Forms.DataGridViewCellPaintingEventHandler(this.GridDrawCell);

@@ -3,11 +3,10 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using VarCom10;
 using VBusinessGraphics;
-using XLSExporter;
-using DRAVENIA.Framework;
-using DRAVENIA.Framework.BaseWrapper;
-using DRAVENIA.Framework.CostingWrapper;
-using DRAVENIA.Framework.AssetAccountingWrapper;
+using VWE.Framework;
+using BaseWrapper;
+using BasicCostingWrapper;
+using AssetAccountingWrapper;
 using VAssetaccountingComponents;
 
 namespace VFixedAsset
@@ -239,7 +238,7 @@ namespace VFixedAsset
             }
         }
 
-        private void AnalysisCodeSplitGridGetFormatType(int ACol, int Row, ref DRAVENIA.Framework.VFormatType vFormat, ref int DecimalPlaces)
+        private void AnalysisCodeSplitGridGetFormatType(int ACol, int Row, ref VarCom10.VFormatType vFormat, ref int DecimalPlaces)
         {
             if(mState != null)
             {
@@ -402,7 +401,7 @@ namespace VFixedAsset
 
         #region Asset details event handlers
 
-        private void VLanguageStringGrid1LanguageStringChange(System.Object Sender, DRAVENIA.Framework.BaseWrapper.Language language, ref System.String text) 
+        private void VLanguageStringGrid1LanguageStringChange(System.Object Sender, BaseWrapper.Language language, ref System.String text) 
         {
             // Any change to a language string only marks the record as changed. The cast to VState
             // assumes mState is always that type; any other type would throw InvalidCastException
@@ -549,7 +548,7 @@ namespace VFixedAsset
             }
         }
 
-        private void InsuranceGridGetFormatType(int ACol, int Row, ref DRAVENIA.Framework.VFormatType vFormat, ref int DecimalPlaces)
+        private void InsuranceGridGetFormatType(int ACol, int Row, ref VarCom10.VFormatType vFormat, ref int DecimalPlaces)
         {
             if(mState != null)
             {
@@ -665,7 +664,7 @@ namespace VFixedAsset
             }
         }
 
-        private void CostCentreGridGetFormatType(int ACol, int Row, ref DRAVENIA.Framework.VFormatType vFormat, ref int DecimalPlaces)
+        private void CostCentreGridGetFormatType(int ACol, int Row, ref VarCom10.VFormatType vFormat, ref int DecimalPlaces)
         {
             if(mState != null)
             {
@@ -706,7 +705,7 @@ namespace VFixedAsset
             }
         }
 
-        private void SupplierGridGetFormatType(int ACol, int Row, ref DRAVENIA.Framework.VFormatType vFormat, ref int DecimalPlaces)
+        private void SupplierGridGetFormatType(int ACol, int Row, ref VarCom10.VFormatType vFormat, ref int DecimalPlaces)
         {
             if(mState != null)
             {
@@ -933,13 +932,13 @@ namespace VFixedAsset
 		protected override void Dispose( bool disposing ) 
 		{
 			// When disposing, the frame's own components are released first; the finally block
-			// makes sure base.Dispose still runs if DisposeComponents throws, so the control's
+			// makes sure base.Dispose still runs if ReleaseHiddenTabSheets throws, so the control's
 			// handle and child controls are released either way.
 			if (disposing) 
 			{
                 try
                 {
-                    DisposeComponents();
+                    ReleaseHiddenTabSheets();
                 }
                 finally
                 {

@@ -994,7 +994,7 @@ namespace VFixedAsset
             this.CostCentreGrid.VRowSelection = false;
             this.CostCentreGrid.OnCheckBoxClick += new VarCom10.OnCheckBoxClickEvent(this.CostCentreGridCheckBoxClick);
             this.CostCentreGrid.OnCellValidate += new VarCom10.OnCellValidateEvent(this.CostCentreGridCellValidate);
-            this.CostCentreGrid.VOnDetailInvoked += new VarCom10.OnDetailInvokedEvent(this.CostCentreGridVOnDetailInvoked);
+            this.CostCentreGrid.OnDetailInvoked += new VarCom10.OnDetailInvokedEvent(this.CostCentreGridVOnDetailInvoked);
             this.CostCentreGrid.OnCanEditCell += new VarCom10.OnCanEditCellEvent(this.CostCentreGridVOnCanEditCell);
             this.CostCentreGrid.OnGetFormatType += new VarCom10.OnGetFormatTypeEvent(this.CostCentreGridGetFormatType);
             this.CostCentreGrid.CurrentCellDirtyStateChanged += new System.EventHandler(this.FieldChange);
@@ -1155,7 +1155,7 @@ namespace VFixedAsset
             this.InsuranceGrid.OnCellValidate += new VarCom10.OnCellValidateEvent(this.InsuranceGridCellValidate);
             this.InsuranceGrid.OnComboChange += new VarCom10.OnComboChangeEvent(this.InsuranceGridComboChange);
             this.InsuranceGrid.OnCanEditCell += new VarCom10.OnCanEditCellEvent(this.InsuranceGridVOnCanEditCell);
-            this.InsuranceGrid.VOnFormatCell += new VarCom10.OnFormatCellEvent(this.InsuranceGridVOnFormatCell);
+            this.InsuranceGrid.OnFormatCell += new VarCom10.OnFormatCellEvent(this.InsuranceGridVOnFormatCell);
             this.InsuranceGrid.OnGetFormatType += new VarCom10.OnGetFormatTypeEvent(this.InsuranceGridGetFormatType);
             this.InsuranceGrid.OnGetEditorType += new VarCom10.OnGetEditorTypeEvent(this.InsuranceGridGetEditorType);
             this.InsuranceGrid.CurrentCellDirtyStateChanged += new System.EventHandler(this.FieldChange);
@@ -1939,7 +1939,7 @@ namespace VFixedAsset
             this.DepreciationGrid.OnCellValidate += new VarCom10.OnCellValidateEvent(this.DepreciationGridCellValidate);
             this.DepreciationGrid.OnComboChange += new VarCom10.OnComboChangeEvent(this.DepreciationGridComboChange);
             this.DepreciationGrid.OnCellChanging += new VarCom10.OnCellChangingEvent(this.DepreciationGridCellChanging);
-            this.DepreciationGrid.VOnDetailInvoked += new VarCom10.OnDetailInvokedEvent(this.DepreciationGridVOnDetailInvoked);
+            this.DepreciationGrid.OnDetailInvoked += new VarCom10.OnDetailInvokedEvent(this.DepreciationGridVOnDetailInvoked);
             this.DepreciationGrid.OnCanEditCell += new VarCom10.OnCanEditCellEvent(this.DepreciationGridVOnCanEditCell);
             this.DepreciationGrid.OnGetEditorType += new VarCom10.OnGetEditorTypeEvent(this.DepreciationGridGetEditorType);
             this.DepreciationGrid.CurrentCellDirtyStateChanged += new System.EventHandler(this.FieldChange);
@@ -2118,7 +2118,7 @@ namespace VFixedAsset
             this.AnalysisCodeSplitGrid.VFixedColumns = 0;
             this.AnalysisCodeSplitGrid.VRowSelection = false;
             this.AnalysisCodeSplitGrid.OnCellValidate += new VarCom10.OnCellValidateEvent(this.AnalysisCodeSplitGridCellValidateWide);
-            this.AnalysisCodeSplitGrid.VOnDetailInvoked += new VarCom10.OnDetailInvokedEvent(this.AnalysisCodeSplitGridVOnDetailInvoked);
+            this.AnalysisCodeSplitGrid.OnDetailInvoked += new VarCom10.OnDetailInvokedEvent(this.AnalysisCodeSplitGridVOnDetailInvoked);
             this.AnalysisCodeSplitGrid.OnCanEditCell += new VarCom10.OnCanEditCellEvent(this.AnalysisCodeSplitGridVOnCanEditCell);
             this.AnalysisCodeSplitGrid.OnGetFormatType += new VarCom10.OnGetFormatTypeEvent(this.AnalysisCodeSplitGridGetFormatType);
             this.AnalysisCodeSplitGrid.OnGetEditorType += new VarCom10.OnGetEditorTypeEvent(this.AnalysisCodeSplitGridGetEditorType);
@@ -2226,7 +2226,7 @@ namespace VFixedAsset
             this.AnalysisCodesGrid.VFixedColumns = 0;
             this.AnalysisCodesGrid.VRowSelection = false;
             this.AnalysisCodesGrid.OnCanEditCell += new VarCom10.OnCanEditCellEvent(this.AnalysisCodesGridVOnCanEditCell);
-            this.AnalysisCodesGrid.VOnFormatCell += new VarCom10.OnFormatCellEvent(this.AnalysisCodesGridVOnFormatCell);
+            this.AnalysisCodesGrid.OnFormatCell += new VarCom10.OnFormatCellEvent(this.AnalysisCodesGridVOnFormatCell);
             this.AnalysisCodesGrid.OnGetEditorType += new VarCom10.OnGetEditorTypeEvent(this.AnalysisCodesGridGetEditorType);
             this.AnalysisCodesGrid.CurrentCellDirtyStateChanged += new System.EventHandler(this.FieldChange);
             this.AnalysisCodesGrid.Leave += new System.EventHandler(this.AnalysisCodesGridExit);
@@ -2283,7 +2283,7 @@ namespace VFixedAsset
             this.TextGrid.Tag = "6094";
             this.TextGrid.VFixedColumns = 0;
             this.TextGrid.VRowSelection = false;
-            this.TextGrid.VOnFormatCell += new VarCom10.OnFormatCellEvent(this.TextGrid_VOnFormatCell);
+            this.TextGrid.OnFormatCell += new VarCom10.OnFormatCellEvent(this.TextGrid_VOnFormatCell);
             this.TextGrid.CurrentCellDirtyStateChanged += new System.EventHandler(this.FieldChange);
             // 
             // vDataGridEditColumn2

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using VarCom10;
 using BaseWrapper;
-using ActionListProvider;
 
 namespace VFixedAsset {
 	public partial class TVFixedAssetDetailFrame : ImageListUserControl {
@@ -191,7 +190,6 @@ namespace VFixedAsset {
 		/// GetState and SetState.
 		/// </summary>
 		protected FixedAssetDetailState mState;
-		private IContainer components;
 		/// <summary>
 		/// All controls, actions and menus are built by InitializeComponent, so none of the public
 		/// control fields can be used before the constructor returns.

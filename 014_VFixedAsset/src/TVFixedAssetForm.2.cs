@@ -54,10 +54,10 @@ namespace VFixedAsset
 			// the history list state must be created first.
 			mHistoryDataSource = new FixedAssetHistoryDataSource( mFixedAssetHistoryListState );
 			// The same detail state class is reused for history, told apart only by the history
-			// data source and FolderEnum.History. Changing the shared class changes both the main
+			// data source and FolderEnum.HISTORY. Changing the shared class changes both the main
 			// and history detail views.
 			mFixedAssetHistoryDetailState = new FixedAssetDetailState( VFixedAssetDetailFrame1_1, mFixedAssetController, mHistoryDataSource,
-																			   FolderEnum.History );
+																			   FolderEnum.HISTORY );
 			
 			// These cross-links can only be set once every state they refer to has been built, so
 			// they must stay after the constructor block.

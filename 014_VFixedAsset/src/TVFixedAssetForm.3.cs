@@ -5,9 +5,9 @@ using BaseWrapper;
 using AssetAccountingWrapper;
 using VAssetAccountingDialogs;
 using VarCom10;
-using Dalvador.Controls;
+using Burkovsky.Controls;
 using VCostingHelper;
-using VNomledgerHelpers;
+using NomledgerHelpers;
 
 namespace VFixedAsset
 {

@@ -541,7 +541,7 @@ namespace VFixedAsset
 
 		/// <summary>
 		/// When disposing, components are released in a try so the base form is always disposed,
-		/// even if DisposeComponents throws.
+		/// even if dispose throws.
 		/// </summary>
 		protected override void Dispose(bool disposing)
 		{
@@ -549,7 +549,7 @@ namespace VFixedAsset
 			{
 				try
 				{
-					DisposeComponents();
+					dispose();
 				}
 				finally
 				{

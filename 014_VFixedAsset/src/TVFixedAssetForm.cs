@@ -2,10 +2,8 @@ using System.Drawing;
 
 using VarCom10;
 using VNomledgerComponents;
-using VCostingEditBaseDialogs;
-using VCostingBaseDialogs;
 using VNomledgerDialogs;
-using VFrameworkStringLists;
+using FrameworkStringLists;
 using VWE.Framework;
 
 

@@ -4,11 +4,10 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;
 using VarCom10;
-using VarCom10.IGFUtils;
-using IGF.Framework;
+using VWE.Framework;
 using VFrameworkComponents;
 using VNomledgerComponents;
-using VNomledgerHelpers;
+using NomledgerHelpers;
 using VNomledgerDialogs;
 using VBusinessGraphics;
 
@@ -262,7 +261,7 @@ namespace VFixedAsset
 			this.FullDisposalGrid.VRowSelection = false;
 			this.FullDisposalGrid.OnCanEditCell += new VarCom10.OnCanEditCellEvent(this.GridVOnCanEditCell);
 			this.FullDisposalGrid.OnGetFormatType += new VarCom10.OnGetFormatTypeEvent(this.FullDisposalGridGetFormatType);
-			this.FullDisposalGrid.VOnFormatCell += new VarCom10.OnFormatCellEvent(this.FullDisposalGridVOnFormatCell);
+			this.FullDisposalGrid.OnFormatCell += new VarCom10.OnFormatCellEvent(this.FullDisposalGridVOnFormatCell);
 			this.FullDisposalGrid_column_0.HeaderText = "column#0";
 			this.FullDisposalGrid_column_0.Name = "FullDisposalGrid_column_0";
 			this.FullDisposalGrid_column_0.Width = 130;
@@ -298,7 +297,7 @@ namespace VFixedAsset
 			this.DepreciationBaseGrid.VRowSelection = false;
 			this.DepreciationBaseGrid.OnCanEditCell += new VarCom10.OnCanEditCellEvent(this.GridVOnCanEditCell);
 			this.DepreciationBaseGrid.OnGetFormatType += new VarCom10.OnGetFormatTypeEvent(this.DepreciationBaseGridGetFormatType);
-			this.DepreciationBaseGrid.VOnFormatCell += new VarCom10.OnFormatCellEvent(this.DepreciationBaseGridVOnFormatCell);
+			this.DepreciationBaseGrid.OnFormatCell += new VarCom10.OnFormatCellEvent(this.DepreciationBaseGridVOnFormatCell);
 			// 
 			// VPanel1
 			// 

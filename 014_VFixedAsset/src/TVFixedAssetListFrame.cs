@@ -545,7 +545,7 @@ namespace VFixedAsset
 				this.TreePanel = new TVPanel();
 				this.TreeView = new TVTreeView();
 				this.sharedImageList11 = new SharedImageList1(this.components);
-				this.BaseImageListSmall = ((ForwardSoftware.Windows.Forms.SharedImageLists)this.sharedImageList11).NewImageList(this.components, ((VarCom10.SharedImageList1)(object)this.sharedImageList11.GetSharedImageLists()).BaseImageListSmall);
+				this.BaseImageListSmall = ((VarCom10.SharedImageList1)this.sharedImageList11).NewImageList(this.components, ((VarCom10.SharedImageList1)(object)this.sharedImageList11.GetSharedImageLists()).BaseImageListSmall);
 				this.TreeHeadPanel = new TVPanel();
 				this.GroupGrid = new VStateGrid();
 				this.GroupGrid_column_0 = new VDataGridEditColumn();

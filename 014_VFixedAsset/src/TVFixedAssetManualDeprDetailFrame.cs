@@ -377,7 +377,7 @@ namespace VFixedAsset
 	this.PeriodsGrid.VRowSelection = false;
 	this.PeriodsGrid.OnCheckBoxClick += new OnCheckBoxClickEvent(this.PeriodsGridCheckBoxClick);
 	this.PeriodsGrid.OnCellValidate += new OnCellValidateEvent(this.PeriodsGridCellValidate);
-	this.PeriodsGrid.VOnDetailInvoked += new OnDetailInvokedEvent(this.PeriodsGridVOnDetailInvoked);
+	this.PeriodsGrid.OnDetailInvoked += new OnDetailInvokedEvent(this.PeriodsGridVOnDetailInvoked);
 	this.PeriodsGrid.OnCanEditCell += new OnCanEditCellEvent(this.PeriodsGridVOnCanEditCell);
 	this.PeriodsGrid.OnGetFormatType += new OnGetFormatTypeEvent(this.PeriodsGridGetFormatType);
 	this.PeriodsGrid.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.PeriodsGridGetCellColor);
@@ -625,7 +625,7 @@ namespace VFixedAsset
 	this.AnalysisCodesGrid.VFixedColumns = 0;
 	this.AnalysisCodesGrid.VRowSelection = false;
 	this.AnalysisCodesGrid.OnCanEditCell += new OnCanEditCellEvent(this.AnalysisCodesGridVOnCanEditCell);
-	this.AnalysisCodesGrid.VOnFormatCell += new OnFormatCellEvent(this.AnalysisCodesGridVOnFormatCell);
+	this.AnalysisCodesGrid.OnFormatCell += new OnFormatCellEvent(this.AnalysisCodesGridVOnFormatCell);
 	this.AnalysisCodesGrid.OnGetEditorType += new OnGetEditorTypeEvent(this.AnalysisCodesGridGetEditorType);
 	// 
 	// AnalysisCodesGrid_column_0

@@ -539,7 +539,7 @@ namespace VFixedAsset
       this.PeriodsGrid.VFixedColumns = 0;
       this.PeriodsGrid.VRowSelection = false;
       this.PeriodsGrid.OnCellValidate += new OnCellValidateEvent(this.PeriodsGridCellValidate);
-      this.PeriodsGrid.VOnDetailInvoked += new OnDetailInvokedEvent(this.PeriodsGridVOnDetailInvoked);
+      this.PeriodsGrid.OnDetailInvoked += new OnDetailInvokedEvent(this.PeriodsGridVOnDetailInvoked);
       this.PeriodsGrid.OnCanEditCell += new OnCanEditCellEvent(this.PeriodsGridVOnCanEditCell);
       this.PeriodsGrid.OnGetFormatType += new OnGetFormatTypeEvent(this.PeriodsGridGetFormatType);
       this.PeriodsGrid.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.PeriodsGridGetCellColor);

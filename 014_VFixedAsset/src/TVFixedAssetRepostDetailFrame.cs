@@ -7,16 +7,14 @@ using System.Windows.Forms;
 using Burkovsky.Controls;
 using VarCom10;
 using VFrameworkComponents;
-using VCostingBaseDialogs;
 using VNomledgerDialogs;
 using VNomledgerComponents;
 using VPersonalAccountDialogs;
 using VBusinessGraphics;
 using VAssetaccountingComponents;
-using VFrameworkStringLists;
+using FrameworkStringLists;
 using VAssetAccountingStringLists;
 using VWE.Framework.Base;
-using VWE.Framework.WinForms;
 using VAssetAccountingDialogs;
 
 namespace VFixedAsset
@@ -744,7 +742,7 @@ namespace VFixedAsset
 			this.AnalysisCodesGrid.VRowSelection = false;
 			this.AnalysisCodesGrid.OnGetEditorType += new OnGetEditorTypeEvent(this.AnalysisCodesGridGetEditorType);
 			this.AnalysisCodesGrid.OnCanEditCell += new OnCanEditCellEvent(this.AnalysisCodesGridVOnCanEditCell);
-			this.AnalysisCodesGrid.VOnFormatCell += new OnFormatCellEvent(this.AnalysisCodesGridVOnFormatCell);
+			this.AnalysisCodesGrid.OnFormatCell += new OnFormatCellEvent(this.AnalysisCodesGridVOnFormatCell);
 			this.AnalysisCodesGrid_column_0.HeaderText = "Code";
 			this.AnalysisCodesGrid_column_0.Name = "AnalysisCodesGrid_column_0";
 			this.AnalysisCodesGrid_column_0.Width = 150;

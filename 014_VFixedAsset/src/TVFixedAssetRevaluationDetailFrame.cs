@@ -687,7 +687,7 @@ this.AnalysisCodesGrid_column_1});
         this.AnalysisCodesGrid.VFixedColumns = 0;
         this.AnalysisCodesGrid.VRowSelection = false;
         this.AnalysisCodesGrid.OnCanEditCell += new OnCanEditCellEvent(this.AnalysisCodesGridVOnCanEditCell);
-        this.AnalysisCodesGrid.VOnFormatCell += new OnFormatCellEvent(this.AnalysisCodesGridVOnFormatCell);
+        this.AnalysisCodesGrid.OnFormatCell += new OnFormatCellEvent(this.AnalysisCodesGridVOnFormatCell);
         this.AnalysisCodesGrid.OnGetEditorType += new OnGetEditorTypeEvent(this.AnalysisCodesGridGetEditorType);
         // 
         // AnalysisCodesGrid_column_0

@@ -6,13 +6,12 @@ using System.Windows.Forms;
 using VarCom10;
 using VFrameworkComponents;
 using VCostingHelper;
-using VFrameworkStringLists;
-using VNomledgerStringLists;
-using VersionConstants;
+using FrameworkStringLists;
+using NomledgerStringLists;
 using VFixedAsset;
-using VFixedAssetAccountingComponents;
+using VAssetaccountingComponents;
 using VPersonalAccountDialogs;
-using VNomledgerHelpers;
+using NomledgerHelpers;
 using VNomledgerComponents;
 
 namespace VFixedAsset

@@ -4,8 +4,7 @@ using System.Windows.Forms;
 using Burkovsky.Controls;
 using ForwardSoftware.Windows.Forms;
 using VarCom10;
-using VAssetAccounting.Framework.Common.Globalisation;
-using VAssetAccountingComponents;
+using VAssetaccountingComponents;
 
 namespace VFixedAsset
 {
@@ -325,7 +324,7 @@ namespace VFixedAsset
             this.DepreciationAreasGrid3.VRowSelection = false;
             this.DepreciationAreasGrid3.OnCheckBoxClick += new OnCheckBoxClickEvent(this.DepreciationAreasGrid3CheckBoxClick);
             this.DepreciationAreasGrid3.OnCellValidate += new OnCellValidateEvent(this.DepreciationAreasGrid3CellValidate);
-            this.DepreciationAreasGrid3.VOnDetailInvoked += new OnDetailInvokedEvent(this.DepreciationAreasGrid3VOnDetailInvoked);
+            this.DepreciationAreasGrid3.OnDetailInvoked += new OnDetailInvokedEvent(this.DepreciationAreasGrid3VOnDetailInvoked);
             this.DepreciationAreasGrid3.OnCanEditCell += new OnCanEditCellEvent(this.DepreciationAreasGrid3VOnCanEditCell);
             this.DepreciationAreasGrid3.OnGetFormatType += new OnGetFormatTypeEvent(this.DepreciationAreasGrid3GetFormatType);
             this.DepreciationAreasGrid3.Enter += new System.EventHandler(this.DepreciationAreasGrid3Enter);
@@ -761,7 +760,7 @@ namespace VFixedAsset
             this.DepreciationAreasGrid4.VFixedColumns = 0;
             this.DepreciationAreasGrid4.VRowSelection = false;
             this.DepreciationAreasGrid4.OnCellValidate += new OnCellValidateEvent(this.DepreciationAreasGrid4CellValidateWide);
-            this.DepreciationAreasGrid4.VOnDetailInvoked += new OnDetailInvokedEvent(this.DepreciationAreasGrid4VOnDetailInvoked);
+            this.DepreciationAreasGrid4.OnDetailInvoked += new OnDetailInvokedEvent(this.DepreciationAreasGrid4VOnDetailInvoked);
             this.DepreciationAreasGrid4.OnCanEditCell += new OnCanEditCellEvent(this.DepreciationAreasGrid4VOnCanEditCell);
             this.DepreciationAreasGrid4.OnGetFormatType += new OnGetFormatTypeEvent(this.DepreciationAreasGrid4GetFormatType);
             this.DepreciationAreasGrid4.Enter += new System.EventHandler(this.DepreciationAreasGrid4Enter);
@@ -1061,7 +1060,7 @@ namespace VFixedAsset
             this.DepreciationAreasGrid5.VRowSelection = false;
             this.DepreciationAreasGrid5.OnCheckBoxClick += new OnCheckBoxClickEvent(this.DepreciationAreasGrid5_OnCheckBoxClick);
             this.DepreciationAreasGrid5.OnCellValidate += new OnCellValidateEvent(this.DepreciationAreasGrid5_OnCellValidate);
-            this.DepreciationAreasGrid5.VOnDetailInvoked += new OnDetailInvokedEvent(this.DepreciationAreasGrid5_VOnDetailInvoked);
+            this.DepreciationAreasGrid5.OnDetailInvoked += new OnDetailInvokedEvent(this.DepreciationAreasGrid5_VOnDetailInvoked);
             this.DepreciationAreasGrid5.OnCanEditCell += new OnCanEditCellEvent(this.DepreciationAreasGrid5_OnCanEditCell);
             this.DepreciationAreasGrid5.OnGetFormatType += new OnGetFormatTypeEvent(this.DepreciationAreasGrid5_OnGetFormatType);
             this.DepreciationAreasGrid5.OnGetEditorType += new OnGetEditorTypeEvent(this.DepreciationAreasGrid5_OnGetEditorType);
@@ -1945,7 +1944,7 @@ namespace VFixedAsset
             this.AnalysisCodesGrid.VFixedColumns = 0;
             this.AnalysisCodesGrid.VRowSelection = false;
             this.AnalysisCodesGrid.OnCanEditCell += new OnCanEditCellEvent(this.AnalysisCodesGridVOnCanEditCell);
-            this.AnalysisCodesGrid.VOnFormatCell += new OnFormatCellEvent(this.AnalysisCodesGridVOnFormatCell);
+            this.AnalysisCodesGrid.OnFormatCell += new OnFormatCellEvent(this.AnalysisCodesGridVOnFormatCell);
             this.AnalysisCodesGrid.OnGetEditorType += new OnGetEditorTypeEvent(this.AnalysisCodesGridGetEditorType);
             // 
             // AnalysisCodesGrid_column_0

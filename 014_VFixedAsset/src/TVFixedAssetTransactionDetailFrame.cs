@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using AssetAccountingWrapper;
 using System.Runtime.InteropServices;
 using VarCom10;
-using VarCom10.GridView;
 #endregion
 
 

@@ -80,16 +80,16 @@ namespace VFixedAsset
 			// 
 			// VPanel1
 			// 
-			((Burkovsky.Controls.ActionListProvider)ActionList1).SetAction(VPanel1, (Burkovsky.Controls.TTntAction)null);
+			((VarCom10.TTntActionList)ActionList1).SetAction(VPanel1, (Burkovsky.Controls.TTntAction)null);
 			((Control)VPanel1).Controls.Add(VFATransactionDateFinancialYearPanel_1);
 			// 
 			// DetailsTabSheet
 			// 
-			((Burkovsky.Controls.ActionListProvider)ActionList1).SetAction(DetailsTabSheet, (Burkovsky.Controls.TTntAction)null);
+			((VarCom10.TTntActionList)ActionList1).SetAction(DetailsTabSheet, (Burkovsky.Controls.TTntAction)null);
 			// 
 			// Head1Panel
 			// 
-			((Burkovsky.Controls.ActionListProvider)ActionList1).SetAction(Head1Panel, (Burkovsky.Controls.TTntAction)null);
+			((VarCom10.TTntActionList)ActionList1).SetAction(Head1Panel, (Burkovsky.Controls.TTntAction)null);
 			// 
 			// TransactionTypePageControlWithoutTabs
 			// 
@@ -97,55 +97,55 @@ namespace VFixedAsset
 			// 
 			// DisposalTabSheet
 			// 
-			((Burkovsky.Controls.ActionListProvider)ActionList1).SetAction(DisposalTabSheet, (Burkovsky.Controls.TTntAction)null);
+			((VarCom10.TTntActionList)ActionList1).SetAction(DisposalTabSheet, (Burkovsky.Controls.TTntAction)null);
 			// 
 			// DefaultPanel
 			// 
-			((Burkovsky.Controls.ActionListProvider)ActionList1).SetAction(DefaultPanel, (Burkovsky.Controls.TTntAction)null);
+			((VarCom10.TTntActionList)ActionList1).SetAction(DefaultPanel, (Burkovsky.Controls.TTntAction)null);
 			// 
 			// SubAssetDisposalPanel
 			// 
-			((Burkovsky.Controls.ActionListProvider)ActionList1).SetAction(SubAssetDisposalPanel, (Burkovsky.Controls.TTntAction)null);
+			((VarCom10.TTntActionList)ActionList1).SetAction(SubAssetDisposalPanel, (Burkovsky.Controls.TTntAction)null);
 			// 
 			// ExistingAssetTabSheet
 			// 
-			((Burkovsky.Controls.ActionListProvider)ActionList1).SetAction(ExistingAssetTabSheet, (Burkovsky.Controls.TTntAction)null);
+			((VarCom10.TTntActionList)ActionList1).SetAction(ExistingAssetTabSheet, (Burkovsky.Controls.TTntAction)null);
 			((Control)ExistingAssetTabSheet).Location = new Point(4, 22);
 			((Control)ExistingAssetTabSheet).Size = new Size(954, 272);
 			// 
 			// NewAssetTabSheet
 			// 
-			((Burkovsky.Controls.ActionListProvider)ActionList1).SetAction(NewAssetTabSheet, (Burkovsky.Controls.TTntAction)null);
+			((VarCom10.TTntActionList)ActionList1).SetAction(NewAssetTabSheet, (Burkovsky.Controls.TTntAction)null);
 			// 
 			// PostCapitalizationTabSheet
 			// 
-			((Burkovsky.Controls.ActionListProvider)ActionList1).SetAction(PostCapitalizationTabSheet, (Burkovsky.Controls.TTntAction)null);
+			((VarCom10.TTntActionList)ActionList1).SetAction(PostCapitalizationTabSheet, (Burkovsky.Controls.TTntAction)null);
 			// 
 			// ExternalAuditCheckBox
 			// 
-			((Burkovsky.Controls.ActionListProvider)ActionList1).SetAction(ExternalAuditCheckBox, (Burkovsky.Controls.TTntAction)null);
+			((VarCom10.TTntActionList)ActionList1).SetAction(ExternalAuditCheckBox, (Burkovsky.Controls.TTntAction)null);
 			// 
 			// AmountPanel
 			// 
-			((Burkovsky.Controls.ActionListProvider)ActionList1).SetAction(AmountPanel, (Burkovsky.Controls.TTntAction)null);
+			((VarCom10.TTntActionList)ActionList1).SetAction(AmountPanel, (Burkovsky.Controls.TTntAction)null);
 			((Control)AmountPanel).Location = new Point(0, 218);
 			// 
 			// QuantityPanel
 			// 
-			((Burkovsky.Controls.ActionListProvider)ActionList1).SetAction(QuantityPanel, (Burkovsky.Controls.TTntAction)null);
+			((VarCom10.TTntActionList)ActionList1).SetAction(QuantityPanel, (Burkovsky.Controls.TTntAction)null);
 			((Control)QuantityPanel).Location = new Point(0, 195);
 			// 
 			// SupplierPanel
 			// 
-			((Burkovsky.Controls.ActionListProvider)ActionList1).SetAction(SupplierPanel, (Burkovsky.Controls.TTntAction)null);
+			((VarCom10.TTntActionList)ActionList1).SetAction(SupplierPanel, (Burkovsky.Controls.TTntAction)null);
 			// 
 			// CommissioningDatePanel
 			// 
-			((Burkovsky.Controls.ActionListProvider)ActionList1).SetAction(CommissioningDatePanel, (Burkovsky.Controls.TTntAction)null);
+			((VarCom10.TTntActionList)ActionList1).SetAction(CommissioningDatePanel, (Burkovsky.Controls.TTntAction)null);
 			// 
 			// Head2Panel
 			// 
-			((Burkovsky.Controls.ActionListProvider)ActionList1).SetAction(Head2Panel, (Burkovsky.Controls.TTntAction)null);
+			((VarCom10.TTntActionList)ActionList1).SetAction(Head2Panel, (Burkovsky.Controls.TTntAction)null);
 			((Control)Head2Panel).Size = new Size(962, 70);
 			// 
 			// VTransactionReferencePanel_1
@@ -158,25 +158,25 @@ namespace VFixedAsset
 			// 
 			// FullDisposalTabSheet
 			// 
-			((Burkovsky.Controls.ActionListProvider)ActionList1).SetAction(FullDisposalTabSheet, (Burkovsky.Controls.TTntAction)null);
+			((VarCom10.TTntActionList)ActionList1).SetAction(FullDisposalTabSheet, (Burkovsky.Controls.TTntAction)null);
 			((Control)FullDisposalTabSheet).Location = new Point(4, 22);
 			((Control)FullDisposalTabSheet).Size = new Size(954, 137);
 			// 
 			// PartialDisposalTabSheet
 			// 
-			((Burkovsky.Controls.ActionListProvider)ActionList1).SetAction(PartialDisposalTabSheet, (Burkovsky.Controls.TTntAction)null);
+			((VarCom10.TTntActionList)ActionList1).SetAction(PartialDisposalTabSheet, (Burkovsky.Controls.TTntAction)null);
 			// 
 			// PresetPanel
 			// 
-			((Burkovsky.Controls.ActionListProvider)ActionList1).SetAction(PresetPanel, (Burkovsky.Controls.TTntAction)null);
+			((VarCom10.TTntActionList)ActionList1).SetAction(PresetPanel, (Burkovsky.Controls.TTntAction)null);
 			// 
 			// AnalysisCodesTabSheet
 			// 
-			((Burkovsky.Controls.ActionListProvider)ActionList1).SetAction(AnalysisCodesTabSheet, (Burkovsky.Controls.TTntAction)null);
+			((VarCom10.TTntActionList)ActionList1).SetAction(AnalysisCodesTabSheet, (Burkovsky.Controls.TTntAction)null);
 			// 
 			// NoteTabSheet
 			// 
-			((Burkovsky.Controls.ActionListProvider)ActionList1).SetAction(NoteTabSheet, (Burkovsky.Controls.TTntAction)null);
+			((VarCom10.TTntActionList)ActionList1).SetAction(NoteTabSheet, (Burkovsky.Controls.TTntAction)null);
 			// 
 			// AllocationPanel
 			// 

@@ -5,15 +5,14 @@ using System.Windows.Forms;
 
 using ForwardSoftware.Windows.Forms;
 using VarCom10;
-using VFrameworkStringLists;
-using VNomledgerHelpers;
-using VNomledgerStringLists;
+using FrameworkStringLists;
+using NomledgerHelpers;
+using NomledgerStringLists;
 using VNomledgerComponents;
-using VAssetaccountingStringLists;
+using VAssetAccountingStringLists;
 using VAssetAccountingDialogs;
 using VFrameworkComponents;
 using VAssetaccountingComponents;
-using IGF.Framework.StringLists;
 
 namespace VFixedAsset
 {
@@ -63,7 +62,7 @@ namespace VFixedAsset
         private VarCom10.VDataGridEditColumn SplitGrid_column_Handlingtime;
         private VarCom10.VDataGridEditColumn SplitGrid_column_Count;
         private VarCom10.VDataGridEditColumn SplitGrid_column_HandlingTime;
-        public NomledgerComponents.TVTransactionDateFinancialYearPanel tvTransactionDateFinancialYearPanel1;
+        public VNomledgerComponents.TVTransactionDateFinancialYearPanel tvTransactionDateFinancialYearPanel1;
 		protected FixedAssetTransactionDetailState3 mState3;
         private VarCom10.SharedImageList1 sharedImageList11;
         protected internal System.Windows.Forms.ImageList BaseImageListSmall;
@@ -117,7 +116,7 @@ namespace VFixedAsset
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(TVFixedAssetTransactionDetailFrame3));
             this.VPanel3 = new VarCom10.TVPanel();
-            this.tvTransactionDateFinancialYearPanel1 = new NomledgerComponents.TVTransactionDateFinancialYearPanel();
+            this.tvTransactionDateFinancialYearPanel1 = new VNomledgerComponents.TVTransactionDateFinancialYearPanel();
             this.AccountLabel = new VarCom10.TVLabel();
             this.TransactionTypeLabel = new VarCom10.TVLabel();
             this.TransactionLabel = new VarCom10.TVLabel();
@@ -716,9 +715,9 @@ namespace VFixedAsset
             this.SplitGrid.VFixedColumns = 0;
             this.SplitGrid.VRowSelection = false;
             this.SplitGrid.OnCellValidate += new OnCellValidateEvent(SplitGridCellValidateWide);
-            this.SplitGrid.VOnDetailInvoked += new OnDetailInvokedEvent(SplitGridVOnDetailInvoked);
+            this.SplitGrid.OnDetailInvoked += new OnDetailInvokedEvent(SplitGridVOnDetailInvoked);
             this.SplitGrid.OnCanEditCell += new OnCanEditCellEvent(SplitGridVOnCanEditCell);
-            this.SplitGrid.VOnFormatCell += new OnFormatCellEvent(SplitGridVOnFormatCell);
+            this.SplitGrid.OnFormatCell += new OnFormatCellEvent(SplitGridVOnFormatCell);
             this.SplitGrid.OnGetEditorType += new OnGetEditorTypeEvent(SplitGrid_OnGetEditorType);
             this.SplitGrid.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(SplitGridGetCellColor);
             // 

@@ -4,7 +4,7 @@ namespace VFixedAsset
     using System.Runtime.ExceptionServices;
     using System.Runtime.InteropServices;
     using VarCom10;
-    using VNomledgerStringLists;
+    using NomledgerStringLists;
 
     public partial class TVFixedAssetTransactionsEditFrame : ImageListUserControl
     {

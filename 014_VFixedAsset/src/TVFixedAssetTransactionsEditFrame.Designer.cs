@@ -2427,7 +2427,7 @@ namespace VFixedAsset
             this.AnalysisCodesGrid.OnGetEditorType += new OnGetEditorTypeEvent(this.AnalysisCodesGridGetEditorType);
             this.AnalysisCodesGrid.OnCanEditCell += new OnCanEditCellEvent(this.AnalysisCodesGridVOnCanEditCell);
             this.AnalysisCodesGrid.CurrentCellDirtyStateChanged += new System.EventHandler(this.FieldChange);
-            this.AnalysisCodesGrid.VOnFormatCell += new OnFormatCellEvent(this.AnalysisCodesGridVOnFormatCell);
+            this.AnalysisCodesGrid.OnFormatCell += new OnFormatCellEvent(this.AnalysisCodesGridVOnFormatCell);
             // 
             // AnalysisCodesGrid_column_0
             // 

@@ -11,13 +11,12 @@ namespace VFixedAsset
 	using VarCom10;
 	using System.Collections.Generic;
 	using AssetAccountingWrapper;
-	using CashbookWrapper;
-	using CostingWrapper;
+	using BasicCostingWrapper;
 	using CostingStringLists;
 	using NomledgerStringLists;
 	using NomledgerWrapper;
 	using VAssetAccountingStringLists;
-	using IGF.Framework;
+	using VWE.Framework;
 
 	public class TVFixedAssetTransactionsForm : TVDocument
 	{

@@ -282,7 +282,7 @@ namespace VFixedAsset
       this.CodeLabel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
       this.CodeLabel.AutoTruncate = false;
       this.CodeLabel.BackColor = System.Drawing.Color.Transparent;
-      this.CodeLabel.CheckBox = (ButtonBase) null;
+      this.CodeLabel.CheckBox = (TVCheckBox) null;
       this.CodeLabel.FocusControl = (System.Windows.Forms.Control) null;
       this.CodeLabel.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte) 0);
       this.CodeLabel.Location = new System.Drawing.Point(116, 20);
@@ -298,7 +298,7 @@ namespace VFixedAsset
       this.ShortNameLabel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
       this.ShortNameLabel.AutoTruncate = false;
       this.ShortNameLabel.BackColor = System.Drawing.Color.Transparent;
-      this.ShortNameLabel.CheckBox = (ButtonBase) null;
+      this.ShortNameLabel.CheckBox = (TVCheckBox) null;
       this.ShortNameLabel.FocusControl = (System.Windows.Forms.Control) null;
       this.ShortNameLabel.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte) 0);
       this.ShortNameLabel.Location = new System.Drawing.Point(385, 20);
@@ -314,7 +314,7 @@ namespace VFixedAsset
       this.DepreciationAreasLabel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
       this.DepreciationAreasLabel.AutoTruncate = false;
       this.DepreciationAreasLabel.BackColor = System.Drawing.Color.Transparent;
-      this.DepreciationAreasLabel.CheckBox = (ButtonBase) null;
+      this.DepreciationAreasLabel.CheckBox = (TVCheckBox) null;
       this.DepreciationAreasLabel.FocusControl = (System.Windows.Forms.Control) null;
       this.DepreciationAreasLabel.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte) 0);
       this.DepreciationAreasLabel.Location = new System.Drawing.Point(55, 76);
@@ -330,7 +330,7 @@ namespace VFixedAsset
       this.FinancialYearLabel2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
       this.FinancialYearLabel2.AutoTruncate = false;
       this.FinancialYearLabel2.BackColor = System.Drawing.Color.Transparent;
-      this.FinancialYearLabel2.CheckBox = (ButtonBase) null;
+      this.FinancialYearLabel2.CheckBox = (TVCheckBox) null;
       this.FinancialYearLabel2.FocusControl = (System.Windows.Forms.Control) null;
       this.FinancialYearLabel2.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte) 0);
       this.FinancialYearLabel2.Location = new System.Drawing.Point(75, 99);
@@ -346,7 +346,7 @@ namespace VFixedAsset
       this.CurrencyLabel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
       this.CurrencyLabel.AutoTruncate = false;
       this.CurrencyLabel.BackColor = System.Drawing.Color.Transparent;
-      this.CurrencyLabel.CheckBox = (ButtonBase) null;
+      this.CurrencyLabel.CheckBox = (TVCheckBox) null;
       this.CurrencyLabel.FocusControl = (System.Windows.Forms.Control) null;
       this.CurrencyLabel.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte) 0);
       this.CurrencyLabel.Location = new System.Drawing.Point(393, 76);
@@ -362,7 +362,7 @@ namespace VFixedAsset
       this.PeriodLabel2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
       this.PeriodLabel2.AutoTruncate = false;
       this.PeriodLabel2.BackColor = System.Drawing.Color.Transparent;
-      this.PeriodLabel2.CheckBox = (ButtonBase) null;
+      this.PeriodLabel2.CheckBox = (TVCheckBox) null;
       this.PeriodLabel2.FocusControl = (System.Windows.Forms.Control) null;
       this.PeriodLabel2.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte) 0);
       this.PeriodLabel2.Location = new System.Drawing.Point(111, 122);
@@ -378,7 +378,7 @@ namespace VFixedAsset
       this.CanceledLabel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
       this.CanceledLabel.AutoTruncate = false;
       this.CanceledLabel.BackColor = System.Drawing.Color.Transparent;
-      this.CanceledLabel.CheckBox = (ButtonBase) this.CanceledCheckBox;
+      this.CanceledLabel.CheckBox = (TVCheckBox) this.CanceledCheckBox;
       this.CanceledLabel.FocusControl = (System.Windows.Forms.Control) null;
       this.CanceledLabel.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte) 0);
       this.CanceledLabel.Location = new System.Drawing.Point(33, 168);
@@ -403,7 +403,7 @@ namespace VFixedAsset
       this.SortLabel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
       this.SortLabel.AutoTruncate = false;
       this.SortLabel.BackColor = System.Drawing.Color.Transparent;
-      this.SortLabel.CheckBox = (ButtonBase) null;
+      this.SortLabel.CheckBox = (TVCheckBox) null;
       this.SortLabel.FocusControl = (System.Windows.Forms.Control) null;
       this.SortLabel.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte) 0);
       this.SortLabel.Location = new System.Drawing.Point(417, 168);
@@ -419,7 +419,7 @@ namespace VFixedAsset
       this.WhatLabel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
       this.WhatLabel.AutoTruncate = false;
       this.WhatLabel.BackColor = System.Drawing.Color.Transparent;
-      this.WhatLabel.CheckBox = (ButtonBase) null;
+      this.WhatLabel.CheckBox = (TVCheckBox) null;
       this.WhatLabel.FocusControl = (System.Windows.Forms.Control) null;
       this.WhatLabel.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, (byte) 0);
       this.WhatLabel.ForeColor = SystemColors.ControlText;
@@ -436,7 +436,7 @@ namespace VFixedAsset
       this.ProcessingDateLabel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
       this.ProcessingDateLabel.AutoTruncate = false;
       this.ProcessingDateLabel.BackColor = System.Drawing.Color.Transparent;
-      this.ProcessingDateLabel.CheckBox = (ButtonBase) null;
+      this.ProcessingDateLabel.CheckBox = (TVCheckBox) null;
       this.ProcessingDateLabel.FocusControl = (System.Windows.Forms.Control) null;
       this.ProcessingDateLabel.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte) 0);
       this.ProcessingDateLabel.Location = new System.Drawing.Point(64, 145);
@@ -452,7 +452,7 @@ namespace VFixedAsset
       this.ToLabel2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
       this.ToLabel2.AutoTruncate = false;
       this.ToLabel2.BackColor = System.Drawing.Color.Transparent;
-      this.ToLabel2.CheckBox = (ButtonBase) null;
+      this.ToLabel2.CheckBox = (TVCheckBox) null;
       this.ToLabel2.FocusControl = (System.Windows.Forms.Control) null;
       this.ToLabel2.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte) 0);
       this.ToLabel2.Location = new System.Drawing.Point(427, 145);
@@ -468,7 +468,7 @@ namespace VFixedAsset
       this.ToLabel1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
       this.ToLabel1.AutoTruncate = false;
       this.ToLabel1.BackColor = System.Drawing.Color.Transparent;
-      this.ToLabel1.CheckBox = (ButtonBase) null;
+      this.ToLabel1.CheckBox = (TVCheckBox) null;
       this.ToLabel1.FocusControl = (System.Windows.Forms.Control) null;
       this.ToLabel1.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte) 0);
       this.ToLabel1.Location = new System.Drawing.Point(427, 122);
@@ -568,7 +568,7 @@ namespace VFixedAsset
       this.HideBalancedLabel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
       this.HideBalancedLabel.AutoTruncate = false;
       this.HideBalancedLabel.BackColor = System.Drawing.Color.Transparent;
-      this.HideBalancedLabel.CheckBox = (ButtonBase) this.HideBalancedCheckBox;
+      this.HideBalancedLabel.CheckBox = (TVCheckBox) this.HideBalancedCheckBox;
       this.HideBalancedLabel.FocusControl = (System.Windows.Forms.Control) null;
       this.HideBalancedLabel.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte) 0);
       this.HideBalancedLabel.Location = new System.Drawing.Point(678, 168);

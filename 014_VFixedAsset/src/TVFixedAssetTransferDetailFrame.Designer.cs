@@ -399,9 +399,9 @@ namespace VFixedAsset
 			this.DepreciationAreasGrid.VRowSelection = false;
 			this.DepreciationAreasGrid.OnCheckBoxClick += new OnCheckBoxClickEvent(this.DepreciationAreasGridCheckBoxClick);
 			this.DepreciationAreasGrid.OnCellValidate += new OnCellValidateEvent(this.DepreciationAreasGridCellValidate);
-			this.DepreciationAreasGrid.VOnDetailInvoked += new OnDetailInvokedEvent(this.DepreciationAreasGrid_VOnDetailInvoked);
+			this.DepreciationAreasGrid.OnDetailInvoked += new OnDetailInvokedEvent(this.DepreciationAreasGrid_VOnDetailInvoked);
 			this.DepreciationAreasGrid.OnCanEditCell += new OnCanEditCellEvent(this.DepreciationAreasGridVOnCanEditCell);
-			this.DepreciationAreasGrid.VOnFormatCell += new OnFormatCellEvent(this.DepreciationAreasGrid_VOnFormatCell);
+			this.DepreciationAreasGrid.OnFormatCell += new OnFormatCellEvent(this.DepreciationAreasGrid_VOnFormatCell);
 			this.DepreciationAreasGrid.OnGetFormatType += new OnGetFormatTypeEvent(this.DepreciationAreasGridGetFormatType);
 			this.DepreciationAreasGrid.OnGetEditorType += new OnGetEditorTypeEvent(this.DepreciationAreasGridGetEditorType);
 			this.DepreciationAreasGrid.CurrentCellDirtyStateChanged += new System.EventHandler(this.FieldChange);
@@ -980,7 +980,7 @@ namespace VFixedAsset
 			this.AnalysisCodesGrid.VFixedColumns = 0;
 			this.AnalysisCodesGrid.VRowSelection = false;
 			this.AnalysisCodesGrid.OnCanEditCell += new OnCanEditCellEvent(this.AnalysisCodesGridVOnCanEditCell);
-			this.AnalysisCodesGrid.VOnFormatCell += new OnFormatCellEvent(this.AnalysisCodesGridVOnFormatCell);
+			this.AnalysisCodesGrid.OnFormatCell += new OnFormatCellEvent(this.AnalysisCodesGridVOnFormatCell);
 			this.AnalysisCodesGrid.OnGetEditorType += new OnGetEditorTypeEvent(this.AnalysisCodesGridGetEditorType);
 			// 
 			// AnalysisCodesGrid_column_0

@@ -646,7 +646,7 @@ namespace VFixedAsset
 			AnalysisCodesGrid.VFixedColumns = 0;
 			AnalysisCodesGrid.VRowSelection = false;
 			AnalysisCodesGrid.OnCanEditCell += new OnCanEditCellEvent(AnalysisCodesGridVOnCanEditCell);
-			AnalysisCodesGrid.VOnFormatCell += new OnFormatCellEvent(AnalysisCodesGridVOnFormatCell);
+			AnalysisCodesGrid.OnFormatCell += new OnFormatCellEvent(AnalysisCodesGridVOnFormatCell);
 			AnalysisCodesGrid.OnGetEditorType += new OnGetEditorTypeEvent(AnalysisCodesGridGetEditorType);
 			AnalysisCodesGrid_column_0.HeaderText = "Code";
 			AnalysisCodesGrid_column_0.Name = "AnalysisCodesGrid_column_0";

@@ -10,7 +10,6 @@ using AssetAccountingWrapper;
 using Burkovsky.Controls;
 using VarCom10;
 using VCostingHelper;
-using VCostingEditBaseDialogs;
 using VAssetAccountingDialogs;
 using VAssetAccountingStringLists;
 using VAssetaccountingSetup;
@@ -1117,7 +1116,7 @@ namespace VFixedAsset
       int sign = -1; // just to make it more obvious
       FixedAssetTransaction transaction = null;
       transaction = new FixedAssetTransaction(oldta);
-      transaction.TransactionType = TransactionEnum.DISPOSAL;
+      transaction.TransactionType = TransactionEnum.Disposal;
       transaction.TransactionDate = TransactionDateField.GetDate();
       transaction.FixedAssetTransferFrom = mFromFixedAsset.FixedAssetShort;
       transaction.FixedAssetTransferTo = mToFixedAsset.FixedAssetShort;
@@ -1209,7 +1208,7 @@ namespace VFixedAsset
 
       fixedAssetShort = null;
       filter.Company = mCompany;
-      filter.Type = FolderEnum.LEAF_NODE;
+      filter.Type = FolderEnum.ASSET;
       filter.Code = ToEditPanel.Text.Trim();
       if (mTVFASelectFixedAssetForm.ShowFixedAssets(filter, mustShow, false) == DialogResult.OK)
       {
@@ -1276,16 +1275,16 @@ namespace VFixedAsset
       switch (dataColumn)
       {
         case 1:
-          vFormat = VFormatType.ftCheckBox; break;
+          vFormat = VFormatType.Checkbox; break;
         case 3:
-          vFormat = VFormatType.ftMonetary;
+          vFormat = VFormatType.Currency;
           DecimalPlaces = 2; break;
       }
     }
 
     private void DepreciationAreasGrid_OnGetEditorType(int ACol, int ARow, ref TEditorType editor)
     {
-      editor = TEditorType.etString;
+      editor = TEditorType.String;
     }
 
     /// <summary>

@@ -528,7 +528,7 @@ namespace VFixedAsset
       this.DepreciationAreasGrid.VRowSelection = false;
       this.DepreciationAreasGrid.OnCheckBoxClick += new OnCheckBoxClickEvent(this.DepreciationAreasGrid_OnCheckBoxClick);
       this.DepreciationAreasGrid.OnCellValidate += new OnCellValidateEvent(this.DepreciationAreasGrid_OnCellValidate);
-      this.DepreciationAreasGrid.VOnDetailInvoked += new OnDetailInvokedEvent(this.DepreciationAreasGrid_VOnDetailInvoked);
+      this.DepreciationAreasGrid.OnDetailInvoked += new OnDetailInvokedEvent(this.DepreciationAreasGrid_VOnDetailInvoked);
       this.DepreciationAreasGrid.OnCanEditCell += new OnCanEditCellEvent(this.DepreciationAreasGrid_OnCanEditCell);
       this.DepreciationAreasGrid.OnGetFormatType += new OnGetFormatTypeEvent(this.DepreciationAreasGrid_OnGetFormatType);
       this.DepreciationAreasGrid.OnGetEditorType += new OnGetEditorTypeEvent(this.DepreciationAreasGrid_OnGetEditorType);
@@ -660,7 +660,7 @@ namespace VFixedAsset
       FixedAssetShort fixedassetshort = null;
       FixedAssetFilter fixedassetfilter = new FixedAssetFilter();
       fixedassetfilter.Company = mCompany;
-      fixedassetfilter.Type = FolderEnum.FixedAsset;
+      fixedassetfilter.Type = FolderEnum.ASSET;
       fixedassetfilter.Code = CodeEditPanel.Text.Trim();
 
       if (mTVFASelectFixedAssetForm.ShowFixedAssets(fixedassetfilter, mustShow, false) == DialogResult.OK)
@@ -748,7 +748,7 @@ namespace VFixedAsset
           vFormat = VFormatType.Checkbox;
           break;
         case COL_AREA_AMOUNT:
-          vFormat = VFormatType.Decimal;
+          vFormat = VFormatType.Numeric;
           DecimalPlaces = 2;
           break;
       }

@@ -86,6 +86,15 @@ namespace VFixedAsset
 			return ((TVForm)this).ShowDialog();
 		}
 
+		/// <summary>
+		/// The transaction type whose button is checked.
+		/// </summary>
+		public TransactionEnum GetSelectedTransactionType()
+		{
+			int index = this.mRadioButtons.FindIndex(rb => ((RadioButton)rb).Checked);
+			return this.mExisitingTypeEnumStringList.GetEnum(index < 0 ? 0 : index);
+		}
+
 		private void DisposeResources()
 		{
 			if (this.mExisitingTypeEnumStringList != null)

@@ -302,7 +302,7 @@ public class TVShowPicturesFrame: VarCom10.ImageListUserControl{
 		// 
 		// FirstBitBtn
 		// 
-		((Burkovsky.Controls.ActionListProvider)(this.PictureActionList)).SetAction( this.FirstBitBtn, this.FirstPicAction );
+		((VarCom10.TTntActionList)(this.PictureActionList)).SetAction( this.FirstBitBtn, this.FirstPicAction );
 		this.FirstBitBtn.Image = ((System.Drawing.Image)(resources.GetObject( "FirstBitBtn.Image" )));
 		this.FirstBitBtn.Location = new System.Drawing.Point( 152, 43 );
 		this.FirstBitBtn.Name = "FirstBitBtn";
@@ -311,7 +311,7 @@ public class TVShowPicturesFrame: VarCom10.ImageListUserControl{
 		// 
 		// PrevBitBtn
 		// 
-		((Burkovsky.Controls.ActionListProvider)(this.PictureActionList)).SetAction( this.PrevBitBtn, this.PreviousPicAction );
+		((VarCom10.TTntActionList)(this.PictureActionList)).SetAction( this.PrevBitBtn, this.PreviousPicAction );
 		this.PrevBitBtn.Image = ((System.Drawing.Image)(resources.GetObject( "PrevBitBtn.Image" )));
 		this.PrevBitBtn.Location = new System.Drawing.Point( 192, 43 );
 		this.PrevBitBtn.Name = "PrevBitBtn";
@@ -320,7 +320,7 @@ public class TVShowPicturesFrame: VarCom10.ImageListUserControl{
 		// 
 		// NextBitBtn
 		// 
-		((Burkovsky.Controls.ActionListProvider)(this.PictureActionList)).SetAction( this.NextBitBtn, this.NextPicAction );
+		((VarCom10.TTntActionList)(this.PictureActionList)).SetAction( this.NextBitBtn, this.NextPicAction );
 		this.NextBitBtn.Image = ((System.Drawing.Image)(resources.GetObject( "NextBitBtn.Image" )));
 		this.NextBitBtn.Location = new System.Drawing.Point( 232, 43 );
 		this.NextBitBtn.Name = "NextBitBtn";
@@ -329,7 +329,7 @@ public class TVShowPicturesFrame: VarCom10.ImageListUserControl{
 		// 
 		// LastBitBtn
 		// 
-		((Burkovsky.Controls.ActionListProvider)(this.PictureActionList)).SetAction( this.LastBitBtn, this.LastPicAction );
+		((VarCom10.TTntActionList)(this.PictureActionList)).SetAction( this.LastBitBtn, this.LastPicAction );
 		this.LastBitBtn.Image = ((System.Drawing.Image)(resources.GetObject( "LastBitBtn.Image" )));
 		this.LastBitBtn.Location = new System.Drawing.Point( 272, 43 );
 		this.LastBitBtn.Name = "LastBitBtn";
@@ -338,7 +338,7 @@ public class TVShowPicturesFrame: VarCom10.ImageListUserControl{
 		// 
 		// SinglePanel
 		// 
-		((Burkovsky.Controls.ActionListProvider)(this.PictureActionList)).SetAction( this.SinglePanel, null );
+		((VarCom10.TTntActionList)(this.PictureActionList)).SetAction( this.SinglePanel, null );
 		this.SinglePanel.Caption = null;
 		this.SinglePanel.Controls.Add( this.ScrollPanel );
 		this.SinglePanel.Controls.Add( this.GridPanel );
@@ -352,7 +352,7 @@ public class TVShowPicturesFrame: VarCom10.ImageListUserControl{
 		// 
 		// ScrollPanel
 		// 
-		((Burkovsky.Controls.ActionListProvider)(this.PictureActionList)).SetAction( this.ScrollPanel, null );
+		((VarCom10.TTntActionList)(this.PictureActionList)).SetAction( this.ScrollPanel, null );
 		this.ScrollPanel.Caption = null;
 		this.ScrollPanel.Controls.Add( this.PictureScrollBox );
 		this.ScrollPanel.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -365,7 +365,7 @@ public class TVShowPicturesFrame: VarCom10.ImageListUserControl{
 		// 
 		// PictureScrollBox
 		// 
-		((Burkovsky.Controls.ActionListProvider)(this.PictureActionList)).SetAction( this.PictureScrollBox, null );
+		((VarCom10.TTntActionList)(this.PictureActionList)).SetAction( this.PictureScrollBox, null );
 		this.PictureScrollBox.AutoScroll = true;
 		this.PictureScrollBox.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 		this.PictureScrollBox.Caption = null;
@@ -395,7 +395,7 @@ public class TVShowPicturesFrame: VarCom10.ImageListUserControl{
 		// 
 		// LoadPictureAction1
 		// 
-		((Burkovsky.Controls.ActionListProvider)(this.PictureActionList)).SetAction( this.LoadPictureAction1, this.LoadPictureAction );
+		((VarCom10.TTntActionList)(this.PictureActionList)).SetAction( this.LoadPictureAction1, this.LoadPictureAction );
 		this.LoadPictureAction1.ImageTransparentColor = System.Drawing.Color.White;
 		this.LoadPictureAction1.Name = "LoadPictureAction1";
 		this.LoadPictureAction1.Size = new System.Drawing.Size( 133, 22 );
@@ -403,7 +403,7 @@ public class TVShowPicturesFrame: VarCom10.ImageListUserControl{
 		// 
 		// DeletePictureAction1
 		// 
-		((Burkovsky.Controls.ActionListProvider)(this.PictureActionList)).SetAction( this.DeletePictureAction1, this.DeletePictureAction );
+		((VarCom10.TTntActionList)(this.PictureActionList)).SetAction( this.DeletePictureAction1, this.DeletePictureAction );
 		this.DeletePictureAction1.ImageTransparentColor = System.Drawing.Color.White;
 		this.DeletePictureAction1.Name = "DeletePictureAction1";
 		this.DeletePictureAction1.Size = new System.Drawing.Size( 133, 22 );
@@ -411,7 +411,7 @@ public class TVShowPicturesFrame: VarCom10.ImageListUserControl{
 		// 
 		// Print1
 		// 
-		((Burkovsky.Controls.ActionListProvider)(this.PictureActionList)).SetAction( this.Print1, this.PrintAction );
+		((VarCom10.TTntActionList)(this.PictureActionList)).SetAction( this.Print1, this.PrintAction );
 		this.Print1.ImageTransparentColor = System.Drawing.Color.White;
 		this.Print1.Name = "Print1";
 		this.Print1.Size = new System.Drawing.Size( 133, 22 );
@@ -419,7 +419,7 @@ public class TVShowPicturesFrame: VarCom10.ImageListUserControl{
 		// 
 		// SavePictureAction1
 		// 
-		((Burkovsky.Controls.ActionListProvider)(this.PictureActionList)).SetAction( this.SavePictureAction1, this.SavePictureAction );
+		((VarCom10.TTntActionList)(this.PictureActionList)).SetAction( this.SavePictureAction1, this.SavePictureAction );
 		this.SavePictureAction1.ImageTransparentColor = System.Drawing.Color.White;
 		this.SavePictureAction1.Name = "SavePictureAction1";
 		this.SavePictureAction1.Size = new System.Drawing.Size( 133, 22 );
@@ -427,13 +427,13 @@ public class TVShowPicturesFrame: VarCom10.ImageListUserControl{
 		// 
 		// N3
 		// 
-		((Burkovsky.Controls.ActionListProvider)(this.PictureActionList)).SetAction( this.N3, null );
+		((VarCom10.TTntActionList)(this.PictureActionList)).SetAction( this.N3, null );
 		this.N3.Name = "N3";
 		this.N3.Size = new System.Drawing.Size( 130, 6 );
 		// 
 		// AllPictures1
 		// 
-		((Burkovsky.Controls.ActionListProvider)(this.PictureActionList)).SetAction( this.AllPictures1, this.ShowAllAction );
+		((VarCom10.TTntActionList)(this.PictureActionList)).SetAction( this.AllPictures1, this.ShowAllAction );
 		this.AllPictures1.ImageTransparentColor = System.Drawing.Color.White;
 		this.AllPictures1.Name = "AllPictures1";
 		this.AllPictures1.Size = new System.Drawing.Size( 133, 22 );
@@ -441,7 +441,7 @@ public class TVShowPicturesFrame: VarCom10.ImageListUserControl{
 		// 
 		// Zoom1
 		// 
-		((Burkovsky.Controls.ActionListProvider)(this.PictureActionList)).SetAction( this.Zoom1, null );
+		((VarCom10.TTntActionList)(this.PictureActionList)).SetAction( this.Zoom1, null );
 		this.Zoom1.DropDownItems.AddRange( new System.Windows.Forms.ToolStripItem[] {
 			this.Userdefined2,
 			this.N6,
@@ -457,7 +457,7 @@ public class TVShowPicturesFrame: VarCom10.ImageListUserControl{
 		// 
 		// Userdefined2
 		// 
-		((Burkovsky.Controls.ActionListProvider)(this.PictureActionList)).SetAction( this.Userdefined2, this.UserDefinedSizeAction );
+		((VarCom10.TTntActionList)(this.PictureActionList)).SetAction( this.Userdefined2, this.UserDefinedSizeAction );
 		this.Userdefined2.ImageTransparentColor = System.Drawing.Color.White;
 		this.Userdefined2.Name = "Userdefined2";
 		this.Userdefined2.Size = new System.Drawing.Size( 151, 22 );
@@ -465,13 +465,13 @@ public class TVShowPicturesFrame: VarCom10.ImageListUserControl{
 		// 
 		// N6
 		// 
-		((Burkovsky.Controls.ActionListProvider)(this.PictureActionList)).SetAction( this.N6, null );
+		((VarCom10.TTntActionList)(this.PictureActionList)).SetAction( this.N6, null );
 		this.N6.Name = "N6";
 		this.N6.Size = new System.Drawing.Size( 148, 6 );
 		// 
 		// MaximizePicture1
 		// 
-		((Burkovsky.Controls.ActionListProvider)(this.PictureActionList)).SetAction( this.MaximizePicture1, this.LargerPictureAction );
+		((VarCom10.TTntActionList)(this.PictureActionList)).SetAction( this.MaximizePicture1, this.LargerPictureAction );
 		this.MaximizePicture1.ImageTransparentColor = System.Drawing.Color.White;
 		this.MaximizePicture1.Name = "MaximizePicture1";
 		this.MaximizePicture1.Size = new System.Drawing.Size( 151, 22 );
@@ -479,7 +479,7 @@ public class TVShowPicturesFrame: VarCom10.ImageListUserControl{
 		// 
 		// MinimizePicture1
 		// 
-		((Burkovsky.Controls.ActionListProvider)(this.PictureActionList)).SetAction( this.MinimizePicture1, this.SmallerPictureAction );
+		((VarCom10.TTntActionList)(this.PictureActionList)).SetAction( this.MinimizePicture1, this.SmallerPictureAction );
 		this.MinimizePicture1.ImageTransparentColor = System.Drawing.Color.White;
 		this.MinimizePicture1.Name = "MinimizePicture1";
 		this.MinimizePicture1.Size = new System.Drawing.Size( 151, 22 );
@@ -487,13 +487,13 @@ public class TVShowPicturesFrame: VarCom10.ImageListUserControl{
 		// 
 		// N2
 		// 
-		((Burkovsky.Controls.ActionListProvider)(this.PictureActionList)).SetAction( this.N2, null );
+		((VarCom10.TTntActionList)(this.PictureActionList)).SetAction( this.N2, null );
 		this.N2.Name = "N2";
 		this.N2.Size = new System.Drawing.Size( 148, 6 );
 		// 
 		// OriginalSize1
 		// 
-		((Burkovsky.Controls.ActionListProvider)(this.PictureActionList)).SetAction( this.OriginalSize1, this.OriginalSizeAction );
+		((VarCom10.TTntActionList)(this.PictureActionList)).SetAction( this.OriginalSize1, this.OriginalSizeAction );
 		this.OriginalSize1.ImageTransparentColor = System.Drawing.Color.White;
 		this.OriginalSize1.Name = "OriginalSize1";
 		this.OriginalSize1.Size = new System.Drawing.Size( 151, 22 );
@@ -501,7 +501,7 @@ public class TVShowPicturesFrame: VarCom10.ImageListUserControl{
 		// 
 		// OptimalSize1
 		// 
-		((Burkovsky.Controls.ActionListProvider)(this.PictureActionList)).SetAction( this.OptimalSize1, this.OptimalSizeAction );
+		((VarCom10.TTntActionList)(this.PictureActionList)).SetAction( this.OptimalSize1, this.OptimalSizeAction );
 		this.OptimalSize1.ImageTransparentColor = System.Drawing.Color.White;
 		this.OptimalSize1.Name = "OptimalSize1";
 		this.OptimalSize1.Size = new System.Drawing.Size( 151, 22 );
@@ -509,7 +509,7 @@ public class TVShowPicturesFrame: VarCom10.ImageListUserControl{
 		// 
 		// Maximize2
 		// 
-		((Burkovsky.Controls.ActionListProvider)(this.PictureActionList)).SetAction( this.Maximize2, this.MaximizeAction );
+		((VarCom10.TTntActionList)(this.PictureActionList)).SetAction( this.Maximize2, this.MaximizeAction );
 		this.Maximize2.Font = new System.Drawing.Font( "Segoe UI", 9F, System.Drawing.FontStyle.Bold );
 		this.Maximize2.ImageTransparentColor = System.Drawing.Color.White;
 		this.Maximize2.Name = "Maximize2";
@@ -518,7 +518,7 @@ public class TVShowPicturesFrame: VarCom10.ImageListUserControl{
 		// 
 		// PicturePanel
 		// 
-		((Burkovsky.Controls.ActionListProvider)(this.PictureActionList)).SetAction( this.PicturePanel, null );
+		((VarCom10.TTntActionList)(this.PictureActionList)).SetAction( this.PicturePanel, null );
 		this.PicturePanel.AutoSize = true;
 		this.PicturePanel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 		this.PicturePanel.Caption = null;
@@ -558,7 +558,7 @@ public class TVShowPicturesFrame: VarCom10.ImageListUserControl{
 		// 
 		// LoadPictureAction2
 		// 
-		((Burkovsky.Controls.ActionListProvider)(this.PictureActionList)).SetAction( this.LoadPictureAction2, this.LoadPictureAction );
+		((VarCom10.TTntActionList)(this.PictureActionList)).SetAction( this.LoadPictureAction2, this.LoadPictureAction );
 		this.LoadPictureAction2.ImageTransparentColor = System.Drawing.Color.White;
 		this.LoadPictureAction2.Name = "LoadPictureAction2";
 		this.LoadPictureAction2.Size = new System.Drawing.Size( 133, 22 );
@@ -566,7 +566,7 @@ public class TVShowPicturesFrame: VarCom10.ImageListUserControl{
 		// 
 		// DeletePictureAction2
 		// 
-		((Burkovsky.Controls.ActionListProvider)(this.PictureActionList)).SetAction( this.DeletePictureAction2, this.DeletePictureActionB );
+		((VarCom10.TTntActionList)(this.PictureActionList)).SetAction( this.DeletePictureAction2, this.DeletePictureActionB );
 		this.DeletePictureAction2.ImageTransparentColor = System.Drawing.Color.White;
 		this.DeletePictureAction2.Name = "DeletePictureAction2";
 		this.DeletePictureAction2.Size = new System.Drawing.Size( 133, 22 );
@@ -574,7 +574,7 @@ public class TVShowPicturesFrame: VarCom10.ImageListUserControl{
 		// 
 		// Print2
 		// 
-		((Burkovsky.Controls.ActionListProvider)(this.PictureActionList)).SetAction( this.Print2, this.PrintAction );
+		((VarCom10.TTntActionList)(this.PictureActionList)).SetAction( this.Print2, this.PrintAction );
 		this.Print2.ImageTransparentColor = System.Drawing.Color.White;
 		this.Print2.Name = "Print2";
 		this.Print2.Size = new System.Drawing.Size( 133, 22 );
@@ -582,7 +582,7 @@ public class TVShowPicturesFrame: VarCom10.ImageListUserControl{
 		// 
 		// SavePictureAction2
 		// 
-		((Burkovsky.Controls.ActionListProvider)(this.PictureActionList)).SetAction( this.SavePictureAction2, this.SavePictureActionB );
+		((VarCom10.TTntActionList)(this.PictureActionList)).SetAction( this.SavePictureAction2, this.SavePictureActionB );
 		this.SavePictureAction2.ImageTransparentColor = System.Drawing.Color.White;
 		this.SavePictureAction2.Name = "SavePictureAction2";
 		this.SavePictureAction2.Size = new System.Drawing.Size( 133, 22 );
@@ -590,13 +590,13 @@ public class TVShowPicturesFrame: VarCom10.ImageListUserControl{
 		// 
 		// N4
 		// 
-		((Burkovsky.Controls.ActionListProvider)(this.PictureActionList)).SetAction( this.N4, null );
+		((VarCom10.TTntActionList)(this.PictureActionList)).SetAction( this.N4, null );
 		this.N4.Name = "N4";
 		this.N4.Size = new System.Drawing.Size( 130, 6 );
 		// 
 		// AllPictures2
 		// 
-		((Burkovsky.Controls.ActionListProvider)(this.PictureActionList)).SetAction( this.AllPictures2, this.ShowAllAction );
+		((VarCom10.TTntActionList)(this.PictureActionList)).SetAction( this.AllPictures2, this.ShowAllAction );
 		this.AllPictures2.ImageTransparentColor = System.Drawing.Color.White;
 		this.AllPictures2.Name = "AllPictures2";
 		this.AllPictures2.Size = new System.Drawing.Size( 133, 22 );
@@ -604,7 +604,7 @@ public class TVShowPicturesFrame: VarCom10.ImageListUserControl{
 		// 
 		// Zoom2
 		// 
-		((Burkovsky.Controls.ActionListProvider)(this.PictureActionList)).SetAction( this.Zoom2, null );
+		((VarCom10.TTntActionList)(this.PictureActionList)).SetAction( this.Zoom2, null );
 		this.Zoom2.DropDownItems.AddRange( new System.Windows.Forms.ToolStripItem[] {
 			this.Userdefined1,
 			this.N5,
@@ -621,7 +621,7 @@ public class TVShowPicturesFrame: VarCom10.ImageListUserControl{
 		// 
 		// Userdefined1
 		// 
-		((Burkovsky.Controls.ActionListProvider)(this.PictureActionList)).SetAction( this.Userdefined1, this.UserDefinedSizeAction );
+		((VarCom10.TTntActionList)(this.PictureActionList)).SetAction( this.Userdefined1, this.UserDefinedSizeAction );
 		this.Userdefined1.ImageTransparentColor = System.Drawing.Color.White;
 		this.Userdefined1.Name = "Userdefined1";
 		this.Userdefined1.Size = new System.Drawing.Size( 151, 22 );
@@ -629,13 +629,13 @@ public class TVShowPicturesFrame: VarCom10.ImageListUserControl{
 		// 
 		// N5
 		// 
-		((Burkovsky.Controls.ActionListProvider)(this.PictureActionList)).SetAction( this.N5, null );
+		((VarCom10.TTntActionList)(this.PictureActionList)).SetAction( this.N5, null );
 		this.N5.Name = "N5";
 		this.N5.Size = new System.Drawing.Size( 148, 6 );
 		// 
 		// Maximize1
 		// 
-		((Burkovsky.Controls.ActionListProvider)(this.PictureActionList)).SetAction( this.Maximize1, this.LargerPictureActionB );
+		((VarCom10.TTntActionList)(this.PictureActionList)).SetAction( this.Maximize1, this.LargerPictureActionB );
 		this.Maximize1.ImageTransparentColor = System.Drawing.Color.White;
 		this.Maximize1.Name = "Maximize1";
 		this.Maximize1.Size = new System.Drawing.Size( 151, 22 );
@@ -643,7 +643,7 @@ public class TVShowPicturesFrame: VarCom10.ImageListUserControl{
 		// 
 		// Minimize1
 		// 
-		((Burkovsky.Controls.ActionListProvider)(this.PictureActionList)).SetAction( this.Minimize1, this.SmallerPictureActionB );
+		((VarCom10.TTntActionList)(this.PictureActionList)).SetAction( this.Minimize1, this.SmallerPictureActionB );
 		this.Minimize1.ImageTransparentColor = System.Drawing.Color.White;
 		this.Minimize1.Name = "Minimize1";
 		this.Minimize1.Size = new System.Drawing.Size( 151, 22 );
@@ -651,13 +651,13 @@ public class TVShowPicturesFrame: VarCom10.ImageListUserControl{
 		// 
 		// N1
 		// 
-		((Burkovsky.Controls.ActionListProvider)(this.PictureActionList)).SetAction( this.N1, null );
+		((VarCom10.TTntActionList)(this.PictureActionList)).SetAction( this.N1, null );
 		this.N1.Name = "N1";
 		this.N1.Size = new System.Drawing.Size( 148, 6 );
 		// 
 		// OriginalSize2
 		// 
-		((Burkovsky.Controls.ActionListProvider)(this.PictureActionList)).SetAction( this.OriginalSize2, this.OriginalSizeActionB );
+		((VarCom10.TTntActionList)(this.PictureActionList)).SetAction( this.OriginalSize2, this.OriginalSizeActionB );
 		this.OriginalSize2.ImageTransparentColor = System.Drawing.Color.White;
 		this.OriginalSize2.Name = "OriginalSize2";
 		this.OriginalSize2.Size = new System.Drawing.Size( 151, 22 );
@@ -665,7 +665,7 @@ public class TVShowPicturesFrame: VarCom10.ImageListUserControl{
 		// 
 		// OptimalSize2
 		// 
-		((Burkovsky.Controls.ActionListProvider)(this.PictureActionList)).SetAction( this.OptimalSize2, this.OptimalSizeActionB );
+		((VarCom10.TTntActionList)(this.PictureActionList)).SetAction( this.OptimalSize2, this.OptimalSizeActionB );
 		this.OptimalSize2.ImageTransparentColor = System.Drawing.Color.White;
 		this.OptimalSize2.Name = "OptimalSize2";
 		this.OptimalSize2.Size = new System.Drawing.Size( 151, 22 );
@@ -673,7 +673,7 @@ public class TVShowPicturesFrame: VarCom10.ImageListUserControl{
 		// 
 		// Maximize3
 		// 
-		((Burkovsky.Controls.ActionListProvider)(this.PictureActionList)).SetAction( this.Maximize3, this.MaximizeAction );
+		((VarCom10.TTntActionList)(this.PictureActionList)).SetAction( this.Maximize3, this.MaximizeAction );
 		this.Maximize3.Font = new System.Drawing.Font( "Segoe UI", 9F, System.Drawing.FontStyle.Bold );
 		this.Maximize3.ImageTransparentColor = System.Drawing.Color.White;
 		this.Maximize3.Name = "Maximize3";
@@ -682,7 +682,7 @@ public class TVShowPicturesFrame: VarCom10.ImageListUserControl{
 		// 
 		// AdjustToFitAction1
 		// 
-		((Burkovsky.Controls.ActionListProvider)(this.PictureActionList)).SetAction( this.AdjustToFitAction1, this.AdjustToFitAction );
+		((VarCom10.TTntActionList)(this.PictureActionList)).SetAction( this.AdjustToFitAction1, this.AdjustToFitAction );
 		this.AdjustToFitAction1.Font = new System.Drawing.Font( "Segoe UI", 9F );
 		this.AdjustToFitAction1.ImageTransparentColor = System.Drawing.Color.White;
 		this.AdjustToFitAction1.Name = "AdjustToFitAction1";
@@ -691,7 +691,7 @@ public class TVShowPicturesFrame: VarCom10.ImageListUserControl{
 		// 
 		// GridPanel
 		// 
-		((Burkovsky.Controls.ActionListProvider)(this.PictureActionList)).SetAction( this.GridPanel, null );
+		((VarCom10.TTntActionList)(this.PictureActionList)).SetAction( this.GridPanel, null );
 		this.GridPanel.Caption = null;
 		this.GridPanel.Controls.Add( this.PictureGrid );
 		this.GridPanel.Dock = System.Windows.Forms.DockStyle.Right;
@@ -743,7 +743,7 @@ public class TVShowPicturesFrame: VarCom10.ImageListUserControl{
 		// 
 		// FootPanel
 		// 
-		((Burkovsky.Controls.ActionListProvider)(this.PictureActionList)).SetAction( this.FootPanel, null );
+		((VarCom10.TTntActionList)(this.PictureActionList)).SetAction( this.FootPanel, null );
 		this.FootPanel.Caption = null;
 		this.FootPanel.Controls.Add( this.PictureNameLabel );
 		this.FootPanel.Controls.Add( this.TrackBarPanel );
@@ -775,7 +775,7 @@ public class TVShowPicturesFrame: VarCom10.ImageListUserControl{
 		// 
 		// TrackBarPanel
 		// 
-		((Burkovsky.Controls.ActionListProvider)(this.PictureActionList)).SetAction( this.TrackBarPanel, null );
+		((VarCom10.TTntActionList)(this.PictureActionList)).SetAction( this.TrackBarPanel, null );
 		this.TrackBarPanel.Caption = null;
 		this.TrackBarPanel.Controls.Add( this.SizeMinusButton );
 		this.TrackBarPanel.Controls.Add( this.SizePlusButton );
@@ -792,7 +792,7 @@ public class TVShowPicturesFrame: VarCom10.ImageListUserControl{
 		// 
 		// SizeMinusButton
 		// 
-		((Burkovsky.Controls.ActionListProvider)(this.PictureActionList)).SetAction( this.SizeMinusButton, null );
+		((VarCom10.TTntActionList)(this.PictureActionList)).SetAction( this.SizeMinusButton, null );
 		this.SizeMinusButton.FlatStyle = System.Windows.Forms.FlatStyle.System;
 		this.SizeMinusButton.Font = new System.Drawing.Font( "Tahoma", 13F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)) );
 		this.SizeMinusButton.Location = new System.Drawing.Point( 89, 1 );
@@ -805,7 +805,7 @@ public class TVShowPicturesFrame: VarCom10.ImageListUserControl{
 		// 
 		// SizePlusButton
 		// 
-		((Burkovsky.Controls.ActionListProvider)(this.PictureActionList)).SetAction( this.SizePlusButton, null );
+		((VarCom10.TTntActionList)(this.PictureActionList)).SetAction( this.SizePlusButton, null );
 		this.SizePlusButton.FlatStyle = System.Windows.Forms.FlatStyle.System;
 		this.SizePlusButton.Font = new System.Drawing.Font( "Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)) );
 		this.SizePlusButton.Location = new System.Drawing.Point( 397, 1 );
@@ -861,7 +861,7 @@ public class TVShowPicturesFrame: VarCom10.ImageListUserControl{
 		// 
 		// AllPanel
 		// 
-		((Burkovsky.Controls.ActionListProvider)(this.PictureActionList)).SetAction( this.AllPanel, null );
+		((VarCom10.TTntActionList)(this.PictureActionList)).SetAction( this.AllPanel, null );
 		this.AllPanel.Caption = "Hallo";
 		this.AllPanel.Controls.Add( this.AllScrollBox );
 		this.AllPanel.Dock = System.Windows.Forms.DockStyle.Bottom;
@@ -874,7 +874,7 @@ public class TVShowPicturesFrame: VarCom10.ImageListUserControl{
 		// 
 		// AllScrollBox
 		// 
-		((Burkovsky.Controls.ActionListProvider)(this.PictureActionList)).SetAction( this.AllScrollBox, null );
+		((VarCom10.TTntActionList)(this.PictureActionList)).SetAction( this.AllScrollBox, null );
 		this.AllScrollBox.AutoScroll = true;
 		this.AllScrollBox.Caption = null;
 		this.AllScrollBox.ContextMenuStrip = this.PicturePopupMenu;
@@ -888,7 +888,7 @@ public class TVShowPicturesFrame: VarCom10.ImageListUserControl{
 		// 
 		// HeadPanel
 		// 
-		((Burkovsky.Controls.ActionListProvider)(this.PictureActionList)).SetAction( this.HeadPanel, null );
+		((VarCom10.TTntActionList)(this.PictureActionList)).SetAction( this.HeadPanel, null );
 		this.HeadPanel.Caption = null;
 		this.HeadPanel.ContextMenuStrip = this.PicturePopupMenu;
 		this.HeadPanel.Controls.Add( this.CodeLabel );
@@ -1060,7 +1060,7 @@ public class TVShowPicturesFrame: VarCom10.ImageListUserControl{
 		// 
 		// Button1
 		// 
-		((Burkovsky.Controls.ActionListProvider)(this.PictureActionList)).SetAction( this.Button1, this.MirrorHorizAction );
+		((VarCom10.TTntActionList)(this.PictureActionList)).SetAction( this.Button1, this.MirrorHorizAction );
 		this.Button1.Location = new System.Drawing.Point( 304, 43 );
 		this.Button1.Name = "Button1";
 		this.Button1.Size = new System.Drawing.Size( 25, 25 );
@@ -1070,7 +1070,7 @@ public class TVShowPicturesFrame: VarCom10.ImageListUserControl{
 		// 
 		// Button2
 		// 
-		((Burkovsky.Controls.ActionListProvider)(this.PictureActionList)).SetAction( this.Button2, this.MirrorVertAction );
+		((VarCom10.TTntActionList)(this.PictureActionList)).SetAction( this.Button2, this.MirrorVertAction );
 		this.Button2.Location = new System.Drawing.Point( 334, 43 );
 		this.Button2.Name = "Button2";
 		this.Button2.Size = new System.Drawing.Size( 25, 25 );
@@ -1080,7 +1080,7 @@ public class TVShowPicturesFrame: VarCom10.ImageListUserControl{
 		// 
 		// Button3
 		// 
-		((Burkovsky.Controls.ActionListProvider)(this.PictureActionList)).SetAction( this.Button3, this.InvertAction );
+		((VarCom10.TTntActionList)(this.PictureActionList)).SetAction( this.Button3, this.InvertAction );
 		this.Button3.Location = new System.Drawing.Point( 364, 43 );
 		this.Button3.Name = "Button3";
 		this.Button3.Size = new System.Drawing.Size( 23, 25 );
@@ -1090,32 +1090,32 @@ public class TVShowPicturesFrame: VarCom10.ImageListUserControl{
 		// 
 		// PictureActionList
 		// 
-		((Burkovsky.Controls.ActionListProvider)(this.PictureActionList)).ActionImages = this.BaseImageListSmall;
-		((Burkovsky.Controls.ActionListProvider)(this.PictureActionList)).Actions.Add( this.FirstPicAction );
-		((Burkovsky.Controls.ActionListProvider)(this.PictureActionList)).Actions.Add( this.PreviousPicAction );
-		((Burkovsky.Controls.ActionListProvider)(this.PictureActionList)).Actions.Add( this.NextPicAction );
-		((Burkovsky.Controls.ActionListProvider)(this.PictureActionList)).Actions.Add( this.LastPicAction );
-		((Burkovsky.Controls.ActionListProvider)(this.PictureActionList)).Actions.Add( this.MirrorHorizAction );
-		((Burkovsky.Controls.ActionListProvider)(this.PictureActionList)).Actions.Add( this.MirrorVertAction );
-		((Burkovsky.Controls.ActionListProvider)(this.PictureActionList)).Actions.Add( this.InvertAction );
-		((Burkovsky.Controls.ActionListProvider)(this.PictureActionList)).Actions.Add( this.AdjustToFitAction );
-		((Burkovsky.Controls.ActionListProvider)(this.PictureActionList)).Actions.Add( this.MaximizeAction );
-		((Burkovsky.Controls.ActionListProvider)(this.PictureActionList)).Actions.Add( this.OptimalSizeActionB );
-		((Burkovsky.Controls.ActionListProvider)(this.PictureActionList)).Actions.Add( this.OriginalSizeActionB );
-		((Burkovsky.Controls.ActionListProvider)(this.PictureActionList)).Actions.Add( this.SmallerPictureActionB );
-		((Burkovsky.Controls.ActionListProvider)(this.PictureActionList)).Actions.Add( this.LargerPictureActionB );
-		((Burkovsky.Controls.ActionListProvider)(this.PictureActionList)).Actions.Add( this.UserDefinedSizeAction );
-		((Burkovsky.Controls.ActionListProvider)(this.PictureActionList)).Actions.Add( this.ShowAllAction );
-		((Burkovsky.Controls.ActionListProvider)(this.PictureActionList)).Actions.Add( this.SavePictureActionB );
-		((Burkovsky.Controls.ActionListProvider)(this.PictureActionList)).Actions.Add( this.PrintAction );
-		((Burkovsky.Controls.ActionListProvider)(this.PictureActionList)).Actions.Add( this.DeletePictureActionB );
-		((Burkovsky.Controls.ActionListProvider)(this.PictureActionList)).Actions.Add( this.LoadPictureAction );
-		((Burkovsky.Controls.ActionListProvider)(this.PictureActionList)).Actions.Add( this.OptimalSizeAction );
-		((Burkovsky.Controls.ActionListProvider)(this.PictureActionList)).Actions.Add( this.OriginalSizeAction );
-		((Burkovsky.Controls.ActionListProvider)(this.PictureActionList)).Actions.Add( this.SmallerPictureAction );
-		((Burkovsky.Controls.ActionListProvider)(this.PictureActionList)).Actions.Add( this.LargerPictureAction );
-		((Burkovsky.Controls.ActionListProvider)(this.PictureActionList)).Actions.Add( this.SavePictureAction );
-		((Burkovsky.Controls.ActionListProvider)(this.PictureActionList)).Actions.Add( this.DeletePictureAction );
+		((VarCom10.TTntActionList)(this.PictureActionList)).ActionImages = this.BaseImageListSmall;
+		((VarCom10.TTntActionList)(this.PictureActionList)).Actions.Add( this.FirstPicAction );
+		((VarCom10.TTntActionList)(this.PictureActionList)).Actions.Add( this.PreviousPicAction );
+		((VarCom10.TTntActionList)(this.PictureActionList)).Actions.Add( this.NextPicAction );
+		((VarCom10.TTntActionList)(this.PictureActionList)).Actions.Add( this.LastPicAction );
+		((VarCom10.TTntActionList)(this.PictureActionList)).Actions.Add( this.MirrorHorizAction );
+		((VarCom10.TTntActionList)(this.PictureActionList)).Actions.Add( this.MirrorVertAction );
+		((VarCom10.TTntActionList)(this.PictureActionList)).Actions.Add( this.InvertAction );
+		((VarCom10.TTntActionList)(this.PictureActionList)).Actions.Add( this.AdjustToFitAction );
+		((VarCom10.TTntActionList)(this.PictureActionList)).Actions.Add( this.MaximizeAction );
+		((VarCom10.TTntActionList)(this.PictureActionList)).Actions.Add( this.OptimalSizeActionB );
+		((VarCom10.TTntActionList)(this.PictureActionList)).Actions.Add( this.OriginalSizeActionB );
+		((VarCom10.TTntActionList)(this.PictureActionList)).Actions.Add( this.SmallerPictureActionB );
+		((VarCom10.TTntActionList)(this.PictureActionList)).Actions.Add( this.LargerPictureActionB );
+		((VarCom10.TTntActionList)(this.PictureActionList)).Actions.Add( this.UserDefinedSizeAction );
+		((VarCom10.TTntActionList)(this.PictureActionList)).Actions.Add( this.ShowAllAction );
+		((VarCom10.TTntActionList)(this.PictureActionList)).Actions.Add( this.SavePictureActionB );
+		((VarCom10.TTntActionList)(this.PictureActionList)).Actions.Add( this.PrintAction );
+		((VarCom10.TTntActionList)(this.PictureActionList)).Actions.Add( this.DeletePictureActionB );
+		((VarCom10.TTntActionList)(this.PictureActionList)).Actions.Add( this.LoadPictureAction );
+		((VarCom10.TTntActionList)(this.PictureActionList)).Actions.Add( this.OptimalSizeAction );
+		((VarCom10.TTntActionList)(this.PictureActionList)).Actions.Add( this.OriginalSizeAction );
+		((VarCom10.TTntActionList)(this.PictureActionList)).Actions.Add( this.SmallerPictureAction );
+		((VarCom10.TTntActionList)(this.PictureActionList)).Actions.Add( this.LargerPictureAction );
+		((VarCom10.TTntActionList)(this.PictureActionList)).Actions.Add( this.SavePictureAction );
+		((VarCom10.TTntActionList)(this.PictureActionList)).Actions.Add( this.DeletePictureAction );
 		this.PictureActionList.BackgroundImage = ((System.Drawing.Image)(resources.GetObject( "PictureActionList.BackgroundImage" )));
 		this.PictureActionList.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
 		this.PictureActionList.Location = new System.Drawing.Point( 240, 240 );

@@ -1,6 +1,5 @@
 using System;
-using IGF;
-using IGF.Framework;
+using VWE.Framework;
 using VarCom10;
 using BaseWrapper;
 using VCostingHelper;

@@ -17,6 +17,14 @@ namespace BaseWrapper
             return string.IsNullOrEmpty(ObjectID);
         }
 
+        /// <summary>
+        /// Whether other is the same stored object (same ObjectID; new objects equal none).
+        /// </summary>
+        public bool IsEqual(BWBoInterface other)
+        {
+            return other != null && !string.IsNullOrEmpty(ObjectID) && other.ObjectID == ObjectID;
+        }
+
         public string GetObjectID()
         {
             return ObjectID;

@@ -14,6 +14,11 @@ namespace BaseWrapper
         public Language Language { get; set; }
 
         /// <summary>
+        /// The country whose rules the company keeps its books by.
+        /// </summary>
+        public JurisdictionEnum Jurisdiction { get; set; }
+
+        /// <summary>
         /// All companies, by code.
         /// </summary>
         public static List<CompanyShort> GetCompanies()

@@ -8,7 +8,7 @@ namespace BaseWrapper
     /// date" and "open end".
     /// </summary>
     [JsonObject(MemberSerialization.OptIn)]
-    public class VDate : IDisposable, IComparable<VDate>
+    public class VDate : VObject, IComparable<VDate>
     {
         public static readonly DateTime EMPTYDATE = DateTime.MinValue;
         public static readonly DateTime MAXDATE = new DateTime(9999, 12, 31);
@@ -37,6 +37,90 @@ namespace BaseWrapper
         public VDate(int day, int month, int year)
         {
             mDate = new DateTime(year, month + 1, day);
+        }
+
+        public VDate GetFirstDayOfMonth()
+        {
+            return new VDate(new DateTime(mDate.Year, mDate.Month, 1));
+        }
+
+        public VDate SubDay(int days)
+        {
+            return new VDate(mDate.AddDays(-days));
+        }
+
+        public VDate AddMonth(int months)
+        {
+            return new VDate(mDate.AddMonths(months));
+        }
+
+        public VDate SubMonth(int months)
+        {
+            return new VDate(mDate.AddMonths(-months));
+        }
+
+        public VDate AddYear(int years)
+        {
+            return new VDate(mDate.AddYears(years));
+        }
+
+        /// <summary>
+        /// The date as the business layer's interfaces take it.
+        /// </summary>
+        public DateTime ToIdl()
+        {
+            return mDate;
+        }
+
+        public static bool operator ==(VDate a, DateTime b)
+        {
+            return !ReferenceEquals(a, null) && a.mDate == b.Date;
+        }
+
+        public static bool operator !=(VDate a, DateTime b)
+        {
+            return !(a == b);
+        }
+
+        public static bool operator <(VDate a, VDate b)
+        {
+            return a.mDate < b.mDate;
+        }
+
+        public static bool operator >(VDate a, VDate b)
+        {
+            return a.mDate > b.mDate;
+        }
+
+        public static bool operator <=(VDate a, VDate b)
+        {
+            return a.mDate <= b.mDate;
+        }
+
+        public static bool operator >=(VDate a, VDate b)
+        {
+            return a.mDate >= b.mDate;
+        }
+
+        public bool op_Equality(DateTime date)
+        {
+            return this == date;
+        }
+
+        public bool op_Inequality(DateTime date)
+        {
+            return this != date;
+        }
+
+        public override bool Equals(object obj)
+        {
+            VDate other = obj as VDate;
+            return other != null && other.mDate == mDate;
+        }
+
+        public override int GetHashCode()
+        {
+            return mDate.GetHashCode();
         }
 
         public bool IsEmpty()
@@ -132,7 +216,7 @@ namespace BaseWrapper
             return IsEmpty() ? "" : mDate.ToString("d");
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
         }
     }

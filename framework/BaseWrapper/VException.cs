@@ -33,6 +33,14 @@ namespace BaseWrapper
             return mCode;
         }
 
+        /// <summary>
+        /// Why the error arose (its message).
+        /// </summary>
+        public string Reason()
+        {
+            return Message;
+        }
+
         public string What()
         {
             return Message;

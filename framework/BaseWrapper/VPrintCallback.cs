@@ -21,6 +21,21 @@ namespace BaseWrapper
         }
 
         /// <summary>
+        /// For the jobs that do their work in DoWork.
+        /// </summary>
+        protected VPrintCallback()
+        {
+        }
+
+        /// <summary>
+        /// The work of a job made without a work function; returns the count of handled objects.
+        /// </summary>
+        protected virtual int DoWork()
+        {
+            return 0;
+        }
+
+        /// <summary>
         /// Does the work; returns the count of handled objects (0 after a failure).
         /// </summary>
         public int Run()
@@ -28,7 +43,7 @@ namespace BaseWrapper
             int count;
             try
             {
-                count = mWork(this);
+                count = mWork != null ? mWork(this) : DoWork();
             }
             catch (VException e)
             {

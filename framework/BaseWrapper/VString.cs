@@ -24,6 +24,11 @@ namespace BaseWrapper
             get { return mValue; }
         }
 
+        public bool empty()
+        {
+            return string.IsNullOrEmpty(Value);
+        }
+
         public string op_Implicit()
         {
             return mValue;

@@ -50,6 +50,23 @@ namespace Burkovsky.Controls
             }
         }
 
+        private bool mVisible = true;
+
+        /// <summary>
+        /// Whether the bound items are shown.
+        /// </summary>
+        public bool Visible
+        {
+            get { return mVisible; }
+            set
+            {
+                if (mVisible == value)
+                    return;
+                mVisible = value;
+                StateChanged?.Invoke(this, EventArgs.Empty);
+            }
+        }
+
         public bool Checked
         {
             get { return mChecked; }

@@ -25,6 +25,19 @@ namespace FrameworkWrapper
             DecimalPlaces = other.DecimalPlaces;
         }
 
+        public bool IsEqual(VCurrency other)
+        {
+            return other != null && (other.ObjectID == ObjectID || (ObjectID == null && other.Code == Code));
+        }
+
+        /// <summary>
+        /// The amount rounded to the currency's decimal places.
+        /// </summary>
+        public decimal RoundAmount(decimal amount)
+        {
+            return System.Math.Round(amount, DecimalPlaces, System.MidpointRounding.AwayFromZero);
+        }
+
         public override string ToString()
         {
             return Code;

@@ -59,6 +59,28 @@ namespace NomledgerHelpers
         /// <summary>
         /// The company's latest financial year.
         /// </summary>
+        private VDate mDate = new VDate(DateTime.Today);
+
+        /// <summary>
+        /// The working date (the financial year is the one it falls in).
+        /// </summary>
+        public void SetDate(VDate date)
+        {
+            mDate = new VDate(date);
+        }
+
+        /// <summary>
+        /// The financial year of the working date; a VAccountingStateHelperException when none
+        /// covers it.
+        /// </summary>
+        public FinancialYear GetFinancialYear()
+        {
+            foreach (FinancialYear year in FinancialYear.GetFinancialYears(GetFinanceSetup().CompanyOid))
+                if (mDate.GetDate() >= year.FromDate && mDate.GetDate() <= year.ToDate)
+                    return year;
+            throw new VAccountingStateHelperException("There is no financial year for " + mDate + ".");
+        }
+
         public FinancialYear GetLastFinancialYear()
         {
             List<FinancialYear> years = FinancialYear.GetFinancialYears(GetFinanceSetup().CompanyOid);

@@ -9,5 +9,8 @@ namespace NomledgerWrapper
         ATE_LIABILITY,
         ATE_PROFIT,
         ATE_LOSS,
+
+        /// <summary>Any kind of account (no restriction).</summary>
+        ATE_ALL,
     }
 }

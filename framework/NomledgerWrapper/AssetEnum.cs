@@ -8,5 +8,8 @@ namespace NomledgerWrapper
         AE_FIXED_ASSETS,
         AE_CURRENT_ASSETS,
         AE_CASH,
+
+        /// <summary>No asset kind (no restriction).</summary>
+        AE_NONE,
     }
 }

@@ -17,6 +17,11 @@ namespace NomledgerWrapper
 
         public DateTime ToDate { get; set; }
 
+        public string GetCode()
+        {
+            return Code;
+        }
+
         public FinancialYear()
         {
         }

@@ -46,6 +46,25 @@ namespace NomledgerWrapper
             Loss = other.Loss;
         }
 
+        /// <summary>
+        /// Takes the values of other.
+        /// </summary>
+        public void Assign(NominalLedgerItemShort other)
+        {
+            if (other == null)
+                return;
+            ObjectID = other.ObjectID;
+            LedgerOid = other.LedgerOid;
+            Code = other.Code;
+            Shortname = other.Shortname;
+            Description = other.Description == null ? null : new LocalizedString(other.Description);
+            AccountType = other.AccountType;
+            Asset = other.Asset;
+            Liability = other.Liability;
+            Profit = other.Profit;
+            Loss = other.Loss;
+        }
+
         public VString GetCode()
         {
             return new VString(Code);

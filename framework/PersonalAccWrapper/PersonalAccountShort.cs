@@ -38,6 +38,38 @@ namespace PersonalAccWrapper
 
         public PersonalAccountAddress Address { get; set; }
 
+        public VString GetCode()
+        {
+            return new VString(Code);
+        }
+
+        public bool IsOneOffAccount()
+        {
+            return IsOneOff;
+        }
+
+        public bool IsEqual(PersonalAccountShort other)
+        {
+            return other != null && other.ObjectID == ObjectID;
+        }
+
+        /// <summary>
+        /// The name and town of the account's address on one line.
+        /// </summary>
+        public string GetShortAddress()
+        {
+            PostalAddress address = Address == null ? null : Address.PostalAddress;
+            return address == null ? "" : (address.Name + ", " + address.Town).Trim(' ', ',');
+        }
+
+        /// <summary>
+        /// The short address of a one-off account (its address is the one of the posting).
+        /// </summary>
+        public string GetOneOffShortAddress()
+        {
+            return GetShortAddress();
+        }
+
         public PersonalAccountAddress GetPersonalAccountAddress()
         {
             return Address;

@@ -35,6 +35,16 @@ namespace VBusinessGraphics
 
         public string ChartTitleText { get; set; }
 
+        /// <summary>
+        /// Whether the bars are to be drawn in 3D (the chart draws them flat).
+        /// </summary>
+        public bool Chart3DEnabled { get; set; }
+
+        /// <summary>
+        /// Whether the chart scrolls when it has more values than it shows at once.
+        /// </summary>
+        public bool ChartEnableScrolling { get; set; }
+
         public string ChartXLabel { get; set; }
 
         public string ChartYLabel { get; set; }

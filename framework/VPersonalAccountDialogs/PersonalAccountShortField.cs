@@ -32,6 +32,16 @@ namespace VPersonalAccountDialogs
             mIgnoreOneOff = ignoreOneOff;
         }
 
+        private CompanyShort mCompany;
+
+        /// <summary>
+        /// The company whose accounts are searched (else the one of the document).
+        /// </summary>
+        public void SetCompanyShort(CompanyShort company)
+        {
+            mCompany = company;
+        }
+
         public void SetDocumentController(VDocumentController controller)
         {
             mController = controller;
@@ -73,7 +83,7 @@ namespace VPersonalAccountDialogs
         /// </summary>
         private void Search(bool forced)
         {
-            CompanyShort company = mController == null ? null : mController.GetCurrentCompany();
+            CompanyShort company = mCompany ?? (mController == null ? null : mController.GetCurrentCompany());
             string code = forced ? "" : Text;
             if (!forced && string.IsNullOrEmpty(code))
             {

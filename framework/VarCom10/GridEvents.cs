@@ -22,7 +22,7 @@ namespace VarCom10
     public delegate void OnCheckBoxClickEvent(object sender, int col, int row, bool state);
 
     /// <summary>The user asked for the details (search) of a cell.</summary>
-    public delegate void OnDetailInvokedEvent(int col, int row, bool mustShow);
+    public delegate void OnDetailInvokedEvent(object sender, VCell cell, bool mustShow);
 
     /// <summary>The user chose item itemIndex in a combo cell.</summary>
     public delegate void OnComboChangeEvent(object sender, int col, int row, int itemIndex, ref string value);

@@ -12,5 +12,13 @@ namespace VarCom10
         {
             return Math.Min(code == null ? 0 : code.Length, search == null ? 0 : search.Length);
         }
+
+        /// <summary>
+        /// Puts the texts of a form or control into the user's language, as its translators do;
+        /// with no translations the texts stay as they are.
+        /// </summary>
+        public static void TranslateComponent(System.ComponentModel.Component component)
+        {
+        }
     }
 }

@@ -81,6 +81,7 @@ namespace VarCom10
         {
             private readonly object mComponent;
             private readonly TTntAction mAction;
+            private bool mAppliedVisible = true;
 
             public Binding(object component, TTntAction action)
             {
@@ -134,10 +135,20 @@ namespace VarCom10
                 ToolStripButton button = mComponent as ToolStripButton;
                 if (button != null)
                     button.Checked = mAction.Checked;
+                bool applyVisible = mAction.Visible != mAppliedVisible;
+                mAppliedVisible = mAction.Visible;
                 if (mComponent is ToolStripItem)
+                {
                     ((ToolStripItem)mComponent).Enabled = mAction.Enabled;
+                    if (applyVisible)
+                        ((ToolStripItem)mComponent).Visible = mAction.Visible;
+                }
                 else if (mComponent is Control)
+                {
                     ((Control)mComponent).Enabled = mAction.Enabled;
+                    if (applyVisible)
+                        ((Control)mComponent).Visible = mAction.Visible;
+                }
             }
         }
     }

@@ -70,6 +70,19 @@ namespace VarCom10
         /// <summary>
         /// The list whose texts are the items.
         /// </summary>
+        /// <summary>
+        /// Reads the list anew and shows its texts, keeping the selected index where possible.
+        /// </summary>
+        public void Reload()
+        {
+            if (mVItems == null)
+                return;
+            int index = SelectedIndex;
+            mVItems.Reload();
+            VItems = mVItems;
+            SelectedIndex = index < Items.Count ? index : -1;
+        }
+
         public VStringList VItems
         {
             get { return mVItems; }

@@ -9,6 +9,11 @@ namespace VarCom10
     /// </summary>
     public class TVDateField : TVEdit
     {
+        public void SetFocus()
+        {
+            Focus();
+        }
+
         public void SetDate(DateTime date)
         {
             Text = date == VDate.EMPTYDATE ? "" : date.ToString("d", CultureInfo.CurrentCulture);

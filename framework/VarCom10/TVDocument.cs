@@ -19,6 +19,11 @@ namespace VarCom10
         /// </summary>
         public string Parameter { get; set; }
 
+        public string GetParameter()
+        {
+            return Parameter ?? "";
+        }
+
         public virtual VDocumentController GetDocumentController()
         {
             return null;
@@ -42,6 +47,41 @@ namespace VarCom10
         public virtual void SetActivePageIndex(int index)
         {
         }
+
+        #region Keys
+
+        public TVDocument()
+        {
+            KeyPreview = true;
+        }
+
+        /// <summary>
+        /// A key of the document was typed (the document sees the keys before its controls).
+        /// </summary>
+        public virtual void HandleKeyPressed(object sender, KeyPressEventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// A key of the document went down.
+        /// </summary>
+        public virtual void HandleKeyDown(object sender, KeyEventArgs e)
+        {
+        }
+
+        protected override void OnKeyPress(KeyPressEventArgs e)
+        {
+            base.OnKeyPress(e);
+            HandleKeyPressed(this, e);
+        }
+
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            base.OnKeyDown(e);
+            HandleKeyDown(this, e);
+        }
+
+        #endregion
 
         #region Main window commands
 

@@ -91,6 +91,14 @@ namespace VarCom10
             OnPanelExit?.Invoke(this);
         }
 
+        /// <summary>
+        /// Runs the exit handlers as leaving the panel does.
+        /// </summary>
+        public void PerformExit()
+        {
+            PanelExited();
+        }
+
         protected override void OnLeave(EventArgs e)
         {
             base.OnLeave(e);

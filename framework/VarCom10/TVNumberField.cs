@@ -27,7 +27,9 @@ namespace VarCom10
         public decimal GetDecimal()
         {
             decimal value;
-            return decimal.TryParse(Text, NumberStyles.Number, CultureInfo.CurrentCulture, out value) ? value : 0m;
+            if (!decimal.TryParse(Text, NumberStyles.Number, CultureInfo.CurrentCulture, out value))
+                value = 0m;
+            return mMinValue.HasValue && value < mMinValue.Value ? mMinValue.Value : value;
         }
 
         public void SetDecimal(decimal value)
@@ -53,6 +55,21 @@ namespace VarCom10
         public void SetFixed(VFixed value)
         {
             SetDecimal(value == null ? 0m : value.GetDecimal());
+        }
+
+        public void SetFixed(decimal value)
+        {
+            SetDecimal(value);
+        }
+
+        private decimal? mMinValue;
+
+        /// <summary>
+        /// The smallest value the field takes: GetDecimal gives it for anything below.
+        /// </summary>
+        public void SetMinValue(VFixed value)
+        {
+            mMinValue = value == null ? (decimal?)null : value.GetDecimal();
         }
 
         /// <summary>

@@ -21,9 +21,39 @@ namespace VarCom10
             }
         }
 
+        private string mPressed;
+
+        /// <summary>
+        /// Whether the button of the given name is the one being pressed (while its click runs).
+        /// </summary>
+        public bool IsButtonPressed(string name)
+        {
+            return mPressed != null && mPressed == name;
+        }
+
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            ToolStripItem item = GetItemAt(e.Location);
+            mPressed = item == null ? null : item.Name;
+            base.OnMouseDown(e);
+        }
+
+        protected override void OnMouseUp(MouseEventArgs e)
+        {
+            try
+            {
+                base.OnMouseUp(e);
+            }
+            finally
+            {
+                mPressed = null;
+            }
+        }
+
         protected override void OnItemAdded(ToolStripItemEventArgs e)
         {
             base.OnItemAdded(e);
+            e.Item.VisibleChanged += (s, a) => ApplyLicences();
             ApplyLicences();
         }
 

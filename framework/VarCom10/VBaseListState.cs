@@ -1,3 +1,4 @@
+using System;
 namespace VarCom10
 {
     /// <summary>
@@ -93,6 +94,38 @@ namespace VarCom10
             Select(GetCount() - 1);
         }
 
+        // The moves of the list as the navigator of a detail state (the list itself hidden).
+
+        public void DoFirstItem()
+        {
+            Select(0);
+        }
+
+        public void DoPreviousItem()
+        {
+            Select(mPos - 1);
+        }
+
+        public void DoNextItem()
+        {
+            Select(mPos + 1);
+        }
+
+        public void DoLastItem()
+        {
+            Select(GetCount() - 1);
+        }
+
+        public bool DoIsFirstItem()
+        {
+            return mPos <= 0;
+        }
+
+        public bool DoIsLastItem()
+        {
+            return mPos < 0 || mPos >= GetCount() - 1;
+        }
+
         /// <summary>
         /// Selects the object at pos (and its grid row).
         /// </summary>
@@ -160,6 +193,13 @@ namespace VarCom10
         }
 
         /// <summary>
+        /// The user sorted the grid by the column col.
+        /// </summary>
+        public virtual void GridSortingFinished(int col)
+        {
+        }
+
+        /// <summary>
         /// The user changed the value of a cell.
         /// </summary>
         public virtual void GridDataChanged(int col, int row)
@@ -168,6 +208,92 @@ namespace VarCom10
         }
 
         #endregion
+
+        private string mCheckedCompanyOid;
+
+        /// <summary>
+        /// Whether the document's company differs from the one this state worked in when it
+        /// last asked; the state then takes the new company.
+        /// </summary>
+        public virtual bool CheckCompany()
+        {
+            BaseWrapper.CompanyShort company = mDocumentController.GetCurrentCompany();
+            string oid = company == null ? null : company.ObjectID;
+            bool changed = oid != mCheckedCompanyOid;
+            mCheckedCompanyOid = oid;
+            return changed;
+        }
+
+        /// <summary>
+        /// Saves the changes of the selected object (the detail state that shows it calls this
+        /// after it took the frame's values).
+        /// </summary>
+        public virtual void DoSave()
+        {
+        }
+
+        /// <summary>
+        /// Paints a cell of the grid where the state draws more than the grid does; the grid
+        /// paints the others itself.
+        /// </summary>
+        public virtual void GridDrawCell(object sender, System.Windows.Forms.DataGridViewCellPaintingEventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// Shows the error of a failed create.
+        /// </summary>
+        public void CreateExceptionHandler(BaseWrapper.VException exception)
+        {
+            mDocumentController.ShowException(exception);
+        }
+
+        private System.Windows.Forms.Panel mProgressPanel;
+        private System.Windows.Forms.ProgressBar mProgressBar;
+        private System.Windows.Forms.Label mProgressLabel;
+
+        /// <summary>
+        /// Puts a progress bar with a text under the grid for a long run (shown where visible).
+        /// </summary>
+        public void InitProgressBar(bool visible)
+        {
+            HideProgressBar();
+            if (mGrid == null || mGrid.Parent == null)
+                return;
+            mProgressBar = new System.Windows.Forms.ProgressBar { Dock = System.Windows.Forms.DockStyle.Fill, Minimum = 0, Maximum = 100 };
+            mProgressLabel = new System.Windows.Forms.Label { Dock = System.Windows.Forms.DockStyle.Left, AutoSize = true };
+            mProgressPanel = new System.Windows.Forms.Panel { Dock = System.Windows.Forms.DockStyle.Bottom, Height = 22, Visible = visible };
+            mProgressPanel.Controls.Add(mProgressBar);
+            mProgressPanel.Controls.Add(mProgressLabel);
+            mGrid.Parent.Controls.Add(mProgressPanel);
+        }
+
+        /// <summary>
+        /// Shows step index of count with text; the bar counts in steps of step (from start) and
+        /// shows percent instead where percentOnly.
+        /// </summary>
+        public void ShowProgressBar(int index, int count, ref string text, int start, int step, int percent, bool percentOnly)
+        {
+            if (mProgressPanel == null)
+                return;
+            int value = percentOnly || count <= 0 ? percent : (index + start) * step * 100 / count;
+            mProgressBar.Value = Math.Max(0, Math.Min(100, value));
+            mProgressLabel.Text = text ?? "";
+            mProgressPanel.Visible = true;
+            mProgressPanel.Refresh();
+        }
+
+        public void HideProgressBar()
+        {
+            if (mProgressPanel == null)
+                return;
+            if (mProgressPanel.Parent != null)
+                mProgressPanel.Parent.Controls.Remove(mProgressPanel);
+            mProgressPanel.Dispose();
+            mProgressPanel = null;
+            mProgressBar = null;
+            mProgressLabel = null;
+        }
 
         public override void CompanySelectionChanged(int index)
         {

@@ -18,7 +18,38 @@ namespace VarCom10
         /// </summary>
         public virtual bool IsKeyValid(int key, string text, int pos)
         {
+            if (mMaxLength > 0 && !char.IsControl((char)key) && text != null && text.Length >= mMaxLength)
+                return false;
             return true;
+        }
+
+        private int mMaxLength;
+        private bool mInputRequired;
+
+        /// <summary>
+        /// At most length characters may be typed (0: no limit).
+        /// </summary>
+        public void SetMaxLength(int length)
+        {
+            mMaxLength = length;
+        }
+
+        public int GetMaxLength()
+        {
+            return mMaxLength;
+        }
+
+        /// <summary>
+        /// The cell must not stay empty.
+        /// </summary>
+        public void SetInputRequired(bool required)
+        {
+            mInputRequired = required;
+        }
+
+        public bool IsInputRequired()
+        {
+            return mInputRequired;
         }
 
         /// <summary>

@@ -12,17 +12,13 @@ namespace VarCom10
     {
         protected T mBo;
         protected DataSource<T, D> mDataSource;
-        protected VBaseListState mNavigator;
+        protected T mTempBo;
+        protected bool mChangedBackup;
 
         protected VDetailState(VDocumentController controller, DataSource<T, D> dataSource)
             : base(controller)
         {
             mDataSource = dataSource;
-        }
-
-        public void SetNavigator(VBaseListState navigator)
-        {
-            mNavigator = navigator;
         }
 
         public T GetSelected()
@@ -42,6 +38,12 @@ namespace VarCom10
         public override bool IsValid()
         {
             return mBo != null;
+        }
+
+        public override void StartLocaleUpdate()
+        {
+            mChangedBackup = IsChanged();
+            mTempBo = mBo;
         }
 
         #region Save

@@ -14,7 +14,7 @@ namespace VarCom10
         protected TVDocument mDocument;
         protected VState mState;
 
-        private readonly List<VState> mStates = new List<VState>();
+        protected readonly List<VState> mStates = new List<VState>();
         private int mUpdateCount;
         private CompanyShort mCompany;
         private TVCompanyComboBox mCompanyComboBox;
@@ -47,6 +47,26 @@ namespace VarCom10
         public VState GetCurrentState()
         {
             return mState;
+        }
+
+        /// <summary>
+        /// The state the current one leads to under stateId (StateNavigation); null when none.
+        /// </summary>
+        public VState GetState(int stateId)
+        {
+            return mState == null ? null : mState.GetState(stateId);
+        }
+
+        private TVTranslator mTranslator;
+
+        /// <summary>
+        /// The translator of the controller's own texts (messages of the document).
+        /// </summary>
+        public TVTranslator GetTranslator()
+        {
+            if (mTranslator == null)
+                mTranslator = new TVTranslator();
+            return mTranslator;
         }
 
         /// <summary>
@@ -247,7 +267,7 @@ namespace VarCom10
         /// </summary>
         public virtual bool OnClose()
         {
-            return mState == null || mState.LeaveState();
+            return mState == null || mState.OnClose();
         }
 
         public bool IsAPrintJobRunning()

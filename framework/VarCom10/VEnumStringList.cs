@@ -22,6 +22,28 @@ namespace VarCom10
         }
 
         /// <summary>
+        /// The value shown by text; a VException when the list holds no such text.
+        /// </summary>
+        public T GetEnum(string text)
+        {
+            int index = IndexOf(text ?? "");
+            if (index < 0 && text != null)
+                index = Strings.FindIndex(s => s.Trim() == text.Trim());
+            if (index < 0)
+                throw new VException("StringList", "The entry does not exist.", 0);
+            return (T)Objects[index];
+        }
+
+        /// <summary>
+        /// The text of value; empty when the list does not hold it.
+        /// </summary>
+        public string GetString(T value)
+        {
+            int index = GetIndex(value);
+            return index < 0 ? "" : Strings[index];
+        }
+
+        /// <summary>
         /// The index of value, or -1.
         /// </summary>
         public int GetIndex(T value)

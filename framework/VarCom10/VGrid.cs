@@ -498,6 +498,69 @@ namespace VarCom10
             VCellFormatter formatter = GetCellFormatter(e.ColumnIndex, e.RowIndex);
             if (!e.Cancel && (!CanEditCell(e.ColumnIndex, e.RowIndex) || (formatter != null && formatter.IsCheckBox())))
                 e.Cancel = true;
+            if (e.Cancel || OnGetEditorType == null)
+                return;
+            TEditorType editor = GetEditorType(e.ColumnIndex, e.RowIndex);
+            if ((editor == TEditorType.Combo || editor == TEditorType.ComboList || editor == TEditorType.ComboEdit) && mComboItems != null)
+            {
+                e.Cancel = true;
+                ShowComboEditor(e.ColumnIndex, e.RowIndex, editor == TEditorType.ComboEdit);
+            }
+        }
+
+        private ComboBox mComboEditor;
+
+        /// <summary>
+        /// Opens a drop-down with the combo items (GetComboItems) over the cell; the choice goes
+        /// to SelectComboItem.
+        /// </summary>
+        private void ShowComboEditor(int col, int row, bool editable)
+        {
+            CloseComboEditor();
+            ComboBox combo = new ComboBox();
+            combo.DropDownStyle = editable ? ComboBoxStyle.DropDown : ComboBoxStyle.DropDownList;
+            combo.Items.AddRange(mComboItems.Strings.ToArray());
+            combo.SelectedIndex = mComboItems.Strings.IndexOf(GetCellValueAsString(col, row));
+            combo.Bounds = GetCellDisplayRectangle(col, row, false);
+            combo.SelectionChangeCommitted += (sender, args) =>
+            {
+                int index = combo.SelectedIndex;
+                BeginInvoke(new MethodInvoker(() =>
+                {
+                    CloseComboEditor();
+                    if (index >= 0)
+                        SelectComboItem(col, row, index);
+                }));
+            };
+            combo.Leave += (sender, args) => BeginInvoke(new MethodInvoker(CloseComboEditor));
+            mComboEditor = combo;
+            Controls.Add(combo);
+            combo.Focus();
+            combo.DroppedDown = true;
+        }
+
+        private void CloseComboEditor()
+        {
+            ComboBox combo = mComboEditor;
+            mComboEditor = null;
+            if (combo == null)
+                return;
+            Controls.Remove(combo);
+            combo.Dispose();
+        }
+
+        /// <summary>
+        /// Takes item index of the combo items into the cell and reports it (OnComboChange).
+        /// </summary>
+        public void SelectComboItem(int col, int row, int index)
+        {
+            string value = mComboItems.Strings[index];
+            SetCellValue(col, row, value);
+            string reported = value;
+            ComboChanged(col, row, index, ref reported);
+            if (reported != value)
+                SetCellValue(col, row, reported);
+            InvalidateCell(col, row);
         }
 
         protected override void OnCellValidating(DataGridViewCellValidatingEventArgs e)
@@ -543,7 +606,7 @@ namespace VarCom10
         {
             base.OnCellDoubleClick(e);
             if (e.RowIndex >= 0 && e.ColumnIndex >= 0)
-                OnDetailInvoked?.Invoke(e.ColumnIndex, e.RowIndex, true);
+                OnDetailInvoked?.Invoke(this, new VCell(e.ColumnIndex, e.RowIndex), true);
         }
 
         /// <summary>
@@ -554,7 +617,7 @@ namespace VarCom10
         {
             if (CurrentCell != null && e.KeyCode == Keys.F4 && OnDetailInvoked != null)
             {
-                OnDetailInvoked(CurrentCell.ColumnIndex, CurrentCell.RowIndex, true);
+                OnDetailInvoked(this, new VCell(CurrentCell.ColumnIndex, CurrentCell.RowIndex), true);
                 e.Handled = true;
             }
             else if (CurrentCell != null && e.KeyCode == Keys.Down && CurrentCell.RowIndex == RowCount - 1 && OnAutoAddRow != null)
@@ -598,6 +661,105 @@ namespace VarCom10
                     return number.ToString("N" + mDecimals, CultureInfo.CurrentCulture);
                 return base.FormatValue(value);
             }
+        }
+
+        #endregion
+
+        #region Values, headers and the editor
+
+        public int GetCellValueAsInt(int col, int row)
+        {
+            object value = GetCellValue(col, row);
+            if (value is int)
+                return (int)value;
+            decimal number;
+            if (value != null && decimal.TryParse(Convert.ToString(value, CultureInfo.CurrentCulture), NumberStyles.Any, CultureInfo.CurrentCulture, out number))
+                return (int)number;
+            return 0;
+        }
+
+        /// <summary>
+        /// The cell's number (0 when it holds none).
+        /// </summary>
+        public VFixed GetCellValueAsFixed(int col, int row)
+        {
+            object value = GetCellValue(col, row);
+            if (value is VFixed)
+                return new VFixed((VFixed)value);
+            if (value is decimal)
+                return new VFixed((decimal)value);
+            decimal number;
+            if (value != null && decimal.TryParse(Convert.ToString(value, CultureInfo.CurrentCulture), NumberStyles.Any, CultureInfo.CurrentCulture, out number))
+                return new VFixed(number);
+            return new VFixed(0);
+        }
+
+        public VString GetCellValueAsVString(int col, int row)
+        {
+            return new VString(GetCellValueAsString(col, row));
+        }
+
+        /// <summary>
+        /// The number of header rows: 0 hides the column headers.
+        /// </summary>
+        public int FixedRows
+        {
+            get { return ColumnHeadersVisible ? 1 : 0; }
+            set { ColumnHeadersVisible = value > 0; }
+        }
+
+        public void SetHeaderText(int col, string text)
+        {
+            if (IsColumnIndexValid(col))
+                Columns[col].HeaderText = text;
+        }
+
+        public int GetVisibleColumnCount()
+        {
+            return Columns.GetColumnCount(DataGridViewElementStates.Visible);
+        }
+
+        public int DataToViewRowIndex(int row)
+        {
+            return row;
+        }
+
+        /// <summary>
+        /// Ends the editing of the current cell (its value is taken).
+        /// </summary>
+        public void HideEditor()
+        {
+            HideInplaceEdit();
+        }
+
+        /// <summary>
+        /// Texts of the columns in the user's language; without translations they stay.
+        /// </summary>
+        public void Translate()
+        {
+        }
+
+        /// <summary>
+        /// Asks for the details of a cell as the user does (F4).
+        /// </summary>
+        public void PostGridDetailInvoked(int col, int row, bool mustShow)
+        {
+            OnDetailInvoked?.Invoke(this, new VCell(col, row), mustShow);
+        }
+
+        private TTntStringList mComboItems;
+
+        /// <summary>
+        /// The items the combo editor of the grid offers.
+        /// </summary>
+        public void AssignComboItems(TTntStringList items)
+        {
+            mComboItems = items;
+        }
+
+        public TTntStringList GetComboItems()
+        {
+            return mComboItems;
         }
 
         #endregion

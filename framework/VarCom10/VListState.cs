@@ -11,6 +11,10 @@ namespace VarCom10
     public abstract class VListState<T, D> : VBaseListState, DataSource<T, D>
     {
         protected List<T> mBos;
+        protected bool mLoaded;
+        protected T mTempBo;
+        protected bool mChangedBackup;
+        private bool mAskDelete = true;
 
         public event EventHandler SelectedBoChanged;
 
@@ -32,8 +36,23 @@ namespace VarCom10
             return mBos == null ? 0 : mBos.Count;
         }
 
+        /// <summary>
+        /// False makes the next Initialize load the objects anew.
+        /// </summary>
+        public void SetLoaded(bool loaded)
+        {
+            mLoaded = loaded;
+        }
+
+        public override void StartLocaleUpdate()
+        {
+            mChangedBackup = IsChanged();
+            mTempBo = GetSelected();
+        }
+
         public override void Load()
         {
+            mLoaded = true;
             mBos = GetBos() ?? new List<T>();
             FillGrid();
             SelectionChanged();
@@ -46,7 +65,7 @@ namespace VarCom10
         {
             if (mGrid != null)
                 mGrid.SetState(this);
-            if (mBos == null)
+            if (mBos == null || !mLoaded)
                 Load();
             else
                 FillGrid();
@@ -71,9 +90,25 @@ namespace VarCom10
             Load();
         }
 
+        /// <summary>
+        /// Forgets the objects: the next Initialize loads them anew.
+        /// </summary>
+        public void ClearBos()
+        {
+            mBos = null;
+            mLoaded = false;
+            mPos = -1;
+            if (mGrid != null)
+            {
+                using (new Guard(mDocumentController))
+                    mGrid.RowsCount = 0;
+            }
+        }
+
         protected override void SelectionChanged()
         {
-            mDocumentController.SetBoInterface(IsValid() ? GetSelected() as BWBoInterface : null);
+            if (ShouldSetBoInterface())
+                mDocumentController.SetBoInterface(IsValid() ? GetSelected() as BWBoInterface : null);
             base.SelectionChanged();
         }
 
@@ -93,6 +128,14 @@ namespace VarCom10
             return IsValid(pos) ? mBos[pos] : default(T);
         }
 
+        /// <summary>
+        /// The position of the object with the ObjectID (-1: not in the list).
+        /// </summary>
+        public int FindPosByOid(string oid)
+        {
+            return mBos == null ? -1 : mBos.FindIndex(bo => bo is BaseWrapper.BWBoInterface && ((BaseWrapper.BWBoInterface)bo).ObjectID == oid);
+        }
+
         #region Save
 
         /// <summary>
@@ -104,6 +147,21 @@ namespace VarCom10
                 return;
             CheckValues();
             RetrieveData();
+            SaveImpl();
+            SetChanged(false);
+            using (new Guard(mDocumentController))
+                FillData();
+            SelectionChanged();
+        }
+
+        /// <summary>
+        /// Stores the selected object (SaveImpl) and shows it again; the detail state that
+        /// shows it calls this after it took the frame's values.
+        /// </summary>
+        public override void DoSave()
+        {
+            if (!IsValid())
+                return;
             SaveImpl();
             SetChanged(false);
             using (new Guard(mDocumentController))
@@ -130,6 +188,24 @@ namespace VarCom10
             return IsValid() ? mBos[mPos] : default(T);
         }
 
+        /// <summary>
+        /// The objects of the rows the user selected in the grid; the selected object when no
+        /// row is marked.
+        /// </summary>
+        public virtual List<T> GetSelectedBos()
+        {
+            List<T> selected = new List<T>();
+            if (mGrid != null)
+            {
+                for (int row = 0; row < mGrid.GetRowCount() && row < GetCount(); row++)
+                    if (mGrid.Rows[row].Selected)
+                        selected.Add(mBos[row]);
+            }
+            if (selected.Count == 0 && IsValid())
+                selected.Add(GetSelected());
+            return selected;
+        }
+
         public virtual D GetSelectedData()
         {
             return default(D);
@@ -146,6 +222,7 @@ namespace VarCom10
         }
 
         #endregion
+
 
         #region Create and delete
 
@@ -193,10 +270,33 @@ namespace VarCom10
         /// </summary>
         public override void Delete()
         {
+            try
+            {
+                DoDelete();
+            }
+            catch (InternalException)
+            {
+            }
+        }
+
+        /// <summary>
+        /// Whether DoDelete asks the user before it deletes.
+        /// </summary>
+        public void SetAskDelete(bool ask)
+        {
+            mAskDelete = ask;
+        }
+
+        /// <summary>
+        /// Deletes the selected object; when the user refuses, an InternalException ends the
+        /// caller's work.
+        /// </summary>
+        public virtual void DoDelete()
+        {
             if (!IsValid())
                 return;
-            if (TVMessageDialog.MessageDlg("Delete the selected entry?", System.Windows.Forms.MessageBoxIcon.Question, System.Windows.Forms.MessageBoxButtons.YesNo, 0) != System.Windows.Forms.DialogResult.Yes)
-                return;
+            if (mAskDelete && TVMessageDialog.MessageDlg("Delete the selected entry?", System.Windows.Forms.MessageBoxIcon.Question, System.Windows.Forms.MessageBoxButtons.YesNo, 0) != System.Windows.Forms.DialogResult.Yes)
+                throw new InternalException("cancelled");
             try
             {
                 DeleteImpl();

@@ -15,6 +15,14 @@ namespace VarCom10
     {
         protected VDocumentController mDocumentController;
 
+        /// <summary>
+        /// The list whose objects this state steps through (First/Previous/Next/Last) and which
+        /// saves them.
+        /// </summary>
+        protected VBaseListState mNavigator;
+
+        private bool mCancelled;
+
         private readonly Dictionary<int, VState> mStates = new Dictionary<int, VState>();
         private int mPageIndex = -1;
         protected bool mChanged;
@@ -32,6 +40,16 @@ namespace VarCom10
         }
 
         public abstract string GetId();
+
+        public void SetNavigator(VBaseListState navigator)
+        {
+            mNavigator = navigator;
+        }
+
+        public VBaseListState GetNavigator()
+        {
+            return mNavigator;
+        }
 
         #region State navigation
 
@@ -154,6 +172,14 @@ namespace VarCom10
             return false;
         }
 
+        /// <summary>
+        /// Whether the user dropped the changes of this state when it was last left.
+        /// </summary>
+        public bool IsCancelled()
+        {
+            return mCancelled;
+        }
+
         public bool IsChanged()
         {
             return mChanged;
@@ -169,6 +195,7 @@ namespace VarCom10
         /// </summary>
         public virtual void EnableSave()
         {
+            mCancelled = false;
             if (mDocumentController != null && mDocumentController.IsInUpdate())
                 return;
             mChanged = true;
@@ -187,6 +214,7 @@ namespace VarCom10
             DialogResult answer = TVMessageDialog.MessageDlg("Save the changes?", MessageBoxIcon.Question, MessageBoxButtons.YesNoCancel, 0);
             if (answer == DialogResult.Cancel)
                 throw new InternalException("cancelled");
+            mCancelled = answer == DialogResult.No;
             if (answer == DialogResult.No)
                 SetChanged(false);
             return answer == DialogResult.Yes;
@@ -210,6 +238,14 @@ namespace VarCom10
         {
             if (mDocumentController != null)
                 mDocumentController.ShowException(e);
+        }
+
+        /// <summary>
+        /// An internal exception ends an action whose message was shown already (or that found
+        /// nothing): there is nothing more to show, as the controller's commands do.
+        /// </summary>
+        public void GeneralExceptionHandler(InternalException e)
+        {
         }
 
         #endregion
@@ -332,6 +368,63 @@ namespace VarCom10
 
         #endregion
 
+        #region Closing and events
+
+        /// <summary>
+        /// Whether the document may close with this state current: pending changes are saved or
+        /// dropped first.
+        /// </summary>
+        public virtual bool OnClose()
+        {
+            return LeaveState();
+        }
+
+        /// <summary>
+        /// Whether this state hands its selected object to the controller (SetBoInterface).
+        /// </summary>
+        public virtual bool ShouldSetBoInterface()
+        {
+            return true;
+        }
+
+        /// <summary>
+        /// An event of the document (StateEvents) for the current state.
+        /// </summary>
+        public virtual void NotifyState(int stateEvent)
+        {
+        }
+
+        /// <summary>
+        /// Shows an error that arose while the state loaded its data.
+        /// </summary>
+        public void LoadExceptionHandler(VException exception)
+        {
+            GeneralExceptionHandler(exception);
+        }
+
+        /// <summary>
+        /// Ends the input of the control that has the focus as leaving it would (its exit
+        /// handlers run), so its value counts before the state acts.
+        /// </summary>
+        protected void PerformOnExit()
+        {
+            Form form = mDocumentController == null ? null : mDocumentController.GetVDocument();
+            Control control = form == null ? null : form.ActiveControl;
+            while (control is ContainerControl && ((ContainerControl)control).ActiveControl != null)
+                control = ((ContainerControl)control).ActiveControl;
+            for (; control != null; control = control.Parent)
+            {
+                TVEditPanel panel = control as TVEditPanel;
+                if (panel != null)
+                {
+                    panel.PerformExit();
+                    return;
+                }
+            }
+        }
+
+        #endregion
+
         #region Items
 
         public virtual bool IsFirstItem()
@@ -383,6 +476,28 @@ namespace VarCom10
         public virtual TVTranslator GetTranslator()
         {
             return null;
+        }
+
+        /// <summary>
+        /// Whether the program runs to write out its texts for translators (it never does here).
+        /// </summary>
+        public bool IsWritingTranslation()
+        {
+            return false;
+        }
+
+        /// <summary>
+        /// The texts of the user interface are about to change (another language).
+        /// </summary>
+        public virtual void StartLocaleUpdate()
+        {
+        }
+
+        /// <summary>
+        /// The texts of the user interface have changed: the state shows its data again.
+        /// </summary>
+        public virtual void EndLocaleUpdate()
+        {
         }
 
         public virtual void TranslationStarted()

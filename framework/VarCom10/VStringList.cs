@@ -10,21 +10,9 @@ namespace VarCom10
     /// </summary>
     public class VStringList : TTntStringList
     {
-        private readonly List<object> mObjects = new List<object>();
-
         protected void Add(string text, object value)
         {
-            Add(text);
-            mObjects.Add(value);
-        }
-
-        /// <summary>
-        /// Removes all texts and their objects.
-        /// </summary>
-        public new void Clear()
-        {
-            base.Clear();
-            mObjects.Clear();
+            AddObject(text, value);
         }
 
         /// <summary>
@@ -32,9 +20,9 @@ namespace VarCom10
         /// </summary>
         protected object GetObjectAt(int index)
         {
-            if (index < 0 || index >= mObjects.Count)
+            if (index < 0 || index >= Objects.Count)
                 throw new InternalException("VStringList::GetObject(" + index + ")");
-            return mObjects[index];
+            return Objects[index];
         }
 
         /// <summary>
@@ -42,7 +30,22 @@ namespace VarCom10
         /// </summary>
         protected int FindIndex(Predicate<object> match)
         {
-            return mObjects.FindIndex(match);
+            return Objects.FindIndex(match);
+        }
+
+        /// <summary>
+        /// The text at index.
+        /// </summary>
+        public string GetString(int index)
+        {
+            return Strings[index];
+        }
+
+        /// <summary>
+        /// Reads the texts and objects anew (lists filled from the store).
+        /// </summary>
+        public virtual void Reload()
+        {
         }
     }
 }

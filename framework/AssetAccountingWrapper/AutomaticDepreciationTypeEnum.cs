@@ -1,0 +1,13 @@
+namespace AssetAccountingWrapper
+{
+    /// <summary>
+    /// How a posted depreciation came about.
+    /// </summary>
+    public enum AutomaticDepreciationTypeEnum
+    {
+        Automatic,
+        Manual,
+        Correction,
+
+    }
+}

@@ -1,0 +1,14 @@
+namespace AssetAccountingWrapper
+{
+    public enum BaseCalcEnum
+    {
+        Acquisition,
+        AcquisitionReducedByResidual,
+        HistAcquisition,
+        NetBook,
+        NetBookReducedByResidual,
+        Replacement,
+        ReplacementReducedByResidual,
+        USER,
+    }
+}

@@ -1,0 +1,7 @@
+namespace AssetAccountingWrapper
+{
+    public enum DepreciationAllocationEnum
+    {
+        StraightLine,
+    }
+}

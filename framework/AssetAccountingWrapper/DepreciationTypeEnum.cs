@@ -1,0 +1,12 @@
+namespace AssetAccountingWrapper
+{
+    public enum DepreciationTypeEnum
+    {
+        NONE,
+        DegressWithLinear,
+        FixedValue,
+        Linear,
+        Performance,
+        dtReducingbalanceFixedAmount,
+    }
+}

@@ -1,0 +1,10 @@
+namespace AssetAccountingWrapper
+{
+    public enum DeterminationDisposalValueEnum
+    {
+        BOTH_MANUAL,
+        MANUAL,
+        PARTIAL,
+        QUANTITY,
+    }
+}

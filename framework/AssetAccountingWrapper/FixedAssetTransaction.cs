@@ -1,0 +1,403 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using BaseWrapper;
+using FrameworkWrapper;
+using NomledgerWrapper;
+using BasicCostingWrapper;
+using PersonalAccWrapper;
+using Newtonsoft.Json;
+
+namespace AssetAccountingWrapper
+{
+    /// <summary>
+    /// A posting on an asset in one depreciation area (addition, disposal, transfer, depreciation, write-up/-down, grant, revaluation ...). Posting changes the values of the asset's area (SetFixedAssetTransactions); a cancellation posts the reversed amount and marks the original.
+    /// </summary>
+    public class FixedAssetTransaction : BusinessObject
+    {
+        public string FixedAssetOid { get; set; }
+        public string CompanyOid { get; set; }
+        public string FixedAssetCode { get; set; } = "";
+        public int TransactionNumber { get; set; }
+        public TransactionEnum TransactionType { get; set; }
+        public TransactionTypeEnum NLTransactionType { get; set; }
+        public DateTime TransactionDate { get; set; }
+        public DateTime DocumentDate { get; set; }
+        public DateTime ProcessingDate { get; set; }
+        public DateTime CommissioningDate { get; set; }
+        public DateTime LastDeprDate { get; set; }
+        public string ReferenceNumber { get; set; } = "";
+        public string PostingText { get; set; } = "";
+        public string SummarizedPostingText { get; set; } = "";
+        public string Note { get; set; } = "";
+        public decimal Amount { get; set; }
+        public decimal SalesAmount { get; set; }
+        public decimal Grant { get; set; }
+        public decimal DepreciationAmount { get; set; }
+        public decimal SpecDepreciationAmount { get; set; }
+        public decimal ReserveAmount { get; set; }
+        public decimal NetBookValue { get; set; }
+        public decimal NetBookValueBeginFY { get; set; }
+        public decimal PartDisposalPercent { get; set; }
+        public decimal PartDisposalNetBookValue { get; set; }
+        public decimal PartDisposNetBookValue { get; set; }
+        public decimal ProfitOrLoss { get; set; }
+        public decimal AmountNotUsedDeprIT { get; set; }
+        public decimal AccumulatedAcquisitionAmount { get; set; }
+        public decimal AccumulatedDepreciationAmount { get; set; }
+        public decimal AccumulatedSpecDepreciationAmount { get; set; }
+        public decimal AccumulatedInterest { get; set; }
+        public decimal AccumulatedGrant { get; set; }
+        public decimal Quantity { get; set; }
+        public QuantityUnit QuantityUnit { get; set; }
+        [JsonIgnore] public bool HasQuantityUnit { get { return QuantityUnit != null; } }
+        public void ClearQuantityUnit() { QuantityUnit = null; }
+        public bool IsQuantityForToFixedAsset { get; set; }
+        public bool CalculateDisposalDepr { get; set; }
+        public DepreciationAreaShort DepreciationAreaShort { get; set; }
+        public FAFinancialYearShort FinancialYear { get; set; }
+        public List<VString> AnalysisCodesObj { get; set; } = new List<VString>();
+        public NominalLedgerItemShort AssetAccount { get; set; }
+        [JsonIgnore] public bool HasAssetAccount { get { return AssetAccount != null; } }
+        public void ClearAssetAccount() { AssetAccount = null; }
+        public NominalLedgerItemShort AssetAccountOld { get; set; }
+        [JsonIgnore] public bool HasAssetAccountOld { get { return AssetAccountOld != null; } }
+        public void ClearAssetAccountOld() { AssetAccountOld = null; }
+        public NominalLedgerItemShort AccValuationDeprNew { get; set; }
+        [JsonIgnore] public bool HasAccValuationDeprNew { get { return AccValuationDeprNew != null; } }
+        public void ClearAccValuationDeprNew() { AccValuationDeprNew = null; }
+        public NominalLedgerItemShort AccValuationDeprOld { get; set; }
+        [JsonIgnore] public bool HasAccValuationDeprOld { get { return AccValuationDeprOld != null; } }
+        public void ClearAccValuationDeprOld() { AccValuationDeprOld = null; }
+        public AccountGroup AccountGroupNew { get; set; }
+        [JsonIgnore] public bool HasAccountGroupNew { get { return AccountGroupNew != null; } }
+        public void ClearAccountGroupNew() { AccountGroupNew = null; }
+        public AccountGroup AccountGroupOld { get; set; }
+        [JsonIgnore] public bool HasAccountGroupOld { get { return AccountGroupOld != null; } }
+        public void ClearAccountGroupOld() { AccountGroupOld = null; }
+        public FixedAssetShort AssetGroupNew { get; set; }
+        [JsonIgnore] public bool HasAssetGroupNew { get { return AssetGroupNew != null; } }
+        public void ClearAssetGroupNew() { AssetGroupNew = null; }
+        public FixedAssetShort AssetGroupOld { get; set; }
+        [JsonIgnore] public bool HasAssetGroupOld { get { return AssetGroupOld != null; } }
+        public void ClearAssetGroupOld() { AssetGroupOld = null; }
+        public CostCentreBase CostCentreNew { get; set; }
+        [JsonIgnore] public bool HasCostCentreNew { get { return CostCentreNew != null; } }
+        public void ClearCostCentreNew() { CostCentreNew = null; }
+        public CostCentreBase CostCentreOld { get; set; }
+        [JsonIgnore] public bool HasCostCentreOld { get { return CostCentreOld != null; } }
+        public void ClearCostCentreOld() { CostCentreOld = null; }
+        public FALocation LocationNew { get; set; }
+        [JsonIgnore] public bool HasLocationNew { get { return LocationNew != null; } }
+        public void ClearLocationNew() { LocationNew = null; }
+        public FALocation LocationOld { get; set; }
+        [JsonIgnore] public bool HasLocationOld { get { return LocationOld != null; } }
+        public void ClearLocationOld() { LocationOld = null; }
+        public PersonalAccountShort SupplierAccount { get; set; }
+        [JsonIgnore] public bool HasSupplierAccount { get { return SupplierAccount != null; } }
+        public void ClearSupplierAccount() { SupplierAccount = null; }
+        public FixedAssetShort FixedAssetTransferFrom { get; set; }
+        [JsonIgnore] public bool HasFixedAssetTransferFrom { get { return FixedAssetTransferFrom != null; } }
+        public void ClearFixedAssetTransferFrom() { FixedAssetTransferFrom = null; }
+        public FixedAssetShort FixedAssetTransferTo { get; set; }
+        [JsonIgnore] public bool HasFixedAssetTransferTo { get { return FixedAssetTransferTo != null; } }
+        public void ClearFixedAssetTransferTo() { FixedAssetTransferTo = null; }
+        [JsonProperty("IncreaseLife")] private IncreaseLifeEnum? mIncreaseLife;
+        [JsonIgnore] public IncreaseLifeEnum IncreaseLife { get { return mIncreaseLife.GetValueOrDefault(); } set { mIncreaseLife = value; } }
+        [JsonIgnore] public bool HasIncreaseLife { get { return mIncreaseLife.HasValue; } }
+        public void ClearIncreaseLife() { mIncreaseLife = null; }
+        public short IncreasePeriodInMonths { get; set; }
+        public CalculationMethodShort DepreciationMethodShort { get; set; }
+        [JsonIgnore] public bool HasDepreciationMethod { get { return DepreciationMethodShort != null; } }
+        public void ClearDepreciationMethod() { DepreciationMethodShort = null; }
+        [JsonProperty("ProcessingTime")] private CreditNoteProcessingTimeEnum? mProcessingTime;
+        [JsonIgnore] public CreditNoteProcessingTimeEnum ProcessingTime { get { return mProcessingTime.GetValueOrDefault(); } set { mProcessingTime = value; } }
+        [JsonIgnore] public bool HasProcessingTime { get { return mProcessingTime.HasValue; } }
+        public void ClearProcessingTime() { mProcessingTime = null; }
+        [JsonProperty("ReserveCreation")] private ReserveCreationEnum? mReserveCreation;
+        [JsonIgnore] public ReserveCreationEnum ReserveCreation { get { return mReserveCreation.GetValueOrDefault(); } set { mReserveCreation = value; } }
+        [JsonIgnore] public bool HasReserveCreation { get { return mReserveCreation.HasValue; } }
+        public void ClearReserveCreation() { mReserveCreation = null; }
+        [JsonProperty("DeterminationDisposalValue")] private DeterminationDisposalValueEnum? mDeterminationDisposalValue;
+        [JsonIgnore] public DeterminationDisposalValueEnum DeterminationDisposalValue { get { return mDeterminationDisposalValue.GetValueOrDefault(); } set { mDeterminationDisposalValue = value; } }
+        [JsonIgnore] public bool HasDeterminationDisposalValue { get { return mDeterminationDisposalValue.HasValue; } }
+        public void ClearDeterminationDisposalValue() { mDeterminationDisposalValue = null; }
+        [JsonProperty("AutomDepreciationValue")] private AutomaticDepreciationTypeEnum? mAutomDepreciationValue;
+        [JsonIgnore] public AutomaticDepreciationTypeEnum AutomDepreciationValue { get { return mAutomDepreciationValue.GetValueOrDefault(); } set { mAutomDepreciationValue = value; } }
+        [JsonIgnore] public bool HasAutomDepreciationValue { get { return mAutomDepreciationValue.HasValue; } }
+        public void ClearAutomDepreciationValue() { mAutomDepreciationValue = null; }
+        public FullDisposDeprecUntilEnum FullDisposDepreciation { get; set; }
+        public DepreciationFromUntilEnum PartialDisposDepreciation { get; set; }
+        public bool SingleAllocation { get; set; }
+        public bool BasedOnExternalAudit { get; set; }
+        public bool IsBooked { get; set; }
+        public bool IsCanceled { get; set; }
+        public bool IsCancellation { get; set; }
+        public bool Post { get; set; } = true;
+        public int SequenceNumber { get; set; }
+        public int OrderNumber { get; set; }
+        public bool ChangeAssetNumber { get; set; }
+        public string NewAssetNumber { get; set; } = "";
+        public FixedAssetTransaction CorrTransaction { get; set; }
+        public string FATransactionFromAccountingOid { get; set; }
+
+        public FixedAssetTransaction() { }
+        public FixedAssetTransaction(FixedAssetTransaction other) { if (other != null) JsonConvert.PopulateObject(JsonConvert.SerializeObject(other), this, new JsonSerializerSettings { ObjectCreationHandling = ObjectCreationHandling.Replace }); }
+
+        /// <summary>How a posting changes the values of an area.</summary>
+        public enum PostingKind { Addition, Disposal, Transfer, Grant, Depreciation, SpecDepreciation, WriteDown, WriteUp, Other }
+
+        public static PostingKind Kind(TransactionEnum type)
+        {
+        switch (type)
+        {
+        case TransactionEnum.ACQUISITION: case TransactionEnum.AP_INVOICE: case TransactionEnum.AP_PARTPMT: case TransactionEnum.Addition:
+        case TransactionEnum.NewAddition: case TransactionEnum.ExistingAddition: case TransactionEnum.PartialAddition: case TransactionEnum.NewAdditionSplit:
+        case TransactionEnum.PartialAdditionSplit: case TransactionEnum.PostCapitalization: case TransactionEnum.PurchaseInvoice: case TransactionEnum.NonScheduledAddition:
+        case TransactionEnum.UnderConstruction: case TransactionEnum.ActivateAssetUnderCons: case TransactionEnum.AfaPlanaddition: case TransactionEnum.AFAPlanA:
+        case TransactionEnum.TE_FIXED_RE_POSTING: case TransactionEnum.TE_FIXED_PARTIAL_RE_POSTING: case TransactionEnum.TE_FIXED_REPOST_ADDITION:
+        return PostingKind.Addition;
+        case TransactionEnum.CreditNote: case TransactionEnum.CreditNoteSplit: case TransactionEnum.FullCreditNote: case TransactionEnum.FullGoneOf:
+        case TransactionEnum.PartialGoneOf: case TransactionEnum.Disposal: case TransactionEnum.AP_INVOICEREDUCTION:
+        return PostingKind.Disposal;
+        case TransactionEnum.TRANSFERFA: case TransactionEnum.MULTITRANSFERFA: case TransactionEnum.ExistingTransfer: case TransactionEnum.ExistingTransport:
+        case TransactionEnum.GroupTransfer: case TransactionEnum.Group_Account: case TransactionEnum.Group_C_Centre: case TransactionEnum.CentreTransfer:
+        case TransactionEnum.NominalLedgerTransfer: case TransactionEnum.TRANSFERFIXUNTIL:
+        return PostingKind.Transfer;
+        case TransactionEnum.Grant:
+        return PostingKind.Grant;
+        case TransactionEnum.ManualDepreciation: case TransactionEnum.Depreciation: case TransactionEnum.DepreciationCorrection:
+        case TransactionEnum.PAYMENTPLANDEPRECIATION: case TransactionEnum.DEPRECIATIONCALCULATIONFREERUN:
+        return PostingKind.Depreciation;
+        case TransactionEnum.ManualSpecialDepreciation: case TransactionEnum.SpecialDepreciation: case TransactionEnum.AutomaticSpecialDepreciation:
+        return PostingKind.SpecDepreciation;
+        case TransactionEnum.WriteDown:
+        return PostingKind.WriteDown;
+        case TransactionEnum.WriteUp:
+        return PostingKind.WriteUp;
+        default:
+        return PostingKind.Other;
+        }
+        }
+
+        public static bool IsAddition(TransactionEnum type) { return Kind(type) == PostingKind.Addition; }
+
+        /// <summary>The postings of an asset, oldest first.</summary>
+        public static List<FixedAssetTransaction> GetTransactionsOfAsset(string assetOid)
+        {
+        return DataStore.Current.Select<FixedAssetTransaction>(t => t.FixedAssetOid == assetOid).OrderBy(t => t.TransactionDate).ThenBy(t => t.TransactionNumber).ToList();
+        }
+
+        /// <summary>The asset postings made from the ledger entry.</summary>
+        public static List<FixedAssetTransaction> GetTransactionsForTransactionFromAccounting(string accTransactionOid, string companyOid)
+        {
+        return DataStore.Current.Select<FixedAssetTransaction>(t => t.FATransactionFromAccountingOid == accTransactionOid && t.CompanyOid == companyOid).OrderBy(t => t.TransactionNumber).ToList();
+        }
+
+        /// <summary>
+        /// The search job for the postings that fit the filter, sorted by transaction date (and
+        /// document number), with the accumulated amounts of the area up to each posting.
+        /// </summary>
+        public static FixedAssetTransactionCallback GetFixedAssetTransactions(FixedAssetTransactionFilter filter, SortEnum sort, int maxCount)
+        {
+        return new FixedAssetTransactionCallback(() =>
+        {
+        List<FixedAssetTransaction> all = GetTransactionsOfAsset(filter.FixedAssetOid)
+        .Where(t => string.IsNullOrEmpty(filter.DepreciationAreaOid) || (t.DepreciationAreaShort != null && t.DepreciationAreaShort.ObjectID == filter.DepreciationAreaOid)).ToList();
+        decimal acq = 0, depr = 0, spec = 0, grant = 0;
+        foreach (FixedAssetTransaction t in all)
+        {
+        switch (Kind(t.TransactionType))
+        {
+        case PostingKind.Addition: case PostingKind.Transfer: acq += t.Amount; break;
+        case PostingKind.Disposal: acq -= Math.Abs(t.Amount); break;
+        case PostingKind.Grant: grant += t.Amount; break;
+        case PostingKind.Depreciation: case PostingKind.WriteDown: depr += t.Amount; break;
+        case PostingKind.WriteUp: depr -= t.Amount; break;
+        case PostingKind.SpecDepreciation: spec += t.Amount; break;
+        }
+        t.AccumulatedAcquisitionAmount = acq; t.AccumulatedDepreciationAmount = depr; t.AccumulatedSpecDepreciationAmount = spec; t.AccumulatedGrant = grant;
+        }
+        IEnumerable<FixedAssetTransaction> found = all.Where(t =>
+        (filter.FromProcessingDate == VDate.EMPTYDATE || t.ProcessingDate >= filter.FromProcessingDate)
+        && (filter.ToProcessingDate == VDate.EMPTYDATE || t.ProcessingDate <= filter.ToProcessingDate)
+        && (filter.ShowCanceled || !(t.IsCanceled || t.IsCancellation)));
+        if (sort == SortEnum.DATEANDDOCUMENTNUMBER)
+        found = found.OrderBy(t => t.TransactionDate).ThenBy(t => t.ReferenceNumber);
+        if (maxCount > 0) found = found.Take(maxCount);
+        return found.ToList();
+        });
+        }
+
+        /// <summary>
+        /// Posts the postings on the asset: each is numbered and stored and changes the values of
+        /// its area (and the master data for transfers); a cancellation marks the posting it
+        /// reverses. Postings made from a ledger entry reduce what remains of it; sub assets that are
+        /// disposed with the asset are marked disposed too.
+        /// </summary>
+        public static void SetFixedAssetTransactions(FixedAsset asset, List<FixedAssetTransaction> transactions, FATransactionFromAccounting accTransaction, List<FixedAssetShort> subAssets)
+        {
+        if (asset == null || asset.IsNew())
+        throw new VException("AssetAccounting", "The fixed asset must be stored before it is posted on.", 0);
+        int number = DataStore.Current.Select<FixedAssetTransaction>(t => t.CompanyOid == asset.CompanyOid).Select(t => t.TransactionNumber).DefaultIfEmpty(0).Max();
+        decimal used = 0;
+        foreach (FixedAssetTransaction t in transactions)
+        {
+        if (t.DepreciationAreaShort == null)
+        throw new VException("AssetAccounting", "A posting has no depreciation area.", 0);
+        FixedAssetArea area = asset.GetArea(t.DepreciationAreaShort.ObjectID);
+        if (area == null)
+        throw new VException("AssetAccounting", "The fixed asset has no values in the depreciation area " + t.DepreciationAreaShort.Code + ".", 0);
+        t.FixedAssetOid = asset.ObjectID;
+        t.CompanyOid = asset.CompanyOid;
+        t.FixedAssetCode = asset.Code;
+        t.TransactionNumber = ++number;
+        if (t.ProcessingDate == VDate.EMPTYDATE) t.ProcessingDate = t.TransactionDate;
+        if (accTransaction != null) t.FATransactionFromAccountingOid = accTransaction.ObjectID;
+        Apply(asset, area, t);
+        if (t.IsCancellation && t.CorrTransaction != null && !t.CorrTransaction.IsNew())
+        {
+        FixedAssetTransaction original = DataStore.Current.Get<FixedAssetTransaction>(t.CorrTransaction.ObjectID);
+        if (original != null) { original.IsCanceled = true; DataStore.Current.Commit(original); }
+        }
+        t.ObjectID = null;
+        DataStore.Current.Commit(t);
+        DepreciationArea depreciationArea = DataStore.Current.Get<DepreciationArea>(t.DepreciationAreaShort.ObjectID);
+        if (depreciationArea == null || depreciationArea.BelongsToBalanceSheet) used += t.Amount;
+        }
+        asset.Commit();
+        if (subAssets != null && asset.IsRetierment)
+        foreach (FixedAssetShort sub in subAssets)
+        {
+        FixedAsset subAsset = FixedAsset.GetFixedAsset(sub.ObjectID);
+        subAsset.IsRetierment = true;
+        subAsset.FixedAssetShort.FixedAssetShortData.RetirementDate = asset.FixedAssetShort.FixedAssetShortData.RetirementDate;
+        subAsset.Commit();
+        }
+        if (accTransaction != null)
+        accTransaction.Book(used);
+        }
+
+        private static void Apply(FixedAsset asset, FixedAssetArea area, FixedAssetTransaction t)
+        {
+        decimal amount = t.Amount;
+        switch (Kind(t.TransactionType))
+        {
+        case PostingKind.Addition:
+        area.AcqusitionValue += amount; area.HistAcquValue += amount; area.NetBookValue += amount;
+        if (area.DeprStartDate == VDate.EMPTYDATE) area.DeprStartDate = t.TransactionDate;
+        if (asset.FixedAssetShort.FixedAssetShortData.AcquisitionDate == VDate.EMPTYDATE) asset.FixedAssetShort.FixedAssetShortData.AcquisitionDate = t.TransactionDate;
+        if (IsFirstArea(asset, area)) asset.FixedAssetData.FixedAssetCommona.Quantity += t.Quantity;
+        break;
+        case PostingKind.Disposal:
+        if (t.TransactionType == TransactionEnum.FullGoneOf)
+        {
+        area.IsFullDisposed = true; area.RetirementDate = t.TransactionDate;
+        area.AcqusitionValue = 0; area.NetBookValue = 0; area.TotalDepreciation = 0; area.TotalSpecDepreciation = 0;
+        asset.IsRetierment = true;
+        asset.FixedAssetShort.FixedAssetShortData.RetirementDate = t.TransactionDate;
+        }
+        else
+        {
+        decimal share = area.AcqusitionValue == 0 ? 0 : Math.Abs(amount) / area.AcqusitionValue;
+        decimal depreciation = DepreciationSchedule.Round(area.TotalDepreciation * share);
+        area.AcqusitionValue -= Math.Abs(amount); area.TotalDepreciation -= depreciation;
+        area.NetBookValue -= Math.Abs(amount) - depreciation;
+        if (IsFirstArea(asset, area)) asset.FixedAssetData.FixedAssetCommona.Quantity -= Math.Abs(t.Quantity);
+        }
+        break;
+        case PostingKind.Transfer:
+        area.AcqusitionValue += amount; area.NetBookValue += amount;
+        if (t.HasAssetGroupNew) asset.FixedAssetShort.ParentOid = t.AssetGroupNew.ObjectID;
+        if (t.HasCostCentreNew) asset.FixedAssetShort.CostCentre = t.CostCentreNew;
+        if (t.HasLocationNew) asset.FixedAssetShort.LocationOid = t.LocationNew.ObjectID;
+        if (t.HasAssetAccount) { asset.FixedAssetShort.AssetAccount = t.AssetAccount; area.FixedAssetGroupArea.AssetAccount = t.AssetAccount; }
+        if (t.HasAccValuationDeprNew) area.FixedAssetGroupArea.AccValuationDepr = t.AccValuationDeprNew;
+        if (t.HasAccountGroupNew) area.FixedAssetGroupArea.AccountGroup = t.AccountGroupNew;
+        if (t.ChangeAssetNumber && !string.IsNullOrEmpty(t.NewAssetNumber)) asset.FixedAssetShort.Code = t.NewAssetNumber.Trim();
+        break;
+        case PostingKind.Grant:
+        area.TotalGrants += amount; area.NetBookValue -= amount;
+        break;
+        case PostingKind.Depreciation:
+        area.TotalDepreciation += amount; area.NetBookValue -= amount;
+        if (t.TransactionDate > area.LastDeprDate) area.LastDeprDate = t.TransactionDate;
+        break;
+        case PostingKind.SpecDepreciation:
+        area.TotalSpecDepreciation += amount; area.NetBookValue -= amount;
+        break;
+        case PostingKind.WriteDown:
+        area.TotalWriteDownCurrValue += amount; area.NetBookValue -= amount;
+        break;
+        case PostingKind.WriteUp:
+        area.TotalWriteUp += amount; area.NetBookValue += amount;
+        break;
+        default:
+        if (t.TransactionType == TransactionEnum.Revaluation) { area.ReplValue += amount; area.NetBookValue += amount; }
+        break;
+        }
+        if (t.HasIncreaseLife && t.IncreasePeriodInMonths != 0)
+        {
+        int months = area.ResPeriodInYears * 12 + area.ResPeriodInMonths + (t.IncreaseLife == IncreaseLifeEnum.REM_LIFE ? 0 : t.IncreasePeriodInMonths);
+        if (t.IncreaseLife == IncreaseLifeEnum.REM_LIFE) months = t.IncreasePeriodInMonths;
+        area.ResPeriodInYears = (short)(months / 12); area.ResPeriodInMonths = (short)(months % 12);
+        }
+        if (t.HasDepreciationMethod)
+        area.FixedAssetGroupArea.DepreciationMethodOid = t.DepreciationMethodShort.ObjectID;
+        }
+
+        private static bool IsFirstArea(FixedAsset asset, FixedAssetArea area)
+        {
+        return asset.FixedAssetData.FixedAssetAreasList.Count > 0 && asset.FixedAssetData.FixedAssetAreasList[0] == area;
+        }
+
+        /// <summary>Stores the changed texts of a posted posting (its amounts stay).</summary>
+        public void SetFixedAssetTransaction(FixedAsset asset)
+        {
+        FixedAssetTransaction stored = DataStore.Current.Get<FixedAssetTransaction>(ObjectID);
+        if (stored == null)
+        throw new VException("AssetAccounting", "The posting does not exist (any more).", 0);
+        stored.PostingText = PostingText; stored.Note = Note; stored.ReferenceNumber = ReferenceNumber; stored.DocumentDate = DocumentDate;
+        stored.AnalysisCodesObj = AnalysisCodesObj; stored.SupplierAccount = SupplierAccount; stored.Post = Post;
+        DataStore.Current.Commit(stored);
+        }
+
+        /// <summary>
+        /// The share of the acquisition value a partial disposal takes: by percent, or by quantity
+        /// of the asset's quantity.
+        /// </summary>
+        public static PartialDispAcqValueAndPercentage GetPartialAcquisitionValue(string assetOid, DateTime documentDate, DateTime transactionDate, string percentage, decimal quantity, string financialYearOid)
+        {
+        FixedAsset asset = FixedAsset.GetFixedAsset(assetOid);
+        decimal percent;
+        decimal.TryParse(percentage, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out percent);
+        decimal total = asset.FixedAssetData.FixedAssetCommona.Quantity;
+        if (percent == 0 && quantity != 0 && total != 0)
+        percent = Math.Round(quantity / total * 100, 4);
+        FixedAssetArea area = asset.FixedAssetData.FixedAssetAreasList.FirstOrDefault();
+        decimal acquisition = area == null ? 0 : area.AcqusitionValue;
+        return new PartialDispAcqValueAndPercentage { PartDisposPercentage = percent, PartDisposAcquisitionAmount = DepreciationSchedule.Round(acquisition * percent / 100) };
+        }
+
+        /// <summary>
+        /// How many months a post-capitalisation of amount lengthens the remaining life of the area:
+        /// in the proportion of the amount to the book value.
+        /// </summary>
+        public static int GetRemainingLifeIncreaseInMonths(decimal amount, DateTime documentDate, string assetOid, string depreciationAreaOid)
+        {
+        FixedAssetArea area = FixedAsset.GetFixedAsset(assetOid).GetArea(depreciationAreaOid);
+        if (area == null || area.NetBookValue <= 0)
+        return 0;
+        int remaining = area.ResPeriodInYears * 12 + area.ResPeriodInMonths;
+        return (int)Math.Round(remaining * amount / area.NetBookValue, MidpointRounding.AwayFromZero);
+        }
+
+        /// <summary>The next code the group numbers its assets with.</summary>
+        public static string GetNextAutomaticFixedAssetNumber(string companyOid, string groupOid)
+        {
+        return FixedAsset.GetNextCode(FixedAsset.GetFixedAsset(groupOid));
+        }
+
+        public override void Dispose() { }
+    }
+}

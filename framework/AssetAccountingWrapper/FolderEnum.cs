@@ -1,0 +1,13 @@
+namespace AssetAccountingWrapper
+{
+    public enum FolderEnum
+    {
+        FOLDER,
+        ASSET,
+        Adds,
+        GROUP,
+        HISTORY,
+        KdAnlagenlesenabgang,
+        Main,
+    }
+}

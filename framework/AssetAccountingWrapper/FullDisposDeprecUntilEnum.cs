@@ -1,0 +1,13 @@
+namespace AssetAccountingWrapper
+{
+    /// <summary>
+    /// Until when an area depreciates a fully disposed asset.
+    /// </summary>
+    public enum FullDisposDeprecUntilEnum
+    {
+        UntilPreviousMonth,
+        UntilDisposalMonth,
+        UntilEndOfFinancialYear,
+
+    }
+}

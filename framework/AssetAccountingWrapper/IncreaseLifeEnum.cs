@@ -1,0 +1,9 @@
+namespace AssetAccountingWrapper
+{
+    public enum IncreaseLifeEnum
+    {
+        NONE,
+        ADD,
+        REM_LIFE,
+    }
+}

@@ -1,0 +1,9 @@
+namespace AssetAccountingWrapper
+{
+    public enum InsuranceVersionEnum
+    {
+        IVE_AmountInAbsoluteValue,
+        IVE_AmountInPercents,
+        insvenContract,
+    }
+}

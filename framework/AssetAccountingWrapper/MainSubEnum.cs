@@ -1,0 +1,8 @@
+namespace AssetAccountingWrapper
+{
+    public enum MainSubEnum
+    {
+        MAIN_ASSET,
+        SUB,
+    }
+}

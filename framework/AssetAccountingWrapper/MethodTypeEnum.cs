@@ -1,0 +1,14 @@
+namespace AssetAccountingWrapper
+{
+    public enum MethodTypeEnum
+    {
+        APPROPRIATION,
+        BookMethod,
+        DEPRECIATION,
+        FULL_DISPOSAL,
+        Interest,
+        REAL_DEPRECIATION,
+        Revaluation,
+        SpecialDepreciation,
+    }
+}

@@ -1,0 +1,8 @@
+namespace AssetAccountingWrapper
+{
+    public enum NumberAllocationEnum
+    {
+        FY,
+        nrallocSeq,
+    }
+}

@@ -1,0 +1,10 @@
+namespace AssetAccountingWrapper
+{
+    public enum OverallNumberAllocationEnum
+    {
+        BOTH,
+        GROUPS,
+        alloverGroup,
+        alloverSeq,
+    }
+}

@@ -1,0 +1,9 @@
+namespace AssetAccountingWrapper
+{
+    public enum PerformanceUnitsAllocationEnum
+    {
+        ByPercent,
+        ByUnits,
+        Manual,
+    }
+}

@@ -1,0 +1,8 @@
+namespace AssetAccountingWrapper
+{
+    public enum PreviewVersionEnum
+    {
+        Yearly,
+        Monthly,
+    }
+}

@@ -1,0 +1,8 @@
+namespace AssetAccountingWrapper
+{
+    public enum ReserveCreationEnum
+    {
+        NONE,
+        MANUAL,
+    }
+}

@@ -1,0 +1,12 @@
+namespace AssetAccountingWrapper
+{
+    public enum ShowAccountTypeEnum
+    {
+        Depreciation,
+        NLADDITIONOFFSET,
+        NLASSET,
+        NLDISPOSALOFFSET,
+        NLGENERAL,
+        ValuationDeprAccountType,
+    }
+}

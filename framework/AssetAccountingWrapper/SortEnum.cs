@@ -1,0 +1,9 @@
+namespace AssetAccountingWrapper
+{
+    public enum SortEnum
+    {
+        ByDate,
+        ByMonth,
+        DATEANDDOCUMENTNUMBER,
+    }
+}

@@ -1,0 +1,9 @@
+namespace AssetAccountingWrapper
+{
+    public enum TransactionStatusEnum
+    {
+        FIN_DISPOSED,
+        IMPORTED,
+        PROCESSED,
+    }
+}

@@ -1,0 +1,14 @@
+namespace AssetAccountingWrapper
+{
+    public enum TransactionTypeEnum
+    {
+        CR_NOTE,
+        CreditnoteDisposal,
+        FinalDisposal,
+        INCOME,
+        PCP,
+        PartialAddition,
+        PurchaseInvoice,
+        closing,
+    }
+}

@@ -1,0 +1,8 @@
+namespace PersonalAccWrapper
+{
+    public enum PersonalAccountTypeEnum
+    {
+        CRED,
+        PersonalAccount_ALLSupplier,
+    }
+}

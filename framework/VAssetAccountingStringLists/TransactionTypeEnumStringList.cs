@@ -1,0 +1,23 @@
+using AssetAccountingWrapper;
+using VarCom10;
+
+namespace VAssetAccountingStringLists
+{
+    /// <summary>
+    /// The kinds of ledger entries taken over from accounting.
+    /// </summary>
+    public class TransactionTypeEnumStringList : VEnumStringList<TransactionTypeEnum>
+    {
+        public TransactionTypeEnumStringList()
+        {
+            Add("Purchase Invoice", TransactionTypeEnum.PurchaseInvoice);
+            Add("Credit note", TransactionTypeEnum.CR_NOTE);
+            Add("Partial Addition", TransactionTypeEnum.PartialAddition);
+            Add("Post-capitalisation", TransactionTypeEnum.PCP);
+            Add("Final Disposal", TransactionTypeEnum.FinalDisposal);
+            Add("Creditnote Disposal", TransactionTypeEnum.CreditnoteDisposal);
+            Add("Income", TransactionTypeEnum.INCOME);
+            Add("Closing", TransactionTypeEnum.closing);
+        }
+    }
+}

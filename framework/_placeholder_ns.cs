@@ -1,0 +1,1 @@
+namespace CostingStringLists { internal class Placeholder_ { } }
