@@ -30,6 +30,11 @@ namespace Enterprise
             new Entry("001 Key Performance Indicators", "VKeyPerformanceIndicators.bpl", () => new KeyPerformanceIndicators.TVKeyPerformanceIndicatorsForm()),
             new Entry("002 Firma - Zuordnung ZVK", "VAssignmentPCompanyZVK.bpl", () => new VAssignmentPCompanyZVK.TVAssignmentPCompanyZVKForm()),
             new Entry("003 Bank Statement Import", "VBankStatementImport.bpl", () => new VBankStatementImport.TVBankStatementImportForm()),
+            new Entry("005 Cost Centres", "VCostCentreBase.bpl", () => new VCostCentreBase.TVCostCentreBaseForm()),
+            new Entry("008 DEUV senders", "VDEUVSender.bpl", () => new VDEUVSender.TVDEUVSenderForm()),
+            new Entry("009 Mitarbeiter - Steuer-Vorträge", "VEECarriedForwardOfEntry.bpl", () => new VEECarriedForwardOfEntry.TVEECarriedForwardOfEntryForm()),
+            new Entry("012 Employee Wage Factors", "VEEWageFactor.dll", () => new VEEWageFactor.TVEEWageFactorForm()),
+            new Entry("014 Fixed Assets", "VFixedAsset.bpl", () => new VFixedAsset.TVFixedAssetForm()),
             new Entry("017 Representatives", "WeltaTo.bpl", () => new WeltaTo.TWeltaToForm()),
         };
     }

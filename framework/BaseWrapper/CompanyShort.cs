@@ -19,6 +19,11 @@ namespace BaseWrapper
         public JurisdictionEnum Jurisdiction { get; set; }
 
         /// <summary>
+        /// The consolidation (group) company this company belongs to, or empty.
+        /// </summary>
+        public string OidConsolidationCompany { get; set; }
+
+        /// <summary>
         /// All companies, by code.
         /// </summary>
         public static List<CompanyShort> GetCompanies()

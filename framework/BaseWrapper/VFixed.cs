@@ -23,6 +23,11 @@ namespace BaseWrapper
             mValue = value;
         }
 
+        public VFixed(int value)
+        {
+            mValue = value;
+        }
+
         public VFixed(VFixed value)
         {
             mValue = value == null ? 0m : value.mValue;
@@ -31,11 +36,6 @@ namespace BaseWrapper
         public VFixed(double value)
         {
             mValue = (decimal)value;
-        }
-
-        public VFixed(int value)
-        {
-            mValue = value;
         }
 
         public VFixed(long value)

@@ -29,6 +29,11 @@ namespace BaseWrapper
             return string.IsNullOrEmpty(Value);
         }
 
+        public int size()
+        {
+            return mValue.Length;
+        }
+
         public string op_Implicit()
         {
             return mValue;

@@ -1,9 +1,12 @@
+using System.Collections.Generic;
+using System.Linq;
 using BaseWrapper;
 
 namespace BasicCostingWrapper
 {
     /// <summary>
-    /// The short form of a cost unit: its code and description.
+    /// The data of a cost unit that lists and other objects use: the company (Firma), the
+    /// code and the description.
     /// </summary>
     public class CostUnitShort : BWBoInterface
     {
@@ -13,12 +16,7 @@ namespace BasicCostingWrapper
 
         public CostUnitShort(CostUnitShort other)
         {
-            if (other == null)
-                return;
-            ObjectID = other.ObjectID;
-            Firma = other.Firma;
-            Code = other.Code;
-            Description = new LocalizedString(other.Description);
+            DataStore.CopyInto(other, this);
         }
 
         public string ObjectID { get; set; }
@@ -32,6 +30,15 @@ namespace BasicCostingWrapper
         public bool IsNew()
         {
             return string.IsNullOrEmpty(ObjectID);
+        }
+
+        /// <summary>
+        /// The cost units of the company, by code.
+        /// </summary>
+        public static List<CostUnitShort> GetCostUnitShorts(string oidCompany)
+        {
+            return DataStore.Current.Select<CostUnit>(u => u.CostUnitShort.Firma == oidCompany)
+                .Select(u => u.CostUnitShort).OrderBy(u => u.Code, System.StringComparer.Ordinal).ToList();
         }
     }
 }

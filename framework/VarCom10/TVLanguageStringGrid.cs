@@ -66,6 +66,8 @@ namespace VarCom10
             {
                 for (int row = 0; row < mLanguages.Count; row++)
                     SetCellValue(1, row, strings == null ? "" : strings.GetString(mLanguages[row].ObjectID));
+                if (mCurrentLanguageEdit != null)
+                    mCurrentLanguageEdit.Text = strings == null ? "" : strings.GetString(LocaleManager.Instance().GetCurrentLanguage().ObjectID);
             }
             finally
             {

@@ -8,6 +8,21 @@ namespace VarCom10
     /// </summary>
     public class VCellFormatter : IDisposable
     {
+        private bool mInputRequired;
+
+        /// <summary>
+        /// A cell that must not stay empty is shown in the required colour.
+        /// </summary>
+        public void SetInputRequired(bool required)
+        {
+            mInputRequired = required;
+        }
+
+        public bool IsInputRequired()
+        {
+            return mInputRequired;
+        }
+
         public virtual string FormatValue(object value)
         {
             return value == null ? "" : value.ToString();
@@ -24,7 +39,6 @@ namespace VarCom10
         }
 
         private int mMaxLength;
-        private bool mInputRequired;
 
         /// <summary>
         /// At most length characters may be typed (0: no limit).
@@ -37,19 +51,6 @@ namespace VarCom10
         public int GetMaxLength()
         {
             return mMaxLength;
-        }
-
-        /// <summary>
-        /// The cell must not stay empty.
-        /// </summary>
-        public void SetInputRequired(bool required)
-        {
-            mInputRequired = required;
-        }
-
-        public bool IsInputRequired()
-        {
-            return mInputRequired;
         }
 
         /// <summary>

@@ -90,21 +90,6 @@ namespace VarCom10
             Load();
         }
 
-        /// <summary>
-        /// Forgets the objects: the next Initialize loads them anew.
-        /// </summary>
-        public void ClearBos()
-        {
-            mBos = null;
-            mLoaded = false;
-            mPos = -1;
-            if (mGrid != null)
-            {
-                using (new Guard(mDocumentController))
-                    mGrid.RowsCount = 0;
-            }
-        }
-
         protected override void SelectionChanged()
         {
             if (ShouldSetBoInterface())
@@ -134,6 +119,18 @@ namespace VarCom10
         public int FindPosByOid(string oid)
         {
             return mBos == null ? -1 : mBos.FindIndex(bo => bo is BaseWrapper.BWBoInterface && ((BaseWrapper.BWBoInterface)bo).ObjectID == oid);
+        }
+
+        /// <summary>
+        /// Drops the records (another company, another filter): the list is empty until it is
+        /// loaded again.
+        /// </summary>
+        public void ClearBos()
+        {
+            mBos = new List<T>();
+            mPos = -1;
+            FillGrid();
+            SelectionChanged();
         }
 
         #region Save

@@ -2,7 +2,9 @@ namespace VarCom10
 {
     /// <summary>
     /// The detail state of the documents whose list creates the objects (VNewListState): the
-    /// list (the navigator) stores the object the detail hands back to it.
+    /// list stores them. Save checks and takes the frame's values, hands the object to the
+    /// list and lets the list save it (the list's SaveImpl); where the data source is not the
+    /// list itself, the navigator list saves it (SaveImpl).
     /// </summary>
     public abstract class VNewDetailState<T, D> : VDetailState<T, D>
     {
@@ -24,6 +26,27 @@ namespace VarCom10
             }
             mDataSource.SetSelectedBo(mBo);
             mNavigator.DoSave();
+        }
+
+        public override void Save()
+        {
+            VState list = mDataSource as VState;
+            if (list == null)
+            {
+                base.Save();
+                return;
+            }
+            if (!IsValid())
+                return;
+            CheckValues();
+            RetrieveData();
+            mDataSource.SetSelectedBo(mBo);
+            list.Save();
+            SetChanged(false);
+            if (mDataSource.IsValid())
+                mBo = mDataSource.GetSelected();
+            mDocumentController.SetBoInterface(mBo as BaseWrapper.BWBoInterface);
+            mDocumentController.UpdateActions();
         }
     }
 }

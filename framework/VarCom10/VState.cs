@@ -395,14 +395,6 @@ namespace VarCom10
         }
 
         /// <summary>
-        /// Shows an error that arose while the state loaded its data.
-        /// </summary>
-        public void LoadExceptionHandler(VException exception)
-        {
-            GeneralExceptionHandler(exception);
-        }
-
-        /// <summary>
         /// Ends the input of the control that has the focus as leaving it would (its exit
         /// handlers run), so its value counts before the state acts.
         /// </summary>
@@ -479,14 +471,6 @@ namespace VarCom10
         }
 
         /// <summary>
-        /// Whether the program runs to write out its texts for translators (it never does here).
-        /// </summary>
-        public bool IsWritingTranslation()
-        {
-            return false;
-        }
-
-        /// <summary>
         /// The texts of the user interface are about to change (another language).
         /// </summary>
         public virtual void StartLocaleUpdate()
@@ -502,6 +486,27 @@ namespace VarCom10
 
         public virtual void TranslationStarted()
         {
+        }
+
+        /// <summary>
+        /// Whether the program runs to write the texts of its forms for translators; it never
+        /// does here, the texts stay as they are.
+        /// </summary>
+        public bool IsWritingTranslation()
+        {
+            return false;
+        }
+
+        #endregion
+
+        #region Errors
+
+        /// <summary>
+        /// Shows an error of the business layer that stopped loading data.
+        /// </summary>
+        public void LoadExceptionHandler(VException e)
+        {
+            GeneralExceptionHandler(e);
         }
 
         #endregion

@@ -1,1 +1,0 @@
-namespace CostingStringLists { internal class Placeholder_ { } }
