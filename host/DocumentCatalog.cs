@@ -37,6 +37,7 @@ namespace Enterprise
             new Entry("012 Employee Wage Factors", "VEEWageFactor.dll", () => new VEEWageFactor.TVEEWageFactorForm()),
             new Entry("016 Wiedereintritt", "VReEntry.bpl", () => new VReEntry.TVReEntryForm()),
             new Entry("015 BV Recipients", "VRecipientBV.bpl", () => new VRecipientBV.TVRecipientBVForm()),
+            new Entry("014 Fixed Assets", "VFixedAsset.bpl", () => new VFixedAsset.TVFixedAssetForm()),
             new Entry("017 Representatives", "WeltaTo.bpl", () => new WeltaTo.TWeltaToForm()),
         };
     }

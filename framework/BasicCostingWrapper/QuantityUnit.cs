@@ -11,6 +11,19 @@ namespace BasicCostingWrapper
 
         public int DecimalPlaces { get; set; }
 
+        public QuantityUnit()
+        {
+        }
+
+        public QuantityUnit(QuantityUnit other)
+        {
+            if (other == null)
+                return;
+            ObjectID = other.ObjectID;
+            Code = other.Code;
+            DecimalPlaces = other.DecimalPlaces;
+        }
+
         /// <summary>
         /// The unit; no oid gives an empty unit, a unit that is gone throws.
         /// </summary>

@@ -671,7 +671,7 @@ namespace VarCom10
         {
             base.OnCellDoubleClick(e);
             if (e.RowIndex >= 0 && e.ColumnIndex >= 0)
-                OnDetailInvoked?.Invoke(e.ColumnIndex, e.RowIndex, true);
+                OnDetailInvoked?.Invoke(this, new VCell(e.ColumnIndex, e.RowIndex), true);
         }
 
         /// <summary>
@@ -682,7 +682,7 @@ namespace VarCom10
         {
             if (CurrentCell != null && e.KeyCode == Keys.F4 && OnDetailInvoked != null)
             {
-                OnDetailInvoked(CurrentCell.ColumnIndex, CurrentCell.RowIndex, true);
+                OnDetailInvoked(this, new VCell(CurrentCell.ColumnIndex, CurrentCell.RowIndex), true);
                 e.Handled = true;
             }
             else if (CurrentCell != null && e.KeyCode == Keys.Down && CurrentCell.RowIndex == RowCount - 1 && OnAutoAddRow != null)
@@ -730,6 +730,66 @@ namespace VarCom10
                     return number.ToString("N" + mDecimals, CultureInfo.CurrentCulture);
                 return base.FormatValue(value);
             }
+        }
+
+        #endregion
+
+        #region Values, headers and the editor
+
+        /// <summary>
+        /// The number of header rows: 0 hides the column headers.
+        /// </summary>
+        public int FixedRows
+        {
+            get { return ColumnHeadersVisible ? 1 : 0; }
+            set { ColumnHeadersVisible = value > 0; }
+        }
+
+        public void SetHeaderText(int col, string text)
+        {
+            if (IsColumnIndexValid(col))
+                Columns[col].HeaderText = text;
+        }
+
+        public int GetVisibleColumnCount()
+        {
+            return Columns.GetColumnCount(DataGridViewElementStates.Visible);
+        }
+
+        public int DataToViewRowIndex(int row)
+        {
+            return row;
+        }
+
+        /// <summary>
+        /// Ends the editing of the current cell (its value is taken).
+        /// </summary>
+        public void HideEditor()
+        {
+            HideInplaceEdit();
+        }
+
+        /// <summary>
+        /// Texts of the columns in the user's language; without translations they stay.
+        /// </summary>
+        public void Translate()
+        {
+        }
+
+        /// <summary>
+        /// Asks for the details of a cell as the user does (F4).
+        /// </summary>
+        public void PostGridDetailInvoked(int col, int row, bool mustShow)
+        {
+            OnDetailInvoked?.Invoke(this, new VCell(col, row), mustShow);
+        }
+
+        /// <summary>
+        /// The items the combo editor of the grid offers.
+        /// </summary>
+        public TTntStringList GetComboItems()
+        {
+            return mComboItems;
         }
 
         #endregion
