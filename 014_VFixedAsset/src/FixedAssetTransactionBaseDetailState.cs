@@ -99,8 +99,8 @@ public abstract class FixedAssetTransactionBaseDetailState<FRAME_T> : VNewDetail
             mMessages.Add("Increase reslife must not be longer than ten years.");
             // Both lists are registered only after all messages are added, so every entry is
             // handed to the translator before this constructor returns.
-            this.GetTranslator().Register(this.mTransactionEnumStringList, "TransactionEnumStringList");
-            this.GetTranslator().Register(mMessages, "Messages");
+            this.mFrame.GetTranslator().Register(this.mTransactionEnumStringList, "TransactionEnumStringList");
+            this.mFrame.GetTranslator().Register(mMessages, "Messages");
             ok = true;
         }
 

@@ -51,6 +51,8 @@ namespace VFixedAsset
         {
             mFrame = frame;
             mController = controller;
+            mGrid = frame.GroupGrid;
+            mNodes = frame.TreeView.Nodes;
             mStateHelper = new VAssetaccountingStateHelper();
             mMessages = new TTntStringList();
             mMessages.Add("Move the fixed asset \"{0}\" into the asset group \"{1}\"?");

@@ -158,39 +158,47 @@ namespace VarCom10
 
         #region Items
 
+        /// <summary>
+        /// The list whose objects the detail steps through (SetNavigator).
+        /// </summary>
+        protected virtual VBaseListState GetNavigator()
+        {
+            return mNavigator;
+        }
+
         public override bool IsFirstItem()
         {
-            return mNavigator == null || mNavigator.IsFirstItem();
+            return GetNavigator() == null || GetNavigator().IsFirstItem();
         }
 
         public override bool IsLastItem()
         {
-            return mNavigator == null || mNavigator.IsLastItem();
+            return GetNavigator() == null || GetNavigator().IsLastItem();
         }
 
         public override void FirstItem()
         {
-            MoveTo(() => mNavigator.FirstItem());
+            MoveTo(() => GetNavigator().FirstItem());
         }
 
         public override void PreviousItem()
         {
-            MoveTo(() => mNavigator.PreviousItem());
+            MoveTo(() => GetNavigator().PreviousItem());
         }
 
         public override void NextItem()
         {
-            MoveTo(() => mNavigator.NextItem());
+            MoveTo(() => GetNavigator().NextItem());
         }
 
         public override void LastItem()
         {
-            MoveTo(() => mNavigator.LastItem());
+            MoveTo(() => GetNavigator().LastItem());
         }
 
         private void MoveTo(System.Action move)
         {
-            if (mNavigator == null || !LeaveState())
+            if (GetNavigator() == null || !LeaveState())
                 return;
             move();
             Initialize();

@@ -122,12 +122,12 @@ namespace VarCom10
         }
 
         /// <summary>
-        /// Drops the records (another company, another filter): the list is empty until it is
-        /// loaded again.
+        /// Drops the records (another company, another filter): the list is empty (no records
+        /// fetched, mBos null) until it is loaded again.
         /// </summary>
         public void ClearBos()
         {
-            mBos = new List<T>();
+            mBos = null;
             mPos = -1;
             FillGrid();
             SelectionChanged();

@@ -19,13 +19,25 @@ namespace VarCom10
         /// </summary>
         public override void SaveImpl()
         {
-            if (mNavigator == null)
+            VBaseListState navigator = GetNavigator();
+            if (navigator == null)
             {
                 base.SaveImpl();
                 return;
             }
             mDataSource.SetSelectedBo(mBo);
-            mNavigator.DoSave();
+            navigator.DoSave();
+        }
+
+        /// <summary>
+        /// Where the data source only stands for the list (it is no state), the list is the one
+        /// the detail goes back to.
+        /// </summary>
+        protected override VBaseListState GetNavigator()
+        {
+            if (mNavigator != null || mDataSource is VState)
+                return mNavigator;
+            return GetState(StateNavigation.PREVIOUS_STATE) as VBaseListState;
         }
 
         public override void Save()

@@ -1,0 +1,168 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using AssetAccountingWrapper;
+using BaseWrapper;
+using FrameworkWrapper;
+using NomledgerWrapper;
+using VarCom10;
+using VFixedAsset;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The asset-accounting data of a test's company: ledger and base currency, an asset and a
+    /// depreciation account, the setup, this and next financial year (months as periods), the
+    /// balance-sheet area, a linear and a degressive method, and the tree: folder ALL with the
+    /// group MACH (linear, 5 years, asset account 0400).
+    /// </summary>
+    internal static class AssetData
+    {
+        public static FixedAsset Setup(Shell shell)
+        {
+            string company = shell.Company.ObjectID;
+            VCurrency euro = new VCurrency { ObjectID = "EUR", Code = "EUR", Name = "Euro", DecimalPlaces = 2 };
+            euro.Commit();
+            new Ledger { ObjectID = "L1", Code = "SKR", Name = "Ledger" }.Commit();
+            new FinanceSetup { CompanyOid = company, LedgerOid = "L1", BaseCurrencyOid = "EUR" }.Commit();
+            NominalLedgerItemShort machines = Account("0400", "Machines", AccountTypeEnum.ATE_ASSET, AssetEnum.AE_FIXED_ASSETS);
+            Account("0420", "Vehicles", AccountTypeEnum.ATE_ASSET, AssetEnum.AE_FIXED_ASSETS);
+            Account("4830", "Depreciation", AccountTypeEnum.ATE_LOSS, AssetEnum.AE_NONE);
+            new AssetaccountingSetup { CompanyOid = company }.Commit();
+            for (int year = DateTime.Today.Year - 1; year <= DateTime.Today.Year + 1; year++)
+            {
+                FAFinancialYear fy = new FAFinancialYear { CompanyOid = company, Code = year.ToString(), StartDate = new DateTime(year, 1, 1), EndDate = new DateTime(year, 12, 31) };
+                for (int month = 1; month <= 12; month++)
+                    fy.Periods.Add(new FAFinancialPeriod { Number = month, Name = month.ToString("00"), StartDate = new DateTime(year, month, 1), EndDate = new DateTime(year, month, DateTime.DaysInMonth(year, month)) });
+                fy.Commit();
+            }
+            new DepreciationArea { ObjectID = "AREA1", CompanyOid = company, Code = "01", Name = "Balance sheet", Currency = euro, BelongsToBalanceSheet = true }.Commit();
+            new CalculationMethod { ObjectID = "LIN", CompanyOid = company, Code = "LIN", Shortname = "Linear", MethodType = MethodTypeEnum.DEPRECIATION, DepreciationType = DepreciationTypeEnum.Linear, BaseForCalc = BaseCalcEnum.Acquisition, DepreciationSpecificData = new DepreciationMethodData() }.Commit();
+            new CalculationMethod { ObjectID = "DEG", CompanyOid = company, Code = "DEG", Shortname = "Declining", MethodType = MethodTypeEnum.DEPRECIATION, DepreciationType = DepreciationTypeEnum.DegressWithLinear, BaseForCalc = BaseCalcEnum.NetBook, DepreciationSpecificData = new DepreciationMethodData { Percentage = 25 } }.Commit();
+            FixedAsset folder = Node(shell, "ALL", "All assets", FolderEnum.FOLDER, "");
+            FixedAsset group = Node(shell, "MACH", "Machines", FolderEnum.GROUP, folder.ObjectID);
+            group.GroupSpecificData.FixedAssetGroupAreasList.Add(new FixedAssetGroupArea
+            {
+                DepreciationAreaOid = "AREA1",
+                Status = StatusEnum.ACTIVE,
+                DepreciationStart = DepreciationStartEnum.MonthStart,
+                DepreciationMethodOid = "LIN",
+                PeriodInYears = 5,
+                AssetAccount = machines,
+            });
+            group.Commit();
+            return group;
+        }
+
+        public static NominalLedgerItemShort Account(string code, string name, AccountTypeEnum type, AssetEnum asset)
+        {
+            LocalizedString description = new LocalizedString();
+            description.SetString(name);
+            NominalLedgerItemShort account = new NominalLedgerItemShort { LedgerOid = "L1", Code = code, Shortname = name, Description = description, AccountType = type, Asset = asset };
+            account.Commit();
+            return account;
+        }
+
+        public static FixedAsset Node(Shell shell, string code, string name, FolderEnum type, string parentOid)
+        {
+            FixedAsset node = new FixedAsset { CompanyOid = shell.Company.ObjectID, Type = type };
+            node.FixedAssetShort.Code = code;
+            node.FixedAssetShort.ParentOid = parentOid;
+            node.FixedAssetShort.ShortNames.SetString(name);
+            node.Commit();
+            return node;
+        }
+
+        /// <summary>
+        /// An asset of the group bought on the date for the value (the values of the area as an
+        /// addition would post them).
+        /// </summary>
+        public static FixedAsset Asset(FixedAsset group, string code, DateTime bought, decimal value)
+        {
+            FixedAsset asset = group.CreateAsset();
+            asset.FixedAssetShort.Code = code;
+            asset.FixedAssetShort.ShortNames.SetString("Asset " + code);
+            asset.FixedAssetShort.FixedAssetShortData.AcquisitionDate = bought;
+            foreach (FixedAssetArea area in asset.FixedAssetData.FixedAssetAreasList)
+            {
+                area.DeprStartDate = new DateTime(bought.Year, bought.Month, 1);
+                area.AcqusitionValue = value;
+                area.NetBookValue = value;
+                area.ResPeriodInYears = area.FixedAssetGroupArea.PeriodInYears;
+            }
+            asset.Commit();
+            return asset;
+        }
+    }
+
+    public class FixedAssetTests
+    {
+        private static TVFixedAssetForm Open(Shell shell, string parameter = null)
+        {
+            return shell.Open<TVFixedAssetForm>("014", parameter);
+        }
+
+        private static VState Current(TVFixedAssetForm form)
+        {
+            return form.GetDocumentController().GetState();
+        }
+
+        /// <summary>
+        /// Opens the folders down to the group and selects it: the list shows its assets.
+        /// </summary>
+        private static TreeNode SelectGroup(TVFixedAssetForm form, string code)
+        {
+            TreeView tree = form.VFixedAssetListFrame1.TreeView;
+            TreeNode node = Find(tree.Nodes, code);
+            Assert.NotNull(node);
+            tree.SelectedNode = node;
+            Application.DoEvents();
+            return node;
+        }
+
+        private static TreeNode Find(TreeNodeCollection nodes, string code)
+        {
+            foreach (TreeNode node in nodes)
+            {
+                if (node.Text.StartsWith(code))
+                    return node;
+                if (node.Nodes.Count > 0)
+                {
+                    node.Expand();
+                    Application.DoEvents();
+                    TreeNode found = Find(node.Nodes, code);
+                    if (found != null)
+                        return found;
+                }
+            }
+            return null;
+        }
+
+        private static string[] Column(DataGridView grid, int col)
+        {
+            return grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[col].FormattedValue)).ToArray();
+        }
+
+        [Fact]
+        public void TheTreeShowsTheGroupsAndTheListTheAssetsOfTheChosenGroup()
+        {
+            using (Shell shell = new Shell())
+            {
+                FixedAsset group = AssetData.Setup(shell);
+                AssetData.Asset(group, "M-002", new DateTime(DateTime.Today.Year, 1, 10), 1200m);
+                AssetData.Asset(group, "M-001", new DateTime(DateTime.Today.Year, 2, 10), 6000m);
+                TVFixedAssetForm form = Open(shell);
+                Assert.IsType<FixedAssetListState>(Current(form));
+                Assert.Empty(shell.Messages);
+                TVFixedAssetListFrame frame = form.VFixedAssetListFrame1;
+                Assert.Equal("Fixed assets", frame.TreeView.Nodes[0].Text);
+                SelectGroup(form, "MACH");
+                Assert.Equal(new[] { "M-001", "M-002" }, Column(frame.Grid, 0));
+                Assert.Empty(shell.Messages);
+            }
+        }
+    }
+}
