@@ -86,7 +86,7 @@ namespace VFixedAsset
 			mMessages = new TTntStringList();
 			mMessages.Add("\"{0}\" must not be earlier than \"{1}\"");
 			GetTranslator().Register(mMessages, "Messages");
-			mIsReloadable = false;
+			mIsReloadable = true;
 		}
 		
 		[HandleProcessCorruptedStateExceptions]

@@ -8,7 +8,7 @@ using Newtonsoft.Json;
 namespace AssetAccountingWrapper
 {
     /// <summary>
-    /// What an asset search looks for: company, type (assets or groups), group, texts, status, references, date ranges and analysis codes. Empty or cleared criteria do not restrict.
+    /// What an asset search looks for: company, where (the assets of the group ParentOid, or with Type GROUP the assets anywhere below it), texts, status, references, date ranges and analysis codes. Empty or cleared criteria do not restrict.
     /// </summary>
     public class FixedAssetFilter
     {
@@ -58,14 +58,14 @@ namespace AssetAccountingWrapper
         public string InventoryNumber { get; set; } = "";
         public string SerialNumber { get; set; } = "";
         public List<VString> AnalysisCodesObject { get; set; } = new List<VString>();
-        /// <summary>Whether the asset (or group) fits every criterion that is set.</summary>
+        /// <summary>Whether the asset fits every criterion that is set.</summary>
         public bool Matches(FixedAsset asset)
         {
         FixedAssetShort s = asset.FixedAssetShort;
         FixedAssetShortData d = s.FixedAssetShortData;
         if (Company != null && asset.CompanyOid != Company.ObjectID) return false;
-        if (Type == FolderEnum.GROUP ? asset.Type != FolderEnum.GROUP : asset.Type != FolderEnum.ASSET) return false;
-        if (!string.IsNullOrEmpty(ParentOid) && s.ParentOid != ParentOid) return false;
+        if (asset.Type != FolderEnum.ASSET) return false;
+        if (!string.IsNullOrEmpty(ParentOid) && (Type == FolderEnum.GROUP ? !IsBelow(asset, ParentOid) : s.ParentOid != ParentOid)) return false;
         if (!Like(s.Code, Code) || !Like(s.LocalizedShortName, ShortName) || !Like(s.AssetName, AssetName)) return false;
         if (!Like(d.InventoryNumber, InventoryNumber) || !Like(d.SerialNumber, SerialNumber)) return false;
         if (!WithFullDisposal && asset.IsRetierment) return false;
@@ -91,6 +91,17 @@ namespace AssetAccountingWrapper
         }
         }
         return true;
+        }
+        private static bool IsBelow(FixedAsset asset, string folderOid)
+        {
+        string parent = asset.FixedAssetShort.ParentOid;
+        for (int depth = 0; !string.IsNullOrEmpty(parent) && depth < 100; depth++)
+        {
+        if (parent == folderOid) return true;
+        FixedAsset node = DataStore.Current.Get<FixedAsset>(parent);
+        parent = node == null ? null : node.FixedAssetShort.ParentOid;
+        }
+        return false;
         }
         private static bool Like(string value, string pattern)
         {

@@ -39,10 +39,13 @@ namespace VAssetAccountingDialogs
             return Show(filter, null, mustShow, "Fixed assets");
         }
 
+        /// <summary>
+        /// The asset groups of the filter's company whose code starts with the filter's code.
+        /// </summary>
         public DialogResult ShowFixedAssetGroups(FixedAssetFilter filter, bool mustShow, bool multiSelect)
         {
-            filter.Type = FolderEnum.GROUP;
-            return Show(filter, null, mustShow, "Asset groups");
+            string company = filter.Company == null ? null : filter.Company.ObjectID;
+            return Show(filter, null, mustShow, "Asset groups", null, a => a.Type == FolderEnum.GROUP && (company == null || a.CompanyOid == company));
         }
 
         /// <summary>
@@ -66,12 +69,12 @@ namespace VAssetAccountingDialogs
             return Show(filter, code, mustShow, "Fixed assets", a => a.FixedAssetData.FixedAssetAreasList.All(area => !a.IsActivated(area.FixedAssetGroupArea.DepreciationAreaOid)));
         }
 
-        private DialogResult Show(FixedAssetFilter filter, string code, bool mustShow, string title, Func<FixedAsset, bool> fits = null)
+        private DialogResult Show(FixedAssetFilter filter, string code, bool mustShow, string title, Func<FixedAsset, bool> fits = null, Func<FixedAsset, bool> select = null)
         {
             mSelected = null;
             string start = code ?? filter.Code ?? "";
             filter.Code = "";
-            List<FixedAsset> all = DataStore.Current.Select<FixedAsset>(filter.Matches)
+            List<FixedAsset> all = DataStore.Current.Select<FixedAsset>(select ?? filter.Matches)
                 .Where(a => (fits == null || fits(a)) && !mAssetsToIgnore.Any(i => i.ObjectID == a.ObjectID) && !mOidsToIgnore.Any(o => o.Value == a.ObjectID))
                 .OrderBy(a => a.Code, StringComparer.CurrentCultureIgnoreCase).ToList();
             List<FixedAsset> found = all.Where(a => (a.Code ?? "").StartsWith(start.Trim(), StringComparison.CurrentCultureIgnoreCase)).ToList();

@@ -164,5 +164,81 @@ namespace Tests
                 Assert.Empty(shell.Messages);
             }
         }
+    
+        private static FixedAsset Stored(string code)
+        {
+            return DataStore.Current.Select<FixedAsset>(a => a.Type == FolderEnum.ASSET && a.Code == code).SingleOrDefault();
+        }
+
+        [Fact]
+        public void AnAssetIsShownEditedAndSaved()
+        {
+            using (Shell shell = new Shell())
+            {
+                FixedAsset group = AssetData.Setup(shell);
+                AssetData.Asset(group, "M-001", new DateTime(DateTime.Today.Year, 2, 10), 6000m);
+                TVFixedAssetForm form = Open(shell);
+                SelectGroup(form, "MACH");
+                Assert.True(shell.Command("DetailAction"));
+                Assert.IsType<FixedAssetDetailState>(Current(form));
+                TVFixedAssetDetailFrame detail = form.VFixedAssetDetailFrame1_0;
+                Assert.Equal("M-001", detail.CodeEdit.Text);
+                Assert.Equal("Asset M-001", detail.ShortNameEdit.Text);
+                Assert.Empty(shell.Messages);
+                detail.ShortNameEdit.Text = "Lathe";
+                detail.SerialNumberEdit.Text = "SN-77";
+                Assert.True(shell.Command("SaveAction"));
+                Assert.Empty(shell.Messages);
+                FixedAsset stored = Stored("M-001");
+                Assert.Equal("Lathe", stored.LocalizedShortName);
+                Assert.Equal("SN-77", stored.FixedAssetShort.FixedAssetShortData.SerialNumber);
+            }
+        }
+    
+        [Fact]
+        public void TheSearchFindsAssetsBelowAGroupByTheirTexts()
+        {
+            using (Shell shell = new Shell())
+            {
+                FixedAsset group = AssetData.Setup(shell);
+                FixedAsset cars = AssetData.Node(shell, "CARS", "Cars", FolderEnum.GROUP, group.FixedAssetShort.ParentOid);
+                AssetData.Asset(group, "M-001", new DateTime(DateTime.Today.Year, 2, 10), 6000m);
+                AssetData.Asset(group, "M-002", new DateTime(DateTime.Today.Year, 3, 10), 900m);
+                AssetData.Asset(cars, "C-001", new DateTime(DateTime.Today.Year, 3, 10), 20000m);
+                TVFixedAssetForm form = Open(shell, "show");
+                Assert.IsType<FixedAssetSearchState>(Current(form));
+                TVFixedAssetSearchFrame frame = form.VFixedAssetSearchFrame1;
+                Assert.True(shell.Command("ReloadAction"));
+                Assert.Equal(new[] { "C-001", "M-001", "M-002" }, Column(frame.Grid, 0).OrderBy(c => c).ToArray());
+                frame.CodeEdit.Text = "M-";
+                Assert.True(shell.Command("ReloadAction"));
+                Assert.Equal(new[] { "M-001", "M-002" }, Column(frame.Grid, 0).OrderBy(c => c).ToArray());
+                frame.CodeEdit.Text = "";
+                Shell.Type(frame.GroupEditPanel, "CARS");
+                Assert.True(shell.Command("ReloadAction"));
+                Assert.Equal(new[] { "C-001" }, Column(frame.Grid, 0));
+                Assert.Empty(shell.Messages);
+            }
+        }
+
+        [Fact]
+        public void AnAssetSentByAnotherModuleOpensInItsDetail()
+        {
+            using (Shell shell = new Shell())
+            {
+                FixedAsset group = AssetData.Setup(shell);
+                FixedAsset asset = AssetData.Asset(group, "M-001", new DateTime(DateTime.Today.Year, 2, 10), 6000m);
+                using (TVObjectDetails details = new TVObjectDetails { PackageName = "VFixedAsset.bpl", FormClassName = "TVFixedAssetForm", Parameter = "show" })
+                {
+                    Assert.True(details.ShowObjectDetails());
+                    details.SendMsg(ObjectDetailsMsg.ODMSG_USER + 1, asset.ObjectID);
+                }
+                Application.DoEvents();
+                TVFixedAssetForm form = shell.Main.MdiChildren.OfType<TVFixedAssetForm>().Single();
+                Assert.IsType<FixedAssetDetailState>(Current(form));
+                Assert.Equal("M-001", form.VFixedAssetDetailFrame1_0.CodeEdit.Text);
+                Assert.Empty(shell.Messages);
+            }
+        }
     }
 }
