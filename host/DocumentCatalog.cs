@@ -38,6 +38,8 @@ namespace Enterprise
             new Entry("016 Wiedereintritt", "VReEntry.bpl", () => new VReEntry.TVReEntryForm()),
             new Entry("015 BV Recipients", "VRecipientBV.bpl", () => new VRecipientBV.TVRecipientBVForm()),
             new Entry("014 Fixed Assets", "VFixedAsset.bpl", () => new VFixedAsset.TVFixedAssetForm()),
+            new Entry("014 Fixed Asset Transactions", "VFixedAssetTransactions.bpl", () => new VFixedAsset.TVFixedAssetTransactionsForm()),
+            new Entry("014 Fixed Asset Takeover from Accounting", "VFATransactionFromAccounting.bpl", () => new VFixedAsset.TVFATransactionFromAccountingForm()),
             new Entry("017 Representatives", "WeltaTo.bpl", () => new WeltaTo.TWeltaToForm()),
         };
     }

@@ -316,6 +316,7 @@ namespace VFixedAsset
 			switch (mSelectedTransactionType)
 			{
 				case TransactionEnum.TE_FIXED_RE_POSTING:
+				case TransactionEnum.TE_FIXED_PARTIAL_RE_POSTING:
 				case TransactionEnum.TE_FIXED_REPOST_ADDITION:
 					next = VarCom10.StateNavigation.REPOST_STATE;
 					break;
@@ -325,10 +326,12 @@ namespace VFixedAsset
 					break;
 				case TransactionEnum.WriteUp:
 				case TransactionEnum.WriteDown:
+				case TransactionEnum.Grant:
 					next = VarCom10.StateNavigation.WRITE_UP_DOWN_STATE;
 					break;
 				case TransactionEnum.CentreTransfer:
 				case TransactionEnum.NominalLedgerTransfer:
+				case TransactionEnum.ActivateAssetUnderCons:
 					next = VarCom10.StateNavigation.TRANSFER_STATE;
 					break;
 				case TransactionEnum.Revaluation:

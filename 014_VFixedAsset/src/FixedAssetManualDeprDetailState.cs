@@ -190,6 +190,7 @@ public partial class FixedAssetManualDeprDetailState : FixedAssetTransactionBase
 		{
 			try
 			{
+				RetrieveData();
 				manualDepreciation = new NewManualDepreciation();
 				manualDepreciation.ExistingDepreciations = mExistingDepreciations;
 				manualDepreciation.FixedAssetTransaction = mTransaction;

@@ -346,6 +346,7 @@ namespace VFixedAsset
             {
                 try
                 {
+                    RetrieveData();
                     // Saves every transaction in one call. mBo is reloaded afterwards so it
                     // reflects the new postings.
                     AssetAccountingWrapper.FixedAssetTransaction.SetFixedAssetTransactions(mBo, mTransactions, null, null);

@@ -217,6 +217,7 @@ namespace VFixedAsset
 			using (VWaitCursor waitCursor = new VWaitCursor()) {
 				List<FixedAssetTransaction> transactions = new List<FixedAssetTransaction>();
 				try {
+					RetrieveData();
 					// A copy is saved so that the list free below cannot touch mTransaction.
 					transactions.Add(new FixedAssetTransaction(mTransaction));
 					FixedAssetTransaction.SetFixedAssetTransactions(mBo, transactions, null, null);

@@ -1040,6 +1040,7 @@ namespace VFixedAsset
                 subs = null;
                 try
                 {
+                    this.RetrieveData();
                     // The sub-asset grid rows line up with mSubAssets. Only rows whose column 1 is
                     // ticked are disposed along with the asset.
                     if (this.mSubAssets != null)

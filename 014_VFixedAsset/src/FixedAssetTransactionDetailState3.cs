@@ -1647,6 +1647,7 @@ public override void Save()
 
                try
                {
+                    RetrieveData();
                     // Get the sub assets
                     subassetOIDList = null;
 

@@ -28,6 +28,18 @@ namespace VFixedAsset
         }
 
         /// <summary>
+        /// A new transaction of the chosen asset: the controller asks for its type and opens the
+        /// page of that type.
+        /// </summary>
+        public override void Create()
+        {
+            if (this.IsFixedAssetSet())
+            {
+                this.mController.NewTransaction();
+            }
+        }
+
+        /// <summary>
         /// Opens the archived document of the selected booking (by its reference number).
         /// </summary>
         public void JumpToArchive()

@@ -395,6 +395,8 @@ namespace VFixedAsset {
 		public override void Save() {
 			using (VarCom10.VWaitCursor waitCursor = new VarCom10.VWaitCursor()) {
 				try {
+					CheckValues();
+					RetrieveData();
 					// After a save the screen goes back to the fixed-asset list when a new asset
 					// group was chosen and a list state was given; otherwise it returns to the
 					// previous state.

@@ -209,6 +209,7 @@ namespace VFixedAsset{
 				List<AssetAccountingWrapper.FixedAssetTransaction> list = new List<AssetAccountingWrapper.FixedAssetTransaction>();
 				try
 				{
+					this.RetrieveData();
 					// A copy is saved, so mTransaction stays editable if the save throws.
 					list.Add(new AssetAccountingWrapper.FixedAssetTransaction(this.mTransaction));
 					AssetAccountingWrapper.FixedAssetTransaction.SetFixedAssetTransactions(this.mBo, list, null, null);

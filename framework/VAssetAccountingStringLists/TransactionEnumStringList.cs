@@ -86,6 +86,11 @@ namespace VAssetAccountingStringLists
                 case AssetExistingEnum.NEW_ADDITION_SPLIT:
                     return Of(TransactionEnum.NewAdditionSplit, TransactionEnum.PartialAdditionSplit, TransactionEnum.CreditNoteSplit);
                 case AssetExistingEnum.ASSET_OLD:
+                    return Of(TransactionEnum.PartialAddition, TransactionEnum.ExistingAddition, TransactionEnum.PostCapitalization, TransactionEnum.CreditNote,
+                        TransactionEnum.PartialGoneOf, TransactionEnum.FullGoneOf, TransactionEnum.Grant, TransactionEnum.ActivateAssetUnderCons,
+                        TransactionEnum.TE_FIXED_RE_POSTING, TransactionEnum.ManualDepreciation, TransactionEnum.ManualSpecialDepreciation,
+                        TransactionEnum.WriteUp, TransactionEnum.WriteDown, TransactionEnum.Revaluation, TransactionEnum.NominalLedgerTransfer,
+                        TransactionEnum.CentreTransfer);
                 case AssetExistingEnum.order:
                     return Of(TransactionEnum.ExistingAddition, TransactionEnum.PartialAddition, TransactionEnum.PostCapitalization, TransactionEnum.CreditNote,
                         TransactionEnum.Grant, TransactionEnum.ActivateAssetUnderCons);

@@ -36,8 +36,9 @@ namespace VarCom10
         }
 
         /// <summary>
-        /// Releases a list the caller owns: its disposable items are disposed, the list is
-        /// emptied and the reference set to null.
+        /// Releases a list the caller holds: its disposable items are disposed and the reference
+        /// set to null. The list itself is left as it is: a list a business object hands out is
+        /// its own (the callers drop what they were given, the object keeps its list).
         /// </summary>
         public static void delVec<T>(ref List<T> list)
         {
@@ -49,7 +50,6 @@ namespace VarCom10
                 if (disposable != null)
                     disposable.Dispose();
             }
-            list.Clear();
             list = null;
         }
 

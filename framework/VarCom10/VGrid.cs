@@ -652,6 +652,26 @@ namespace VarCom10
         }
 
         /// <summary>
+        /// Enter is reported once when the focus comes into the grid: Mono reports it again when
+        /// the focus goes back from the grid's own cell editor to the grid, which is no entering.
+        /// </summary>
+        protected override void OnEnter(EventArgs e)
+        {
+            if (mEntered)
+                return;
+            mEntered = true;
+            base.OnEnter(e);
+        }
+
+        protected override void OnLeave(EventArgs e)
+        {
+            mEntered = false;
+            base.OnLeave(e);
+        }
+
+        private bool mEntered;
+
+        /// <summary>
         /// A click on an editable check-box cell toggles it and reports OnCheckBoxClick.
         /// </summary>
         protected override void OnCellClick(DataGridViewCellEventArgs e)
