@@ -231,9 +231,11 @@ namespace AssetAccountingWrapper
 
         /// <summary>
         /// Posts the postings on the asset: each is numbered and stored and changes the values of
-        /// its area (and the master data for transfers); a cancellation marks the posting it
-        /// reverses. Postings made from a ledger entry reduce what remains of it; sub assets that are
-        /// disposed with the asset are marked disposed too.
+        /// its area (and the master data for transfers). A cancellation (a posting marked
+        /// IsCancellation, made from the posting it reverses) undoes what the original did and
+        /// marks it canceled. A repost out of the asset posts its counter posting on the asset it
+        /// goes to. Postings made from a ledger entry reduce what remains of it; sub assets that
+        /// are disposed with the asset are marked disposed too.
         /// </summary>
         public static void SetFixedAssetTransactions(FixedAsset asset, List<FixedAssetTransaction> transactions, FATransactionFromAccounting accTransaction, List<FixedAssetShort> subAssets)
         {
@@ -241,6 +243,7 @@ namespace AssetAccountingWrapper
         throw new VException("AssetAccounting", "The fixed asset must be stored before it is posted on.", 0);
         int number = DataStore.Current.Select<FixedAssetTransaction>(t => t.CompanyOid == asset.CompanyOid).Select(t => t.TransactionNumber).DefaultIfEmpty(0).Max();
         decimal used = 0;
+        List<FixedAssetTransaction> counterPostings = new List<FixedAssetTransaction>();
         foreach (FixedAssetTransaction t in transactions)
         {
         if (t.DepreciationAreaShort == null)
@@ -248,20 +251,38 @@ namespace AssetAccountingWrapper
         FixedAssetArea area = asset.GetArea(t.DepreciationAreaShort.ObjectID);
         if (area == null)
         throw new VException("AssetAccounting", "The fixed asset has no values in the depreciation area " + t.DepreciationAreaShort.Code + ".", 0);
+        FixedAssetTransaction original = null;
+        if (t.IsCancellation)
+        {
+        string originalOid = t.CorrTransaction != null && !t.CorrTransaction.IsNew() ? t.CorrTransaction.ObjectID : t.ObjectID;
+        original = originalOid == null ? null : DataStore.Current.Get<FixedAssetTransaction>(originalOid);
+        if (original == null)
+        throw new VException("AssetAccounting", "The posting to be canceled does not exist (any more).", 0);
+        if (original.IsCanceled || original.IsCancellation)
+        throw new VException("AssetAccounting", "The posting " + original.TransactionNumber + " is canceled already or is a cancellation.", 0);
+        }
         t.FixedAssetOid = asset.ObjectID;
         t.CompanyOid = asset.CompanyOid;
         t.FixedAssetCode = asset.Code;
         t.TransactionNumber = ++number;
         if (t.ProcessingDate == VDate.EMPTYDATE) t.ProcessingDate = t.TransactionDate;
         if (accTransaction != null) t.FATransactionFromAccountingOid = accTransaction.ObjectID;
-        Apply(asset, area, t);
-        if (t.IsCancellation && t.CorrTransaction != null && !t.CorrTransaction.IsNew())
+        if (original != null)
         {
-        FixedAssetTransaction original = DataStore.Current.Get<FixedAssetTransaction>(t.CorrTransaction.ObjectID);
-        if (original != null) { original.IsCanceled = true; DataStore.Current.Commit(original); }
+        Reverse(asset, area, original);
+        original.IsCanceled = true;
+        DataStore.Current.Commit(original);
+        t.CorrTransaction = new FixedAssetTransaction(original) { CorrTransaction = null };
         }
+        else
+        Apply(asset, area, t);
         t.ObjectID = null;
         DataStore.Current.Commit(t);
+        if (original == null && IsRepost(t.TransactionType) && t.Amount < 0 && t.HasFixedAssetTransferTo && t.FixedAssetTransferTo.ObjectID != asset.ObjectID)
+        {
+        FixedAssetTransaction counter = new FixedAssetTransaction(t) { ObjectID = null, Amount = -t.Amount, Quantity = -t.Quantity, CorrTransaction = new FixedAssetTransaction(t) { CorrTransaction = null } };
+        counterPostings.Add(counter);
+        }
         DepreciationArea depreciationArea = DataStore.Current.Get<DepreciationArea>(t.DepreciationAreaShort.ObjectID);
         if (depreciationArea == null || depreciationArea.BelongsToBalanceSheet) used += t.Amount;
         }
@@ -274,17 +295,74 @@ namespace AssetAccountingWrapper
         subAsset.FixedAssetShort.FixedAssetShortData.RetirementDate = asset.FixedAssetShort.FixedAssetShortData.RetirementDate;
         subAsset.Commit();
         }
+        foreach (IGrouping<string, FixedAssetTransaction> target in counterPostings.GroupBy(c => c.FixedAssetTransferTo.ObjectID))
+        SetFixedAssetTransactions(FixedAsset.GetFixedAsset(target.Key), target.ToList(), null, null);
         if (accTransaction != null)
         accTransaction.Book(used);
+        }
+
+        private static bool IsRepost(TransactionEnum type)
+        {
+        return type == TransactionEnum.TE_FIXED_RE_POSTING || type == TransactionEnum.TE_FIXED_PARTIAL_RE_POSTING || type == TransactionEnum.TE_FIXED_REPOST_ADDITION;
+        }
+
+        /// <summary>
+        /// Takes the part of the area's depreciation that goes with the acquisition value
+        /// leaving it (in the proportion of the value to the area's acquisition value).
+        /// </summary>
+        private static decimal DepreciationShare(FixedAssetArea area, decimal value)
+        {
+        decimal share = area.AcqusitionValue == 0 ? 0 : Math.Min(1, value / area.AcqusitionValue);
+        return DepreciationSchedule.Round(area.TotalDepreciation * share);
         }
 
         private static void Apply(FixedAsset asset, FixedAssetArea area, FixedAssetTransaction t)
         {
         decimal amount = t.Amount;
+        if (IsRepost(t.TransactionType))
+        {
+        if (amount < 0)
+        {
+        // out of this asset: the value leaves with its share of the depreciation
+        decimal value = Math.Abs(amount);
+        t.DepreciationAmount = DepreciationShare(area, value);
+        area.AcqusitionValue -= value; area.TotalDepreciation -= t.DepreciationAmount; area.NetBookValue -= value - t.DepreciationAmount;
+        if (IsFirstArea(asset, area)) asset.FixedAssetData.FixedAssetCommona.Quantity -= Math.Abs(t.Quantity);
+        }
+        else
+        {
+        // into this asset (the counter posting): value and depreciation come along
+        area.AcqusitionValue += amount; area.HistAcquValue += amount; area.TotalDepreciation += t.DepreciationAmount; area.NetBookValue += amount - t.DepreciationAmount;
+        if (area.DeprStartDate == VDate.EMPTYDATE) area.DeprStartDate = t.TransactionDate;
+        if (IsFirstArea(asset, area) && t.IsQuantityForToFixedAsset) asset.FixedAssetData.FixedAssetCommona.Quantity += Math.Abs(t.Quantity);
+        }
+        return;
+        }
+        if (t.TransactionType == TransactionEnum.ActivateAssetUnderCons)
+        {
+        // the asset under construction starts to depreciate: its status, life and method
+        RememberMasterData(asset, area, t);
+        ChangeMasterData(asset, area, t);
+        area.FixedAssetGroupArea.Status = StatusEnum.ACTIVE;
+        area.DeprStartDate = t.TransactionDate;
+        if (t.IncreasePeriodInMonths > 0)
+        {
+        area.FixedAssetGroupArea.PeriodInYears = (short)(t.IncreasePeriodInMonths / 12); area.FixedAssetGroupArea.PeriodInMonths = (short)(t.IncreasePeriodInMonths % 12);
+        area.ResPeriodInYears = area.FixedAssetGroupArea.PeriodInYears; area.ResPeriodInMonths = area.FixedAssetGroupArea.PeriodInMonths;
+        }
+        if (t.HasDepreciationMethod) area.FixedAssetGroupArea.DepreciationMethodOid = t.DepreciationMethodShort.ObjectID;
+        return;
+        }
         switch (Kind(t.TransactionType))
         {
         case PostingKind.Addition:
         area.AcqusitionValue += amount; area.HistAcquValue += amount; area.NetBookValue += amount;
+        if (t.TransactionType == TransactionEnum.ExistingAddition)
+        {
+        // an asset taken over with the depreciation and grants it has had so far
+        area.TotalDepreciation += t.DepreciationAmount; area.TotalSpecDepreciation += t.SpecDepreciationAmount; area.TotalGrants += t.Grant;
+        area.NetBookValue -= t.DepreciationAmount + t.SpecDepreciationAmount + t.Grant;
+        }
         if (area.DeprStartDate == VDate.EMPTYDATE) area.DeprStartDate = t.TransactionDate;
         if (asset.FixedAssetShort.FixedAssetShortData.AcquisitionDate == VDate.EMPTYDATE) asset.FixedAssetShort.FixedAssetShortData.AcquisitionDate = t.TransactionDate;
         if (IsFirstArea(asset, area)) asset.FixedAssetData.FixedAssetCommona.Quantity += t.Quantity;
@@ -292,29 +370,30 @@ namespace AssetAccountingWrapper
         case PostingKind.Disposal:
         if (t.TransactionType == TransactionEnum.FullGoneOf)
         {
-        area.IsFullDisposed = true; area.RetirementDate = t.TransactionDate;
-        area.AcqusitionValue = 0; area.NetBookValue = 0; area.TotalDepreciation = 0; area.TotalSpecDepreciation = 0;
+        // what leaves is kept on the posting (its cancellation restores it)
+        t.Amount = -area.AcqusitionValue; t.DepreciationAmount = area.TotalDepreciation; t.SpecDepreciationAmount = area.TotalSpecDepreciation;
+        t.Grant = area.TotalGrants; t.NetBookValue = area.NetBookValue;
+        if (t.ProfitOrLoss == 0) t.ProfitOrLoss = t.SalesAmount - area.NetBookValue;
+        area.IsFullDisposed = true; area.RetirementDate = t.ProcessingDate == VDate.EMPTYDATE ? t.TransactionDate : t.ProcessingDate;
+        area.AcqusitionValue = 0; area.NetBookValue = 0; area.TotalDepreciation = 0; area.TotalSpecDepreciation = 0; area.TotalGrants = 0;
         asset.IsRetierment = true;
-        asset.FixedAssetShort.FixedAssetShortData.RetirementDate = t.TransactionDate;
+        asset.FixedAssetShort.FixedAssetShortData.RetirementDate = area.RetirementDate;
         }
         else
         {
-        decimal share = area.AcqusitionValue == 0 ? 0 : Math.Abs(amount) / area.AcqusitionValue;
-        decimal depreciation = DepreciationSchedule.Round(area.TotalDepreciation * share);
-        area.AcqusitionValue -= Math.Abs(amount); area.TotalDepreciation -= depreciation;
-        area.NetBookValue -= Math.Abs(amount) - depreciation;
+        // a partial disposal takes its share of the depreciation along; a credit note only when
+        // it is to be treated like a disposal
+        decimal value = Math.Abs(amount);
+        t.DepreciationAmount = t.TransactionType == TransactionEnum.CreditNote && !t.CalculateDisposalDepr ? 0 : DepreciationShare(area, value);
+        area.AcqusitionValue -= value; area.TotalDepreciation -= t.DepreciationAmount;
+        area.NetBookValue -= value - t.DepreciationAmount;
         if (IsFirstArea(asset, area)) asset.FixedAssetData.FixedAssetCommona.Quantity -= Math.Abs(t.Quantity);
         }
         break;
         case PostingKind.Transfer:
         area.AcqusitionValue += amount; area.NetBookValue += amount;
-        if (t.HasAssetGroupNew) asset.FixedAssetShort.ParentOid = t.AssetGroupNew.ObjectID;
-        if (t.HasCostCentreNew) asset.FixedAssetShort.CostCentre = t.CostCentreNew;
-        if (t.HasLocationNew) asset.FixedAssetShort.LocationOid = t.LocationNew.ObjectID;
-        if (t.HasAssetAccount) { asset.FixedAssetShort.AssetAccount = t.AssetAccount; area.FixedAssetGroupArea.AssetAccount = t.AssetAccount; }
-        if (t.HasAccValuationDeprNew) area.FixedAssetGroupArea.AccValuationDepr = t.AccValuationDeprNew;
-        if (t.HasAccountGroupNew) area.FixedAssetGroupArea.AccountGroup = t.AccountGroupNew;
-        if (t.ChangeAssetNumber && !string.IsNullOrEmpty(t.NewAssetNumber)) asset.FixedAssetShort.Code = t.NewAssetNumber.Trim();
+        RememberMasterData(asset, area, t);
+        ChangeMasterData(asset, area, t);
         break;
         case PostingKind.Grant:
         area.TotalGrants += amount; area.NetBookValue -= amount;
@@ -333,7 +412,13 @@ namespace AssetAccountingWrapper
         area.TotalWriteUp += amount; area.NetBookValue += amount;
         break;
         default:
-        if (t.TransactionType == TransactionEnum.Revaluation) { area.ReplValue += amount; area.NetBookValue += amount; }
+        if (t.TransactionType == TransactionEnum.Revaluation)
+        {
+        // the new value, the depreciation corrected by the reserve, a new residual value
+        area.ReplValue += amount; area.NetBookValue += amount;
+        area.TotalDepreciation -= t.ReserveAmount; area.NetBookValue += t.ReserveAmount;
+        if (t.NetBookValueBeginFY != 0) area.FixedAssetGroupArea.DepResValue = t.NetBookValueBeginFY;
+        }
         break;
         }
         if (t.HasIncreaseLife && t.IncreasePeriodInMonths != 0)
@@ -346,19 +431,150 @@ namespace AssetAccountingWrapper
         area.FixedAssetGroupArea.DepreciationMethodOid = t.DepreciationMethodShort.ObjectID;
         }
 
+        /// <summary>
+        /// Keeps on the posting what a transfer replaces (where it does not say so already), so
+        /// that its cancellation can restore it.
+        /// </summary>
+        private static void RememberMasterData(FixedAsset asset, FixedAssetArea area, FixedAssetTransaction t)
+        {
+        FixedAssetShort data = asset.FixedAssetShort;
+        if (t.HasAssetGroupNew && !t.HasAssetGroupOld && data.ParentOid != null)
+        {
+        FixedAsset group = DataStore.Current.Get<FixedAsset>(data.ParentOid);
+        if (group != null) t.AssetGroupOld = group.FixedAssetShort;
+        }
+        if (t.HasCostCentreNew && !t.HasCostCentreOld) t.CostCentreOld = data.CostCentre;
+        if (t.HasLocationNew && !t.HasLocationOld) t.LocationOld = data.Location;
+        if (t.HasAssetAccount && !t.HasAssetAccountOld) t.AssetAccountOld = area.FixedAssetGroupArea.AssetAccount ?? data.AssetAccount;
+        if (t.HasAccValuationDeprNew && !t.HasAccValuationDeprOld) t.AccValuationDeprOld = area.FixedAssetGroupArea.AccValuationDepr;
+        if (t.HasAccountGroupNew && !t.HasAccountGroupOld) t.AccountGroupOld = area.FixedAssetGroupArea.AccountGroup;
+        }
+
+        private static void ChangeMasterData(FixedAsset asset, FixedAssetArea area, FixedAssetTransaction t)
+        {
+        if (t.HasAssetGroupNew) asset.FixedAssetShort.ParentOid = t.AssetGroupNew.ObjectID;
+        if (t.HasCostCentreNew) asset.FixedAssetShort.CostCentre = t.CostCentreNew;
+        if (t.HasLocationNew) asset.FixedAssetShort.LocationOid = t.LocationNew.ObjectID;
+        if (t.HasAssetAccount) { if (IsFirstArea(asset, area)) asset.FixedAssetShort.AssetAccount = t.AssetAccount; area.FixedAssetGroupArea.AssetAccount = t.AssetAccount; }
+        if (t.HasAccValuationDeprNew) area.FixedAssetGroupArea.AccValuationDepr = t.AccValuationDeprNew;
+        if (t.HasAccountGroupNew) area.FixedAssetGroupArea.AccountGroup = t.AccountGroupNew;
+        if (t.ChangeAssetNumber && !string.IsNullOrEmpty(t.NewAssetNumber)) asset.FixedAssetShort.Code = t.NewAssetNumber.Trim();
+        }
+
+        /// <summary>
+        /// Undoes what the posting did to the area (its cancellation).
+        /// </summary>
+        private static void Reverse(FixedAsset asset, FixedAssetArea area, FixedAssetTransaction original)
+        {
+        decimal amount = original.Amount;
+        bool first = IsFirstArea(asset, area);
+        if (IsRepost(original.TransactionType))
+        {
+        decimal value = Math.Abs(amount), depreciation = original.DepreciationAmount, sign = amount < 0 ? 1 : -1;
+        area.AcqusitionValue += sign * value; area.TotalDepreciation += sign * depreciation; area.NetBookValue += sign * (value - depreciation);
+        if (amount > 0) area.HistAcquValue -= value;
+        if (first && (amount < 0 || original.IsQuantityForToFixedAsset)) asset.FixedAssetData.FixedAssetCommona.Quantity += sign * Math.Abs(original.Quantity);
+        return;
+        }
+        if (original.TransactionType == TransactionEnum.ActivateAssetUnderCons)
+        {
+        RestoreMasterData(asset, area, original);
+        area.FixedAssetGroupArea.Status = StatusEnum.UNDERCONSTRUCTION;
+        return;
+        }
+        switch (Kind(original.TransactionType))
+        {
+        case PostingKind.Disposal:
+        if (original.TransactionType == TransactionEnum.FullGoneOf)
+        {
+        area.AcqusitionValue = Math.Abs(amount); area.TotalDepreciation = original.DepreciationAmount; area.TotalSpecDepreciation = original.SpecDepreciationAmount;
+        area.TotalGrants = original.Grant; area.NetBookValue = original.NetBookValue;
+        area.IsFullDisposed = false; area.RetirementDate = VDate.EMPTYDATE;
+        if (asset.FixedAssetData.FixedAssetAreasList.All(a => !a.IsFullDisposed))
+        {
+        asset.IsRetierment = false;
+        asset.FixedAssetShort.FixedAssetShortData.RetirementDate = VDate.EMPTYDATE;
+        }
+        }
+        else
+        {
+        decimal value = Math.Abs(amount);
+        area.AcqusitionValue += value; area.TotalDepreciation += original.DepreciationAmount; area.NetBookValue += value - original.DepreciationAmount;
+        if (first) asset.FixedAssetData.FixedAssetCommona.Quantity += Math.Abs(original.Quantity);
+        }
+        break;
+        case PostingKind.Transfer:
+        area.AcqusitionValue -= amount; area.NetBookValue -= amount;
+        RestoreMasterData(asset, area, original);
+        break;
+        case PostingKind.Addition:
+        area.AcqusitionValue -= amount; area.HistAcquValue -= amount; area.NetBookValue -= amount;
+        if (original.TransactionType == TransactionEnum.ExistingAddition)
+        {
+        area.TotalDepreciation -= original.DepreciationAmount; area.TotalSpecDepreciation -= original.SpecDepreciationAmount; area.TotalGrants -= original.Grant;
+        area.NetBookValue += original.DepreciationAmount + original.SpecDepreciationAmount + original.Grant;
+        }
+        if (first) asset.FixedAssetData.FixedAssetCommona.Quantity -= original.Quantity;
+        break;
+        default:
+        FixedAssetTransaction inverse = new FixedAssetTransaction(original) { Amount = -amount, ReserveAmount = -original.ReserveAmount, NetBookValueBeginFY = 0 };
+        inverse.ClearIncreaseLife(); inverse.ClearDepreciationMethod();
+        Apply(asset, area, inverse);
+        break;
+        }
+        if (original.HasIncreaseLife && original.IncreaseLife == IncreaseLifeEnum.ADD && original.IncreasePeriodInMonths != 0)
+        {
+        int months = Math.Max(0, area.ResPeriodInYears * 12 + area.ResPeriodInMonths - original.IncreasePeriodInMonths);
+        area.ResPeriodInYears = (short)(months / 12); area.ResPeriodInMonths = (short)(months % 12);
+        }
+        }
+
+        private static void RestoreMasterData(FixedAsset asset, FixedAssetArea area, FixedAssetTransaction t)
+        {
+        if (t.HasAssetGroupNew && t.HasAssetGroupOld) asset.FixedAssetShort.ParentOid = t.AssetGroupOld.ObjectID;
+        if (t.HasCostCentreNew) asset.FixedAssetShort.CostCentre = t.CostCentreOld;
+        if (t.HasLocationNew) asset.FixedAssetShort.LocationOid = t.HasLocationOld ? t.LocationOld.ObjectID : null;
+        if (t.HasAssetAccount && t.HasAssetAccountOld) { if (IsFirstArea(asset, area)) asset.FixedAssetShort.AssetAccount = t.AssetAccountOld; area.FixedAssetGroupArea.AssetAccount = t.AssetAccountOld; }
+        if (t.HasAccValuationDeprNew) area.FixedAssetGroupArea.AccValuationDepr = t.AccValuationDeprOld;
+        if (t.HasAccountGroupNew) area.FixedAssetGroupArea.AccountGroup = t.AccountGroupOld;
+        if (t.ChangeAssetNumber && !string.IsNullOrEmpty(t.NewAssetNumber) && !string.IsNullOrEmpty(t.FixedAssetCode)) asset.FixedAssetShort.Code = t.FixedAssetCode;
+        }
+
         private static bool IsFirstArea(FixedAsset asset, FixedAssetArea area)
         {
         return asset.FixedAssetData.FixedAssetAreasList.Count > 0 && asset.FixedAssetData.FixedAssetAreasList[0] == area;
         }
 
-        /// <summary>Stores the changed texts of a posted posting (its amounts stay).</summary>
+        /// <summary>
+        /// Stores the changes of a posted posting. Where its values changed (an addition the area
+        /// has only additions besides), what it did to the asset is undone and done again with
+        /// the new values.
+        /// </summary>
         public void SetFixedAssetTransaction(FixedAsset asset)
         {
         FixedAssetTransaction stored = DataStore.Current.Get<FixedAssetTransaction>(ObjectID);
         if (stored == null)
         throw new VException("AssetAccounting", "The posting does not exist (any more).", 0);
+        if (stored.IsBooked || stored.IsCanceled || stored.IsCancellation)
+        throw new VException("AssetAccounting", "A booked or canceled posting cannot be changed.", 0);
+        bool valuesChanged = stored.Amount != Amount || stored.DepreciationAmount != DepreciationAmount || stored.SpecDepreciationAmount != SpecDepreciationAmount
+        || stored.Grant != Grant || stored.Quantity != Quantity;
+        if (valuesChanged)
+        {
+        if (Kind(stored.TransactionType) != PostingKind.Addition || IsRepost(stored.TransactionType))
+        throw new VException("AssetAccounting", "Only the values of an addition can be changed.", 0);
+        FixedAsset owner = FixedAsset.GetFixedAsset(stored.FixedAssetOid);
+        FixedAssetArea area = owner.GetArea(stored.DepreciationAreaShort.ObjectID);
+        Reverse(owner, area, stored);
+        stored.Amount = Amount; stored.DepreciationAmount = DepreciationAmount; stored.SpecDepreciationAmount = SpecDepreciationAmount;
+        stored.Grant = Grant; stored.Quantity = Quantity;
+        Apply(owner, area, stored);
+        owner.Commit();
+        }
         stored.PostingText = PostingText; stored.Note = Note; stored.ReferenceNumber = ReferenceNumber; stored.DocumentDate = DocumentDate;
         stored.AnalysisCodesObj = AnalysisCodesObj; stored.SupplierAccount = SupplierAccount; stored.Post = Post;
+        stored.QuantityUnit = QuantityUnit; stored.NetBookValueBeginFY = NetBookValueBeginFY; stored.SalesAmount = SalesAmount; stored.ReserveAmount = ReserveAmount;
+        stored.BasedOnExternalAudit = BasedOnExternalAudit;
         DataStore.Current.Commit(stored);
         }
 

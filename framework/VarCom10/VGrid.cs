@@ -94,12 +94,19 @@ namespace VarCom10
         public bool Sortable { get; set; }
 
         /// <summary>
-        /// Whether a click selects the whole row.
+        /// Whether a click selects the whole row. Set false it makes a click select a cell, unless
+        /// the grid was told to select full rows (SelectionMode FullRowSelect): that stays.
         /// </summary>
         public bool VRowSelection
         {
             get { return SelectionMode == DataGridViewSelectionMode.FullRowSelect; }
-            set { SelectionMode = value ? DataGridViewSelectionMode.FullRowSelect : DataGridViewSelectionMode.CellSelect; }
+            set
+            {
+                if (value)
+                    SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+                else if (SelectionMode != DataGridViewSelectionMode.FullRowSelect)
+                    SelectionMode = DataGridViewSelectionMode.CellSelect;
+            }
         }
 
         /// <summary>

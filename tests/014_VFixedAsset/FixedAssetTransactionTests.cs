@@ -111,6 +111,83 @@ namespace Tests
                 Assert.IsType<FixedAssetTransactionsState>(Current(form));
                 FixedAssetArea area = FixedAsset.GetFixedAsset(asset.ObjectID).FixedAssetData.FixedAssetAreasList[0];
                 Assert.Equal(7200m, area.AcqusitionValue);
+                VStateGrid grid = form.VFixedAssetTransactionsFrame1_2.Grid;
+                Assert.Equal(new[] { "INV-7" }, Column(grid, 4));
+                Assert.Equal(new[] { "Partial addition" }, Column(grid, 5));
+            }
+        }
+
+        /// <summary>
+        /// A posting on the asset as the business layer makes it (in the balance-sheet area).
+        /// </summary>
+        internal static FixedAssetTransaction Post(Shell shell, FixedAsset asset, TransactionEnum type, DateTime date, decimal amount, string reference)
+        {
+            FixedAssetTransaction t = new FixedAssetTransaction
+            {
+                TransactionType = type, TransactionDate = date, DocumentDate = date, Amount = amount, ReferenceNumber = reference, PostingText = "Posting " + reference,
+                DepreciationAreaShort = DataStore.Current.Get<DepreciationArea>("AREA1").DepreciationAreaShortObject,
+                FinancialYear = FAFinancialYearShort.GetFAFinancialYearShortForDate(shell.Company, date),
+            };
+            FixedAssetTransaction.SetFixedAssetTransactions(FixedAsset.GetFixedAsset(asset.ObjectID), new List<FixedAssetTransaction> { t }, null, null);
+            return t;
+        }
+
+        private static FixedAssetArea Area(FixedAsset asset)
+        {
+            return FixedAsset.GetFixedAsset(asset.ObjectID).FixedAssetData.FixedAssetAreasList[0];
+        }
+
+        [Fact]
+        public void APostedTransactionIsShownAndEdited()
+        {
+            using (Shell shell = new Shell())
+            {
+                FixedAsset group = AssetData.Setup(shell);
+                FixedAsset asset = AssetData.Asset(group, "M-001", new DateTime(DateTime.Today.Year, 2, 10), 0m);
+                Post(shell, asset, TransactionEnum.ExistingAddition, new DateTime(DateTime.Today.Year, 2, 10), 5000m, "OLD-1");
+                TVFixedAssetTransactionsForm form = OpenWith(shell, "M-001");
+                VStateGrid grid = form.VFixedAssetTransactionsFrame1_2.Grid;
+                grid.SelectRow(0);
+                Assert.True(shell.Command("DetailAction"));
+                Assert.IsType<FixedAssetTransactionsEditState>(Current(form));
+                TVFixedAssetTransactionsEditFrame edit = form.VFixedAssetTransactionsEditFrame1;
+                Assert.Equal("OLD-1", edit.VTransactionReferencePanel_1.ReferenceNumberEdit.Text);
+                Assert.True(edit.AcquisitionValueNumberField.Enabled);
+                edit.VTransactionReferencePanel_1.PostingTextEdit.Text = "Taken over";
+                edit.AcquisitionValueNumberField.Text = "5500";
+                Shell.Leave(edit.AcquisitionValueNumberField);
+                Assert.True(shell.Command("SaveAction"));
+                Assert.Empty(shell.Messages);
+                FixedAssetTransaction stored = FixedAssetTransaction.GetTransactionsOfAsset(asset.ObjectID).Single();
+                Assert.Equal("Taken over", stored.PostingText);
+                Assert.Equal(5500m, stored.Amount);
+                Assert.Equal(5500m, Area(asset).AcqusitionValue);
+            }
+        }
+
+        [Fact]
+        public void ATransactionIsCanceledAndWhatItDidUndone()
+        {
+            using (Shell shell = new Shell())
+            {
+                FixedAsset group = AssetData.Setup(shell);
+                FixedAsset asset = AssetData.Asset(group, "M-001", new DateTime(DateTime.Today.Year, 1, 10), 6000m);
+                Post(shell, asset, TransactionEnum.PostCapitalization, new DateTime(DateTime.Today.Year, 3, 1), 1000m, "PC-1");
+                Assert.Equal(7000m, Area(asset).AcqusitionValue);
+                TVFixedAssetTransactionsForm form = OpenWith(shell, "M-001");
+                TVFixedAssetTransactionsFrame frame = form.VFixedAssetTransactionsFrame1_2;
+                frame.Grid.SelectRow(0);
+                Assert.True(frame.CancellationAction.Enabled);
+                Assert.True(frame.CancellationAction.DoExecute());
+                Assert.Equal("Cancel transaction ?", shell.Messages.Single());
+                Assert.Equal(6000m, Area(asset).AcqusitionValue);
+                List<FixedAssetTransaction> all = FixedAssetTransaction.GetTransactionsOfAsset(asset.ObjectID);
+                Assert.True(all.Single(t => t.ReferenceNumber == "PC-1" && !t.IsCancellation).IsCanceled);
+                Assert.Equal(-1000m, all.Single(t => t.IsCancellation).Amount);
+                Assert.Empty(Column(frame.Grid, 4).Where(c => c != ""));
+                Shell.Click(frame.CanceledCheckBox);
+                Assert.True(shell.Command("ReloadAction"));
+                Assert.Equal(2, frame.Grid.RowCount);
             }
         }
 
