@@ -131,6 +131,7 @@ namespace VFixedAsset
         {
             FixedAssetTransactionCallback lCallback;
             FixedAssetTransactionFilter lFilter = null;
+            this.CheckDepreciations();
             lFilter = this.GetFilterData();
             // Sort order comes from the combo index, mapped through the sort enum list.
             lCallback = FixedAssetTransaction.GetFixedAssetTransactions(lFilter, this.mSortEnumStringList.GetEnum(mFrame.SortComboBox.SelectedIndex), 0);

@@ -218,12 +218,22 @@ namespace AssetAccountingWrapper
         }
         t.AccumulatedAcquisitionAmount = acq; t.AccumulatedDepreciationAmount = depr; t.AccumulatedSpecDepreciationAmount = spec; t.AccumulatedGrant = grant;
         }
+        // balanced: a posting another one (no cancellation) settles, as a transfer out, and that one
+        HashSet<string> balanced = new HashSet<string>();
+        foreach (FixedAssetTransaction t in all.Where(t => t.CorrTransaction != null && !t.IsCancellation && t.CorrTransaction.FixedAssetOid == t.FixedAssetOid))
+        {
+        balanced.Add(t.ObjectID);
+        balanced.Add(t.CorrTransaction.ObjectID);
+        }
         IEnumerable<FixedAssetTransaction> found = all.Where(t =>
         (filter.FromProcessingDate == VDate.EMPTYDATE || t.ProcessingDate >= filter.FromProcessingDate)
         && (filter.ToProcessingDate == VDate.EMPTYDATE || t.ProcessingDate <= filter.ToProcessingDate)
-        && (filter.ShowCanceled || !(t.IsCanceled || t.IsCancellation)));
+        && (filter.ShowCanceled || !(t.IsCanceled || t.IsCancellation))
+        && !(filter.HideBalanced && balanced.Contains(t.ObjectID)));
         if (sort == SortEnum.DATEANDDOCUMENTNUMBER)
         found = found.OrderBy(t => t.TransactionDate).ThenBy(t => t.ReferenceNumber);
+        else if (sort == SortEnum.ByMonth)
+        found = found.OrderByDescending(t => t.TransactionDate).ThenByDescending(t => t.TransactionNumber);
         if (maxCount > 0) found = found.Take(maxCount);
         return found.ToList();
         });
@@ -266,6 +276,7 @@ namespace AssetAccountingWrapper
         t.FixedAssetCode = asset.Code;
         t.TransactionNumber = ++number;
         if (t.ProcessingDate == VDate.EMPTYDATE) t.ProcessingDate = t.TransactionDate;
+        if (t.FinancialYear == null) t.FinancialYear = FAFinancialYearShort.GetFAFinancialYearShortForDate(new CompanyShort { ObjectID = asset.CompanyOid }, t.TransactionDate);
         if (accTransaction != null) t.FATransactionFromAccountingOid = accTransaction.ObjectID;
         if (original != null)
         {

@@ -192,6 +192,40 @@ namespace Tests
         }
 
         [Fact]
+        public void TheTransactionsAreFilteredByYearAndPeriodAndSorted()
+        {
+            using (Shell shell = new Shell())
+            {
+                int year = DateTime.Today.Year;
+                FixedAsset group = AssetData.Setup(shell);
+                FixedAsset asset = AssetData.Asset(group, "M-001", new DateTime(year - 1, 5, 10), 6000m);
+                Post(shell, asset, TransactionEnum.PostCapitalization, new DateTime(year - 1, 6, 1), 100m, "A");
+                Post(shell, asset, TransactionEnum.PostCapitalization, new DateTime(year, 2, 1), 200m, "B");
+                Post(shell, asset, TransactionEnum.ManualDepreciation, new DateTime(year, 4, 30), 300m, "C");
+                TVFixedAssetTransactionsForm form = OpenWith(shell, "M-001");
+                TVFixedAssetTransactionsFrame frame = form.VFixedAssetTransactionsFrame1_2;
+                Assert.Equal(new[] { "A", "B", "C" }, Column(frame.Grid, 4));
+                Assert.Equal(new[] { (year - 1).ToString(), year.ToString(), "" }, Column(frame.Grid, 1));
+                Shell.Choose(frame.FinancialYearComboBox, frame.FinancialYearComboBox.Items.IndexOf(year.ToString()));
+                Assert.True(shell.Command("ReloadAction"));
+                Assert.Equal(new[] { "B", "C" }, Column(frame.Grid, 4));
+                Shell.Choose(frame.ToPeriodComboBox, 2);
+                Assert.True(shell.Command("ReloadAction"));
+                Assert.Equal(new[] { "B" }, Column(frame.Grid, 4));
+                Shell.Choose(frame.FromPeriodComboBox, 3);
+                Assert.Equal("\"to Period\" must be greater/equal than \"from Period\" or empty", shell.Messages.Single());
+                Assert.Equal(11, frame.ToPeriodComboBox.SelectedIndex);
+                Shell.Choose(frame.FinancialYearComboBox, 0);
+                Shell.Choose(frame.SortComboBox, 1);
+                Assert.True(shell.Command("ReloadAction"));
+                Assert.Equal(new[] { "C", "B", "A" }, Column(frame.Grid, 4));
+                form.Close();
+                frame = Open(shell).VFixedAssetTransactionsFrame1_2;
+                Assert.Equal(1, frame.SortComboBox.SelectedIndex);
+            }
+        }
+
+        [Fact]
         public void AnAssetIsPickedAndItsTransactionsListed()
         {
             using (Shell shell = new Shell())
