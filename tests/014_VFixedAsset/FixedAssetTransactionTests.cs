@@ -226,6 +226,42 @@ namespace Tests
         }
 
         [Fact]
+        public void PartOfTheValueIsRepostedToAnotherAsset()
+        {
+            using (Shell shell = new Shell())
+            {
+                FixedAsset group = AssetData.Setup(shell);
+                FixedAsset from = AssetData.Asset(group, "M-001", new DateTime(DateTime.Today.Year, 1, 10), 6000m);
+                FixedAsset to = AssetData.Asset(group, "M-002", new DateTime(DateTime.Today.Year, 1, 10), 1000m);
+                Post(shell, from, TransactionEnum.ManualDepreciation, new DateTime(DateTime.Today.Year, 1, 31), 600m, "D-1");
+                TVFixedAssetTransactionsForm form = OpenWith(shell, "M-001");
+                New(shell, "Repost");
+                Assert.IsType<FixedAssetRepostDetailState>(Current(form));
+                TVFixedAssetRepostDetailFrame frame = form.VFixedAssetRepostDetailFrame1;
+                Assert.Equal("M-001", frame.FromCodeEdit.Text);
+                Shell.Type(frame.ToCodeEditPanel, "M-002");
+                Assert.Equal("Asset M-002", frame.ToCodeShortEdit.Text);
+                frame.ReferenceNumberEdit.Text = "RP-1";
+                Assert.True(frame.FullRepostCheckBox.Checked);
+                Shell.Click(frame.FullRepostCheckBox);
+                Edit(frame.DepreciationAreasGrid, 4, 0, "1500");
+                Assert.True(shell.Command("SaveAction"));
+                Assert.Empty(shell.Messages);
+                Assert.IsType<FixedAssetTransactionsState>(Current(form));
+                FixedAssetArea fromArea = Area(from), toArea = Area(to);
+                Assert.Equal(4500m, fromArea.AcqusitionValue);
+                Assert.Equal(450m, fromArea.TotalDepreciation);
+                Assert.Equal(4050m, fromArea.NetBookValue);
+                Assert.Equal(2500m, toArea.AcqusitionValue);
+                Assert.Equal(150m, toArea.TotalDepreciation);
+                Assert.Equal(2350m, toArea.NetBookValue);
+                FixedAssetTransaction counter = FixedAssetTransaction.GetTransactionsOfAsset(to.ObjectID).Single();
+                Assert.Equal(1500m, counter.Amount);
+                Assert.Equal("RP-1", counter.ReferenceNumber);
+            }
+        }
+
+        [Fact]
         public void AnAssetIsPickedAndItsTransactionsListed()
         {
             using (Shell shell = new Shell())
