@@ -3,5 +3,6 @@ namespace AssetAccountingWrapper
     public enum DepreciationFrequenciesEnum
     {
         Yearly,
+        Monthly,
     }
 }

@@ -11,6 +11,7 @@ namespace VAssetAccountingStringLists
         public DepreciationAllocationEnumStringList()
         {
             Add("Evenly", DepreciationAllocationEnum.StraightLine);
+            Add("Per period", DepreciationAllocationEnum.Individual);
         }
     }
 }

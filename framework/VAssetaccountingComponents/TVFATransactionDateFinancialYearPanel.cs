@@ -81,17 +81,13 @@ namespace VAssetaccountingComponents
             date = mDateField.GetVDate();
         }
 
+        /// <summary>
+        /// Chooses the year; a change of the year is told (OnYearChange) as when the user
+        /// chooses it.
+        /// </summary>
         public void SetFinancialYear(FAFinancialYearShort year)
         {
-            mFilling = true;
-            try
-            {
-                mYearComboBox.SelectedIndex = year == null ? -1 : mYears.FindIndex(y => y.ObjectID == year.ObjectID);
-            }
-            finally
-            {
-                mFilling = false;
-            }
+            mYearComboBox.SelectedIndex = year == null ? -1 : mYears.FindIndex(y => y.ObjectID == year.ObjectID);
         }
 
         /// <summary>The chosen year; null when none is chosen.</summary>

@@ -262,6 +262,35 @@ namespace Tests
         }
 
         [Fact]
+        public void AManualDepreciationIsSpreadOverThePeriods()
+        {
+            using (Shell shell = new Shell())
+            {
+                FixedAsset group = AssetData.Setup(shell);
+                FixedAsset asset = AssetData.Asset(group, "M-001", new DateTime(DateTime.Today.Year, 1, 10), 6000m);
+                DepreciationArea monthly = DataStore.Current.Get<DepreciationArea>("AREA1");
+                monthly.DepreciationFrequencies = DepreciationFrequenciesEnum.Monthly;
+                monthly.Commit();
+                TVFixedAssetTransactionsForm form = OpenWith(shell, "M-001");
+                New(shell, "Manual depreciation");
+                Assert.IsType<FixedAssetManualDeprDetailState>(Current(form));
+                TVFixedAssetManualDeprDetailFrame frame = form.VFixedAssetManualDeprDetailFrame1;
+                Assert.Equal(13, frame.PeriodsGrid.RowCount);
+                frame.VTransactionReferencePanel_1.ReferenceNumberEdit.Text = "MD-1";
+                frame.AmountNumberField.Text = "1200";
+                Shell.Leave(frame.AmountNumberField);
+                Assert.Equal(100m, frame.PeriodsGrid.GetCellValueAsFixed(4, 0).ToDecimal());
+                Assert.Equal(1200m, frame.PeriodsGrid.GetCellValueAsFixed(4, 12).ToDecimal());
+                Assert.True(shell.Command("SaveAction"));
+                Assert.Empty(shell.Messages);
+                Assert.Equal(12, FixedAssetTransaction.GetTransactionsOfAsset(asset.ObjectID).Count(t => t.TransactionType == TransactionEnum.ManualDepreciation));
+                Assert.Equal(1200m, Area(asset).TotalDepreciation);
+                Assert.Equal(4800m, Area(asset).NetBookValue);
+                Assert.Equal(12, form.VFixedAssetTransactionsFrame1_2.Grid.RowCount);
+            }
+        }
+
+        [Fact]
         public void AnAssetIsPickedAndItsTransactionsListed()
         {
             using (Shell shell = new Shell())
