@@ -83,9 +83,7 @@ public abstract class FixedAssetTransactionBaseDetailState<FRAME_T> : VNewDetail
             mMessages.Add("Manual Special Depreciation is not permitted for this Depreciation Area");
             mMessages.Add("The Depreciation Area is already closed for this date");
             mMessages.Add("The total depreciationamount is too high (max. {0} {1})");
-            // This entry uses "%s" while the others use "{0}", so it must be formatted differently
-            // from its neighbours.
-            mMessages.Add("%s is not permitted for the status of this Depreciation Area");
+            mMessages.Add("{0} is not permitted for the status of this Depreciation Area");
             mMessages.Add("Document Date must not be greater than Disposal Date");
             mMessages.Add("Document Date must not be less than Date of Depreciation Start");
             mMessages.Add("Amount must not be greater than Residual Value");

@@ -703,29 +703,30 @@ namespace VFixedAsset{
 			bool flag = false;
 			string text = null;
 			AssetAccountingWrapper.StatusEnum statusEnum = status;
-			// Statuses 0, 4, 7 and 9 always pass, and 6 passes only for write-ups and write-downs.
-			// All other statuses reject the area, clear the selection and reset the currency.
-			switch ((int)statusEnum)
+			// Active, closed and disposed areas always pass, and inactive ones pass only for
+			// write-ups and write-downs. All other statuses reject the area, clear the selection
+			// and reset the currency.
+			switch (statusEnum)
 			{
-			case 0:
-			case 4:
-			case 9:
+			case AssetAccountingWrapper.StatusEnum.ACTIVE:
+			case AssetAccountingWrapper.StatusEnum.CLOSED:
+			case AssetAccountingWrapper.StatusEnum.FULLY_DISPOSED:
 				flag = true;
 				break;
-			case 1:
-			case 2:
-			case 3:
+			case AssetAccountingWrapper.StatusEnum.PASSIVE:
+			case AssetAccountingWrapper.StatusEnum.PLANNED_TO_INCLUDE:
+			case AssetAccountingWrapper.StatusEnum.PLANNED_TO_TRANSFER:
 				break;
-			case 5:
-			case 8:
+			case AssetAccountingWrapper.StatusEnum.PLANNED_TO_REVALUATE:
+			case AssetAccountingWrapper.StatusEnum.PROVISIONAL_DISPOSING:
 				break;
-			case 6:
+			case AssetAccountingWrapper.StatusEnum.INACTIVE:
 				if (this.IsWriteDownCurrValue() || this.IsWriteUp())
 				{
 					flag = true;
 				}
 				break;
-			case 7:
+			case AssetAccountingWrapper.StatusEnum.DISPOSED:
 				flag = true;
 				break;
 			}

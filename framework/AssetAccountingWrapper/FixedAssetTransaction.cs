@@ -213,7 +213,7 @@ namespace AssetAccountingWrapper
         case PostingKind.Disposal: acq -= Math.Abs(t.Amount); break;
         case PostingKind.Grant: grant += t.Amount; break;
         case PostingKind.Depreciation: case PostingKind.WriteDown: depr += t.Amount; break;
-        case PostingKind.WriteUp: depr -= t.Amount; break;
+        case PostingKind.WriteUp: depr -= Math.Abs(t.Amount); break;
         case PostingKind.SpecDepreciation: spec += t.Amount; break;
         }
         t.AccumulatedAcquisitionAmount = acq; t.AccumulatedDepreciationAmount = depr; t.AccumulatedSpecDepreciationAmount = spec; t.AccumulatedGrant = grant;
@@ -420,14 +420,16 @@ namespace AssetAccountingWrapper
         area.TotalWriteDownCurrValue += amount; area.NetBookValue -= amount;
         break;
         case PostingKind.WriteUp:
-        area.TotalWriteUp += amount; area.NetBookValue += amount;
+        // write-ups are entered as negative amounts
+        area.TotalWriteUp += Math.Abs(amount); area.NetBookValue += Math.Abs(amount);
         break;
         default:
         if (t.TransactionType == TransactionEnum.Revaluation)
         {
-        // the new value, the depreciation corrected by the reserve, a new residual value
+        // the new value, the depreciation corrected (the correction is entered negative), a new
+        // residual value
         area.ReplValue += amount; area.NetBookValue += amount;
-        area.TotalDepreciation -= t.ReserveAmount; area.NetBookValue += t.ReserveAmount;
+        area.TotalDepreciation += t.ReserveAmount; area.NetBookValue -= t.ReserveAmount;
         if (t.NetBookValueBeginFY != 0) area.FixedAssetGroupArea.DepResValue = t.NetBookValueBeginFY;
         }
         break;
@@ -527,10 +529,27 @@ namespace AssetAccountingWrapper
         }
         if (first) asset.FixedAssetData.FixedAssetCommona.Quantity -= original.Quantity;
         break;
+        case PostingKind.Grant:
+        area.TotalGrants -= amount; area.NetBookValue += amount;
+        break;
+        case PostingKind.Depreciation:
+        area.TotalDepreciation -= amount; area.NetBookValue += amount;
+        break;
+        case PostingKind.SpecDepreciation:
+        area.TotalSpecDepreciation -= amount; area.NetBookValue += amount;
+        break;
+        case PostingKind.WriteDown:
+        area.TotalWriteDownCurrValue -= amount; area.NetBookValue += amount;
+        break;
+        case PostingKind.WriteUp:
+        area.TotalWriteUp -= Math.Abs(amount); area.NetBookValue -= Math.Abs(amount);
+        break;
         default:
-        FixedAssetTransaction inverse = new FixedAssetTransaction(original) { Amount = -amount, ReserveAmount = -original.ReserveAmount, NetBookValueBeginFY = 0 };
-        inverse.ClearIncreaseLife(); inverse.ClearDepreciationMethod();
-        Apply(asset, area, inverse);
+        if (original.TransactionType == TransactionEnum.Revaluation)
+        {
+        area.ReplValue -= amount; area.NetBookValue -= amount;
+        area.TotalDepreciation -= original.ReserveAmount; area.NetBookValue += original.ReserveAmount;
+        }
         break;
         }
         if (original.HasIncreaseLife && original.IncreaseLife == IncreaseLifeEnum.ADD && original.IncreasePeriodInMonths != 0)

@@ -290,6 +290,88 @@ namespace Tests
             }
         }
 
+        /// <summary>
+        /// A new transaction of the type on the write-up/-down page for the amount.
+        /// </summary>
+        private static void WriteUpDown(Shell shell, TVFixedAssetTransactionsForm form, string type, string amount)
+        {
+            New(shell, type);
+            Assert.IsType<FixedAssetWriteUpDownDetailState>(Current(form));
+            TVFixedAssetWriteUpDownDetailFrame frame = form.VFixedAssetWriteUpDownDetailFrame1;
+            Assert.Equal(type == "Grant", frame.GrantPanel.Visible);
+            frame.VTransactionReferencePanel_1.ReferenceNumberEdit.Text = type;
+            frame.AmountNumberField.Text = amount;
+            Shell.Leave(frame.AmountNumberField);
+            Assert.True(shell.Command("SaveAction"));
+        }
+
+        [Fact]
+        public void WriteDownsGrantsAndWriteUpsChangeTheBookValueWithinTheirLimits()
+        {
+            using (Shell shell = new Shell())
+            {
+                FixedAsset group = AssetData.Setup(shell);
+                FixedAsset asset = AssetData.Asset(group, "M-001", new DateTime(DateTime.Today.Year, 1, 10), 6000m);
+                TVFixedAssetTransactionsForm form = OpenWith(shell, "M-001");
+                WriteUpDown(shell, form, "Write down", "-1000");
+                Assert.Empty(shell.Messages);
+                Assert.Equal(1000m, Area(asset).TotalWriteDownCurrValue);
+                WriteUpDown(shell, form, "Grant", "500");
+                Assert.Equal(500m, Area(asset).TotalGrants);
+                Assert.Equal(4500m, Area(asset).NetBookValue);
+                WriteUpDown(shell, form, "Write up", "2000");
+                Assert.Equal("Amount must not be greater than Total Depreciation", shell.Messages.Single());
+                Assert.Equal(1500m, Area(asset).TotalWriteUp);
+                Assert.Equal(6000m, Area(asset).NetBookValue);
+                Assert.Equal(new[] { 1000m, 500m, -1500m }, FixedAssetTransaction.GetTransactionsOfAsset(asset.ObjectID).Select(t => t.Amount));
+            }
+        }
+
+        [Fact]
+        public void AnAreaWhoseStatusForbidsTheTransactionIsRefusedByName()
+        {
+            using (Shell shell = new Shell())
+            {
+                FixedAsset group = AssetData.Setup(shell);
+                FixedAsset asset = AssetData.Asset(group, "M-001", new DateTime(DateTime.Today.Year, 1, 10), 6000m);
+                asset.FixedAssetData.FixedAssetAreasList[0].FixedAssetGroupArea.Status = StatusEnum.PASSIVE;
+                asset.Commit();
+                TVFixedAssetTransactionsForm form = OpenWith(shell, "M-001");
+                New(shell, "Revaluation");
+                Assert.Equal("Revaluation is not permitted for the status of this Depreciation Area", shell.Messages.Single());
+                Assert.Equal(-1, form.VFixedAssetRevaluationDetailFrame1.DepreciationAreaComboBox.SelectedIndex);
+            }
+        }
+
+        [Fact]
+        public void ARevaluationRaisesTheValueAndCorrectsTheDepreciation()
+        {
+            using (Shell shell = new Shell())
+            {
+                FixedAsset group = AssetData.Setup(shell);
+                FixedAsset asset = AssetData.Asset(group, "M-001", new DateTime(DateTime.Today.Year, 1, 10), 6000m);
+                Post(shell, asset, TransactionEnum.ManualDepreciation, new DateTime(DateTime.Today.Year, 1, 31), 1000m, "D-1");
+                TVFixedAssetTransactionsForm form = OpenWith(shell, "M-001");
+                New(shell, "Revaluation");
+                Assert.IsType<FixedAssetRevaluationDetailState>(Current(form));
+                TVFixedAssetRevaluationDetailFrame frame = form.VFixedAssetRevaluationDetailFrame1;
+                frame.VTransactionReferencePanel_1.ReferenceNumberEdit.Text = "RV-1";
+                frame.RevaluationAmountField.Text = "800";
+                Shell.Leave(frame.RevaluationAmountField);
+                frame.DepreciationCorrectionField.Text = "200";
+                Shell.Leave(frame.DepreciationCorrectionField);
+                frame.NewResidualValueField.Text = "100";
+                Shell.Leave(frame.NewResidualValueField);
+                Assert.True(shell.Command("SaveAction"));
+                Assert.Empty(shell.Messages);
+                FixedAssetArea area = Area(asset);
+                Assert.Equal(800m, area.ReplValue);
+                Assert.Equal(800m, area.TotalDepreciation);
+                Assert.Equal(6000m, area.NetBookValue);
+                Assert.Equal(100m, area.FixedAssetGroupArea.DepResValue);
+            }
+        }
+
         [Fact]
         public void AnAssetIsPickedAndItsTransactionsListed()
         {
