@@ -780,7 +780,11 @@ namespace VarCom10
 
         public int GetVisibleColumnCount()
         {
-            return Columns.GetColumnCount(DataGridViewElementStates.Visible);
+            int count = 0;
+            foreach (DataGridViewColumn column in Columns)
+                if (column.Visible)
+                    count++;
+            return count;
         }
 
         public int DataToViewRowIndex(int row)

@@ -373,6 +373,74 @@ namespace Tests
         }
 
         [Fact]
+        public void ACostCentreAndLocationTransferChangesTheAssetUntilItIsCanceled()
+        {
+            using (Shell shell = new Shell())
+            {
+                FixedAsset group = AssetData.Setup(shell);
+                FixedAsset asset = AssetData.Asset(group, "M-001", new DateTime(DateTime.Today.Year, 1, 10), 6000m);
+                foreach (string code in new[] { "1000", "2000" })
+                    new BasicCostingWrapper.CostCentreBase { OidCompany = shell.Company.ObjectID, Code = code, Shortname = "CC " + code, FromDate = DateTime.Today.AddYears(-1) }.Commit();
+                FALocation hall = new FALocation { CompanyOid = shell.Company.ObjectID, Code = "L2" };
+                hall.Name.SetString("Hall 2");
+                hall.Commit();
+                asset.FixedAssetShort.CostCentre = DataStore.Current.Select<BasicCostingWrapper.CostCentreBase>(c => c.Code == "1000").Single();
+                asset.Commit();
+                TVFixedAssetTransactionsForm form = OpenWith(shell, "M-001");
+                New(shell, "Cost centre transfer");
+                Assert.IsType<FixedAssetTransferDetailState>(Current(form));
+                TVFixedAssetTransferDetailFrame frame = form.VFixedAssetTransferDetailFrame1;
+                Assert.True(frame.CostCentrePanel.Visible);
+                Assert.Equal("1000", frame.OldCostCentreEdit.Text);
+                frame.VTransactionReferencePanel_1.ReferenceNumberEdit.Text = "TR-1";
+                Shell.Type(frame.NewCostCentreEditPanel, "2");
+                Assert.Equal("2000", frame.NewCostCentreEditPanel.Text);
+                Shell.Type(frame.NewLocationEditPanel, "L2");
+                Assert.Equal("Hall 2", frame.NewLocationShortEdit.Text);
+                Assert.True(shell.Command("SaveAction"));
+                Assert.Empty(shell.Messages);
+                FixedAsset moved = FixedAsset.GetFixedAsset(asset.ObjectID);
+                Assert.Equal("2000", moved.FixedAssetShort.CostCentre.Code);
+                Assert.Equal(hall.ObjectID, moved.FixedAssetShort.LocationOid);
+                TVFixedAssetTransactionsFrame list = form.VFixedAssetTransactionsFrame1_2;
+                list.Grid.SelectRow(0);
+                Assert.True(list.CancellationAction.DoExecute());
+                moved = FixedAsset.GetFixedAsset(asset.ObjectID);
+                Assert.Equal("1000", moved.FixedAssetShort.CostCentre.Code);
+                Assert.Null(moved.FixedAssetShort.LocationOid);
+            }
+        }
+
+        [Fact]
+        public void AnAssetUnderConstructionIsActivated()
+        {
+            using (Shell shell = new Shell())
+            {
+                FixedAsset group = AssetData.Setup(shell);
+                FixedAsset construction = AssetData.Node(shell, "AUC", "Under construction", FolderEnum.GROUP, group.FixedAssetShort.ParentOid);
+                construction.GroupSpecificData.FixedAssetGroupAreasList.Add(new FixedAssetGroupArea { DepreciationAreaOid = "AREA1", Status = StatusEnum.UNDERCONSTRUCTION });
+                construction.Commit();
+                FixedAsset asset = AssetData.Asset(construction, "B-001", new DateTime(DateTime.Today.Year, 1, 10), 50000m);
+                TVFixedAssetTransactionsForm form = OpenWith(shell, "B-001");
+                New(shell, "Activation of asset under construction");
+                Assert.IsType<FixedAssetTransferDetailState>(Current(form));
+                TVFixedAssetTransferDetailFrame frame = form.VFixedAssetTransferDetailFrame1;
+                Assert.True(frame.AssetGroupPanel.Visible);
+                frame.VTransactionReferencePanel_1.ReferenceNumberEdit.Text = "ACT-1";
+                Shell.Type(frame.NewAssetGroupEditPanel, "MACH");
+                Assert.Equal("Machines", frame.NewAssetGroupShortEdit.Text);
+                Edit(frame.DepreciationAreasGrid, 6, 0, "120");
+                Assert.True(shell.Command("SaveAction"));
+                Assert.Equal("No \"New Asset Account\" was entered! Correct ?", shell.Messages.Single());
+                FixedAsset active = FixedAsset.GetFixedAsset(asset.ObjectID);
+                FixedAssetArea area = active.FixedAssetData.FixedAssetAreasList[0];
+                Assert.Equal(StatusEnum.ACTIVE, area.FixedAssetGroupArea.Status);
+                Assert.Equal(10, area.ResPeriodInYears);
+                Assert.Equal(group.ObjectID, active.FixedAssetShort.ParentOid);
+            }
+        }
+
+        [Fact]
         public void AnAssetIsPickedAndItsTransactionsListed()
         {
             using (Shell shell = new Shell())
