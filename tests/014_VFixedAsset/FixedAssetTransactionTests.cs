@@ -177,8 +177,7 @@ namespace Tests
                 TVFixedAssetTransactionsForm form = OpenWith(shell, "M-001");
                 TVFixedAssetTransactionsFrame frame = form.VFixedAssetTransactionsFrame1_2;
                 frame.Grid.SelectRow(0);
-                Assert.True(frame.CancellationAction.Enabled);
-                Assert.True(frame.CancellationAction.DoExecute());
+                Assert.True(form.CancellationAction.DoExecute());
                 Assert.Equal("Cancel transaction ?", shell.Messages.Single());
                 Assert.Equal(6000m, Area(asset).AcqusitionValue);
                 List<FixedAssetTransaction> all = FixedAssetTransaction.GetTransactionsOfAsset(asset.ObjectID);
@@ -404,7 +403,7 @@ namespace Tests
                 Assert.Equal(hall.ObjectID, moved.FixedAssetShort.LocationOid);
                 TVFixedAssetTransactionsFrame list = form.VFixedAssetTransactionsFrame1_2;
                 list.Grid.SelectRow(0);
-                Assert.True(list.CancellationAction.DoExecute());
+                Assert.True(form.CancellationAction.DoExecute());
                 moved = FixedAsset.GetFixedAsset(asset.ObjectID);
                 Assert.Equal("1000", moved.FixedAssetShort.CostCentre.Code);
                 Assert.Null(moved.FixedAssetShort.LocationOid);
@@ -437,6 +436,68 @@ namespace Tests
                 Assert.Equal(StatusEnum.ACTIVE, area.FixedAssetGroupArea.Status);
                 Assert.Equal(10, area.ResPeriodInYears);
                 Assert.Equal(group.ObjectID, active.FixedAssetShort.ParentOid);
+            }
+        }
+
+        [Fact]
+        public void APartOfTheAssetIsDisposedByPercentWithItsShareOfTheDepreciation()
+        {
+            using (Shell shell = new Shell())
+            {
+                FixedAsset group = AssetData.Setup(shell);
+                FixedAsset asset = AssetData.Asset(group, "M-001", new DateTime(DateTime.Today.Year, 1, 10), 6000m);
+                Post(shell, asset, TransactionEnum.ManualDepreciation, new DateTime(DateTime.Today.Year, 1, 31), 1200m, "D-1");
+                TVFixedAssetTransactionsForm form = OpenWith(shell, "M-001");
+                New(shell, "Partial disposal");
+                TVFixedAssetTransactionDetailFrame2 frame = form.VFixedAssetTransactionDetailFrame1_1;
+                Assert.True(frame.DepreciationAreasGrid1Partial.Visible);
+                frame.VTransactionReferencePanel_1.ReferenceNumberEdit.Text = "PD-1";
+                Shell.Choose(frame.DeterminationValueComboBox, 2);
+                frame.PartialPercentNumberField.Text = "25";
+                Shell.Leave(frame.PartialPercentNumberField);
+                Assert.Equal(-1500m, frame.DepreciationAreasGrid1Partial.GetCellValueAsFixed(4, 0).ToDecimal());
+                Assert.True(shell.Command("SaveAction"));
+                Assert.Empty(shell.Messages);
+                FixedAssetArea area = Area(asset);
+                Assert.Equal(4500m, area.AcqusitionValue);
+                Assert.Equal(900m, area.TotalDepreciation);
+                Assert.Equal(3600m, area.NetBookValue);
+            }
+        }
+
+        [Fact]
+        public void AFullDisposalRetiresTheAssetAndItsCancellationBringsItBack()
+        {
+            using (Shell shell = new Shell())
+            {
+                FixedAsset group = AssetData.Setup(shell);
+                FixedAsset asset = AssetData.Asset(group, "M-001", new DateTime(DateTime.Today.Year, 1, 10), 6000m);
+                Post(shell, asset, TransactionEnum.ManualDepreciation, new DateTime(DateTime.Today.Year, 1, 31), 1200m, "D-1");
+                TVFixedAssetTransactionsForm form = OpenWith(shell, "M-001");
+                New(shell, "Full disposal");
+                TVFixedAssetTransactionDetailFrame2 frame = form.VFixedAssetTransactionDetailFrame1_1;
+                Assert.True(frame.DepreciationAreasGrid1.Visible);
+                frame.VTransactionReferencePanel_1.ReferenceNumberEdit.Text = "FD-1";
+                frame.FullSalesNumberField.Text = "5000";
+                Shell.Leave(frame.FullSalesNumberField);
+                Assert.True(shell.Command("SaveAction"));
+                Assert.Empty(shell.Messages);
+                FixedAsset retired = FixedAsset.GetFixedAsset(asset.ObjectID);
+                Assert.True(retired.IsRetierment);
+                Assert.True(retired.FixedAssetData.FixedAssetAreasList[0].IsFullDisposed);
+                Assert.Equal(0m, retired.FixedAssetData.FixedAssetAreasList[0].NetBookValue);
+                FixedAssetTransaction disposal = FixedAssetTransaction.GetTransactionsOfAsset(asset.ObjectID).Single(t => t.TransactionType == TransactionEnum.FullGoneOf);
+                Assert.Equal(200m, disposal.ProfitOrLoss);
+                TVFixedAssetTransactionsFrame list = form.VFixedAssetTransactionsFrame1_2;
+                list.Grid.SelectRow(0);
+                Assert.False(form.CancellationAction.Enabled);
+                list.Grid.SelectRow(1);
+                Assert.True(form.CancellationAction.DoExecute());
+                FixedAssetArea area = Area(asset);
+                Assert.False(FixedAsset.GetFixedAsset(asset.ObjectID).IsRetierment);
+                Assert.Equal(6000m, area.AcqusitionValue);
+                Assert.Equal(1200m, area.TotalDepreciation);
+                Assert.Equal(4800m, area.NetBookValue);
             }
         }
 
