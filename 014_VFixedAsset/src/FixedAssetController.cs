@@ -151,7 +151,7 @@ namespace VFixedAsset
 						if (copies > 1)
 							no = (i + 1) + "_";
 
-						FixedAsset newFixedAsset = new FixedAsset(listFixedAsset[mPos]);
+						FixedAsset newFixedAsset = new FixedAsset(listFixedAsset[oldPos]);
 						newFixedAsset.ResetCopiedAsset();
 
 						if (state != null)

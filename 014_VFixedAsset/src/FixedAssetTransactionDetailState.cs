@@ -3786,9 +3786,9 @@ namespace VFixedAsset
         {
             bool result;
 
-            result = ((((this.mStateHelper.GetAssetaccountingSetup().NumberAllocation == OverallNumberAllocationEnum.BOTH)
-                    || ((this.mStateHelper.GetAssetaccountingSetup().NumberAllocation == OverallNumberAllocationEnum.GROUPS)
-                        && (group.GroupSpecificData.NumberAllocation == AssetAccountingWrapper.NumberAllocationEnum.FY))) ? true : false));
+            result = ((((this.mStateHelper.GetAssetaccountingSetup().NumberAllocation == OverallNumberAllocationEnum.alloverSeq)
+                    || ((this.mStateHelper.GetAssetaccountingSetup().NumberAllocation == OverallNumberAllocationEnum.alloverGroup)
+                        && (group.GroupSpecificData.NumberAllocation == AssetAccountingWrapper.NumberAllocationEnum.nrallocSeq))) ? true : false));
             return result;
         }
 

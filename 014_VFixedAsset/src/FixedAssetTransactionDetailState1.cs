@@ -31,7 +31,7 @@ namespace VFixedAsset
         private TransactionEnumStringList mAdditionTypeEnumStringList;
 
         public FixedAssetTransactionDetailState1(TVFixedAssetTransactionDetailFrame1 frame, FixedAssetController controller, VarCom10.DataSource<AssetAccountingWrapper.FixedAsset, AssetAccountingWrapper.FATransactionFromAccounting> dataSource)
-            : base(frame, controller, dataSource, AssetExistingEnum.New)
+            : base(frame, controller, dataSource, AssetExistingEnum.NEW_ADDITION)
         {
             mFrame = frame;
             mController = controller;
@@ -40,7 +40,7 @@ namespace VFixedAsset
             // kept list is disposed in Dispose_state.
             using (var asset = new TransactionEnumStringList())
             {
-                mAdditionTypeEnumStringList = asset.GetStringList(AssetExistingEnum.New);
+                mAdditionTypeEnumStringList = asset.GetStringList(AssetExistingEnum.NEW_ADDITION);
             }
 
             // Registered before the combo box is filled so that TranslationStarted can rebuild the

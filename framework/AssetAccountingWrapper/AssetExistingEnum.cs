@@ -7,7 +7,6 @@ namespace AssetAccountingWrapper
         Anteilsabgang_x0020_Saldieren,
         NEW_ADDITION,
         NEW_ADDITION_SPLIT,
-        New,
         TYPE_ALLTRANSACTIONS,
         Zusatz_x0020_buchen,
         abgang,

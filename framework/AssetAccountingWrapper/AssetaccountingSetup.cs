@@ -19,7 +19,7 @@ namespace AssetAccountingWrapper
         public string CompanyOid { get; set; }
         public bool AssetCodeChangable { get; set; } = true;
         public bool IsPerformRelatedDepr { get; set; }
-        public OverallNumberAllocationEnum NumberAllocation { get; set; } = OverallNumberAllocationEnum.GROUPS;
+        public OverallNumberAllocationEnum NumberAllocation { get; set; } = OverallNumberAllocationEnum.alloverGroup;
         public bool HasAutomaticNumber { get; set; }
         public bool IsPostTextToAsset { get; set; }
         public bool IsIndirDeprValuationAcc { get; set; }

@@ -361,13 +361,32 @@ namespace AssetAccountingWrapper
         }
 
         /// <summary>
-        /// Whether the group numbers the codes of its assets itself; a VException when the code
-        /// must be typed in.
+        /// The next code of the company's one sequence of all assets (the highest numeric code
+        /// plus one).
+        /// </summary>
+        public static string GetNextOverallCode(string companyOid)
+        {
+            long highest = 0, number;
+            foreach (FixedAsset asset in DataStore.Current.Select<FixedAsset>(a => a.CompanyOid == companyOid && a.Type == FolderEnum.ASSET))
+                if (long.TryParse(asset.Code, out number) && number > highest)
+                    highest = number;
+            return (highest + 1).ToString();
+        }
+
+        private static bool IsOverallSequence(string companyOid)
+        {
+            AssetaccountingSetup setup = DataStore.Current.Select<AssetaccountingSetup>(s => s.CompanyOid == companyOid).FirstOrDefault();
+            return setup != null && setup.NumberAllocation == OverallNumberAllocationEnum.alloverSeq;
+        }
+
+        /// <summary>
+        /// Whether the codes of the group's assets are numbered automatically (by the group or
+        /// in the company's one sequence); a VException when the code must be typed in.
         /// </summary>
         public static void CheckAutomaticAssetCode(string groupOid)
         {
             FixedAsset group = GetFixedAsset(groupOid);
-            if (group.GroupSpecificData.NumberAllocation != NumberAllocationEnum.nrallocSeq)
+            if (group.GroupSpecificData.NumberAllocation != NumberAllocationEnum.nrallocSeq && !IsOverallSequence(group.CompanyOid))
                 throw new VException("AssetAccounting", "The asset group does not number its fixed assets automatically.", 0);
         }
 
@@ -443,7 +462,11 @@ namespace AssetAccountingWrapper
             if (isNew)
             {
                 FixedAsset group = GetFixedAsset(FixedAssetShort.ParentOid);
-                if (group.GroupSpecificData.NumberAllocation == NumberAllocationEnum.nrallocSeq && string.IsNullOrEmpty((Code ?? "").Trim()))
+                if (IsOverallSequence(CompanyOid) && string.IsNullOrEmpty((Code ?? "").Trim()))
+                {
+                    FixedAssetShort.Code = GetNextOverallCode(CompanyOid);
+                }
+                else if (group.GroupSpecificData.NumberAllocation == NumberAllocationEnum.nrallocSeq && string.IsNullOrEmpty((Code ?? "").Trim()))
                 {
                     FixedAssetShort.Code = GetNextCode(group);
                     group.GroupSpecificData.NextNumber = int.Parse(FixedAssetShort.Code.Substring(group.GroupSpecificData.CodePrefix.Length)) + 1;

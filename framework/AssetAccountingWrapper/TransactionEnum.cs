@@ -2,6 +2,7 @@ namespace AssetAccountingWrapper
 {
     public enum TransactionEnum
     {
+        NewAddition,
         ACQUISITION,
         AFAPlanA,
         AP_INVOICE,
@@ -33,7 +34,6 @@ namespace AssetAccountingWrapper
         MULTITRANSFERFA,
         ManualDepreciation,
         ManualSpecialDepreciation,
-        NewAddition,
         NewAdditionSplit,
         NominalLedgerTransfer,
         NonScheduledAddition,

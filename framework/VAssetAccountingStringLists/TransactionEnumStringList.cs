@@ -80,9 +80,8 @@ namespace VAssetAccountingStringLists
         {
             switch (kind)
             {
-                case AssetExistingEnum.New:
                 case AssetExistingEnum.NEW_ADDITION:
-                    return Of(TransactionEnum.NewAddition);
+                    return Of(TransactionEnum.NewAddition, TransactionEnum.ExistingAddition);
                 case AssetExistingEnum.NEW_ADDITION_SPLIT:
                     return Of(TransactionEnum.NewAdditionSplit, TransactionEnum.PartialAdditionSplit, TransactionEnum.CreditNoteSplit);
                 case AssetExistingEnum.ASSET_OLD:

@@ -240,5 +240,98 @@ namespace Tests
                 Assert.Empty(shell.Messages);
             }
         }
+    
+        /// <summary>
+        /// Does act with the dialog of type T as soon as it is shown (a modal dialog waits for it).
+        /// </summary>
+        private static void WhenShown<T>(Action<T> act) where T : Form
+        {
+            EventHandler handler = null;
+            handler = (sender, e) =>
+            {
+                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (dialog == null)
+                    return;
+                Application.Idle -= handler;
+                act(dialog);
+            };
+            Application.Idle += handler;
+        }
+
+        private static void SelectRow(DataGridView grid, int row)
+        {
+            grid.CurrentCell = grid.Rows[row].Cells[grid.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index];
+            Application.DoEvents();
+        }
+
+        [Fact]
+        public void AnAssetIsDeletedAfterTheQuestion()
+        {
+            using (Shell shell = new Shell())
+            {
+                FixedAsset group = AssetData.Setup(shell);
+                AssetData.Asset(group, "M-001", new DateTime(DateTime.Today.Year, 2, 10), 6000m);
+                AssetData.Asset(group, "M-002", new DateTime(DateTime.Today.Year, 2, 10), 6000m);
+                TVFixedAssetForm form = Open(shell);
+                SelectGroup(form, "MACH");
+                SelectRow(form.VFixedAssetListFrame1.Grid, 1);
+                shell.Answers.Enqueue(DialogResult.No);
+                Assert.True(shell.Command("DeleteAction"));
+                Assert.NotNull(Stored("M-002"));
+                Assert.True(shell.Command("DeleteAction"));
+                Assert.Null(Stored("M-002"));
+                Assert.Equal(new[] { "M-001" }, Column(form.VFixedAssetListFrame1.Grid, 0));
+                Assert.Equal(2, shell.Messages.Count);
+            }
+        }
+
+        [Fact]
+        public void AnAssetMovesToTheGroupChosenInTheMenu()
+        {
+            using (Shell shell = new Shell())
+            {
+                FixedAsset group = AssetData.Setup(shell);
+                AssetData.Node(shell, "CARS", "Cars", FolderEnum.GROUP, group.FixedAssetShort.ParentOid);
+                AssetData.Asset(group, "M-001", new DateTime(DateTime.Today.Year, 2, 10), 6000m);
+                TVFixedAssetForm form = Open(shell);
+                SelectGroup(form, "MACH");
+                TVFixedAssetListFrame frame = form.VFixedAssetListFrame1;
+                SelectRow(frame.Grid, 0);
+                ((FixedAssetListState)Current(form)).TablePopupMenuPopup();
+                ToolStripItem cars = frame.MoveMenu.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text.StartsWith("CARS"));
+                cars.PerformClick();
+                Application.DoEvents();
+                Assert.Equal("Move the fixed asset \"Asset M-001\" into the asset group \"Cars\"?", shell.Messages.Single());
+                Assert.Equal(DataStore.Current.Select<FixedAsset>(a => a.Code == "CARS").Single().ObjectID, Stored("M-001").FixedAssetShort.ParentOid);
+                Assert.Empty(Column(frame.Grid, 0).Where(c => c.Length > 0));
+            }
+        }
+
+        [Fact]
+        public void AnAssetIsCopiedTheNumberOfTimesAsked()
+        {
+            using (Shell shell = new Shell())
+            {
+                FixedAsset group = AssetData.Setup(shell);
+                AssetData.Asset(group, "M-001", new DateTime(DateTime.Today.Year, 2, 10), 6000m);
+                TVFixedAssetForm form = Open(shell);
+                SelectGroup(form, "MACH");
+                TVFixedAssetListFrame frame = form.VFixedAssetListFrame1;
+                SelectRow(frame.Grid, 0);
+                WhenShown<TVSelectNumberOfCopies>(dialog =>
+                {
+                    dialog.NumberField.Text = "2";
+                    dialog.AcquisitionDateField.SetDate(new DateTime(DateTime.Today.Year, 3, 15));
+                    dialog.OkButton.PerformClick();
+                });
+                Assert.True(frame.CopyAction.DoExecute());
+                Application.DoEvents();
+                Assert.Empty(shell.Messages);
+                List<FixedAsset> copies = DataStore.Current.Select<FixedAsset>(a => a.Type == FolderEnum.ASSET && a.Code.StartsWith("Copy_")).OrderBy(a => a.Code).ToList();
+                Assert.Equal(new[] { "Copy_1_M-001", "Copy_2_M-001" }, copies.Select(a => a.Code));
+                Assert.All(copies, c => Assert.Equal(new DateTime(DateTime.Today.Year, 3, 15), c.FixedAssetShort.FixedAssetShortData.AcquisitionDate));
+                Assert.Equal(3, Column(frame.Grid, 0).Length);
+            }
+        }
     }
 }
