@@ -474,8 +474,10 @@ namespace AssetAccountingWrapper
                 }
             }
             Commit();
+            // The values of a new asset (as the detail shows them) already hold its first
+            // postings: these are only stored.
             if (transactions != null && transactions.Count > 0)
-                FixedAssetTransaction.SetFixedAssetTransactions(this, transactions, accTransaction, null);
+                FixedAssetTransaction.SetFixedAssetTransactions(this, transactions, accTransaction, null, !isNew);
         }
 
         /// <summary>

@@ -237,6 +237,15 @@ namespace AssetAccountingWrapper
         /// </summary>
         public static void SetFixedAssetTransactions(FixedAsset asset, List<FixedAssetTransaction> transactions, FATransactionFromAccounting accTransaction, List<FixedAssetShort> subAssets)
         {
+        SetFixedAssetTransactions(asset, transactions, accTransaction, subAssets, true);
+        }
+
+        /// <summary>
+        /// Posts the transactions; without applyValues they are only stored (the values of a new
+        /// asset already hold its first postings).
+        /// </summary>
+        internal static void SetFixedAssetTransactions(FixedAsset asset, List<FixedAssetTransaction> transactions, FATransactionFromAccounting accTransaction, List<FixedAssetShort> subAssets, bool applyValues)
+        {
         if (asset == null || asset.IsNew())
         throw new VException("AssetAccounting", "The fixed asset must be stored before it is posted on.", 0);
         int number = DataStore.Current.Select<FixedAssetTransaction>(t => t.CompanyOid == asset.CompanyOid).Select(t => t.TransactionNumber).DefaultIfEmpty(0).Max();
@@ -254,7 +263,7 @@ namespace AssetAccountingWrapper
         t.TransactionNumber = ++number;
         if (t.ProcessingDate == VDate.EMPTYDATE) t.ProcessingDate = t.TransactionDate;
         if (accTransaction != null) t.FATransactionFromAccountingOid = accTransaction.ObjectID;
-        Apply(asset, area, t);
+        if (applyValues) Apply(asset, area, t);
         if (t.IsCancellation && t.CorrTransaction != null && !t.CorrTransaction.IsNew())
         {
         FixedAssetTransaction original = DataStore.Current.Get<FixedAssetTransaction>(t.CorrTransaction.ObjectID);

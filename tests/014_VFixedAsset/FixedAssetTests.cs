@@ -333,5 +333,67 @@ namespace Tests
                 Assert.Equal(3, Column(frame.Grid, 0).Length);
             }
         }
+    
+        [Fact]
+        public void CreationIsRefusedWhileTheLicenceIsInItsAttentionState()
+        {
+            using (Shell shell = new Shell())
+            {
+                FixedAsset group = AssetData.Setup(shell);
+                AssetData.Asset(group, "M-001", new DateTime(DateTime.Today.Year, 2, 10), 6000m);
+                TVFixedAssetForm form = Open(shell);
+                SelectGroup(form, "MACH");
+                string shown = null;
+                decimal active = -1;
+                WhenShown<TVShowLicenseInfo>(dialog =>
+                {
+                    shown = dialog.TextMemo.Text;
+                    active = dialog.ActiveNumberField.GetDecimal();
+                    dialog.Close();
+                });
+                Assert.True(shell.Command("NewAction"));
+                Assert.StartsWith("Attention: Due to this new creation the number of max. allowed fixed assets", shown);
+                Assert.Equal(1m, active);
+                Assert.IsType<FixedAssetListState>(Current(form));
+                Assert.Single(DataStore.Current.Select<FixedAsset>(a => a.Type == FolderEnum.ASSET));
+            }
+        }
+
+        /// <summary>
+        /// What Create does behind the licence check: the group's new asset goes into the list
+        /// and the addition page opens; the values typed there make the asset when it is saved.
+        /// </summary>
+        [Fact]
+        public void BehindTheLicenceCheckANewAssetIsAddedWithItsAcquisition()
+        {
+            using (Shell shell = new Shell())
+            {
+                FixedAsset group = AssetData.Setup(shell);
+                AssetData.Asset(group, "M-001", new DateTime(DateTime.Today.Year, 2, 10), 6000m);
+                TVFixedAssetForm form = Open(shell);
+                SelectGroup(form, "MACH");
+                FixedAssetListState list = (FixedAssetListState)Current(form);
+                list.SetSelectedBo(FixedAsset.GetFixedAsset(group.ObjectID).CreateAsset());
+                form.GetDocumentController().SetState(list.GetState(StateNavigation.ADDITION_STATE));
+                Assert.IsType<FixedAssetTransactionDetailState1>(Current(form));
+                Assert.Empty(shell.Messages);
+                TVFixedAssetTransactionDetailFrame1 addition = form.VFixedAssetTransactionDetailFrame1_0;
+                addition.CodeEditPanel.Text = "M-100";
+                addition.VTransactionReferencePanel_1.SetReferenceNumber("INV-77");
+                addition.VTransactionReferencePanel_1.SetPostingText("Press bought");
+                addition.DepreciationAreasGrid4.SetCellValue(2, 0, 3600m);
+                Assert.True(form.ContinueAction.DoExecute());
+                Assert.Empty(shell.Messages);
+                Assert.IsType<FixedAssetDetailState>(Current(form));
+                form.VFixedAssetDetailFrame1_0.ShortNameEdit.Text = "Press";
+                Assert.True(shell.Command("SaveAction"));
+                Assert.Empty(shell.Messages);
+                FixedAsset stored = Stored("M-100");
+                Assert.Equal("Press", stored.LocalizedShortName);
+                Assert.Equal(3600m, stored.FixedAssetData.FixedAssetAreasList[0].AcqusitionValue);
+                Assert.Single(FixedAssetTransaction.GetTransactionsOfAsset(stored.ObjectID));
+                Assert.NotNull(Stored("M-001"));
+            }
+        }
     }
 }
