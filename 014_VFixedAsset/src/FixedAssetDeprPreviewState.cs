@@ -66,6 +66,8 @@ namespace VFixedAsset
       mFrame.VersionComboBox.SelectedIndex = 0;
       mFrame.SortComboBox.VItems = mSortEnumStringList;
       mFrame.SortComboBox.SelectedIndex = 0;
+      GetSettings();
+      VersionComboBoxChange();
     }
 
     private void DisposeMembers()

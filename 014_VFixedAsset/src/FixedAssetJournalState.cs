@@ -684,7 +684,6 @@ namespace VFixedAsset
                     // Defaults to the balance-sheet area. If that lookup throws, the first area is
                     // selected instead.
                     mFrame.DepreciationAreasComboBox.SelectedIndex = mDepreciationAreaStringList.GetIndex( mDepreciationAreaStringList.GetAreaBalanceSheet() );
-                    this.DepreciationAreasComboBoxChange();
                 }
                 catch ( VException )
                 {
@@ -741,6 +740,8 @@ namespace VFixedAsset
                     	mFrame.PeriodComboBox.Enabled = false;
                     }
                 }
+                // The area is taken once the periods exist, since its change reloads the journal.
+                this.DepreciationAreasComboBoxChange();
             }
 		}
 		

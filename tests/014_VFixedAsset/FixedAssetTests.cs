@@ -15,7 +15,7 @@ namespace Tests
 {
     /// <summary>
     /// The asset-accounting data of a test's company: ledger and base currency, an asset and a
-    /// depreciation account, the setup, this and next financial year (months as periods), the
+    /// depreciation account, the setup, last and this financial year (months as periods), the
     /// balance-sheet area, a linear and a degressive method, and the tree: folder ALL with the
     /// group MACH (linear, 5 years, asset account 0400).
     /// </summary>
@@ -32,7 +32,7 @@ namespace Tests
             Account("0420", "Vehicles", AccountTypeEnum.ATE_ASSET, AssetEnum.AE_FIXED_ASSETS);
             Account("4830", "Depreciation", AccountTypeEnum.ATE_LOSS, AssetEnum.AE_NONE);
             new AssetaccountingSetup { CompanyOid = company }.Commit();
-            for (int year = DateTime.Today.Year - 1; year <= DateTime.Today.Year + 1; year++)
+            for (int year = DateTime.Today.Year - 1; year <= DateTime.Today.Year; year++)
             {
                 FAFinancialYear fy = new FAFinancialYear { CompanyOid = company, Code = year.ToString(), StartDate = new DateTime(year, 1, 1), EndDate = new DateTime(year, 12, 31) };
                 for (int month = 1; month <= 12; month++)
@@ -393,6 +393,111 @@ namespace Tests
                 Assert.Equal(3600m, stored.FixedAssetData.FixedAssetAreasList[0].AcqusitionValue);
                 Assert.Single(FixedAssetTransaction.GetTransactionsOfAsset(stored.ObjectID));
                 Assert.NotNull(Stored("M-001"));
+            }
+        }
+    
+        /// <summary>
+        /// The document on the list of the group with the asset selected.
+        /// </summary>
+        private static TVFixedAssetForm OpenOnAsset(Shell shell, string group, int row = 0)
+        {
+            TVFixedAssetForm form = Open(shell);
+            SelectGroup(form, group);
+            SelectRow(form.VFixedAssetListFrame1.Grid, row);
+            return form;
+        }
+
+        [Fact]
+        public void ThePreviewShowsTheLinearDepreciationOfEachYear()
+        {
+            using (Shell shell = new Shell())
+            {
+                int year = DateTime.Today.Year;
+                FixedAsset group = AssetData.Setup(shell);
+                AssetData.Asset(group, "M-001", new DateTime(year, 2, 10), 6000m);
+                TVFixedAssetForm form = OpenOnAsset(shell, "MACH");
+                Assert.True(form.PreviewAction.DoExecute());
+                Assert.IsType<FixedAssetDeprPreviewState>(Current(form));
+                Assert.Empty(shell.Messages);
+                VGrid grid = form.VFixedAssetDeprPreviewFrame1.Grid;
+                form.VFixedAssetDeprPreviewFrame1.UntilDateField.SetDate(new DateTime(year + 5, 12, 31));
+                Shell.Leave(form.VFixedAssetDeprPreviewFrame1.UntilDateField);
+                Assert.True(shell.Command("ReloadAction"));
+                Assert.Equal(new DateTime(year, 12, 31), grid.GetCellValueAsVDate(0, 0).ToDateTime());
+                Assert.Equal(1100m, grid.GetCellValueAsFixed(4, 0).ToDecimal());
+                Assert.Equal(4900m, grid.GetCellValueAsFixed(7, 0).ToDecimal());
+                Assert.Equal(1200m, grid.GetCellValueAsFixed(4, 1).ToDecimal());
+                Assert.Equal(6000m, Enumerable.Range(0, grid.GetRowCount()).Sum(r => grid.GetCellValueAsFixed(4, r).ToDecimal()));
+                Assert.Equal(0m, grid.GetCellValueAsFixed(7, grid.GetRowCount() - 1).ToDecimal());
+                Assert.Empty(shell.Messages);
+            }
+        }
+    
+        [Fact]
+        public void TheJournalShowsTheValuesOfTheYear()
+        {
+            using (Shell shell = new Shell())
+            {
+                int year = DateTime.Today.Year;
+                FixedAsset group = AssetData.Setup(shell);
+                AssetData.Asset(group, "M-001", new DateTime(year - 1, 1, 10), 6000m);
+                TVFixedAssetForm form = OpenOnAsset(shell, "MACH");
+                Assert.True(form.JournalAction.DoExecute());
+                Assert.IsType<FixedAssetJournalState>(Current(form));
+                Assert.Empty(shell.Messages);
+                TVFixedAssetJournalFrame frame = form.VFixedAssetJournalFrame1;
+                Assert.Equal(6000m, frame.AcquisitionValueGrid.GetCellValueAsFixed(1, 0).ToDecimal());
+                Assert.Equal(6000m, frame.AcquisitionValueGrid.GetCellValueAsFixed(1, 4).ToDecimal());
+                decimal before = frame.DepreciationGrid.GetCellValueAsFixed(1, 0).ToDecimal();
+                decimal automatic = frame.DepreciationGrid.GetCellValueAsFixed(1, 1).ToDecimal();
+                Assert.Equal(1200m, before);
+                Assert.Equal(4800m, frame.NetBookValueGrid.GetCellValueAsFixed(1, 0).ToDecimal());
+                Assert.Equal(4800m - automatic, frame.NetBookValueGrid.GetCellValueAsFixed(1, 1).ToDecimal());
+                Assert.Equal(0m, automatic % 100m);
+            }
+        }
+
+        [Fact]
+        public void ASavedChangeLeavesTheFormerStateInTheHistory()
+        {
+            using (Shell shell = new Shell())
+            {
+                FixedAsset group = AssetData.Setup(shell);
+                AssetData.Asset(group, "M-001", new DateTime(DateTime.Today.Year, 2, 10), 6000m);
+                TVFixedAssetForm form = OpenOnAsset(shell, "MACH");
+                Assert.True(shell.Command("DetailAction"));
+                form.VFixedAssetDetailFrame1_0.ShortNameEdit.Text = "Lathe";
+                Assert.True(shell.Command("SaveAction"));
+                Assert.True(form.HistoryAction.DoExecute());
+                Assert.IsType<FixedAssetHistoryListState>(Current(form));
+                VGrid grid = form.VFixedAssetHistoryListFrame1.Grid;
+                Assert.Equal(1, grid.GetRowCount());
+                Assert.Equal("Asset M-001", grid.GetCellValueAsString(3, 0));
+                Assert.True(shell.Command("DetailAction"));
+                Assert.IsType<FixedAssetDetailState>(Current(form));
+                Assert.Equal("Asset M-001", form.VFixedAssetDetailFrame1_1.ShortNameEdit.Text);
+                Assert.Empty(shell.Messages);
+            }
+        }
+
+        [Fact]
+        public void AMainAssetShowsItsSubAssets()
+        {
+            using (Shell shell = new Shell())
+            {
+                FixedAsset group = AssetData.Setup(shell);
+                FixedAsset main = AssetData.Asset(group, "M-001", new DateTime(DateTime.Today.Year, 2, 10), 6000m);
+                FixedAsset sub = AssetData.Asset(group, "M-002", new DateTime(DateTime.Today.Year, 3, 10), 500m);
+                sub.FixedAssetShort.FixedAssetShortData.MainSubAsset = MainSubEnum.SUB;
+                sub.FixedAssetData.MainAsset = main.FixedAssetShort;
+                sub.Commit();
+                TVFixedAssetForm form = OpenOnAsset(shell, "MACH");
+                Assert.True(form.SubAssetsAction.DoExecute());
+                Assert.IsType<SubAssetsState>(Current(form));
+                Assert.Empty(shell.Messages);
+                TVSubAssetsFrame frame = form.VSubAssetsFrame1;
+                Assert.Equal("M-002", frame.SubAssetGrid.GetCellValueAsString(0, 0));
+                Assert.Equal(6500m, frame.DepreciationAmountsGrid.GetAcquValue(0));
             }
         }
     }
