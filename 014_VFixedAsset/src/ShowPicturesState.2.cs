@@ -224,11 +224,13 @@ namespace VFixedAsset
         }
 
         /// <summary>
-        /// Prints the picture shown, as large as fits on the page.
+        /// Prints the picture selected in the list, at most as large as fits on the page.
         /// </summary>
         public void PrintPicture(object sender, PrintPageEventArgs e)
         {
-            Image image = mFrame.PictureImage.Image;
+            // The picture selected in the list, fitted into the margins of the page.
+            int row = mFrame.PictureGrid.GetSelectedRowIndex();
+            Image image = row >= 0 && row < mPictures.Count ? PictureHelper.ConvertOctetSeq(mPictures[row].Attachment) : mFrame.PictureImage.Image;
             if (image == null)
                 return;
             Rectangle bounds = e.MarginBounds;

@@ -182,8 +182,9 @@ namespace VFixedAsset
             }
             else if (mDiaKey)
             {
-                // Only 'd' starts the slideshow, but any other character is still consumed.
-                if (e.KeyChar == 'd')
+                // Only Ctrl+D (the control character 4) starts the slideshow, but any other
+                // character is still consumed.
+                if (e.KeyChar == '\x04')
                     this.mShowPicturesState.StartDiaShow();
                 e.Handled = true;
                 mDiaKey = false;

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using System.Drawing;
 using AssetAccountingWrapper;
 using BaseWrapper;
 using FrameworkWrapper;
@@ -498,6 +499,116 @@ namespace Tests
                 TVSubAssetsFrame frame = form.VSubAssetsFrame1;
                 Assert.Equal("M-002", frame.SubAssetGrid.GetCellValueAsString(0, 0));
                 Assert.Equal(6500m, frame.DepreciationAmountsGrid.GetAcquValue(0));
+            }
+        }
+    
+        /// <summary>
+        /// Answers the next file dialog with the path (its name box filled, its Open/Save button
+        /// pressed).
+        /// </summary>
+        private static void WhenFileDialog(string path)
+        {
+            EventHandler handler = null;
+            handler = (sender, e) =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Modal && !(f is TVForm));
+                if (dialog == null)
+                    return;
+                Application.Idle -= handler;
+                List<Control> controls = new List<Control>();
+                Stack<Control> open = new Stack<Control>(new[] { (Control)dialog });
+                while (open.Count > 0)
+                {
+                    Control c = open.Pop();
+                    controls.Add(c);
+                    foreach (Control child in c.Controls)
+                        open.Push(child);
+                }
+                controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                controls.OfType<Button>().First(b => b.Text.Contains("Open") || b.Text.Contains("Save")).PerformClick();
+            };
+            Application.Idle += handler;
+        }
+
+        [Fact]
+        public void DocumentsAreLoadedSavedAndWrittenBackToAFile()
+        {
+            using (Shell shell = new Shell())
+            {
+                FixedAsset group = AssetData.Setup(shell);
+                FixedAsset asset = AssetData.Asset(group, "M-001", new DateTime(DateTime.Today.Year, 2, 10), 6000m);
+                string file = Path.Combine(shell.Folder, "invoice.pdf");
+                File.WriteAllBytes(file, new byte[] { 37, 80, 68, 70, 1, 2, 3 });
+                TVFixedAssetForm form = OpenOnAsset(shell, "MACH");
+                Assert.True(form.ShowDocumentsAction.DoExecute());
+                Assert.IsType<ShowDocumentsState>(Current(form));
+                TVShowDocumentsFrame frame = form.VShowDocumentsFrame1;
+                WhenFileDialog(file);
+                frame.LoadDocumentAction.DoExecute();
+                Application.DoEvents();
+                Assert.Equal("invoice.pdf", frame.DocumentGrid.GetCellValueAsString(0, 0));
+                Assert.True(shell.Command("SaveAction"));
+                FixedAssetAttachment stored = FixedAssetAttachment.GetFixedAssetAttachments(asset.ObjectID, AttachmentEnum.Document).Single();
+                Assert.Equal("invoice.pdf", stored.AttachmentFilename);
+                Assert.Equal(File.ReadAllBytes(file), stored.Content);
+                string copy = Path.Combine(shell.Folder, "copy.pdf");
+                frame.DocumentGrid.SelectRow(0);
+                WhenFileDialog(copy);
+                frame.SaveDocumentAction.DoExecute();
+                Application.DoEvents();
+                Assert.Equal(File.ReadAllBytes(file), File.ReadAllBytes(copy));
+                Assert.Empty(shell.Messages);
+            }
+        }
+    
+        private static string Picture(Shell shell, string name, Color color)
+        {
+            string file = Path.Combine(shell.Folder, name);
+            using (System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(40, 30))
+            {
+                using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(bitmap))
+                    g.Clear(color);
+                bitmap.Save(file, System.Drawing.Imaging.ImageFormat.Png);
+            }
+            return file;
+        }
+
+        [Fact]
+        public void PicturesAreLoadedSavedShownAsSlideshowAndPrinted()
+        {
+            using (Shell shell = new Shell())
+            {
+                FixedAsset group = AssetData.Setup(shell);
+                FixedAsset asset = AssetData.Asset(group, "M-001", new DateTime(DateTime.Today.Year, 2, 10), 6000m);
+                TVFixedAssetForm form = OpenOnAsset(shell, "MACH");
+                Assert.True(form.ShowPicturesAction.DoExecute());
+                ShowPicturesState state = Assert.IsType<ShowPicturesState>(Current(form));
+                TVShowPicturesFrame frame = form.VShowPicturesFrame1;
+                WhenFileDialog(Picture(shell, "front.png", Color.Red));
+                Assert.True(frame.LoadPictureAction.DoExecute());
+                Application.DoEvents();
+                WhenFileDialog(Picture(shell, "back.png", Color.Blue));
+                Assert.True(frame.LoadPictureAction.DoExecute());
+                Application.DoEvents();
+                Assert.Equal(2, frame.PictureGrid.GetRowCount());
+                Assert.True(shell.Command("SaveAction"));
+                Assert.Equal(new[] { "front.png", "back.png" }, FixedAssetAttachment.GetFixedAssetAttachments(asset.ObjectID, AttachmentEnum.attachmentPicture).Select(a => a.AttachmentFilename));
+
+                state.StartDiaShow();
+                Assert.Equal(Color.Black, frame.PictureScrollBox.BackColor);
+                state.StopDiaShow();
+                Assert.Equal(SystemColors.Control, frame.PictureScrollBox.BackColor);
+
+                using (System.Drawing.Bitmap page = new System.Drawing.Bitmap(200, 300))
+                using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(page))
+                {
+                    g.Clear(Color.White);
+                    Rectangle bounds = new Rectangle(0, 0, 200, 300);
+                    state.PrintPicture(null, new System.Drawing.Printing.PrintPageEventArgs(g, bounds, bounds, new System.Drawing.Printing.PageSettings()));
+                    Assert.NotEqual(Color.White.ToArgb(), page.GetPixel(10, 10).ToArgb());
+                    Assert.Equal(Color.White.ToArgb(), page.GetPixel(100, 100).ToArgb());
+                }
+                Assert.Empty(shell.Messages);
             }
         }
     }
