@@ -58,6 +58,7 @@ namespace VFixedAsset
       mMessages = new TTntStringList();
       mMessages.Add("No depreciation area of this fixed asset depreciates by performance units");
       mPeriods = new List<string>();
+      mFixedAsset = new FixedAsset();
     }
 
     public override TVTranslator GetTranslator()

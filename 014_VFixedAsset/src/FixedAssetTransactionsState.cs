@@ -110,6 +110,7 @@ namespace VFixedAsset
             mController = controller;
             mDataSource = dataSource;
             mGrid = frame.Grid;
+            mFixedAsset = new FixedAsset();
             Init();
         }
 

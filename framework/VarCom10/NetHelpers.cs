@@ -36,8 +36,9 @@ namespace VarCom10
         }
 
         /// <summary>
-        /// Releases a list the caller owns: its disposable items are disposed, the list is
-        /// emptied and the reference set to null.
+        /// Releases a list the caller holds: its disposable items are disposed and the reference
+        /// set to null. The list itself is left as it is, since it may be the list a business
+        /// object holds (read through its property).
         /// </summary>
         public static void delVec<T>(ref List<T> list)
         {
@@ -49,7 +50,6 @@ namespace VarCom10
                 if (disposable != null)
                     disposable.Dispose();
             }
-            list.Clear();
             list = null;
         }
 

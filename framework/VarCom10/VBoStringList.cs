@@ -49,18 +49,30 @@ namespace VarCom10
         }
 
         /// <summary>
-        /// The index of the object with the ObjectID of value (-1: not in the list).
+        /// The index of the object with the ObjectID of value (null: of the empty entry); a
+        /// VException when the list does not hold it.
         /// </summary>
         public int GetIndex(BWBoInterface value)
+        {
+            int index = IndexOfObject(value);
+            if (index < 0)
+                throw new VException("StringList", "The entry does not exist (any more).", 0);
+            return index;
+        }
+
+        private int IndexOfObject(BWBoInterface value)
         {
             if (value == null)
                 return FindIndex(o => o == null);
             return FindIndex(o => o != null && ((T)o).ObjectID == value.ObjectID);
         }
 
+        /// <summary>
+        /// The text of value; empty when the list does not hold it.
+        /// </summary>
         public string GetString(BWBoInterface value)
         {
-            int index = GetIndex(value);
+            int index = IndexOfObject(value);
             return index < 0 ? "" : Strings[index];
         }
     }

@@ -183,7 +183,7 @@ namespace VarCom10
         {
             mCellImages.Clear();
             RowCount = 0;
-            RowCount = 1;
+            RowCount = 1 + FixedRows;
         }
 
         public void BeginUpdate()
@@ -725,13 +725,10 @@ namespace VarCom10
         #region Values, headers and the editor
 
         /// <summary>
-        /// The number of header rows: 0 hides the column headers.
+        /// The number of fixed rows at the end of the grid (a totals row): Empty keeps them
+        /// after its one data row.
         /// </summary>
-        public int FixedRows
-        {
-            get { return ColumnHeadersVisible ? 1 : 0; }
-            set { ColumnHeadersVisible = value > 0; }
-        }
+        public int FixedRows { get; set; }
 
         public void SetHeaderText(int col, string text)
         {

@@ -42,6 +42,7 @@ namespace Tests
             }
             new DepreciationArea { ObjectID = "AREA1", CompanyOid = company, Code = "01", Name = "Balance sheet", Currency = euro, BelongsToBalanceSheet = true }.Commit();
             new CalculationMethod { ObjectID = "LIN", CompanyOid = company, Code = "LIN", Shortname = "Linear", MethodType = MethodTypeEnum.DEPRECIATION, DepreciationType = DepreciationTypeEnum.Linear, BaseForCalc = BaseCalcEnum.Acquisition, DepreciationSpecificData = new DepreciationMethodData() }.Commit();
+            new CalculationMethod { ObjectID = "PERF", CompanyOid = company, Code = "PERF", Shortname = "Performance", MethodType = MethodTypeEnum.DEPRECIATION, DepreciationType = DepreciationTypeEnum.Performance, BaseForCalc = BaseCalcEnum.Acquisition, DepreciationSpecificData = new DepreciationMethodData() }.Commit();
             new CalculationMethod { ObjectID = "DEG", CompanyOid = company, Code = "DEG", Shortname = "Declining", MethodType = MethodTypeEnum.DEPRECIATION, DepreciationType = DepreciationTypeEnum.DegressWithLinear, BaseForCalc = BaseCalcEnum.NetBook, DepreciationSpecificData = new DepreciationMethodData { Percentage = 25 } }.Commit();
             FixedAsset folder = Node(shell, "ALL", "All assets", FolderEnum.FOLDER, "");
             FixedAsset group = Node(shell, "MACH", "Machines", FolderEnum.GROUP, folder.ObjectID);
@@ -609,6 +610,44 @@ namespace Tests
                     Assert.Equal(Color.White.ToArgb(), page.GetPixel(100, 100).ToArgb());
                 }
                 Assert.Empty(shell.Messages);
+            }
+        }
+    
+        [Fact]
+        public void PerformanceUnitsOfAYearDriveTheDepreciation()
+        {
+            using (Shell shell = new Shell())
+            {
+                int year = DateTime.Today.Year;
+                FixedAsset group = AssetData.Setup(shell);
+                AssetaccountingSetup setup = AssetaccountingSetup.GetAssetaccountingSetup(shell.Company.ObjectID);
+                setup.IsPerformRelatedDepr = true;
+                setup.Commit();
+                FixedAsset asset = AssetData.Asset(group, "M-001", new DateTime(year, 1, 10), 6000m);
+                asset.FixedAssetData.FixedAssetAreasList[0].FixedAssetGroupArea.DepreciationMethodOid = "PERF";
+                asset.FixedAssetData.FixedAssetAreasList[0].FixedAssetGroupArea.PerfInUnits = 10000m;
+                asset.FixedAssetData.FixedAssetAreasList[0].ResidualUnits = 10000m;
+                asset.Commit();
+                TVFixedAssetForm form = OpenOnAsset(shell, "MACH");
+                Assert.True(form.PerformanceAction.DoExecute());
+                Assert.IsType<FixedAssetPerformanceListState>(Current(form));
+                Assert.Empty(shell.Messages);
+                Assert.True(shell.Command("NewAction"));
+                Assert.IsType<FixedAssetPerformanceDetailState>(Current(form));
+                TVFixedAssetPerformanceDetailFrame detail = form.VFixedAssetPerformanceDetailFrame1;
+                Assert.Equal(10000m, detail.TotalUnitsNumberField.GetDecimal());
+                Shell.Choose(detail.FinancialYearComboBox, detail.FinancialYearComboBox.Items.IndexOf(year.ToString()));
+                Shell.Choose(detail.AllocationComboBox, 1);
+                detail.UnitsFYNumberField.SetDecimal(1200m);
+                Shell.Leave(detail.UnitsFYNumberField);
+                Assert.Empty(shell.Messages);
+                Assert.Equal(1200m, Enumerable.Range(0, 12).Sum(r => detail.PeriodsGrid.GetCellValueAsFixed(1, r).ToDecimal()));
+                Assert.True(shell.Command("SaveAction"));
+                Assert.Empty(shell.Messages);
+                PerformanceUnits stored = DataStore.Current.Select<PerformanceUnits>(u => u.FixedAssetOid == asset.ObjectID).Single();
+                Assert.Equal(1200m, stored.PeriodUnitssObject.Sum(p => p.MonthUnits));
+                List<DepreciationPreview> preview = DepreciationPreview.GetDepreciationPreviews(asset.ObjectID, "AREA1", PreviewVersionEnum.Yearly, "", new DateTime(year, 12, 31).ToShortDateString(), SortEnum.ByDate, "");
+                Assert.Equal(720m, preview[0].Depreciation);
             }
         }
     }
