@@ -1,3 +1,6 @@
+using BaseWrapper;
+using VarCom10;
+
 namespace VEEJournalize
 {
   public class EEJournalizeListState 
@@ -44,6 +47,36 @@ namespace VEEJournalize
     private System.Collections.Generic.List<PersonnelBosEEWrapper.EmployeeExtended> mResult;
     private bool mLoad;
     private bool mCallbackError;
+
+    public EEJournalizeListState(TVEEJournalizeListFrame frame, EEJournalizeController controller)
+      : base(controller)
+    {
+      mController = controller;
+      mFrame = frame;
+      mGrid = frame.Grid;
+      mDataSource = this;
+      mInValuationStringList = new PersonnelStringLists.InValuationStringList();
+      mStateOfValuationStringList = new PersonnelStringLists.StateOfValuationStringList();
+      mListDisplayStringListForFilter = new PersonnelStringLists.ListDisplayOfEmployeeEnumStringList();
+      frame.InValuationVComboBox.VItems = mInValuationStringList;
+      frame.StateOfValuationVComboBox.VItems = mStateOfValuationStringList;
+      frame.ListDisplayForFilterVComboBox.VItems = mListDisplayStringListForFilter;
+      frame.ListDisplayForFilterVComboBox.SelectedIndex = mListDisplayStringListForFilter.GetIndex(PersonnelWrapper.ListDisplayOfEmployeeEnum.LDOFEE_ALL);
+      frame.TPEmployeeExtendedFilterPanel1.SetCompany(controller.GetCurrentCompany().ObjectID);
+      // the journalizing runs in the background, the print command stops it
+      VarCom10.VPrintHelper printHelper = new VarCom10.VPrintHelper(this, controller);
+      printHelper.SetRunInBackground(true);
+      SetPrintHelper(printHelper);
+    }
+
+    /// <summary>
+    /// The employees that meet the filter, shown and ticked by FillAndSelect.
+    /// </summary>
+    public override void Load()
+    {
+      mBos = PersonnelBosEEWrapper.EmployeeExtended.GetEmployeeExtendedList(GetFilter());
+      FillAndSelect();
+    }
 
     /// <summary>
     /// Unhooks this state from the frame and grid before the string lists are disposed.
@@ -141,17 +174,17 @@ namespace VEEJournalize
           switch (ee.GetWarningStateOfCheck())
           {
             case 0:// Prüfung bereits mit gesetztem Journalisierungsdatum ausgeführt
-              mGrid.AddMultiImage(COL_LASTCHECKSTATUSIMG, mPos, 0, CellHAlign.HALIGN_CENTER, CellVAlign.VALIGN_CENTER);
+              mGrid.AddMultiImage(COL_LASTCHECKSTATUSIMG, mPos, 0, CellHAlign.Center, CellVAlign.Center);
               mGrid.AddCellImage(COL_LASTCHECKSTATUSIMG, mPos, 110);
               mGrid.SetCellValue(COL_LASTCHECKSTATUSIMGTT, mPos, "durchgeführt");
               break;
             case 1: // Prüfung mit gesetztem Journalisierungsdatum durchzuführen
-              mGrid.AddMultiImage(COL_LASTCHECKSTATUSIMG, mPos, 0, CellHAlign.HALIGN_CENTER, CellVAlign.VALIGN_CENTER);
+              mGrid.AddMultiImage(COL_LASTCHECKSTATUSIMG, mPos, 0, CellHAlign.Center, CellVAlign.Center);
               mGrid.AddCellImage(COL_LASTCHECKSTATUSIMG, mPos, 111);
               mGrid.SetCellValue(COL_LASTCHECKSTATUSIMGTT, mPos, "durchführen");
               break;
             case 2: // Prüfung mit gesetztem Journalisierungsdatum zur weiteren Journalisierung erforderlich
-              mGrid.AddMultiImage(COL_LASTCHECKSTATUSIMG, mPos, 0, CellHAlign.HALIGN_CENTER, CellVAlign.VALIGN_CENTER);
+              mGrid.AddMultiImage(COL_LASTCHECKSTATUSIMG, mPos, 0, CellHAlign.Center, CellVAlign.Center);
               mGrid.AddCellImage(COL_LASTCHECKSTATUSIMG, mPos, 112);
               mGrid.SetCellValue(COL_LASTCHECKSTATUSIMGTT, mPos, "erforderlich für Journalisierung ");
               break;
@@ -360,9 +393,9 @@ namespace VEEJournalize
 
         callback = null;
         if (mLoad)
-          callback = PersonnelBosEEWrapper.Employee.SetJournalize(mResult);
+          callback = PersonnelWrapper.Employee.SetJournalize(mResult);
         else
-          callback = PersonnelBosEEWrapper.Employee.SetJournalizeWithFilter(GetFilter());
+          callback = PersonnelWrapper.Employee.SetJournalizeWithFilter(GetFilter());
 
         // OnEventException must be hooked as well as HandleLoad, so a failure reported before
         // finish stops MakeLoad from claiming success.
@@ -482,7 +515,7 @@ namespace VEEJournalize
         filter.SetListDisplayOfEmployeeEnum(mListDisplayStringListForFilter.GetEnum(mFrame.ListDisplayForFilterVComboBox.SelectedIndex));
       else
       {
-        mFrame.ListDisplayForFilterVComboBox.SelectedIndex = mListDisplayStringListForFilter.GetIndex(PersonnelWrapper.ListDisplayOfEmployeeEnum.ListDisplayOfEmployee_ALL);
+        mFrame.ListDisplayForFilterVComboBox.SelectedIndex = mListDisplayStringListForFilter.GetIndex(PersonnelWrapper.ListDisplayOfEmployeeEnum.LDOFEE_ALL);
         filter.SetListDisplayOfEmployeeEnum(mListDisplayStringListForFilter.GetEnum(mFrame.ListDisplayForFilterVComboBox.SelectedIndex));
       }
       filter.SetExtendedFilter(mFrame.TPEmployeeExtendedFilterPanel1.GetFilter());
@@ -594,7 +627,7 @@ namespace VEEJournalize
         if ((mBos != null) && (mBos.Count > 0))
         {
           PForms.PHelper.MarkWithDrawalEE(e,
-            new PersonnelBosEEWrapper.EmployeeShort(GetPos(row).GetEe().GetEeShort()), mGrid);
+            new PersonnelWrapper.EmployeeShort(GetPos(row).GetEe().GetEeShort()), mGrid);
         }
       }
     }
@@ -667,7 +700,7 @@ namespace VEEJournalize
       mFrame.PersNumberVEdit.Text = "";
       mFrame.SurnameVEdit.Text = "";
       mFrame.TPEmployeeExtendedFilterPanel1.ClearFilterFields();
-      mFrame.ListDisplayForFilterVComboBox.SelectedIndex = mListDisplayStringListForFilter.GetIndex(PersonnelWrapper.ListDisplayOfEmployeeEnum.ListDisplayOfEmployee_ALL);
+      mFrame.ListDisplayForFilterVComboBox.SelectedIndex = mListDisplayStringListForFilter.GetIndex(PersonnelWrapper.ListDisplayOfEmployeeEnum.LDOFEE_ALL);
     }
     /// <summary>
     /// Erweiterte Sicht für den Filter anzeigen bzw. auch schließen
@@ -700,7 +733,7 @@ namespace VEEJournalize
       {
         // One entry per distinct month among the filtered employees. No entries means there is
         // nothing to post, so the method returns without asking.
-        diffjournifo = PersonnelBosEEWrapper.Employee.GetDifferentJournalizeDates(GetFilter());
+        diffjournifo = PersonnelWrapper.Employee.GetDifferentJournalizeDates(GetFilter());
         if (diffjournifo.Count == 0)
         {
           return;

@@ -8,7 +8,6 @@ using Burkovsky.Controls;
 using VarCom10;
 using BaseWrapper; 
 using PersonnelStringLists;
-using VFrameworkStringLists;
 using ForwardSoftware.Windows.Forms;
 
 namespace VEEJournalize
@@ -567,6 +566,7 @@ namespace VEEJournalize
 			this.Grid.TabIndex = 8;
 			this.Grid.VFixedColumns = 0;
 			this.Grid.VRowSelection = false;
+			this.Grid.CellPainting += new System.Windows.Forms.DataGridViewCellPaintingEventHandler(this.GridDrawCell);
 			
 			//
 			// Grid_column_0
@@ -732,7 +732,6 @@ namespace VEEJournalize
 			this.Button1.Size = new System.Drawing.Size(110, 25);
 			this.Button1.TabIndex = 0;
 			this.Button1.Text = "Auswahl umkehren";
-			this.Button1.Click += new System.EventHandler(this.ResetSelectActionExecute);
 
 			//
 			// PageControl1

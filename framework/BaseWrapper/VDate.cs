@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using Newtonsoft.Json;
 
 namespace BaseWrapper
@@ -29,6 +30,21 @@ namespace BaseWrapper
         public VDate(VDate date)
         {
             mDate = date == null ? EMPTYDATE : date.mDate;
+        }
+
+        /// <summary>
+        /// A date from its text: "YYYY-MM-DD" or the user's short date form (as ToString gives
+        /// it); an empty or unreadable text gives the empty date.
+        /// </summary>
+        public VDate(string text)
+        {
+            DateTime date;
+            text = (text ?? "").Trim();
+            if (DateTime.TryParseExact(text, "yyyy-MM-dd", CultureInfo.InvariantCulture, DateTimeStyles.None, out date)
+                || DateTime.TryParse(text, CultureInfo.CurrentCulture, DateTimeStyles.None, out date))
+                mDate = date.Date;
+            else
+                mDate = EMPTYDATE;
         }
 
         /// <summary>

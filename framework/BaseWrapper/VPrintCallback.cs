@@ -15,6 +15,11 @@ namespace BaseWrapper
         public event FinishHandler EventFinish;
         public event ExceptionHandler EventException;
 
+        /// <summary>
+        /// Told by the work how far it is (see Progress).
+        /// </summary>
+        public event ProgressHandler EventProgress;
+
         public VPrintCallback(Func<VPrintCallback, int> work)
         {
             mWork = work;
@@ -53,6 +58,15 @@ namespace BaseWrapper
         public bool IsStopped()
         {
             return mStopped;
+        }
+
+        /// <summary>
+        /// The work has done position of its count objects.
+        /// </summary>
+        public void Progress(int position, int count)
+        {
+            if (EventProgress != null)
+                EventProgress(position, count);
         }
 
         public virtual void Dispose()

@@ -4,7 +4,9 @@ namespace PersonnelWrapper
 {
     /// <summary>
     /// What the personnel records keep of an employee: personnel number, name, entry and
-    /// withdrawal, journalized until. It is the root of Employee (ObjectID = the employee's).
+    /// withdrawal, journalized until, and the state the payroll reports of him (in a
+    /// calculation, its message, the last check run). It is the root of Employee (ObjectID =
+    /// the employee's).
     /// </summary>
     public class EmployeeShort : PData
     {
@@ -36,6 +38,26 @@ namespace PersonnelWrapper
         /// </summary>
         public string OidPredecessor { get; set; } = "";
 
+        /// <summary>
+        /// The payroll is calculating the employee now.
+        /// </summary>
+        public bool InValuation { get; set; }
+
+        /// <summary>
+        /// What the payroll's calculation reported of the employee (empty: nothing).
+        /// </summary>
+        public string StateOfValMessage { get; set; } = "";
+
+        /// <summary>
+        /// The month (any day of it) the last check run of the payroll was for (empty: none yet).
+        /// </summary>
+        public VDate LastCheck { get; set; } = new VDate();
+
+        /// <summary>
+        /// The last check run found no errors.
+        /// </summary>
+        public bool StateOfLastCheck { get; set; }
+
         public int GetPersonnelNumber() { return PersonnelNumber; }
 
         public string GetSurname() { return Text(Surname); }
@@ -53,5 +75,13 @@ namespace PersonnelWrapper
         public VDate GetJournalizedUntil() { return new VDate(JournalizedUntil); }
 
         public string GetOidPredecessor() { return Text(OidPredecessor); }
+
+        public bool GetInValuation() { return InValuation; }
+
+        public string GetStateOfValMessage() { return Text(StateOfValMessage); }
+
+        public VDate GetLastCheck() { return new VDate(LastCheck); }
+
+        public bool GetStateOfLastCheck() { return StateOfLastCheck; }
     }
 }

@@ -43,6 +43,14 @@ namespace VarCom10
         {
         }
 
+        /// <summary>
+        /// A print job running in the background has done position of its count objects;
+        /// count 0: the job has ended.
+        /// </summary>
+        public virtual void ShowPrintProgress(int position, int count)
+        {
+        }
+
         #region Main window commands
 
         public virtual void DoSave()

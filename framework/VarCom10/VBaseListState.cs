@@ -215,6 +215,14 @@ namespace VarCom10
 
         #endregion
 
+        /// <summary>
+        /// Saves the changes of the selected object (Save calls it after it took the frame's
+        /// values).
+        /// </summary>
+        public virtual void DoSave()
+        {
+        }
+
         public override void CompanySelectionChanged(int index)
         {
             Load();

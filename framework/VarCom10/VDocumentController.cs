@@ -259,6 +259,19 @@ namespace VarCom10
             return mState == null || mState.LeaveState();
         }
 
+        /// <summary>
+        /// Whether the current state runs a print job in the background that may be stopped.
+        /// </summary>
+        public bool IsPrintStopActionEnabled()
+        {
+            return mState != null && mState.IsPrintStopActionEnabled();
+        }
+
+        public void PrintStop()
+        {
+            Run(() => mState.PrintStop());
+        }
+
         public bool IsAPrintJobRunning()
         {
             return mPrintJobRunning;

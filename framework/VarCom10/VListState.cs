@@ -94,13 +94,14 @@ namespace VarCom10
         }
 
         /// <summary>
-        /// Drops the records (another company, another filter): the list is empty until it is
-        /// loaded again.
+        /// Drops the records (another company, another filter) and what was changed in them: the
+        /// list is empty until it is loaded again.
         /// </summary>
         public void ClearBos()
         {
             mBos = new List<T>();
             mPos = -1;
+            SetChanged(false);
             FillGrid();
             SelectionChanged();
         }
@@ -116,6 +117,16 @@ namespace VarCom10
                 return;
             CheckValues();
             RetrieveData();
+            DoSave();
+        }
+
+        /// <summary>
+        /// Stores the selected object (SaveImpl) and shows it again.
+        /// </summary>
+        public override void DoSave()
+        {
+            if (!IsValid())
+                return;
             SaveImpl();
             SetChanged(false);
             using (new Guard(mDocumentController))

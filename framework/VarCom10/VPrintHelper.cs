@@ -1,11 +1,16 @@
+using System;
 using System.Globalization;
+using System.Threading;
 using BaseWrapper;
 
 namespace VarCom10
 {
     /// <summary>
     /// Runs a state's print: takes the job the state builds (GetPrintCallback) and runs it,
-    /// while the controller knows a print job is running.
+    /// while the controller knows a print job is running. A helper set to run in the
+    /// background (SetRunInBackground) runs the job on a thread of its own: the document shows
+    /// its progress, the user may stop it (Stop), and its errors and its end come back to the
+    /// document's thread.
     /// </summary>
     public class VPrintHelper
     {
@@ -15,6 +20,8 @@ namespace VarCom10
         private ReportExportFormatEnum mFormat = ReportExportFormatEnum.Pdf;
         private bool mShowExport;
         private string mFileName = "";
+        private bool mInBackground;
+        private VPrintCallback mRunning;
 
         public VPrintHelper(VState state, VDocumentController controller)
         {
@@ -68,12 +75,45 @@ namespace VarCom10
             return mFileName;
         }
 
+        /// <summary>
+        /// Whether the jobs run in the background (see the class).
+        /// </summary>
+        public void SetRunInBackground(bool inBackground)
+        {
+            mInBackground = inBackground;
+        }
+
+        /// <summary>
+        /// Whether a job started in the background has not ended yet.
+        /// </summary>
+        public bool IsRunning()
+        {
+            return mRunning != null;
+        }
+
+        /// <summary>
+        /// Asks the job running in the background to stop after the object it works on.
+        /// </summary>
+        public void Stop()
+        {
+            VPrintCallback running = mRunning;
+            if (running != null)
+                running.Stop();
+        }
+
         public virtual void Print()
         {
+            if (mRunning != null)
+                return;
             VPrintCallback callback = mState.GetPrintCallback();
             if (callback == null)
                 return;
             mController.SetPrintJobRunning(true);
+            if (mInBackground)
+            {
+                RunInBackground(callback);
+                return;
+            }
             mController.UpdateActions();
             try
             {
@@ -89,6 +129,60 @@ namespace VarCom10
                 mController.SetPrintJobRunning(false);
                 mController.UpdateActions();
             }
+        }
+    
+        private void RunInBackground(VPrintCallback callback)
+        {
+            TVDocument document = mController.GetVDocument();
+            mRunning = callback;
+            mController.UpdateActions();
+            callback.EventException += e => OnDocument(document, () => mController.ShowException(e), false);
+            // the job waits until the document has shown how far it is
+            callback.EventProgress += (position, count) => OnDocument(document, () => document.ShowPrintProgress(position, count), true);
+            Thread worker = new Thread(() =>
+            {
+                Exception error = null;
+                try
+                {
+                    callback.Run();
+                }
+                catch (Exception e)
+                {
+                    error = e;
+                }
+                OnDocument(document, () => Finished(callback, error), false);
+            });
+            worker.IsBackground = true;
+            worker.Start();
+        }
+
+        /// <summary>
+        /// Runs action on the document's thread (wait: before going on); nothing when the
+        /// document was closed meanwhile.
+        /// </summary>
+        private static void OnDocument(TVDocument document, Action action, bool wait)
+        {
+            try
+            {
+                if (wait)
+                    document.Invoke(action);
+                else
+                    document.BeginInvoke(action);
+            }
+            catch (InvalidOperationException)
+            {
+            }
+        }
+
+        private void Finished(VPrintCallback callback, Exception error)
+        {
+            mRunning = null;
+            callback.Dispose();
+            mController.SetPrintJobRunning(false);
+            mController.GetVDocument().ShowPrintProgress(0, 0);
+            if (error != null)
+                mController.ShowException(error);
+            mController.UpdateActions();
         }
     }
 }

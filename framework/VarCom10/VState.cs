@@ -293,6 +293,23 @@ namespace VarCom10
             return null;
         }
 
+        /// <summary>
+        /// Whether a print job of the state runs in the background and may be stopped.
+        /// </summary>
+        public virtual bool IsPrintStopActionEnabled()
+        {
+            return mPrintHelper != null && mPrintHelper.IsRunning();
+        }
+
+        /// <summary>
+        /// Stops the print job running in the background.
+        /// </summary>
+        public virtual void PrintStop()
+        {
+            if (mPrintHelper != null)
+                mPrintHelper.Stop();
+        }
+
         public void SetPrintHelper(VPrintHelper helper)
         {
             mPrintHelper = helper;
