@@ -69,11 +69,7 @@ namespace VEEJournalize
             mController.AddState(mEEJournalizeListState);
             mEEJournalizeListState.SetPageIndex(0);
             // the frame's own changes of the ticks (the grid, "Auswahl umkehren") reach the toolbar
-            VEEJournalizeListFrame1.Grid.CellValueChanged += (s, e) =>
-            {
-                if (!mController.IsInUpdate())
-                    mController.UpdateActions();
-            };
+            VEEJournalizeListFrame1.Grid.OnCheckBoxClick += (sender, col, row, state) => mController.UpdateActions();
             VEEJournalizeListFrame1.ResetSelectAction.Execute += (s, e) => mController.UpdateActions();
             mController.SetState(mEEJournalizeListState);
             mController.InitCompanyComboBox(FirmaComboBox);
