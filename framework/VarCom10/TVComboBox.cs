@@ -97,7 +97,8 @@ namespace VarCom10
         }
 
         /// <summary>
-        /// The list whose texts are the items.
+        /// The list whose texts are the items; null (as the designer sets it) keeps the items
+        /// given otherwise.
         /// </summary>
         public VStringList VItems
         {
@@ -105,9 +106,10 @@ namespace VarCom10
             set
             {
                 mVItems = value;
+                if (value == null)
+                    return;
                 Items.Clear();
-                if (value != null)
-                    Items.AddRange(value.Strings.ToArray());
+                Items.AddRange(value.Strings.ToArray());
             }
         }
     }

@@ -288,9 +288,16 @@ namespace VarCom10
                 return new VDate((VDate)value);
             if (value is DateTime)
                 return new VDate((DateTime)value);
-            DateTime date;
-            if (value != null && DateTime.TryParse(value.ToString(), out date))
-                return new VDate(date);
+            if (value != null)
+            {
+                try
+                {
+                    return DateHelper._GuessDate(value.ToString());
+                }
+                catch (VException)
+                {
+                }
+            }
             return new VDate();
         }
 
@@ -443,6 +450,11 @@ namespace VarCom10
         public int ViewToDataRowIndex(int row)
         {
             return row;
+        }
+
+        public int ViewToDataColumnIndex(int col)
+        {
+            return col;
         }
 
         protected override void OnColumnAdded(DataGridViewColumnEventArgs e)
