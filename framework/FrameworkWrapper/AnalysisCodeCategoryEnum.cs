@@ -12,5 +12,6 @@ namespace FrameworkWrapper
         AssetAccounting,
         ACQUISITIONCALCMETHOD,
         DEPRECIATIONCALCMETHOD,
+        analysiscodectAssetGroup,
     }
 }

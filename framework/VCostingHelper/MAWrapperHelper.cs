@@ -37,5 +37,37 @@ namespace VCostingHelper
         {
             return date == VDate.EMPTYDATE || date.Date == VDate.MAXDATE || (date.Date >= sMinComponentDate && date.Date <= sMaxComponentDate);
         }
+
+        /// <summary>
+        /// The empty date ("no date").
+        /// </summary>
+        public static DateTime EmptyDate()
+        {
+            return VDate.EMPTYDATE;
+        }
+
+        public static bool IsEmptyDate(DateTime date)
+        {
+            return date == VDate.EMPTYDATE;
+        }
+
+        public static DateTime GetFirstDayOfMonth(DateTime date)
+        {
+            return date == VDate.EMPTYDATE ? date : new DateTime(date.Year, date.Month, 1);
+        }
+
+        public static DateTime GetLastDayOfMonth(DateTime date)
+        {
+            return date == VDate.EMPTYDATE || date.Date >= VDate.MAXDATE ? date.Date : new DateTime(date.Year, date.Month, DateTime.DaysInMonth(date.Year, date.Month));
+        }
+
+        /// <summary>
+        /// The date the text holds (as the user types it); the empty date for none.
+        /// </summary>
+        public static DateTime StringToDateTime(string text)
+        {
+            DateTime date;
+            return !string.IsNullOrEmpty(text) && DateTime.TryParse(text, CultureInfo.CurrentCulture, DateTimeStyles.None, out date) ? date.Date : VDate.EMPTYDATE;
+        }
     }
 }

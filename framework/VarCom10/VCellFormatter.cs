@@ -33,7 +33,24 @@ namespace VarCom10
         /// </summary>
         public virtual bool IsKeyValid(int key, string text, int pos)
         {
+            if (mMaxLength > 0 && !char.IsControl((char)key) && text != null && text.Length >= mMaxLength)
+                return false;
             return true;
+        }
+
+        private int mMaxLength;
+
+        /// <summary>
+        /// At most length characters may be typed (0: no limit).
+        /// </summary>
+        public void SetMaxLength(int length)
+        {
+            mMaxLength = length;
+        }
+
+        public int GetMaxLength()
+        {
+            return mMaxLength;
         }
 
         /// <summary>
