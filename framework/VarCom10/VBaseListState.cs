@@ -279,8 +279,8 @@ namespace VarCom10
         }
 
         /// <summary>
-        /// Saves the changes of the selected object (the detail state that shows it calls this
-        /// after it took the frame's values).
+        /// Saves the changes of the selected object (Save and the detail state that shows it
+        /// call this after they took the frame's values).
         /// </summary>
         public virtual void DoSave()
         {
