@@ -111,15 +111,7 @@ namespace NomledgerHelpers
         /// </summary>
         public virtual void DoDuplicate()
         {
-            T bo = DuplicateImpl();
-            if (bo == null)
-                return;
-            if (mBos == null)
-                mBos = new List<T>();
-            mBos.Add(bo);
-            mPos = mBos.Count - 1;
-            FillGrid();
-            SelectionChanged();
+            Append(DuplicateImpl());
         }
 
         /// <summary>

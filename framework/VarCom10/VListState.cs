@@ -276,7 +276,14 @@ namespace VarCom10
         /// </summary>
         public virtual void DoCreate()
         {
-            T bo = CreateImpl();
+            Append(CreateImpl());
+        }
+
+        /// <summary>
+        /// Adds bo (unless null) as the last row and selects it.
+        /// </summary>
+        protected void Append(T bo)
+        {
             if (bo == null)
                 return;
             if (mBos == null)
