@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using System.Text;
-using ForwardSoftware.Windows.Forms.SharedImageLists;
+using ForwardSoftware.Windows.Forms;
 using VarCom10;
 using BaseWrapper;
 using FrameworkWrapper;
@@ -496,14 +496,14 @@ namespace VCostUnit
 				bool askSave = mAskSave;
 				SetChanged(true);
 				// Switches off the save prompt for this internal save. The earlier prompt flag is
-				// captured beforehand and handed to SetAskDelete once the save is done.
+				// captured beforehand and put back once the save is done.
 				SetAskSave(false);
 				RetrieveData();
 				mBo.CostUnitShort.State = KtrStateEnum.Deleted;
 				mBo.CostUnitShort.ValidPeriod.ValidFrom = DateTime.MinValue;
 				mBo.CostUnitShort.ValidPeriod.ValidUntil = DateTime.MinValue;
 				Save();
-				SetAskDelete(askSave);
+				SetAskSave(askSave);
 				// Reloads the business object from the data source, so the screen shows the record
 				// as it was saved.
 				Initialize();

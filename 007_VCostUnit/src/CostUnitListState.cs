@@ -10,7 +10,6 @@ namespace VCostUnit
    using CostingStringLists;
    using FrameworkWrapper;
    using VarCom10;
-   using VCostingEditBaseDialogs;
    using VCostingHelper;
    using VFrameworkComponents;
    using VWE.Framework.Base.Controls;
@@ -70,6 +69,28 @@ namespace VCostUnit
 
       private OrderNoTypes mCurrentOrderNoType;
       public static String STATE_ID = "CostUnitListState";
+
+      public CostUnitListState(TVCostUnitListFrame frame, CostUnitController controller)
+         : base(controller, frame.CostUnitGrid)
+      {
+         mFrame = frame;
+         mController = controller;
+         mKtrTypStringList = new KtrTypStringList();
+         mKtrStateStringList = new KtrStateStringList();
+         mMessages = new TTntStringList();
+         mMessages.Add("These cost units belong to the consolidation company and are therefore visible in the other connected companies too.");
+         mBaseOrderNoTypess = new OrderNoTypesStringList(false);
+         mOrderNoTypeStringList = new OrderNoTypeStringList();
+         mClosingTypeStringList = new ClosingTypeStringList();
+         mCarryOverList = new OptionalCostUnitCarryOverFilterStringList();
+         mSelectCustomer = new TVSelectCustomerForm();
+         GetTranslator().Register(mKtrTypStringList, "KtrTypStringList");
+         GetTranslator().Register(mClosingTypeStringList, "ClosingTypeStringList");
+         GetTranslator().Register(mMessages, "CostUnitListMessages");
+         SetPrintHelper(new VPrintHelper(this, controller));
+         // Fills the combos once with the lists built above.
+         TranslationStarted();
+      }
 
       protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
       {
@@ -144,6 +165,7 @@ namespace VCostUnit
                // Diese Kostenträger bzw. Betriebsaufträge gehören zur Konzernfirma und sind dadurch auch in den anderen verbundenen Firmen sichtbar.
                mDocumentController.ShowMessage(mMessages.Strings[0]);
             }
+            mOidLastCompany = mController.GetCurrentCompany().ObjectID;
          }
 
          var key = "CODE";
@@ -161,7 +183,7 @@ namespace VCostUnit
          {
             // Filter setzen
             var short1 = mController.GetCurrentCompany();
-            mFrame.AnalysisFilterPanel1.SetCompanyShort(short1);mFrame.AnalysisFilterPanel1.SetAnalysisCodeCategory( AnalysisCodeCategoryEnum.CostUnits);
+            mFrame.AnalysisFilterPanel1.SetCompanyShort(short1);mFrame.AnalysisFilterPanel1.SetAnalysisCodeCategory( AnalysisCodeCategoryEnum.CostUnit);
          }
       }
 
@@ -613,6 +635,7 @@ namespace VCostUnit
             {
             case 10:
             case 11:
+            case 12:
             case 18:
             case 19:
                var date = ToDateTime(e.Value);
@@ -742,6 +765,13 @@ namespace VCostUnit
       }
 
       public void CostUnitGrid_DrawImageInCell(object sender, DrawImageInCellEventArgs e)
+      {
+      }
+
+      /// <summary>
+      /// The cells are painted as the grid paints them; no cell of the list is drawn otherwise.
+      /// </summary>
+      public void CostUnitGrid_CellPainting(object sender, DataGridViewCellPaintingEventArgs e)
       {
       }
    }

@@ -558,6 +558,7 @@ namespace VCostUnit
                 SetSave(mCostUnitController.IsSaveable());
                 SetNew(mCostUnitController.IsCreateable());
                 SetDelete(mCostUnitController.IsDeleteable());
+                SetPrint(mCostUnitController.IsPrintable());
                 // Reload enablement is taken from whichever state is current. If neither is
                 // current, the last value stays.
                 if (mCostUnitListState != null && mCostUnitListState.IsCurrentState())

@@ -6,7 +6,7 @@ namespace BasicCostingWrapper
     /// <summary>
     /// How a company does its cost accounting in a costing year: whether cost centres keep
     /// versions (history), whether they have accounting rules, whether direct costing is used
-    /// and whether deleting only marks objects as deleted.
+    /// whether deleting only marks objects as deleted and whether closing a cost unit dates it.
     /// </summary>
     public class CostingSetup : BusinessObject
     {
@@ -33,6 +33,11 @@ namespace BasicCostingWrapper
         public bool IsDirectCosting { get; set; }
 
         public bool IsLogicalDelete { get; set; }
+
+        /// <summary>
+        /// Whether closing a cost unit dates its closing (reorganisation) day.
+        /// </summary>
+        public bool IsAutoClosing { get; set; }
 
         /// <summary>
         /// The setup of the company for the year (an empty year: the current one); a year

@@ -30,8 +30,8 @@ namespace BasicCostingWrapper
         }
 
         /// <summary>
-        /// The members: for a cost centre hierarchy the cost centres of its company that are
-        /// assigned to this group, by code.
+        /// The members: for a cost centre (cost unit) hierarchy the cost centres (cost units)
+        /// of its company that are assigned to this group, by code.
         /// </summary>
         public List<HierarchyItem> GetHierarchyItems()
         {
@@ -40,6 +40,11 @@ namespace BasicCostingWrapper
             {
                 foreach (CostCentreBase costCentre in DataStore.Current.Select<CostCentreBase>(c => c.OidCompany == mHierarchy.OidCompany && c.OidCostingGroups.Contains(ObjectID)).OrderBy(c => c.Code))
                     items.Add(new HierarchyItem { TinyCostCentre = new TinyCostCentre { ObjectID = costCentre.ObjectID, Code = costCentre.Code, Shortname = costCentre.Shortname } });
+            }
+            else if (mHierarchy.HierarchyType == HierarchyTypeEnum.CostUnit)
+            {
+                foreach (CostUnit costUnit in DataStore.Current.Select<CostUnit>(u => u.CostUnitShort.Firma == mHierarchy.OidCompany && u.OidCostingGroups.Contains(ObjectID)).OrderBy(u => u.Code, System.StringComparer.Ordinal))
+                    items.Add(new HierarchyItem { TinyCostUnit = new TinyCostUnit { ObjectID = costUnit.ObjectID, Code = costUnit.Code, ShortName = costUnit.ShortName } });
             }
             return items;
         }

@@ -6,5 +6,7 @@ namespace BasicCostingWrapper
     public class HierarchyItem
     {
         public TinyCostCentre TinyCostCentre { get; set; }
+
+        public TinyCostUnit TinyCostUnit { get; set; }
     }
 }

@@ -1,3 +1,6 @@
+using System;
+using System.Runtime.ExceptionServices;
+using System.Threading;
 using System.Windows.Forms;
 using BaseWrapper;
 using VarCom10;
@@ -8,8 +11,9 @@ namespace VCostingHelper
 {
     /// <summary>
     /// A costing list bound to a DBGrid whose rows a load job (GetCallback) fetches; the job
-    /// can be stopped. Saving can be told not to ask first (SetAskSave), deleting asks once
-    /// for all selected rows (ShouldDelete).
+    /// runs in the background while the document stays usable, so that it can be stopped
+    /// (StopCallback; IsCallbackRunning while it runs). Saving can be told not to ask first
+    /// (SetAskSave), deleting asks once for all selected rows (ShouldDelete).
     /// </summary>
     public abstract class DBCostingCallbackListState<T, C, D> : DBListState<T, D>
         where T : class
@@ -29,8 +33,9 @@ namespace VCostingHelper
         public abstract C GetCallback();
 
         /// <summary>
-        /// Runs the load job; an error of the business layer is shown and the rows fetched
-        /// until then stay.
+        /// Runs the load job in the background and waits for it, handling the user's input
+        /// meanwhile; an error of the business layer is shown and the rows fetched until then
+        /// (or until the job was stopped) stay.
         /// </summary>
         public override SortableBindingList<T> GetBos()
         {
@@ -38,20 +43,43 @@ namespace VCostingHelper
             C callback = GetCallback();
             if (callback == null)
                 return new SortableBindingList<T>();
+            Exception error = null;
             mCallback = callback;
             try
             {
-                callback.Run();
-            }
-            catch (VException e)
-            {
-                LoadExceptionHandler(e);
+                mDocumentController.UpdateActions();
+                Thread worker = new Thread(() =>
+                {
+                    try
+                    {
+                        callback.Run();
+                    }
+                    catch (Exception e)
+                    {
+                        error = e;
+                    }
+                }) { IsBackground = true, Name = "Load " + GetId() };
+                worker.Start();
+                while (!worker.Join(20))
+                    Application.DoEvents();
             }
             finally
             {
                 mCallback = null;
             }
+            if (error is VException)
+                LoadExceptionHandler((VException)error);
+            else if (error != null)
+                ExceptionDispatchInfo.Capture(error).Throw();
             return new SortableBindingList<T>(callback.GetResults());
+        }
+
+        /// <summary>
+        /// Whether a load job is running.
+        /// </summary>
+        public bool IsCallbackRunning()
+        {
+            return mCallback != null;
         }
 
         /// <summary>

@@ -12,6 +12,8 @@ namespace VWE.Framework.Base.Controls
     /// property named for it, edits go straight into the objects; columns without a name are
     /// filled through CellValueNeeded. CellIsEditable decides whether a cell may be edited.
     /// The user's column widths and order are kept under the name NeedSettingsInfo gives.
+    /// DrawImageInCell lets the owner draw an image into a cell; ExportToExcel writes what the
+    /// grid shows into a workbook (its context menu DBGridDefaultMenuStrip offers it).
     /// </summary>
     public class DBGrid : DataGridView
     {
@@ -27,6 +29,11 @@ namespace VWE.Framework.Base.Controls
         /// Asks for the name under which the layout is kept.
         /// </summary>
         public event DBGridSaveSettingsHandler NeedSettingsInfo;
+
+        /// <summary>
+        /// Asks for an image to draw into a cell being painted.
+        /// </summary>
+        public event DrawImageInCellHandler DrawImageInCell;
 
         public DBGrid()
         {
@@ -96,6 +103,39 @@ namespace VWE.Framework.Base.Controls
                 e.Value = Activator.CreateInstance(e.DesiredType);
                 e.ParsingApplied = true;
             }
+        }
+
+        protected override void OnCellPainting(DataGridViewCellPaintingEventArgs e)
+        {
+            base.OnCellPainting(e);
+            if (e.Handled || DrawImageInCell == null || e.RowIndex < 0 || e.ColumnIndex < 0)
+                return;
+            DrawImageInCellEventArgs args = new DrawImageInCellEventArgs(e.RowIndex, e.ColumnIndex);
+            DrawImageInCell(this, args);
+            if (args.Image == null)
+                return;
+            e.Paint(e.ClipBounds, DataGridViewPaintParts.All);
+            e.Graphics.DrawImage(args.Image, e.CellBounds.X + 2, e.CellBounds.Y + Math.Max(0, (e.CellBounds.Height - args.Image.Height) / 2));
+            e.Handled = true;
+        }
+
+        protected override void OnContextMenuStripChanged(EventArgs e)
+        {
+            base.OnContextMenuStripChanged(e);
+            DBGridDefaultMenuStrip menu = ContextMenuStrip as DBGridDefaultMenuStrip;
+            if (menu != null)
+                menu.Grid = this;
+        }
+
+        /// <summary>
+        /// Writes the grid as shown (title: AdditionalExcelInfo) into a new workbook in the
+        /// output folder, named after the grid and the time; returns its path.
+        /// </summary>
+        public string ExportToExcel()
+        {
+            string path = System.IO.Path.Combine(DataStore.GetOutputFolder(), Name + "_" + DateTime.Now.ToString("yyyyMMdd_HHmmss") + ".xlsx");
+            XLSExporter.XLSExport.ExportGrid(this, AdditionalExcelInfo, path);
+            return path;
         }
 
         #region Layout

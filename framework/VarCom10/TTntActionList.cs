@@ -10,7 +10,7 @@ namespace VarCom10
     /// Holds a form's actions (an invisible control of the form) and binds menu items, tool
     /// buttons and buttons to them.
     /// </summary>
-    public class TTntActionList : Control, ISupportInitialize
+    public class TTntActionList : ActionListProvider, ISupportInitialize
     {
         private static readonly Dictionary<object, Binding> sBindings = new Dictionary<object, Binding>();
 
@@ -28,12 +28,12 @@ namespace VarCom10
 
         public ActionCollection Actions { get; private set; }
 
-        public ImageList ActionImages { get; set; }
+        public override ImageList ActionImages { get; set; }
 
         /// <summary>
         /// Binds component (a ToolStripItem or a Control) to action; null unbinds it.
         /// </summary>
-        public void SetAction(object component, TTntAction action)
+        public override void SetAction(object component, TTntAction action)
         {
             if (component == null)
                 return;

@@ -13,6 +13,7 @@ namespace VarCom10
         protected T mBo;
         protected DataSource<T, D> mDataSource;
         protected VBaseListState mNavigator;
+        protected bool mAskSave = true;
 
         protected VDetailState(VDocumentController controller, DataSource<T, D> dataSource)
             : base(controller)
@@ -54,6 +55,20 @@ namespace VarCom10
         }
 
         #region Save
+
+        /// <summary>
+        /// Whether leaving the detail asks before pending changes are saved; without, they are
+        /// saved without a question.
+        /// </summary>
+        public void SetAskSave(bool askSave)
+        {
+            mAskSave = askSave;
+        }
+
+        public override bool ShouldSave()
+        {
+            return _ShouldSave(mAskSave);
+        }
 
         /// <summary>
         /// Checks the frame's values, takes them into the object, stores it and hands the stored

@@ -125,6 +125,26 @@ namespace VarCom10
         }
 
         /// <summary>
+        /// Ends the edit of the grid cell the user is typing in (in the document's active
+        /// control), so that its value is taken before the document reads its grids.
+        /// </summary>
+        public void ExitEditor()
+        {
+            Control control = mDocument == null ? null : mDocument.ActiveControl;
+            while (control is ContainerControl && ((ContainerControl)control).ActiveControl != null)
+                control = ((ContainerControl)control).ActiveControl;
+            for (; control != null; control = control.Parent)
+            {
+                DataGridView grid = control as DataGridView;
+                if (grid != null && grid.IsCurrentCellInEditMode)
+                {
+                    grid.EndEdit();
+                    return;
+                }
+            }
+        }
+
+        /// <summary>
         /// The document's toolbar and the current state's own actions follow the state.
         /// </summary>
         public virtual void UpdateActions()

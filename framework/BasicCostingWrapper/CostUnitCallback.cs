@@ -1,0 +1,17 @@
+using System;
+using System.Collections.Generic;
+using BaseWrapper;
+
+namespace BasicCostingWrapper
+{
+    /// <summary>
+    /// The job that loads the cost units of a list; it can be stopped between two units.
+    /// </summary>
+    public class CostUnitCallback : VListCallback<CostUnit>
+    {
+        public CostUnitCallback(Func<IEnumerable<CostUnit>> fetch)
+            : base(fetch)
+        {
+        }
+    }
+}
