@@ -490,7 +490,8 @@ namespace VCostUnit
 			// Logical delete saves the unit with state Deleted and both validity dates set to
 			// DateTime.MinValue instead of removing the row. RetrieveData runs first so the other
 			// fields entered on screen are saved too. SetChanged(true) is needed so RetrieveData
-			// copies anything at all.
+			// copies anything at all; SetChanged(false) afterwards keeps the save from copying the
+			// screen over the deleted state again.
 			if (mController.CostingSetup.IsLogicalDelete)
 			{
 				bool askSave = mAskSave;
@@ -502,6 +503,7 @@ namespace VCostUnit
 				mBo.CostUnitShort.State = KtrStateEnum.Deleted;
 				mBo.CostUnitShort.ValidPeriod.ValidFrom = DateTime.MinValue;
 				mBo.CostUnitShort.ValidPeriod.ValidUntil = DateTime.MinValue;
+				SetChanged(false);
 				Save();
 				SetAskSave(askSave);
 				// Reloads the business object from the data source, so the screen shows the record

@@ -75,6 +75,8 @@ namespace VCostUnit
       {
          mFrame = frame;
          mController = controller;
+         // Delete takes every selected row.
+         mGrid.MultiSelect = true;
          mKtrTypStringList = new KtrTypStringList();
          mKtrStateStringList = new KtrStateStringList();
          mMessages = new TTntStringList();
@@ -88,6 +90,9 @@ namespace VCostUnit
          GetTranslator().Register(mClosingTypeStringList, "ClosingTypeStringList");
          GetTranslator().Register(mMessages, "CostUnitListMessages");
          SetPrintHelper(new VPrintHelper(this, controller));
+         // The grid shows an empty list until the first Reload.
+         mBos = new SortableBindingList<CostUnit>();
+         FillData();
          // Fills the combos once with the lists built above.
          TranslationStarted();
       }

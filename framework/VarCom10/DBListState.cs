@@ -107,8 +107,17 @@ namespace VarCom10
             Load();
         }
 
+        /// <summary>
+        /// The selected object changed (also by the detail's navigation): the grid's current row
+        /// follows it.
+        /// </summary>
         protected override void SelectionChanged()
         {
+            if (mGrid != null && IsValid() && (mGrid.CurrentCell == null || mGrid.CurrentCell.RowIndex != mPos))
+            {
+                using (new Guard(mDocumentController))
+                    SelectGridRow(mPos);
+            }
             mDocumentController.SetBoInterface(IsValid() ? GetSelected() as BWBoInterface : null);
             base.SelectionChanged();
         }

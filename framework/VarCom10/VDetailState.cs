@@ -67,7 +67,9 @@ namespace VarCom10
 
         public override bool ShouldSave()
         {
-            return _ShouldSave(mAskSave);
+            if (!mAskSave)
+                return IsChanged() && IsSaveable();
+            return base.ShouldSave();
         }
 
         /// <summary>
