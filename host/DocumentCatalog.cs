@@ -34,6 +34,11 @@ namespace Enterprise
             new Entry("007 Cost Units", "VCostUnit.bpl", () => new VCostUnit.TVCostUnitForm()),
             new Entry("008 DEUV senders", "VDEUVSender.bpl", () => new VDEUVSender.TVDEUVSenderForm()),
             new Entry("009 Mitarbeiter - Steuer-Vorträge", "VEECarriedForwardOfEntry.bpl", () => new VEECarriedForwardOfEntry.TVEECarriedForwardOfEntryForm()),
+            new Entry("011 Mitarbeiter - Mitteilungen", "VEENoticeOfSalary.bpl", () => new VEENoticeOfSalary.TVEENoticeOfSalaryForm()),
+            new Entry("012 Employee Wage Factors", "VEEWageFactor.dll", () => new VEEWageFactor.TVEEWageFactorForm()),
+            new Entry("016 Wiedereintritt", "VReEntry.bpl", () => new VReEntry.TVReEntryForm()),
+            new Entry("015 BV Recipients", "VRecipientBV.bpl", () => new VRecipientBV.TVRecipientBVForm()),
+            new Entry("014 Fixed Assets", "VFixedAsset.bpl", () => new VFixedAsset.TVFixedAssetForm()),
             new Entry("017 Representatives", "WeltaTo.bpl", () => new WeltaTo.TWeltaToForm()),
         };
     }

@@ -24,6 +24,16 @@ namespace BaseWrapper
             get { return mValue; }
         }
 
+        public bool empty()
+        {
+            return string.IsNullOrEmpty(Value);
+        }
+
+        public int size()
+        {
+            return mValue.Length;
+        }
+
         public string op_Implicit()
         {
             return mValue;

@@ -9,13 +9,18 @@ namespace CostingEditDialogs
 {
     /// <summary>
     /// The short search of the cost centres of a company by code (DefaultParameter): a single
-    /// fitting cost centre is taken without asking unless mustShow.
+    /// fitting cost centre is taken without asking unless mustShow. Cost centres already chosen
+    /// are left out.
     /// </summary>
     public class TVTinyCCForm : TVSelectListForm
     {
         private string mCode = "";
         private string mCompanyOid;
-        private CostCentreBase mSelected;
+        private List<CostCentreBase> mSelected = new List<CostCentreBase>();
+
+        public bool MultiSelect { get; set; }
+
+        public List<CostCentreBase> AlreadySelectedCostCentreBases { get; set; } = new List<CostCentreBase>();
 
         public void DefaultParameter(string code, string companyOid)
         {
@@ -25,12 +30,13 @@ namespace CostingEditDialogs
 
         public DialogResult ShowForm(bool mustShow)
         {
-            mSelected = null;
-            List<CostCentreBase> all = CostCentreBase.GetCostCentresBase(new CostCentreBaseFilter { OidCompany = mCompanyOid });
+            mSelected = new List<CostCentreBase>();
+            List<CostCentreBase> all = CostCentreBase.GetCostCentresBase(new CostCentreBaseFilter { OidCompany = mCompanyOid })
+                .Where(c => AlreadySelectedCostCentreBases == null || !AlreadySelectedCostCentreBases.Any(a => a.ObjectID == c.ObjectID)).ToList();
             List<CostCentreBase> found = all.Where(c => (c.Code ?? "").StartsWith(mCode, StringComparison.OrdinalIgnoreCase)).ToList();
             if (!mustShow && found.Count == 1)
             {
-                mSelected = found[0];
+                mSelected.Add(found[0]);
                 return DialogResult.OK;
             }
             if (found.Count == 0)
@@ -38,13 +44,18 @@ namespace CostingEditDialogs
             int index = ChooseRow("Cost centres", new[] { "Code", "Description" }, found.Select(c => new[] { c.Code, c.Description.GetString() }).ToList());
             if (index < 0)
                 return DialogResult.Cancel;
-            mSelected = found[index];
+            mSelected.Add(found[index]);
             return DialogResult.OK;
         }
 
         public CostCentreBase GetSelectedCC()
         {
-            return mSelected;
+            return mSelected.FirstOrDefault();
+        }
+
+        public List<CostCentreBase> GetSelectedCCs()
+        {
+            return new List<CostCentreBase>(mSelected);
         }
     }
 }

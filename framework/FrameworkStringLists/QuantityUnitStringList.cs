@@ -6,22 +6,21 @@ using VarCom10;
 namespace FrameworkStringLists
 {
     /// <summary>
-    /// The units of measure, shown by their codes; withEmpty puts an empty entry (no unit)
-    /// first.
+    /// The units of measure (withEmpty: an empty entry first), shown by their codes.
     /// </summary>
-    public class QuantityUnitStringList : VStringList
+    public class QuantityUnitStringList : VBoStringList<QuantityUnit>
     {
+        private readonly bool mWithEmpty;
+
         public QuantityUnitStringList(bool withEmpty)
         {
-            if (withEmpty)
-                Add("", new QuantityUnit());
-            foreach (QuantityUnit unit in DataStore.Current.Select<QuantityUnit>().OrderBy(u => u.Code, System.StringComparer.Ordinal))
-                Add(unit.Code, unit);
+            mWithEmpty = withEmpty;
+            Reload();
         }
 
-        public QuantityUnit GetObject(ref int index)
+        public override void Reload()
         {
-            return (QuantityUnit)GetObjectAt(index);
+            Fill(DataStore.Current.Select<QuantityUnit>().OrderBy(u => u.Code), u => u.Code, mWithEmpty);
         }
     }
 }

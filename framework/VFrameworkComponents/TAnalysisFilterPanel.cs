@@ -104,6 +104,17 @@ namespace VFrameworkComponents
         /// <summary>
         /// The codes chosen, as "TABLE=CODE".
         /// </summary>
+        /// <summary>
+        /// The code of each table (empty where none is chosen), in the order of the tables.
+        /// </summary>
+        public List<string> GetAnalysisCodes()
+        {
+            List<string> codes = new List<string>();
+            for (int row = 0; row < mTables.Count; row++)
+                codes.Add(mGrid.GetCellValueAsString(1, row).Trim());
+            return codes;
+        }
+
         public List<string> GetAnalysisCodesStringList()
         {
             mGrid.HideInplaceEdit();

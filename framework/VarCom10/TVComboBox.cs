@@ -97,17 +97,32 @@ namespace VarCom10
         }
 
         /// <summary>
-        /// The list whose texts are the items.
+        /// The list whose texts are the items; null (as the designer sets it) keeps the items
+        /// given otherwise.
         /// </summary>
+        /// <summary>
+        /// Reads the list anew and shows its texts, keeping the selected index where possible.
+        /// </summary>
+        public void Reload()
+        {
+            if (mVItems == null)
+                return;
+            int index = SelectedIndex;
+            mVItems.Reload();
+            VItems = mVItems;
+            SelectedIndex = index < Items.Count ? index : -1;
+        }
+
         public VStringList VItems
         {
             get { return mVItems; }
             set
             {
                 mVItems = value;
+                if (value == null)
+                    return;
                 Items.Clear();
-                if (value != null)
-                    Items.AddRange(value.Strings.ToArray());
+                Items.AddRange(value.Strings.ToArray());
             }
         }
     }

@@ -12,18 +12,14 @@ namespace VarCom10
     {
         protected T mBo;
         protected DataSource<T, D> mDataSource;
-        protected VBaseListState mNavigator;
+        protected T mTempBo;
+        protected bool mChangedBackup;
         protected bool mAskSave = true;
 
         protected VDetailState(VDocumentController controller, DataSource<T, D> dataSource)
             : base(controller)
         {
             mDataSource = dataSource;
-        }
-
-        public void SetNavigator(VBaseListState navigator)
-        {
-            mNavigator = navigator;
         }
 
         public T GetSelected()
@@ -43,6 +39,12 @@ namespace VarCom10
         public override bool IsValid()
         {
             return mBo != null;
+        }
+
+        public override void StartLocaleUpdate()
+        {
+            mChangedBackup = IsChanged();
+            mTempBo = mBo;
         }
 
         /// <summary>

@@ -253,6 +253,34 @@ namespace VarCom10
             return value is bool && (bool)value;
         }
 
+        public VString GetCellValueAsVString(int col, int row)
+        {
+            return new VString(GetCellValueAsString(col, row));
+        }
+
+        public int GetCellValueAsInt(int col, int row)
+        {
+            object value = GetCellValue(col, row);
+            if (value is int)
+                return (int)value;
+            int number;
+            return value != null && int.TryParse(value.ToString(), NumberStyles.Integer, CultureInfo.CurrentCulture, out number) ? number : 0;
+        }
+
+        /// <summary>
+        /// The cell's amount (a VFixed, a number or the text typed); 0 when it holds none.
+        /// </summary>
+        public VFixed GetCellValueAsFixed(int col, int row)
+        {
+            object value = GetCellValue(col, row);
+            if (value is VFixed)
+                return new VFixed((VFixed)value);
+            decimal number;
+            if (value != null && decimal.TryParse(Convert.ToString(value, CultureInfo.CurrentCulture), NumberStyles.Number, CultureInfo.CurrentCulture, out number))
+                return new VFixed(number);
+            return new VFixed();
+        }
+
         public VDate GetCellValueAsVDate(int col, int row)
         {
             object value = GetCellValue(col, row);
@@ -260,9 +288,16 @@ namespace VarCom10
                 return new VDate((VDate)value);
             if (value is DateTime)
                 return new VDate((DateTime)value);
-            DateTime date;
-            if (value != null && DateTime.TryParse(value.ToString(), out date))
-                return new VDate(date);
+            if (value != null)
+            {
+                try
+                {
+                    return DateHelper._GuessDate(value.ToString());
+                }
+                catch (VException)
+                {
+                }
+            }
             return new VDate();
         }
 
@@ -415,6 +450,11 @@ namespace VarCom10
         public int ViewToDataRowIndex(int row)
         {
             return row;
+        }
+
+        public int ViewToDataColumnIndex(int col)
+        {
+            return col;
         }
 
         protected override void OnColumnAdded(DataGridViewColumnEventArgs e)
@@ -631,7 +671,7 @@ namespace VarCom10
         {
             base.OnCellDoubleClick(e);
             if (e.RowIndex >= 0 && e.ColumnIndex >= 0)
-                OnDetailInvoked?.Invoke(e.ColumnIndex, e.RowIndex, true);
+                OnDetailInvoked?.Invoke(this, new VCell(e.ColumnIndex, e.RowIndex), true);
         }
 
         /// <summary>
@@ -642,7 +682,7 @@ namespace VarCom10
         {
             if (CurrentCell != null && e.KeyCode == Keys.F4 && OnDetailInvoked != null)
             {
-                OnDetailInvoked(CurrentCell.ColumnIndex, CurrentCell.RowIndex, true);
+                OnDetailInvoked(this, new VCell(CurrentCell.ColumnIndex, CurrentCell.RowIndex), true);
                 e.Handled = true;
             }
             else if (CurrentCell != null && e.KeyCode == Keys.Down && CurrentCell.RowIndex == RowCount - 1 && OnAutoAddRow != null)
@@ -654,13 +694,17 @@ namespace VarCom10
         }
 
         /// <summary>
-        /// Asks OnCellChanging and OnRowChanging before the current cell moves.
+        /// Asks OnCellChanging and OnRowChanging before the current cell moves; the value being
+        /// typed is taken into the cell first, so they see it.
         /// </summary>
         protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
         {
             Point current = CurrentCellAddress;
             bool allow = true;
-            if (current.X >= 0 && (current.X != columnIndex || current.Y != rowIndex))
+            bool moves = current.X >= 0 && (current.X != columnIndex || current.Y != rowIndex);
+            if (moves && IsCurrentCellInEditMode && !EndEdit())
+                return false;
+            if (moves)
                 OnCellChanging?.Invoke(this, current.Y, current.X, rowIndex, columnIndex, ref allow);
             if (allow && current.Y >= 0 && current.Y != rowIndex)
                 OnRowChanging?.Invoke(this, current.Y, rowIndex, ref allow);
@@ -686,6 +730,66 @@ namespace VarCom10
                     return number.ToString("N" + mDecimals, CultureInfo.CurrentCulture);
                 return base.FormatValue(value);
             }
+        }
+
+        #endregion
+
+        #region Values, headers and the editor
+
+        /// <summary>
+        /// The number of header rows: 0 hides the column headers.
+        /// </summary>
+        public int FixedRows
+        {
+            get { return ColumnHeadersVisible ? 1 : 0; }
+            set { ColumnHeadersVisible = value > 0; }
+        }
+
+        public void SetHeaderText(int col, string text)
+        {
+            if (IsColumnIndexValid(col))
+                Columns[col].HeaderText = text;
+        }
+
+        public int GetVisibleColumnCount()
+        {
+            return Columns.GetColumnCount(DataGridViewElementStates.Visible);
+        }
+
+        public int DataToViewRowIndex(int row)
+        {
+            return row;
+        }
+
+        /// <summary>
+        /// Ends the editing of the current cell (its value is taken).
+        /// </summary>
+        public void HideEditor()
+        {
+            HideInplaceEdit();
+        }
+
+        /// <summary>
+        /// Texts of the columns in the user's language; without translations they stay.
+        /// </summary>
+        public void Translate()
+        {
+        }
+
+        /// <summary>
+        /// Asks for the details of a cell as the user does (F4).
+        /// </summary>
+        public void PostGridDetailInvoked(int col, int row, bool mustShow)
+        {
+            OnDetailInvoked?.Invoke(this, new VCell(col, row), mustShow);
+        }
+
+        /// <summary>
+        /// The items the combo editor of the grid offers.
+        /// </summary>
+        public TTntStringList GetComboItems()
+        {
+            return mComboItems;
         }
 
         #endregion
