@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using Newtonsoft.Json;
 
 namespace BaseWrapper
@@ -32,16 +33,26 @@ namespace BaseWrapper
         }
 
         /// <summary>
+        /// A date from its text: "YYYY-MM-DD" or the user's short date form (as ToString gives
+        /// it); an empty or unreadable text gives the empty date.
+        /// </summary>
+        public VDate(string text)
+        {
+            DateTime date;
+            text = (text ?? "").Trim();
+            if (DateTime.TryParseExact(text, "yyyy-MM-dd", CultureInfo.InvariantCulture, DateTimeStyles.None, out date)
+                || DateTime.TryParse(text, CultureInfo.CurrentCulture, DateTimeStyles.None, out date))
+                mDate = date.Date;
+            else
+                mDate = EMPTYDATE;
+        }
+
+        /// <summary>
         /// A date from its parts; the month counts from 0 (January) to 11 (December).
         /// </summary>
         public VDate(int day, int month, int year)
         {
             mDate = new DateTime(year, month + 1, day);
-        }
-
-        public VDate GetFirstDayOfMonth()
-        {
-            return new VDate(new DateTime(mDate.Year, mDate.Month, 1));
         }
 
         public VDate SubDay(int days)
@@ -147,6 +158,13 @@ namespace BaseWrapper
             if (IsEmpty() || mDate == MAXDATE)
                 return new VDate(this);
             return new VDate(mDate.AddDays(days));
+        }
+
+        public VDate GetFirstDayOfMonth()
+        {
+            if (IsEmpty() || mDate == MAXDATE)
+                return new VDate(this);
+            return new VDate(new DateTime(mDate.Year, mDate.Month, 1));
         }
 
         public VDate GetLastDayOfMonth()

@@ -53,7 +53,7 @@ namespace PersonnelGui
             try
             {
                 T bo;
-                while (mCallback != null && (bo = PopFront(mCallback)) != null)
+                while (mCallback != null && WaitForCallback() && (bo = PopFront(mCallback)) != null)
                 {
                     bos.Add(bo);
                     System.Windows.Forms.Application.DoEvents();
@@ -74,6 +74,23 @@ namespace PersonnelGui
             if (mGrid != null)
                 mGrid.RowsCount = 0;
             Finished();
+        }
+
+        /// <summary>
+        /// While a search runs in the background the window stays usable (its Stop command) until
+        /// the next record is there.
+        /// </summary>
+        private bool WaitForCallback()
+        {
+            if (!mCallback.IsBackgroundSearch)
+                return true;
+            System.Windows.Forms.Application.DoEvents();
+            while (mCallback != null && !mCallback.IsReady())
+            {
+                System.Threading.Thread.Sleep(5);
+                System.Windows.Forms.Application.DoEvents();
+            }
+            return mCallback != null;
         }
 
         /// <summary>

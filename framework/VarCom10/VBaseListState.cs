@@ -253,6 +253,14 @@ namespace VarCom10
         {
         }
 
+        /// <summary>
+        /// The user leaves the editor of a cell with value (what the cell takes); valid false
+        /// keeps the editor open.
+        /// </summary>
+        public virtual void GridEditorExit(int col, int row, ref string value, ref bool valid)
+        {
+        }
+
         #endregion
 
         private string mCheckedCompanyOid;
@@ -271,8 +279,8 @@ namespace VarCom10
         }
 
         /// <summary>
-        /// Saves the changes of the selected object (the detail state that shows it calls this
-        /// after it took the frame's values).
+        /// Saves the changes of the selected object (Save and the detail state that shows it
+        /// call this after they took the frame's values).
         /// </summary>
         public virtual void DoSave()
         {

@@ -14,6 +14,7 @@ namespace VarCom10
         protected DataSource<T, D> mDataSource;
         protected T mTempBo;
         protected bool mChangedBackup;
+        protected bool mAskSave = true;
 
         protected VDetailState(VDocumentController controller, DataSource<T, D> dataSource)
             : base(controller)
@@ -56,6 +57,22 @@ namespace VarCom10
         }
 
         #region Save
+
+        /// <summary>
+        /// Whether leaving the detail asks before pending changes are saved; without, they are
+        /// saved without a question.
+        /// </summary>
+        public void SetAskSave(bool askSave)
+        {
+            mAskSave = askSave;
+        }
+
+        public override bool ShouldSave()
+        {
+            if (!mAskSave)
+                return IsChanged() && IsSaveable();
+            return base.ShouldSave();
+        }
 
         /// <summary>
         /// Checks the frame's values, takes them into the object, stores it and hands the stored

@@ -69,6 +69,7 @@ namespace VarCom10
                 Load();
             else
                 FillGrid();
+            mLoaded = true;
             SelectionChanged();
         }
 
@@ -98,6 +99,33 @@ namespace VarCom10
         }
 
         /// <summary>
+        /// The user selected row pos of the grid. The grid's edits belong to the selected object
+        /// (RetrieveData takes them from its row): they are saved (or dropped) before another
+        /// row becomes the selected one; when the user cancels or saving fails, that row stays
+        /// selected.
+        /// </summary>
+        public override bool GridSetSelected(int pos)
+        {
+            if (pos != mPos && IsChanged() && IsValid())
+            {
+                int edited = mPos;
+                if (!LeaveState())
+                {
+                    if (mGrid != null)
+                        mGrid.BeginInvoke((Action)(() =>
+                        {
+                            using (new Guard(mDocumentController))
+                                mGrid.SelectRow(edited);
+                        }));
+                    return false;
+                }
+                using (new Guard(mDocumentController))
+                    FillData();
+            }
+            return base.GridSetSelected(pos);
+        }
+
+        /// <summary>
         /// Whether pos is the index of one of the list's objects.
         /// </summary>
         public bool IsValid(int pos)
@@ -122,13 +150,14 @@ namespace VarCom10
         }
 
         /// <summary>
-        /// Drops the records (another company, another filter): the list is empty (no records
-        /// fetched, mBos null) until it is loaded again.
+        /// Drops the records (another company, another filter) and what was changed in them: the
+        /// list is empty (no records fetched, mBos null) until it is loaded again.
         /// </summary>
         public void ClearBos()
         {
             mBos = null;
             mPos = -1;
+            SetChanged(false);
             FillGrid();
             SelectionChanged();
         }
@@ -144,16 +173,12 @@ namespace VarCom10
                 return;
             CheckValues();
             RetrieveData();
-            SaveImpl();
-            SetChanged(false);
-            using (new Guard(mDocumentController))
-                FillData();
-            SelectionChanged();
+            DoSave();
         }
 
         /// <summary>
-        /// Stores the selected object (SaveImpl) and shows it again; the detail state that
-        /// shows it calls this after it took the frame's values.
+        /// Stores the selected object (SaveImpl) and shows it again; Save and the detail state
+        /// that shows it call this after they took the frame's values.
         /// </summary>
         public override void DoSave()
         {
@@ -251,7 +276,14 @@ namespace VarCom10
         /// </summary>
         public virtual void DoCreate()
         {
-            T bo = CreateImpl();
+            Append(CreateImpl());
+        }
+
+        /// <summary>
+        /// Adds bo (unless null) as the last row and selects it.
+        /// </summary>
+        protected void Append(T bo)
+        {
             if (bo == null)
                 return;
             if (mBos == null)
