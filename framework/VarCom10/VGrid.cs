@@ -734,6 +734,66 @@ namespace VarCom10
 
         #endregion
 
+        #region Export
+
+        /// <summary>
+        /// Writes the grid as shown (title: AdditionalExcelInfo) into a new workbook in the
+        /// output folder, named after the grid and the time; returns its path.
+        /// </summary>
+        public string ExportToExcel()
+        {
+            string path = System.IO.Path.Combine(DataStore.GetOutputFolder(), Name + "_" + DateTime.Now.ToString("yyyyMMdd_HHmmss") + ".xlsx");
+            XLSExporter.XLSExport.ExportGrid(this, AdditionalExcelInfo, path);
+            return path;
+        }
+
+        private ToolStripMenuItem mExportItem;
+
+        /// <summary>
+        /// The grid's menu offers the export to Excel: the grid's own menu gets the entry when it
+        /// first opens; a grid without a menu shows one with only this entry.
+        /// </summary>
+        private ToolStripMenuItem ExportMenuItem()
+        {
+            if (mExportItem == null)
+            {
+                mExportItem = new ToolStripMenuItem("Export to Excel") { Name = "ExportToExcelMenuItem" };
+                mExportItem.Click += (sender, e) => TVMessageDialog.ShowMessage("The list was exported to " + ExportToExcel() + ".");
+            }
+            return mExportItem;
+        }
+
+        protected override void OnMouseUp(MouseEventArgs e)
+        {
+            base.OnMouseUp(e);
+            if (e.Button != MouseButtons.Right)
+                return;
+            if (ContextMenuStrip == null)
+            {
+                ContextMenuStrip menu = new ContextMenuStrip();
+                menu.Items.Add(ExportMenuItem());
+                ContextMenuStrip = menu;
+                menu.Show(this, e.Location);
+            }
+        }
+
+        protected override void OnContextMenuStripChanged(EventArgs e)
+        {
+            base.OnContextMenuStripChanged(e);
+            if (ContextMenuStrip != null)
+                ContextMenuStrip.Opening += (sender, args) =>
+                {
+                    ContextMenuStrip menu = (ContextMenuStrip)sender;
+                    if (menu.SourceControl == this && !menu.Items.Contains(ExportMenuItem()))
+                    {
+                        menu.Items.Add(new ToolStripSeparator());
+                        menu.Items.Add(ExportMenuItem());
+                    }
+                };
+        }
+
+        #endregion
+
         #region Values, headers and the editor
 
         /// <summary>

@@ -650,5 +650,40 @@ namespace Tests
                 Assert.Equal(720m, preview[0].Depreciation);
             }
         }
+    
+        /// <summary>
+        /// The cell texts of the first sheet of the workbook, line by line.
+        /// </summary>
+        private static List<List<string>> ReadWorkbook(string path)
+        {
+            using (DocumentFormat.OpenXml.Packaging.SpreadsheetDocument document = DocumentFormat.OpenXml.Packaging.SpreadsheetDocument.Open(path, false))
+            {
+                DocumentFormat.OpenXml.Packaging.WorksheetPart sheet = document.WorkbookPart.WorksheetParts.First();
+                return sheet.Worksheet.Descendants<DocumentFormat.OpenXml.Spreadsheet.Row>()
+                    .Select(r => r.Elements<DocumentFormat.OpenXml.Spreadsheet.Cell>().Select(c => c.InlineString != null ? c.InlineString.InnerText : c.CellValue.Text).ToList()).ToList();
+            }
+        }
+
+        [Fact]
+        public void ThePreviewIsExportedToAnExcelWorkbook()
+        {
+            using (Shell shell = new Shell())
+            {
+                int year = DateTime.Today.Year;
+                FixedAsset group = AssetData.Setup(shell);
+                AssetData.Asset(group, "M-001", new DateTime(year, 2, 10), 6000m);
+                TVFixedAssetForm form = OpenOnAsset(shell, "MACH");
+                Assert.True(form.PreviewAction.DoExecute());
+                VGrid grid = form.VFixedAssetDeprPreviewFrame1.Grid;
+                string path = grid.ExportToExcel();
+                Assert.StartsWith(Path.Combine(shell.Folder, "output"), path);
+                List<List<string>> lines = ReadWorkbook(path);
+                Assert.Equal("Test Company      M-001      Asset M-001", lines[0][0]);
+                Assert.Equal("Until Date", lines[1][0]);
+                Assert.Equal("Depreciation", lines[1][3]);
+                Assert.Equal(1100m, decimal.Parse(lines[2][3], System.Globalization.CultureInfo.InvariantCulture));
+                Assert.Equal(grid.GetRowCount() + 2, lines.Count);
+            }
+        }
     }
 }
