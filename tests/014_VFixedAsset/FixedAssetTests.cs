@@ -685,5 +685,91 @@ namespace Tests
                 Assert.Equal(grid.GetRowCount() + 2, lines.Count);
             }
         }
+    
+        [Fact]
+        public void GroupDataAssetRegisterSpecialReserveAndArchiveAreOtherModules()
+        {
+            using (Shell shell = new Shell())
+            {
+                FixedAsset group = AssetData.Setup(shell);
+                AssetData.Asset(group, "M-001", new DateTime(DateTime.Today.Year, 2, 10), 6000m);
+                TVFixedAssetForm form = OpenOnAsset(shell, "MACH");
+                Assert.True(form.OpenGroupAction.DoExecute());
+                Assert.Contains("The module VFixedAssetGroup.bpl is not installed.", shell.Messages);
+                shell.Messages.Clear();
+                Assert.True(shell.Command("PrintAction"));
+                Assert.Equal(new[] { "The module VFixedAssetReport.bpl is not installed." }, shell.Messages);
+                shell.Messages.Clear();
+                Assert.True(form.OpenSpecResAction.DoExecute());
+                Assert.Equal(new[] { "The module VSpecialReserve.bpl is not installed." }, shell.Messages);
+                // The archive needs its own licence, which is not there.
+                Assert.False(form.ActionCallNativeArchive.Enabled);
+            }
+        }
+
+        [Fact]
+        public void TheLicenceInformationShowsTheCounts()
+        {
+            using (Shell shell = new Shell())
+            {
+                FixedAsset group = AssetData.Setup(shell);
+                AssetData.Asset(group, "M-001", new DateTime(DateTime.Today.Year, 2, 10), 6000m);
+                AssetData.Asset(group, "M-002", new DateTime(DateTime.Today.Year, 2, 10), 6000m);
+                TVFixedAssetForm form = Open(shell);
+                decimal all = -1, licensed = -1, active = -1;
+                string text = null;
+                WhenShown<TVShowLicenseInfo>(dialog =>
+                {
+                    all = dialog.AllNumberField.GetDecimal();
+                    licensed = dialog.LicensedNumberField.GetDecimal();
+                    active = dialog.ActiveNumberField.GetDecimal();
+                    text = dialog.TextMemo.Text;
+                    dialog.Close();
+                });
+                ((FixedAssetController)form.GetDocumentController()).ShowLicenseInfo();
+                Assert.Equal(2m, all);
+                Assert.Equal(0m, licensed);
+                Assert.Equal(2m, active);
+                Assert.StartsWith("Attention:", text);
+            }
+        }
+    
+        [Fact]
+        public void TheDetailStepsThroughTheListReloadsAndTheCompanyCanBeSwitched()
+        {
+            using (Shell shell = new Shell())
+            {
+                FixedAsset group = AssetData.Setup(shell);
+                AssetData.Asset(group, "M-001", new DateTime(DateTime.Today.Year, 2, 10), 6000m);
+                FixedAsset second = AssetData.Asset(group, "M-002", new DateTime(DateTime.Today.Year, 2, 10), 800m);
+                CompanyShort other = new CompanyShort { Code = "002", ShortName = "Other Company", Language = shell.Company.Language };
+                other.Commit();
+                TVFixedAssetForm form = OpenOnAsset(shell, "MACH");
+                Assert.True(shell.Command("DetailAction"));
+                TVFixedAssetDetailFrame detail = form.VFixedAssetDetailFrame1_0;
+                Assert.Equal("M-001", detail.CodeEdit.Text);
+                Assert.True(shell.Command("NextAction"));
+                Assert.Equal("M-002", detail.CodeEdit.Text);
+                Assert.True(shell.Command("FirstAction"));
+                Assert.Equal("M-001", detail.CodeEdit.Text);
+                Assert.True(shell.Command("LastAction"));
+                Assert.Equal("M-002", detail.CodeEdit.Text);
+
+                FixedAsset changed = FixedAsset.GetFixedAsset(second.ObjectID);
+                changed.FixedAssetShort.ShortNames.SetString("Changed elsewhere");
+                changed.Commit();
+                Assert.True(shell.Command("ReloadAction"));
+                Assert.Equal("Changed elsewhere", detail.ShortNameEdit.Text);
+
+                Assert.True(shell.Command("BackAction"));
+                Assert.IsType<FixedAssetListState>(Current(form));
+                form.FirmaComboBox.SelectedIndex = form.FirmaComboBox.Items.IndexOf(other.ToString());
+                Application.DoEvents();
+                Assert.Equal(other.ObjectID, form.GetDocumentController().GetCurrentCompany().ObjectID);
+                Assert.Equal(1, form.VFixedAssetListFrame1.TreeView.GetNodeCount(true));
+                Assert.Empty(Column(form.VFixedAssetListFrame1.Grid, 0).Where(c => c.Length > 0));
+                Assert.Empty(shell.Messages);
+            }
+        }
     }
 }
