@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using System.Text;
-using ForwardSoftware.Windows.Forms.SharedImageLists;
+using ForwardSoftware.Windows.Forms;
 using VarCom10;
 using BaseWrapper;
 using FrameworkWrapper;
@@ -490,20 +490,22 @@ namespace VCostUnit
 			// Logical delete saves the unit with state Deleted and both validity dates set to
 			// DateTime.MinValue instead of removing the row. RetrieveData runs first so the other
 			// fields entered on screen are saved too. SetChanged(true) is needed so RetrieveData
-			// copies anything at all.
+			// copies anything at all; SetChanged(false) afterwards keeps the save from copying the
+			// screen over the deleted state again.
 			if (mController.CostingSetup.IsLogicalDelete)
 			{
 				bool askSave = mAskSave;
 				SetChanged(true);
 				// Switches off the save prompt for this internal save. The earlier prompt flag is
-				// captured beforehand and handed to SetAskDelete once the save is done.
+				// captured beforehand and put back once the save is done.
 				SetAskSave(false);
 				RetrieveData();
 				mBo.CostUnitShort.State = KtrStateEnum.Deleted;
 				mBo.CostUnitShort.ValidPeriod.ValidFrom = DateTime.MinValue;
 				mBo.CostUnitShort.ValidPeriod.ValidUntil = DateTime.MinValue;
+				SetChanged(false);
 				Save();
-				SetAskDelete(askSave);
+				SetAskSave(askSave);
 				// Reloads the business object from the data source, so the screen shows the record
 				// as it was saved.
 				Initialize();

@@ -37,8 +37,8 @@ namespace VarCom10
 
         /// <summary>
         /// Releases a list the caller holds: its disposable items are disposed and the reference
-        /// set to null. The list itself is left as it is: a list a business object hands out is
-        /// its own (the callers drop what they were given, the object keeps its list).
+        /// set to null. The list itself is left as it is, since it may be the list a business
+        /// object holds (read through its property).
         /// </summary>
         public static void delVec<T>(ref List<T> list)
         {

@@ -150,13 +150,14 @@ namespace VarCom10
         }
 
         /// <summary>
-        /// Drops the records (another company, another filter): the list is empty (no records
-        /// fetched, mBos null) until it is loaded again.
+        /// Drops the records (another company, another filter) and what was changed in them: the
+        /// list is empty (no records fetched, mBos null) until it is loaded again.
         /// </summary>
         public void ClearBos()
         {
             mBos = null;
             mPos = -1;
+            SetChanged(false);
             FillGrid();
             SelectionChanged();
         }
@@ -172,16 +173,12 @@ namespace VarCom10
                 return;
             CheckValues();
             RetrieveData();
-            SaveImpl();
-            SetChanged(false);
-            using (new Guard(mDocumentController))
-                FillData();
-            SelectionChanged();
+            DoSave();
         }
 
         /// <summary>
-        /// Stores the selected object (SaveImpl) and shows it again; the detail state that
-        /// shows it calls this after it took the frame's values.
+        /// Stores the selected object (SaveImpl) and shows it again; Save and the detail state
+        /// that shows it call this after they took the frame's values.
         /// </summary>
         public override void DoSave()
         {
@@ -279,7 +276,14 @@ namespace VarCom10
         /// </summary>
         public virtual void DoCreate()
         {
-            T bo = CreateImpl();
+            Append(CreateImpl());
+        }
+
+        /// <summary>
+        /// Adds bo (unless null) as the last row and selects it.
+        /// </summary>
+        protected void Append(T bo)
+        {
             if (bo == null)
                 return;
             if (mBos == null)
