@@ -36,6 +36,7 @@ namespace Enterprise
             new Entry("011 Mitarbeiter - Mitteilungen", "VEENoticeOfSalary.bpl", () => new VEENoticeOfSalary.TVEENoticeOfSalaryForm()),
             new Entry("012 Employee Wage Factors", "VEEWageFactor.dll", () => new VEEWageFactor.TVEEWageFactorForm()),
             new Entry("017 Representatives", "WeltaTo.bpl", () => new WeltaTo.TWeltaToForm()),
+            new Entry("018 Self Service - Dokument hochladen", "VSelfservice.bpl", () => new VSelfservice.TVSelfserviceForm()),
         };
     }
 }

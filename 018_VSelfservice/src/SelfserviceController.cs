@@ -21,6 +21,14 @@ namespace VSelfservice
         private readonly BaseWrapper.VDate mVDate;
         //@generated("Members [End]")
 
+        public SelfserviceController(TVSelfserviceForm form)
+            : base(form)
+        {
+            mForm = form;
+            mVEmployeeSearchForm = new PForms.TVEmployeeSearchForm();
+            mVDate = new BaseWrapper.VDate();
+        }
+
         //@generated("Operations")
 
 

@@ -29,6 +29,16 @@ namespace VSelfservice
         private PersonnelGui.StateType mListType;
         private String mOidEmployee;
         private MemoryStream mOctets;
+
+        public SelfserviceListState(TVSelfserviceListFrame frame, SelfserviceController controller)
+            : base(controller)
+        {
+            mController = controller;
+            mFrame = frame;
+            mGrid = frame.Grid;
+            mDataSource = this;
+            mListType = PersonnelGui.StateType.LIST;
+        }
         //@cs:Operations
         //@cc:Operations
         /**
@@ -184,6 +194,30 @@ namespace VSelfservice
                 result = true;
             }
             return result;
+        }
+        /// <summary>
+        /// Looks up the employee by the personnel number typed (mustShow: the search dialog lists
+        /// the matches in any case); the one chosen is the employee the document is for. A search
+        /// without a choice shows the employee chosen before again.
+        /// </summary>
+        public void SearchReferencePno(bool mustShow)
+        {
+            PForms.TVEmployeeSearchForm searchForm = mController.GetEmployeeSearchForm();
+            searchForm.ShowEmployees(mustShow, mController.GetCurrentCompany().ObjectID, mFrame.ReferencePnoVEditPanel.Text, "");
+            if (searchForm.DialogResult == DialogResult.OK)
+            {
+                mOidEmployee = searchForm.GetSelected().ObjectID;
+            }
+            PersonnelWrapper.Employee employee = string.IsNullOrEmpty(mOidEmployee) ? null : DataStore.Current.Get<PersonnelWrapper.Employee>(mOidEmployee);
+            if (employee == null)
+            {
+                ClearEmployee();
+            }
+            else
+            {
+                mFrame.ReferencePnoVEditPanel.Text = Convert.ToString(employee.GetRoot().GetPersonnelNumber());
+                ((TextBox)mFrame.EENameVEdit).Text = employee.GetRoot().GetSurname() + ", " + employee.GetRoot().GetFirstname();
+            }
         }
         private void ClearEmployee()
         {

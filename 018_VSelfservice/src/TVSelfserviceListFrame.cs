@@ -16,6 +16,8 @@ namespace VSelfservice
         public TVTranslator VTranslator1;
         public TTntActionList ActionList1;
         public Burkovsky.Controls.TTntAction NewAction;
+        public Burkovsky.Controls.TTntAction DeleteAction;
+        public Burkovsky.Controls.TTntAction DetailAction;
         public TVPageControl VPageControl1;
         public System.Windows.Forms.TabPage AllgemeinTabPage;
         public VarCom10.TVPanel Panel_Aligner;
@@ -101,6 +103,8 @@ namespace VSelfservice
             this.DateiNameVLabel = new VarCom10.TVLabel();
             this.Grid = new VarCom10.VStateGrid();
             this.NewAction = new Burkovsky.Controls.TTntAction();
+            this.DeleteAction = new Burkovsky.Controls.TTntAction();
+            this.DetailAction = new Burkovsky.Controls.TTntAction();
             this.VTranslator1 = new VarCom10.TVTranslator();
             this.VPageControl1 = new VarCom10.TVPageControl();
             ((System.ComponentModel.ISupportInitialize)(this.ActionList1)).BeginInit();
@@ -114,6 +118,9 @@ namespace VSelfservice
             // 
             // ActionList1
             // 
+            this.ActionList1.Actions.Add(this.NewAction);
+            this.ActionList1.Actions.Add(this.DeleteAction);
+            this.ActionList1.Actions.Add(this.DetailAction);
             this.ActionList1.ActionImages = null;
             this.ActionList1.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("ActionList1.BackgroundImage")));
             this.ActionList1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
@@ -392,6 +399,17 @@ namespace VSelfservice
             this.NewAction.ShortcutKeys = System.Windows.Forms.Keys.None;
             this.NewAction.Text = "NewAction";
             this.NewAction.ToolTipText = "";
+            this.NewAction.Execute += new System.EventHandler(this.NewActionExecute);
+            // 
+            // DeleteAction
+            // 
+            this.DeleteAction.Text = "DeleteAction";
+            this.DeleteAction.Execute += new System.EventHandler(this.DeleteActionExecute);
+            // 
+            // DetailAction
+            // 
+            this.DetailAction.Text = "DetailAction";
+            this.DetailAction.Execute += new System.EventHandler(this.DetailActionExecute);
             // 
             // VTranslator1
             // 
