@@ -6,11 +6,13 @@ namespace PersonnelGui
     /// <summary>
     /// The controller of a personnel document: besides the framework's controller it keeps the
     /// valid-from date the user works with (SetmVDate, set when a record is taken from the
-    /// frame) and gives the default sort order.
+    /// frame) and gives the default sort order. GetOid/SetOid keep the record to select again
+    /// after a reload.
     /// </summary>
     public class VPDocumentController : VDocumentController
     {
         private readonly VDate mWorkDate = new VDate();
+        private string mOidSelected = "";
 
         public VPDocumentController(TVDocument document)
             : base(document)
@@ -51,6 +53,16 @@ namespace PersonnelGui
         public static void GetSortierung(ref Sortierung sortierung)
         {
             sortierung = new Sortierung();
+        }
+
+        public string GetOid()
+        {
+            return mOidSelected;
+        }
+
+        public void SetOid(string oid)
+        {
+            mOidSelected = oid ?? "";
         }
     }
 }
