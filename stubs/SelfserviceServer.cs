@@ -54,7 +54,7 @@ namespace Stubs
             string path = Path.Combine(employeeFolder, FileName(documentName.Trim()));
             File.WriteAllBytes(path, document);
             File.AppendAllText(Path.Combine(employeeFolder, "upload.log"), string.Join("\t", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"),
-                documentName.Trim(), document.Length + " bytes", source, "sender: " + (differentEmailSender ?? "").Trim()) + Environment.NewLine, Encoding.UTF8);
+                documentName.Trim(), document.Length + " bytes", source, "sender: " + (differentEmailSender ?? "").Trim()) + Environment.NewLine, new UTF8Encoding(false));
             return path;
         }
 

@@ -566,9 +566,9 @@ namespace VSelfservice
 
         /// <summary>
         /// Proposes the document name from the last path segment, e.g. "C:\Docs\Brief.docx" gives
-        /// "Brief.docx". Without a backslash, LastIndexOf returns -1 and Substring(0) keeps the
-        /// whole text. Any name typed earlier is overwritten each time the field is entered with a
-        /// non-empty path.
+        /// "Brief.docx" (a slash, as in paths under Unix, separates too). Without a separator,
+        /// LastIndexOfAny returns -1 and Substring(0) keeps the whole text. Any name typed earlier
+        /// is overwritten each time the field is entered with a non-empty path.
         /// </summary>
         private void SaveFileNameVEdit_Enter(object sender, EventArgs e)
         {
@@ -576,13 +576,13 @@ namespace VSelfservice
             {
                 if (DestinationFileVEdit.Text.Length > 0)
                 {
-                    int lastIndexOf = DestinationFileVEdit.Text.LastIndexOf("\\");
+                    int lastIndexOf = DestinationFileVEdit.Text.LastIndexOfAny(new[] { '\\', '/' });
                     SaveFileNameVEdit.Text = DestinationFileVEdit.Text.Substring(lastIndexOf + 1);
                 }
             }
             else
             {
-                int lastIndexOf = DestinationFileVEditPanel.Text.LastIndexOf("\\");
+                int lastIndexOf = DestinationFileVEditPanel.Text.LastIndexOfAny(new[] { '\\', '/' });
                 if (DestinationFileVEditPanel.Text.Length > 0)
                     SaveFileNameVEdit.Text = DestinationFileVEditPanel.Text.Substring(lastIndexOf + 1);
             }
