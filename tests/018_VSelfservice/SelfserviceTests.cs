@@ -58,6 +58,44 @@ namespace Tests.P018
             }
         }
 
+        /// <summary>
+        /// The user picks file in the file dialog that action opens: its file name box is filled
+        /// and its Open button pressed.
+        /// </summary>
+        private static void PickFile(string file, Action action)
+        {
+            using (Timer timer = new Timer { Interval = 200 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form dialog in Application.OpenForms)
+                    {
+                        ComboBox name = Find<ComboBox>(dialog, c => c.DropDownStyle == ComboBoxStyle.DropDown);
+                        Button open = Find<Button>(dialog, b => b.Text.Replace("&", "") == "Open");
+                        if (name == null || open == null)
+                            continue;
+                        timer.Stop();
+                        name.Text = file;
+                        open.PerformClick();
+                        return;
+                    }
+                };
+                timer.Start();
+                action();
+            }
+        }
+
+        private static T Find<T>(Control parent, Func<T, bool> match) where T : Control
+        {
+            foreach (Control child in parent.Controls)
+            {
+                T found = child as T != null && match((T)child) ? (T)child : Find(child, match);
+                if (found != null)
+                    return found;
+            }
+            return null;
+        }
+
         private static string Stored(Shell shell, Employee employee, string name)
         {
             return Path.Combine(shell.Folder, "output", "selfservice", employee.ObjectID, name);
@@ -88,7 +126,8 @@ namespace Tests.P018
                 Assert.Equal("Krüger, Jonas", frame.EENameVEdit.Text);
                 Assert.False(form.UploadAction.Enabled);
 
-                frame.DestinationFileVEditPanel.Text = file;
+                PickFile(file, () => frame.DestinationFileVEditPanel.ButtonControl.PerformClick());
+                Assert.Equal(file, frame.DestinationFileVEditPanel.Text);
                 frame.DifferentEmailAddressVEdit.Text = "personal@example.test";
                 Enter(frame.SaveFileNameVEdit);
                 Assert.Equal("Vertrag.docx", frame.SaveFileNameVEdit.Text);
