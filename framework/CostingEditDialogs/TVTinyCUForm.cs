@@ -27,7 +27,7 @@ namespace CostingEditDialogs
         public DialogResult ShowForm(bool mustShow)
         {
             mSelected = null;
-            List<CostUnitShort> all = DataStore.Current.Select<CostUnitShort>(u => u.Firma == mCompanyOid).OrderBy(u => u.Code, StringComparer.Ordinal).ToList();
+            List<CostUnitShort> all = CostUnitShort.GetCostUnitShorts(mCompanyOid);
             List<CostUnitShort> found = all.Where(u => (u.Code ?? "").StartsWith(mCode, StringComparison.OrdinalIgnoreCase)).ToList();
             if (!mustShow && found.Count == 1)
             {
