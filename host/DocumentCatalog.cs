@@ -41,6 +41,7 @@ namespace Enterprise
             new Entry("015 BV Recipients", "VRecipientBV.bpl", () => new VRecipientBV.TVRecipientBVForm()),
             new Entry("014 Fixed Assets", "VFixedAsset.bpl", () => new VFixedAsset.TVFixedAssetForm()),
             new Entry("017 Representatives", "WeltaTo.bpl", () => new WeltaTo.TWeltaToForm()),
+            new Entry("018 Self Service - Dokument hochladen", "VSelfservice.bpl", () => new VSelfservice.TVSelfserviceForm()),
         };
     }
 }
