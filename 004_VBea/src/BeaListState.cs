@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace VBea
 {
-	public class BeaListState : VarCom10.VListState<PReportsWrapper.BeaAccount, VarCom10.EmptyData>
+	public partial class BeaListState : VarCom10.VListState<PReportsWrapper.BeaAccount, VarCom10.EmptyData>
 	{
 		private VarCom10.DataSource<PReportsWrapper.BeaAccount, VarCom10.EmptyData> mDataSource;
 
@@ -19,7 +19,7 @@ namespace VBea
 
 		private PReportsWrapper.BeaAccount mBeaAccount;
 
-		private PersonnelBosEEWrapper.EmployeeShort mEmployee;
+		private PersonnelWrapper.EmployeeShort mEmployee;
 
 		private string mOidPlant;
 
@@ -331,6 +331,7 @@ namespace VBea
 			mBos = new List<PReportsWrapper.BeaAccount>();
 			mBos.Add(beaAccount);
 			mPos = 0;
+			mGrid.Empty();
 			FillData();
 			mController.SetBoInterface(beaAccount);
 		}

@@ -122,16 +122,5 @@ namespace PersonnelGui
         {
             return IsValid(row) ? mBos[row] : null;
         }
-
-        /// <summary>
-        /// Drops the records: the list is empty until it is loaded again.
-        /// </summary>
-        public void ClearBos()
-        {
-            mBos = new List<T>();
-            mPos = -1;
-            FillGrid();
-            SelectionChanged();
-        }
     }
 }

@@ -81,18 +81,6 @@ namespace PersonnelGui
             return mBos;
         }
 
-        /// <summary>
-        /// Drops the fetched records (another company, another filter): the list is empty
-        /// until it is loaded again.
-        /// </summary>
-        public void ClearBos()
-        {
-            mBos = new List<T>();
-            mPos = -1;
-            FillGrid();
-            SelectionChanged();
-        }
-
         #endregion
 
         #region History

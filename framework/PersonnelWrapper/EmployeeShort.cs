@@ -31,6 +31,11 @@ namespace PersonnelWrapper
 
         public VDate JournalizedUntil { get; set; } = new VDate();
 
+        /// <summary>
+        /// The social insurance number.
+        /// </summary>
+        public string InsuranceNo { get; set; } = "";
+
         public int GetPersonnelNumber() { return PersonnelNumber; }
 
         public string GetSurname() { return Text(Surname); }
@@ -38,6 +43,8 @@ namespace PersonnelWrapper
         public string GetFirstname() { return Text(Firstname); }
 
         public string GetOidPCompany() { return Text(OidPCompany); }
+
+        public string GetInsuranceNo() { return Text(InsuranceNo); }
 
         public VDate GetDateOfEntry() { return new VDate(DateOfEntry); }
 

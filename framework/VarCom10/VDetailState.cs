@@ -116,7 +116,7 @@ namespace VarCom10
         {
             if (!IsDeleteable())
                 return;
-            if (TVMessageDialog.MessageDlg("Delete the selected entry?", System.Windows.Forms.MessageBoxIcon.Question, System.Windows.Forms.MessageBoxButtons.YesNo, 0) != System.Windows.Forms.DialogResult.Yes)
+            if (!ShouldDelete())
                 return;
             try
             {

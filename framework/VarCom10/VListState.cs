@@ -71,6 +71,18 @@ namespace VarCom10
             Load();
         }
 
+        /// <summary>
+        /// Drops the fetched records (another company, another filter): the list is empty
+        /// until it is loaded again.
+        /// </summary>
+        public void ClearBos()
+        {
+            mBos = new List<T>();
+            mPos = -1;
+            FillGrid();
+            SelectionChanged();
+        }
+
         protected override void SelectionChanged()
         {
             mDocumentController.SetBoInterface(IsValid() ? GetSelected() as BWBoInterface : null);
@@ -195,7 +207,7 @@ namespace VarCom10
         {
             if (!IsValid())
                 return;
-            if (TVMessageDialog.MessageDlg("Delete the selected entry?", System.Windows.Forms.MessageBoxIcon.Question, System.Windows.Forms.MessageBoxButtons.YesNo, 0) != System.Windows.Forms.DialogResult.Yes)
+            if (!ShouldDelete())
                 return;
             try
             {

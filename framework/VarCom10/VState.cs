@@ -20,6 +20,7 @@ namespace VarCom10
         protected bool mChanged;
         private VPrintHelper mPrintHelper;
         private VPrintServiceHelper mPrintServiceHelper;
+        private bool mAskDelete = true;
 
         protected VState(VDocumentController controller)
         {
@@ -235,6 +236,23 @@ namespace VarCom10
 
         public virtual void Delete()
         {
+        }
+
+        /// <summary>
+        /// Whether Delete asks the user first (ShouldDelete); on by default.
+        /// </summary>
+        public void SetAskDelete(bool ask)
+        {
+            mAskDelete = ask;
+        }
+
+        /// <summary>
+        /// Whether the selected entry is to be deleted: the user is asked unless the question
+        /// was switched off (SetAskDelete(false)).
+        /// </summary>
+        public virtual bool ShouldDelete()
+        {
+            return !mAskDelete || TVMessageDialog.MessageDlg("Delete the selected entry?", MessageBoxIcon.Question, MessageBoxButtons.YesNo, 0) == DialogResult.Yes;
         }
 
         /// <summary>
