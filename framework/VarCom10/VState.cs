@@ -193,6 +193,26 @@ namespace VarCom10
             return answer == DialogResult.Yes;
         }
 
+        /// <summary>
+        /// Whether the pending changes are to be saved before the state is left: with ask, the
+        /// user is asked (ShouldSave); without, pending changes are saved without a question.
+        /// </summary>
+        protected bool _ShouldSave(bool ask)
+        {
+            if (ask)
+                return ShouldSave();
+            return IsChanged() && IsSaveable();
+        }
+
+        /// <summary>
+        /// Shows an error of the business layer to the user.
+        /// </summary>
+        public void GeneralExceptionHandler(VException e)
+        {
+            if (mDocumentController != null)
+                mDocumentController.ShowException(e);
+        }
+
         #endregion
 
         #region Actions
@@ -253,6 +273,13 @@ namespace VarCom10
         public virtual bool ShouldDelete()
         {
             return !mAskDelete || TVMessageDialog.MessageDlg("Delete the selected entry?", MessageBoxIcon.Question, MessageBoxButtons.YesNo, 0) == DialogResult.Yes;
+        }
+
+        /// <summary>
+        /// Creates a new object as a copy of the selected one ("New Using Preset").
+        /// </summary>
+        public virtual void Duplicate()
+        {
         }
 
         /// <summary>
