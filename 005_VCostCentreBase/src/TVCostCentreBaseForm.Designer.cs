@@ -3,7 +3,6 @@ namespace VCostCentreBase
 	using System;
 	using BasicCostingWrapper;
 	using Burkovsky.Controls;
-	using ForwardSoftware.Windows.Forms;
 	using System.ComponentModel;
 	using System.Drawing;
 	using System.Runtime.ExceptionServices;
@@ -201,6 +200,7 @@ namespace VCostCentreBase
 				SetSave(mCostCentreBaseController.IsSaveable() && !mIsDistribution);
 				SetNew(mCostCentreBaseController.IsCreateable() && !mIsDistribution);
 				SetDelete(mCostCentreBaseController.IsDeleteable() && !mIsDistribution);
+				SetPrint(mCostCentreBaseController.IsPrintable());
 				VCostCentreBaseDetailFrame1.Enabled = !mIsDistribution;
 				HistoryActionKST.Enabled = mCostCentreBaseController.IsHistoryEnabled()
 					&& mCostCentreBaseListState != null

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using Newtonsoft.Json;
 
 namespace BaseWrapper
@@ -8,7 +9,7 @@ namespace BaseWrapper
     /// date" and "open end".
     /// </summary>
     [JsonObject(MemberSerialization.OptIn)]
-    public class VDate : IDisposable, IComparable<VDate>
+    public class VDate : VObject, IComparable<VDate>
     {
         public static readonly DateTime EMPTYDATE = DateTime.MinValue;
         public static readonly DateTime MAXDATE = new DateTime(9999, 12, 31);
@@ -32,11 +33,105 @@ namespace BaseWrapper
         }
 
         /// <summary>
+        /// A date from its text: "YYYY-MM-DD" or the user's short date form (as ToString gives
+        /// it); an empty or unreadable text gives the empty date.
+        /// </summary>
+        public VDate(string text)
+        {
+            DateTime date;
+            text = (text ?? "").Trim();
+            if (DateTime.TryParseExact(text, "yyyy-MM-dd", CultureInfo.InvariantCulture, DateTimeStyles.None, out date)
+                || DateTime.TryParse(text, CultureInfo.CurrentCulture, DateTimeStyles.None, out date))
+                mDate = date.Date;
+            else
+                mDate = EMPTYDATE;
+        }
+
+        /// <summary>
         /// A date from its parts; the month counts from 0 (January) to 11 (December).
         /// </summary>
         public VDate(int day, int month, int year)
         {
             mDate = new DateTime(year, month + 1, day);
+        }
+
+        public VDate SubDay(int days)
+        {
+            return new VDate(mDate.AddDays(-days));
+        }
+
+        public VDate AddMonth(int months)
+        {
+            return new VDate(mDate.AddMonths(months));
+        }
+
+        public VDate SubMonth(int months)
+        {
+            return new VDate(mDate.AddMonths(-months));
+        }
+
+        public VDate AddYear(int years)
+        {
+            return new VDate(mDate.AddYears(years));
+        }
+
+        /// <summary>
+        /// The date as the business layer's interfaces take it.
+        /// </summary>
+        public DateTime ToIdl()
+        {
+            return mDate;
+        }
+
+        public static bool operator ==(VDate a, DateTime b)
+        {
+            return !ReferenceEquals(a, null) && a.mDate == b.Date;
+        }
+
+        public static bool operator !=(VDate a, DateTime b)
+        {
+            return !(a == b);
+        }
+
+        public static bool operator <(VDate a, VDate b)
+        {
+            return a.mDate < b.mDate;
+        }
+
+        public static bool operator >(VDate a, VDate b)
+        {
+            return a.mDate > b.mDate;
+        }
+
+        public static bool operator <=(VDate a, VDate b)
+        {
+            return a.mDate <= b.mDate;
+        }
+
+        public static bool operator >=(VDate a, VDate b)
+        {
+            return a.mDate >= b.mDate;
+        }
+
+        public bool op_Equality(DateTime date)
+        {
+            return this == date;
+        }
+
+        public bool op_Inequality(DateTime date)
+        {
+            return this != date;
+        }
+
+        public override bool Equals(object obj)
+        {
+            VDate other = obj as VDate;
+            return other != null && other.mDate == mDate;
+        }
+
+        public override int GetHashCode()
+        {
+            return mDate.GetHashCode();
         }
 
         public bool IsEmpty()
@@ -63,6 +158,13 @@ namespace BaseWrapper
             if (IsEmpty() || mDate == MAXDATE)
                 return new VDate(this);
             return new VDate(mDate.AddDays(days));
+        }
+
+        public VDate GetFirstDayOfMonth()
+        {
+            if (IsEmpty() || mDate == MAXDATE)
+                return new VDate(this);
+            return new VDate(new DateTime(mDate.Year, mDate.Month, 1));
         }
 
         public VDate GetLastDayOfMonth()
@@ -132,7 +234,7 @@ namespace BaseWrapper
             return IsEmpty() ? "" : mDate.ToString("d");
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
         }
     }

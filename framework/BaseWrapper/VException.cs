@@ -33,9 +33,24 @@ namespace BaseWrapper
             return mCode;
         }
 
+        /// <summary>
+        /// Why the error arose (its message).
+        /// </summary>
+        public string Reason()
+        {
+            return Message;
+        }
+
         public string What()
         {
             return Message;
+        }
+
+        /// <summary>
+        /// Callers release an exception they kept; it holds nothing to release.
+        /// </summary>
+        public void Dispose()
+        {
         }
     }
 }

@@ -158,19 +158,19 @@ namespace PReportsWrapper
 
         private static void TakeContacts(BeaAccount account, string oidPersonal, string oidEntgelt)
         {
-            PersonInCharge personal = DataStore.Current.Get<PersonInCharge>(oidPersonal);
-            if (personal != null)
+            if (!string.IsNullOrEmpty(oidPersonal))
             {
-                account.SetValue("DBAG.Agapp", personal.Name);
-                account.SetValue("DBAG.Agtelp", personal.Phone);
-                account.SetValue("DBAG.Agemailp", personal.Email);
+                PersonInCharge personal = PersonInCharge.GetObjectFromObjectId(oidPersonal, null, null);
+                account.SetValue("DBAG.Agapp", personal.GetHistory().GetLongDescription());
+                account.SetValue("DBAG.Agtelp", personal.GetRoot().GetPhone());
+                account.SetValue("DBAG.Agemailp", personal.GetRoot().GetEmail());
             }
-            PersonInCharge entgelt = DataStore.Current.Get<PersonInCharge>(oidEntgelt);
-            if (entgelt != null)
+            if (!string.IsNullOrEmpty(oidEntgelt))
             {
-                account.SetValue("DBAG.Agape", entgelt.Name);
-                account.SetValue("DBAG.Agtele", entgelt.Phone);
-                account.SetValue("DBAG.Agemaile", entgelt.Email);
+                PersonInCharge entgelt = PersonInCharge.GetObjectFromObjectId(oidEntgelt, null, null);
+                account.SetValue("DBAG.Agape", entgelt.GetHistory().GetLongDescription());
+                account.SetValue("DBAG.Agtele", entgelt.GetRoot().GetPhone());
+                account.SetValue("DBAG.Agemaile", entgelt.GetRoot().GetEmail());
             }
         }
 

@@ -6,11 +6,13 @@ namespace PersonnelGui
     /// <summary>
     /// The controller of a personnel document: besides the framework's controller it keeps the
     /// valid-from date the user works with (SetmVDate, set when a record is taken from the
-    /// frame) and gives the default sort order.
+    /// frame) and gives the default sort order. GetOid/SetOid keep the record to select again
+    /// after a reload.
     /// </summary>
     public class VPDocumentController : VDocumentController
     {
         private readonly VDate mWorkDate = new VDate();
+        private string mOidSelected = "";
 
         public VPDocumentController(TVDocument document)
             : base(document)
@@ -34,11 +36,33 @@ namespace PersonnelGui
         }
 
         /// <summary>
+        /// Warns when a record is to be valid from a date the payroll has already been run for
+        /// (on or before journalizedUntil): the payroll will be recalculated.
+        /// </summary>
+        public void GetWarning(VDate validFrom, VDate journalizedUntil)
+        {
+            if (validFrom == null || journalizedUntil == null || validFrom.IsEmpty() || journalizedUntil.IsEmpty() || validFrom.op_GreaterThan(journalizedUntil))
+                return;
+            TVMessageDialog.MessageDlg("Das Datum gültig ab " + validFrom + " liegt im bereits abgerechneten Zeitraum (abgerechnet bis "
+                + journalizedUntil + "). Die Abrechnung wird rückwirkend neu gerechnet.", System.Windows.Forms.MessageBoxIcon.Warning, System.Windows.Forms.MessageBoxButtons.OK, 0);
+        }
+
+        /// <summary>
         /// The default sort order: none, the queries keep their own.
         /// </summary>
         public static void GetSortierung(ref Sortierung sortierung)
         {
             sortierung = new Sortierung();
+        }
+
+        public string GetOid()
+        {
+            return mOidSelected;
+        }
+
+        public void SetOid(string oid)
+        {
+            mOidSelected = oid ?? "";
         }
     }
 }

@@ -5,8 +5,8 @@ using VarCom10;
 namespace PersonnelStringLists
 {
     /// <summary>
-    /// The clerks in charge between two dates (of a company; empty: of all), for a combo box:
-    /// with withEmpty the first entry is "none" (a clerk without ObjectID).
+    /// The persons in charge by the end of a period (of a company; empty: of all), for a combo
+    /// box: with withEmpty the first entry is "none" (one without ObjectID).
     /// </summary>
     public class PersonInChargeStringList : VStringList
     {
@@ -14,8 +14,8 @@ namespace PersonnelStringLists
         {
             if (withEmpty)
                 Add("", new PersonInCharge());
-            foreach (PersonInCharge person in PersonInCharge.GetPersonsInCharge(oidPCompany ?? "", from, until))
-                Add(person.Name, person);
+            foreach (PersonInCharge person in PersonInCharge.GetPersonInCharges(oidPCompany ?? "", until))
+                Add(person.GetHistory().GetLongDescription(), person);
         }
 
         public object GetObject(ref int index)
@@ -24,7 +24,7 @@ namespace PersonnelStringLists
         }
 
         /// <summary>
-        /// The index of the clerk with the ObjectID ("" is the "none" entry), or -1.
+        /// The index of the person with the ObjectID ("" is the "none" entry), or -1.
         /// </summary>
         public int GetIndexByOid(string oid)
         {

@@ -5,36 +5,49 @@ using BaseWrapper;
 namespace PersonnelWrapper
 {
     /// <summary>
-    /// A clerk of the payroll or personnel office whom the agencies may contact, with phone
-    /// and e-mail, in charge from ValidFrom until ValidUntil. Kept by the personnel master data
-    /// module (outside the program's parts): they come from the data file.
+    /// A person in charge (Sachbearbeiter) of a company for the payroll, time-dependent. Kept by the company
+    /// master data outside the program's parts: they come from the data file.
     /// </summary>
-    public class PersonInCharge : BusinessObject
+    public class PersonInCharge : PHistoryObject<PersonInCharge, PersonInChargeRoot, LongDescriptionTP>
     {
-        /// <summary>
-        /// The company the clerk works for; empty: for all companies.
-        /// </summary>
-        public string OidPCompany { get; set; } = "";
-
-        public string Name { get; set; } = "";
-
-        public string Phone { get; set; } = "";
-
-        public string Email { get; set; } = "";
-
-        public VDate ValidFrom { get; set; } = new VDate();
-
-        public VDate ValidUntil { get; set; } = new VDate(VDate.MAXDATE);
-
-        /// <summary>
-        /// The clerks of the company (empty: of all companies) in charge at some time between
-        /// from and until, by name.
-        /// </summary>
-        public static List<PersonInCharge> GetPersonsInCharge(string oidPCompany, VDate from, VDate until)
+        public PersonInCharge()
         {
-            return DataStore.Current.Select<PersonInCharge>(p => (oidPCompany.Length == 0 || p.OidPCompany.Length == 0 || p.OidPCompany == oidPCompany)
-                    && p.ValidFrom.op_LessThanOrEqual(until) && p.ValidUntil.op_GreaterThanOrEqual(from))
-                .OrderBy(p => p.Name).ToList();
+        }
+
+        public PersonInCharge(PersonInCharge other)
+        {
+            Assign(other);
+        }
+
+        public static PersonInCharge GetObjectFromObjectId(string oid, VDate effectiveFrom, VDate validFrom)
+        {
+            return GetAt(oid, effectiveFrom, validFrom, "PersonInCharge");
+        }
+
+        /// <summary>
+        /// The company's entries valid at date whose key or description starts with text
+        /// (empty: all), by key.
+        /// </summary>
+        public static List<PersonInCharge> GetPersonInChargesAt(string oidPCompany, string text, VDate date)
+        {
+            text = (text ?? "").Trim();
+            return Active(c => c.GetRoot().GetOidPCompany() == oidPCompany)
+                .Select(c => GetObjectFromObjectId(c.ObjectID, null, date))
+                .Where(c => c.GetRoot().GetPersonInCharge().StartsWith(text, System.StringComparison.CurrentCultureIgnoreCase)
+                    || c.GetHistory().GetLongDescription().StartsWith(text, System.StringComparison.CurrentCultureIgnoreCase))
+                .OrderBy(c => c.GetRoot().GetPersonInCharge()).ToList();
+        }
+
+        /// <summary>
+        /// The entries of the company (empty: of all companies) in charge by date, as valid
+        /// then, by description.
+        /// </summary>
+        public static List<PersonInCharge> GetPersonInCharges(string oidPCompany, VDate date)
+        {
+            return Active(c => oidPCompany.Length == 0 || c.GetRoot().GetOidPCompany() == oidPCompany)
+                .Select(c => GetObjectFromObjectId(c.ObjectID, null, date))
+                .Where(c => c.GetValidFrom().op_LessThanOrEqual(date))
+                .OrderBy(c => c.GetHistory().GetLongDescription()).ToList();
         }
     }
 }

@@ -14,7 +14,7 @@ namespace VarCom10
         protected TVDocument mDocument;
         protected VState mState;
 
-        private readonly List<VState> mStates = new List<VState>();
+        protected readonly List<VState> mStates = new List<VState>();
         private int mUpdateCount;
         private CompanyShort mCompany;
         private TVCompanyComboBox mCompanyComboBox;
@@ -47,6 +47,26 @@ namespace VarCom10
         public VState GetCurrentState()
         {
             return mState;
+        }
+
+        /// <summary>
+        /// The state the current one leads to under stateId (StateNavigation); null when none.
+        /// </summary>
+        public VState GetState(int stateId)
+        {
+            return mState == null ? null : mState.GetState(stateId);
+        }
+
+        private TVTranslator mTranslator;
+
+        /// <summary>
+        /// The translator of the controller's own texts (messages of the document).
+        /// </summary>
+        public TVTranslator GetTranslator()
+        {
+            if (mTranslator == null)
+                mTranslator = new TVTranslator();
+            return mTranslator;
         }
 
         /// <summary>
@@ -256,7 +276,20 @@ namespace VarCom10
         /// </summary>
         public virtual bool OnClose()
         {
-            return mState == null || mState.LeaveState();
+            return mState == null || mState.OnClose();
+        }
+
+        /// <summary>
+        /// Whether the current state runs a print job in the background that may be stopped.
+        /// </summary>
+        public bool IsPrintStopActionEnabled()
+        {
+            return mState != null && mState.IsPrintStopActionEnabled();
+        }
+
+        public void PrintStop()
+        {
+            Run(() => mState.PrintStop());
         }
 
         public bool IsAPrintJobRunning()
@@ -267,6 +300,37 @@ namespace VarCom10
         public void SetPrintJobRunning(bool running)
         {
             mPrintJobRunning = running;
+        }
+
+        #endregion
+
+        #region Start parameter
+
+        /// <summary>
+        /// The value that the document's start parameter (another module's request, as
+        /// "KEY=value" pairs separated by ';') gives for key, or null.
+        /// </summary>
+        public string GetParameterValue(ref string key)
+        {
+            string parameter = mDocument == null ? null : mDocument.Parameter;
+            if (string.IsNullOrEmpty(parameter))
+                return null;
+            foreach (string pair in parameter.Split(';', '\n'))
+            {
+                int pos = pair.IndexOf('=');
+                if (pos > 0 && string.Equals(pair.Substring(0, pos).Trim(), key, StringComparison.OrdinalIgnoreCase))
+                    return pair.Substring(pos + 1).Trim();
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// The start parameter has been used: it is not read again.
+        /// </summary>
+        public void ClearParameter()
+        {
+            if (mDocument != null)
+                mDocument.Parameter = null;
         }
 
         #endregion

@@ -442,9 +442,8 @@ namespace Tests
             {
                 TVBankStatementImportForm form = Open(shell);
                 Assert.Equal(new[] { "ProtokollButton" }, form.ClientToolBar.LicensedButtons);
+                Assert.False(form.ProtokollButton.Available);
                 form.ProtokollButton.Visible = true;
-                Assert.True(form.ProtokollButton.Available);
-                form.ClientToolBar.LicensedButtons = form.ClientToolBar.LicensedButtons;
                 Assert.False(form.ProtokollButton.Available);
             }
         }

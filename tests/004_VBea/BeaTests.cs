@@ -45,6 +45,16 @@ namespace Tests.P004
             return account;
         }
 
+        private static PersonInCharge Clerk(string company, string name, DateTime from)
+        {
+            PersonInCharge clerk = new PersonInCharge();
+            clerk.SetRoot(new PersonInChargeRoot { OidPCompany = company, PersonInCharge = name.ToUpper(), Phone = "0711-20", Email = name + "@example.com" });
+            clerk.SetHistory(new LongDescriptionTP { LongDescription = name });
+            clerk.SetValidFrom(new VDate(from));
+            clerk.Commit();
+            return clerk;
+        }
+
         private static TVBeaForm Open(Shell shell)
         {
             TVBeaForm form = shell.Open<TVBeaForm>("004");
@@ -232,9 +242,7 @@ namespace Tests.P004
             {
                 Employee berger = Hire(shell.Company, 1001, "Berger", new DateTime(2026, 3, 31));
                 Hire(shell.Company, 1002, "Kraemer");
-                PersonInCharge lohmann = new PersonInCharge { Name = "Lohmann", Phone = "0711-20", Email = "l@example.com" };
-                lohmann.Commit();
-                new PersonInCharge { Name = "Wolf", ValidUntil = new VDate(new DateTime(2020, 12, 31)) }.Commit();
+                Clerk(shell.Company.ObjectID, "Lohmann", new DateTime(2010, 1, 1));
                 StatisticalValueShortWrapper severance = new StatisticalValueShortWrapper { Number = 530, Description = "Abfindung" };
                 severance.Commit();
                 TVBeaForm form = Open(shell);
@@ -266,7 +274,7 @@ namespace Tests.P004
                 Assert.Equal(severance.ObjectID, created.OidAbfindungen);
                 Assert.Equal("2026-03-31", created.GetValue("DBKE.KeAvend"));
                 Assert.Equal("Lohmann", created.GetValue("DBAG.Agapp"));
-                Assert.Equal("l@example.com", created.GetValue("DBAG.Agemailp"));
+                Assert.Equal("Lohmann@example.com", created.GetValue("DBAG.Agemailp"));
                 Assert.Equal("", created.GetValue("DBAG.Agape"));
                 Assert.Equal("VSNR1001", created.GetValue("DS.Vsnr"));
                 Assert.Equal("Test Company", created.GetValue("DBAG.Name1ag"));
@@ -418,15 +426,14 @@ namespace Tests.P004
                     new BeaAdvice(TypeOfBeaRecordEnum.DSAB, new Preset { OidEmployee = kraemer.ObjectID }, null))).Message);
                 Assert.Throws<VException>(() => new BeaAccount { AdviceState = 0 }.Commit());
 
-                PersonInCharge old = new PersonInCharge { Name = "Alt", ValidUntil = new VDate(new DateTime(2019, 12, 31)) };
-                old.Commit();
-                PersonInCharge current = new PersonInCharge { Name = "Neu", OidPCompany = "OTHER" };
-                current.Commit();
-                PersonInChargeStringList clerks = new PersonInChargeStringList(shell.Company.ObjectID, new VDate(new DateTime(2019, 1, 1)), new VDate(VDate.MAXDATE), true);
+                Clerk(shell.Company.ObjectID, "Alt", new DateTime(2010, 1, 1));
+                Clerk(shell.Company.ObjectID, "Spaeter", new DateTime(2020, 1, 1));
+                PersonInCharge other = Clerk("OTHER", "Fremd", new DateTime(2010, 1, 1));
+                PersonInChargeStringList clerks = new PersonInChargeStringList(shell.Company.ObjectID, new VDate(new DateTime(2019, 1, 1)), new VDate(new DateTime(2019, 12, 31)), true);
                 Assert.Equal(new[] { "", "Alt" }, clerks.Strings);
                 Assert.Equal(0, clerks.GetIndexByOid(""));
-                Assert.Equal(-1, clerks.GetIndexByOid(current.ObjectID));
-                Assert.Equal(new[] { "", "Alt", "Neu" }, new PersonInChargeStringList("", new VDate(new DateTime(2019, 1, 1)), new VDate(VDate.MAXDATE), true).Strings);
+                Assert.Equal(-1, clerks.GetIndexByOid(other.ObjectID));
+                Assert.Equal(new[] { "", "Alt", "Fremd", "Spaeter" }, new PersonInChargeStringList("", new VDate(VDate.MAXDATE), new VDate(VDate.MAXDATE), true).Strings);
 
                 // Return moves on like Tab when the user chose so.
                 TVBeaForm form = Open(shell);
