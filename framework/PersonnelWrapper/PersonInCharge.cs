@@ -37,5 +37,17 @@ namespace PersonnelWrapper
                     || c.GetHistory().GetLongDescription().StartsWith(text, System.StringComparison.CurrentCultureIgnoreCase))
                 .OrderBy(c => c.GetRoot().GetPersonInCharge()).ToList();
         }
+
+        /// <summary>
+        /// The entries of the company (empty: of all companies) in charge by date, as valid
+        /// then, by description.
+        /// </summary>
+        public static List<PersonInCharge> GetPersonInCharges(string oidPCompany, VDate date)
+        {
+            return Active(c => oidPCompany.Length == 0 || c.GetRoot().GetOidPCompany() == oidPCompany)
+                .Select(c => GetObjectFromObjectId(c.ObjectID, null, date))
+                .Where(c => c.GetValidFrom().op_LessThanOrEqual(date))
+                .OrderBy(c => c.GetHistory().GetLongDescription()).ToList();
+        }
     }
 }

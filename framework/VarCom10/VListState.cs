@@ -14,7 +14,6 @@ namespace VarCom10
         protected bool mLoaded;
         protected T mTempBo;
         protected bool mChangedBackup;
-        private bool mAskDelete = true;
 
         public event EventHandler SelectedBoChanged;
 
@@ -309,14 +308,6 @@ namespace VarCom10
         }
 
         /// <summary>
-        /// Whether DoDelete asks the user before it deletes.
-        /// </summary>
-        public void SetAskDelete(bool ask)
-        {
-            mAskDelete = ask;
-        }
-
-        /// <summary>
         /// Deletes the selected object; when the user refuses, an InternalException ends the
         /// caller's work.
         /// </summary>
@@ -324,7 +315,7 @@ namespace VarCom10
         {
             if (!IsValid())
                 return;
-            if (mAskDelete && TVMessageDialog.MessageDlg("Delete the selected entry?", System.Windows.Forms.MessageBoxIcon.Question, System.Windows.Forms.MessageBoxButtons.YesNo, 0) != System.Windows.Forms.DialogResult.Yes)
+            if (!ShouldDelete())
                 throw new InternalException("cancelled");
             try
             {
