@@ -35,6 +35,7 @@ namespace Enterprise
             new Entry("009 Mitarbeiter - Steuer-Vorträge", "VEECarriedForwardOfEntry.bpl", () => new VEECarriedForwardOfEntry.TVEECarriedForwardOfEntryForm()),
             new Entry("011 Mitarbeiter - Mitteilungen", "VEENoticeOfSalary.bpl", () => new VEENoticeOfSalary.TVEENoticeOfSalaryForm()),
             new Entry("012 Employee Wage Factors", "VEEWageFactor.dll", () => new VEEWageFactor.TVEEWageFactorForm()),
+            new Entry("013 Mitarbeiter - Eintritt", "VEntry.bpl", () => new VEntry.TVEntryForm()),
             new Entry("016 Wiedereintritt", "VReEntry.bpl", () => new VReEntry.TVReEntryForm()),
             new Entry("015 BV Recipients", "VRecipientBV.bpl", () => new VRecipientBV.TVRecipientBVForm()),
             new Entry("017 Representatives", "WeltaTo.bpl", () => new WeltaTo.TWeltaToForm()),

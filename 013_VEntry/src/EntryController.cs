@@ -37,6 +37,32 @@ namespace VEntry
         private PForms.TVPlantPlaceSearchForm mVPlantPlaceSearchForm;
         private PersonnelStringLists.InsolvencyEntryReasonEnumStringList mInsolvencyEntryReasonEnumStringList;
 
+        public EntryController(TVEntryForm form)
+            : base(form)
+        {
+            mForm = form;
+            mValidFrom = new BaseWrapper.VDate();
+            mCCompanySettings = new PersonnelCompassignmentWrapper.CCompanySettings();
+            mVMigrationEmployeeSearchForm = new PForms.TVMigrationEmployeeSearchForm();
+            mVEmployeeSearchForm = new PForms.TVEmployeeSearchForm();
+            mVPlantSearchForm = new PForms.TVPlantSearchForm();
+            mVDesignationsSearchForm = new PForms.TVDesignationsSearchForm();
+            mVCostCenterSearchForm = new PForms.TVCostCenterSearchForm();
+            mVCostUnitSearchForm = new PForms.TVCostUnitSearchForm();
+            mVPersonInChargeSearchForm = new PForms.TVPersonInChargeSearchForm();
+            mVStateSearchForm = new PForms.TVStateSearchForm();
+            mVPostalCodeSearchForm = new PForms.TVPostalCodeSearchForm();
+            mVOccupationSearchForm = new PForms.TVOccupationSearchForm();
+            mVOccupationGroupSearchForm = new PForms.TVOccupationGroupSearchForm();
+            mVPlantPlaceSearchForm = new PForms.TVPlantPlaceSearchForm();
+            mSexStringList = new PersonnelStringLists.SexStringList();
+            mNamePrefixStringList = new PersonnelStringLists.NamePrefixStringList();
+            mNameAffixStringList = new PersonnelStringLists.NameAffixStringList();
+            mFormOfAddressEnumStringList = new PersonnelStringLists.FormOfAddressEnumStringList();
+            mCivilStatusStringList = new PersonnelStringLists.CivilStatusStringList();
+            mInsolvencyEntryReasonEnumStringList = new PersonnelStringLists.InsolvencyEntryReasonEnumStringList();
+        }
+
         /// <summary>
         /// Frees each owned dialog and list that was created. A field that was never set stays null
         /// and is skipped, so a partly set-up controller can still be disposed.

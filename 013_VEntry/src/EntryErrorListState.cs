@@ -19,6 +19,14 @@ namespace VEntry
 
         public static string STATE_ID = "EntryErrorListState";
 
+        public EntryErrorListState(TVEntryErrorListFrame frame, EntryController controller)
+            : base(controller)
+        {
+            mFrame = frame;
+            mController = controller;
+            mGrid = frame.Grid;
+        }
+
         /// <summary>
         /// Unhooks this state from the frame and the grid so neither keeps calling into it after
         /// disposal.

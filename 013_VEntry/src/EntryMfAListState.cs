@@ -18,6 +18,15 @@ namespace VEntry
 
         public static string STATE_ID = "EntryMfAListState";
 
+        public EntryMfAListState(TVEntryMfAListFrame frame, EntryController controller)
+            : base(controller)
+        {
+            mFrame = frame;
+            mController = controller;
+            mGrid = frame.Grid;
+            mWfFunctionEnumStringList = new PersonnelStringLists.WorkflowFunctionEnumStringList();
+        }
+
         /// <summary>
         /// Along with unhooking the frame and the grid, this also frees the workflow function list,
         /// which this state owns.

@@ -179,6 +179,15 @@ namespace PersonnelBosEEWrapper
         #endregion
 
         /// <summary>
+        /// The employment with the version valid at validFrom as known at effectiveFrom; a
+        /// VException when there is none.
+        /// </summary>
+        public static EEEmployment GetObjectFromObjectId(string oid, VDate effectiveFrom, VDate validFrom)
+        {
+            return GetAt(oid, effectiveFrom, validFrom, MODULE);
+        }
+
+        /// <summary>
         /// The employees in force today (their last employment has no withdrawal up to today).
         /// </summary>
         public static int CountActiveEmployees()

@@ -28,5 +28,16 @@ namespace VarCom10
         {
             return FindIndex(o => o.Equals(value));
         }
+
+        /// <summary>
+        /// The text of value; a value that is not in the list throws a VException.
+        /// </summary>
+        public string GetString(T value)
+        {
+            int index = GetIndex(value);
+            if (index < 0)
+                throw new VException(GetType().Name, "The value " + value + " is not in the list.", 0);
+            return Strings[index];
+        }
     }
 }

@@ -154,6 +154,14 @@ namespace VarCom10
             return false;
         }
 
+        /// <summary>
+        /// Checks the state's data and sets what its frame allows accordingly; the states that
+        /// have such checks override it.
+        /// </summary>
+        public virtual void CheckAndSetState()
+        {
+        }
+
         public bool IsChanged()
         {
             return mChanged;
