@@ -14,6 +14,11 @@ namespace BaseWrapper
         public Language Language { get; set; }
 
         /// <summary>
+        /// The country whose rules the company keeps its books by.
+        /// </summary>
+        public JurisdictionEnum Jurisdiction { get; set; }
+
+        /// <summary>
         /// The consolidation (group) company this company belongs to, or empty.
         /// </summary>
         public string OidConsolidationCompany { get; set; }

@@ -11,5 +11,10 @@ namespace VWE.Framework.Base.Classes
         public static readonly DateTime EMPTYDATE = VDate.EMPTYDATE;
 
         public static readonly DateTime MAXDATE = VDate.MAXDATE;
+
+        /// <summary>
+        /// The first date there is: "no date" where a date is optional.
+        /// </summary>
+        public static readonly DateTime MINDATE = VDate.EMPTYDATE;
     }
 }

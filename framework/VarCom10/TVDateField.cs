@@ -9,6 +9,11 @@ namespace VarCom10
     /// </summary>
     public class TVDateField : TVEdit
     {
+        public void SetFocus()
+        {
+            Focus();
+        }
+
         /// <summary>
         /// Whether the empty and the open-end date are shown as dates (else as nothing).
         /// </summary>

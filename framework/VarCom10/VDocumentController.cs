@@ -14,7 +14,7 @@ namespace VarCom10
         protected TVDocument mDocument;
         protected VState mState;
 
-        private readonly List<VState> mStates = new List<VState>();
+        protected readonly List<VState> mStates = new List<VState>();
         private int mUpdateCount;
         private CompanyShort mCompany;
         private TVCompanyComboBox mCompanyComboBox;
@@ -47,6 +47,26 @@ namespace VarCom10
         public VState GetCurrentState()
         {
             return mState;
+        }
+
+        /// <summary>
+        /// The state the current one leads to under stateId (StateNavigation); null when none.
+        /// </summary>
+        public VState GetState(int stateId)
+        {
+            return mState == null ? null : mState.GetState(stateId);
+        }
+
+        private TVTranslator mTranslator;
+
+        /// <summary>
+        /// The translator of the controller's own texts (messages of the document).
+        /// </summary>
+        public TVTranslator GetTranslator()
+        {
+            if (mTranslator == null)
+                mTranslator = new TVTranslator();
+            return mTranslator;
         }
 
         /// <summary>
@@ -122,6 +142,26 @@ namespace VarCom10
         public void ResetUpdate()
         {
             mUpdateCount = 0;
+        }
+
+        /// <summary>
+        /// Ends the edit of the grid cell the user is typing in (in the document's active
+        /// control), so that its value is taken before the document reads its grids.
+        /// </summary>
+        public void ExitEditor()
+        {
+            Control control = mDocument == null ? null : mDocument.ActiveControl;
+            while (control is ContainerControl && ((ContainerControl)control).ActiveControl != null)
+                control = ((ContainerControl)control).ActiveControl;
+            for (; control != null; control = control.Parent)
+            {
+                DataGridView grid = control as DataGridView;
+                if (grid != null && grid.IsCurrentCellInEditMode)
+                {
+                    grid.EndEdit();
+                    return;
+                }
+            }
         }
 
         /// <summary>
@@ -256,7 +296,20 @@ namespace VarCom10
         /// </summary>
         public virtual bool OnClose()
         {
-            return mState == null || mState.LeaveState();
+            return mState == null || mState.OnClose();
+        }
+
+        /// <summary>
+        /// Whether the current state runs a print job in the background that may be stopped.
+        /// </summary>
+        public bool IsPrintStopActionEnabled()
+        {
+            return mState != null && mState.IsPrintStopActionEnabled();
+        }
+
+        public void PrintStop()
+        {
+            Run(() => mState.PrintStop());
         }
 
         public bool IsAPrintJobRunning()
