@@ -174,6 +174,14 @@ namespace VarCom10
         }
 
         /// <summary>
+        /// Checks the state's data and sets what its frame allows accordingly; the states that
+        /// have such checks override it.
+        /// </summary>
+        public virtual void CheckAndSetState()
+        {
+        }
+
+        /// <summary>
         /// Whether the user dropped the changes of this state when it was last left.
         /// </summary>
         public bool IsCancelled()
