@@ -845,9 +845,7 @@ public partial class FixedAssetManualDeprDetailState : FixedAssetTransactionBase
 		}
 		// From here on mTabRows is the index of the sum row when FixedRows is 1, and the plain row
 		// count otherwise. Loops with i < mTabRows therefore cover the period rows only and never
-		// the sum row (the row appended below the periods).
-		if(mFrame.PeriodsGrid.FixedRows == 1)
-			mFrame.PeriodsGrid.AppendRow();
+		// the sum row.
 		mTabRows = mFrame.PeriodsGrid.GetRowCount();
 		if(mFrame.PeriodsGrid.FixedRows == 1)
 		{
