@@ -13,6 +13,51 @@ namespace VFixedAsset
 	/// </summary>
 	public partial class FATransactionFromAccountingListState
 	{
+		/// <summary>
+		/// A new company: the helper, the financial years of the filter, whether entries of
+		/// different accounts may be allocated together (a new-addition offset account), and the
+		/// analysis codes of the accounting (filter panel and grid columns 24 on).
+		/// </summary>
+		public override bool CheckCompany()
+		{
+			bool changed = base.CheckCompany();
+			if (!changed)
+			{
+				return false;
+			}
+			CompanyShort company = mDocumentController.GetCurrentCompany();
+			mStateHelper.SetCompanyShort(company);
+			mFinancialYearStringList?.Dispose();
+			mFinancialYearStringList = new NomledgerStringLists.FinancialYearStringList(company, true);
+			mFrame.FinancialYearComboBox.VItems = mFinancialYearStringList;
+			mFrame.FinancialYearComboBox.SelectedIndex = 0;
+			try
+			{
+				mIsNewAdditionOffsetAccount = mStateHelper.GetAssetaccountingSetup().IsNewAdditionOffsetAccount;
+			}
+			catch (VException)
+			{
+				mIsNewAdditionOffsetAccount = false;
+			}
+			mFrame.AnalysisFilterPanel1.SetCompanyShort(company);
+			mFrame.AnalysisFilterPanel1.SetAnalysisCodeCategory(FrameworkWrapper.AnalysisCodeCategoryEnum.Accounting);
+			mAnalysisCodeTables = FrameworkWrapper.AnalysisCodeCategory.GetAnalysisCodeCategory(company, FrameworkWrapper.AnalysisCodeCategoryEnum.Accounting).GetAnalysisCodeTables();
+			for (int i = 24; i < mGrid.GetColumnCount(); i++)
+			{
+				if (i - 24 < mAnalysisCodeTables.Count)
+				{
+					mGrid.UnHideColumn(i);
+				}
+				else
+				{
+					mGrid.HideColumn(i);
+				}
+			}
+			EndLocaleUpdate();
+			ClearBos();
+			return true;
+		}
+
 		public void ToTransactionDateFieldExit()
 		{
 			CheckDateRange(mFrame.FromTransactionDateField, mFrame.ToTransactionDateField, mFrame.FromTransactionDateLabel.Text);
@@ -64,8 +109,8 @@ namespace VFixedAsset
 		}
 
 		/// <summary>
-		/// Opens the accounting entry of the selected line in the ledger's journal (another
-		/// module).
+		/// Opens the posting document of the selected entry (the invoice or credit note it was
+		/// posted from) in its module, through the frame's object details.
 		/// </summary>
 		public void ShowAccountingTransaction()
 		{
@@ -73,13 +118,11 @@ namespace VFixedAsset
 			{
 				return;
 			}
-			using (TVObjectDetails details = new TVObjectDetails())
+			mFrame.ShowTransactionObjectDetails.ObjectID = GetSelected().OidNLTransaction;
+			mFrame.ShowTransactionObjectDetails.OIDCompany = mDocumentController.GetCurrentCompany().ObjectID;
+			if (mFrame.ShowTransactionObjectDetails.ShowObjectDetails())
 			{
-				details.PackageName = "VNominalLedger.bpl";
-				details.FormClassName = "TVNominalLedgerJournalForm";
-				details.OIDCompany = mDocumentController.GetCurrentCompany().ObjectID;
-				details.Parameter = GetSelected().SequenceNumber.ToString();
-				details.ShowObjectDetails();
+				mFrame.ShowTransactionObjectDetails.SendMsg(ObjectDetailsMsg.ODMSG_USER + 1, GetSelected().OidNLTransaction);
 			}
 		}
 

@@ -117,6 +117,7 @@ namespace VFixedAsset
 			mAnalysisCodeTables = new List<FrameworkWrapper.AnalysisCodeTable>();
 			mSortCol = -1;
 			mSelectedRow = -1;
+			mIsReloadable = true;
 			mFrame.TransactionStatusComboBox.Items.AddRange(mTransactionStatusEnumStringList.Strings.ToArray());
 			mFrame.TransactionTypeComboBox.Items.AddRange(mTransactionTypeEnumStringList.Strings.ToArray());
 			mFrame.ReferenceNoOperationComboBox.Items.AddRange(mStringOperationEnumStringList.Strings.ToArray());
@@ -317,7 +318,7 @@ namespace VFixedAsset
 
 		public virtual void SetSelectedData(AssetAccountingWrapper.FATransactionFromAccounting value)
 		{
-			SetSelectedData(value);
+			SetSelectedBo(value);
 		}
 
 		public override string GetId()
@@ -381,16 +382,16 @@ namespace VFixedAsset
 			}
 			if (stateId == VarCom10.StateNavigation.TRANSACTION_STATE)
 			{
-				// Status value 0 is the status that IsDeleteable also requires. A row with that
+				// The open (imported) status is the one IsDeleteable also requires. A row with that
 				// status has no fixed-asset transactions to show.
-				return GetSelected().TransactionStatus != 0 && num;
+				return GetSelected().TransactionStatus != AssetAccountingWrapper.TransactionStatusEnum.IMPORTED && num;
 			}
 			return num;
 		}
 
 		/// <summary>
-		/// Delete is only allowed when every selected row still has status 0. A single other status
-		/// in the selection blocks the whole delete.
+		/// Delete is only allowed when every selected row is still open (imported). A single other
+		/// status in the selection blocks the whole delete.
 		/// </summary>
 		[return: MarshalAs(UnmanagedType.U1)]
 		public override bool IsDeleteable()
@@ -408,7 +409,7 @@ namespace VFixedAsset
 			list = GetSelectedBos();
 			for (int i = 0; i < list.Count; i++)
 			{
-				if (list[i].TransactionStatus != 0)
+				if (list[i].TransactionStatus != AssetAccountingWrapper.TransactionStatusEnum.IMPORTED)
 				{
 					result = false;
 					break;

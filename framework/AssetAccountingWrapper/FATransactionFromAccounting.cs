@@ -50,6 +50,8 @@ namespace AssetAccountingWrapper
         public void ClearPersAccount() { PersAccount = null; }
         public List<FATransactionSplit> FATransactionSplits { get; set; } = new List<FATransactionSplit>();
         public List<FATransactionAmount> FATransactionAmounts { get; set; } = new List<FATransactionAmount>();
+        /// <summary>Rejected for the asset accounting (deleted from the list, kept with its note for the accounting).</summary>
+        public bool Rejected { get; set; }
         public FATransactionFromAccounting() { }
         public FATransactionFromAccounting(FATransactionFromAccounting other) { if (other != null) JsonConvert.PopulateObject(JsonConvert.SerializeObject(other), this, new JsonSerializerSettings { ObjectCreationHandling = ObjectCreationHandling.Replace }); }
 
@@ -58,7 +60,7 @@ namespace AssetAccountingWrapper
         {
         return new FATransactionFromAccountingCallback(() =>
         {
-        IEnumerable<FATransactionFromAccounting> found = DataStore.Current.Select<FATransactionFromAccounting>(filter.Matches).OrderBy(t => t.TransactionDate).ThenBy(t => t.SequenceNumber);
+        IEnumerable<FATransactionFromAccounting> found = DataStore.Current.Select<FATransactionFromAccounting>(t => !t.Rejected && filter.Matches(t)).OrderBy(t => t.TransactionDate).ThenBy(t => t.SequenceNumber);
         return maxCount > 0 ? found.Take(maxCount).ToList() : found.ToList();
         });
         }
@@ -78,6 +80,23 @@ namespace AssetAccountingWrapper
         result.Add(new FATransactionAccumAmount { DeprAreaShort = area.DepreciationAreaShortObject, Amount = sum });
         }
         return result;
+        }
+
+        /// <summary>
+        /// Rejects the entry: it leaves the list of entries waiting for asset posting and is kept
+        /// with its note (the reason) for the accounting. Only an open entry nothing was posted
+        /// from can be rejected.
+        /// </summary>
+        public override void Delete()
+        {
+        FATransactionFromAccounting stored = DataStore.Current.Get<FATransactionFromAccounting>(ObjectID);
+        if (stored == null)
+        return;
+        if (stored.TransactionStatus != TransactionStatusEnum.IMPORTED || FixedAssetTransaction.GetTransactionsForTransactionFromAccounting(ObjectID, CompanyOid).Count > 0)
+        throw new VException("AssetAccounting", "Only an open entry nothing was posted from can be deleted.", 0);
+        stored.Note = Note;
+        stored.Rejected = true;
+        DataStore.Current.Commit(stored);
         }
 
         /// <summary>Takes the posted amount off what remains; an entry with nothing left is processed.</summary>

@@ -93,14 +93,18 @@ namespace VAssetAccountingStringLists
                 case AssetExistingEnum.order:
                     return Of(TransactionEnum.ExistingAddition, TransactionEnum.PartialAddition, TransactionEnum.PostCapitalization, TransactionEnum.CreditNote,
                         TransactionEnum.Grant, TransactionEnum.ActivateAssetUnderCons);
-                case AssetExistingEnum.Zusatz_x0020_buchen:
-                    return Of(TransactionEnum.PostCapitalization, TransactionEnum.CreditNote, TransactionEnum.Grant, TransactionEnum.ActivateAssetUnderCons);
+                // the kinds a ledger entry is taken over as (by its kind and sign): additions,
+                // disposals of a closing, reductions, and what a credit note after a disposal is
                 case AssetExistingEnum.abgang:
+                    return Of(TransactionEnum.NewAddition, TransactionEnum.PartialAddition, TransactionEnum.PostCapitalization);
                 case AssetExistingEnum.abgang_x0020_Saldieren:
                     return Of(TransactionEnum.FullGoneOf, TransactionEnum.PartialGoneOf);
                 case AssetExistingEnum.Anteilsabgang:
+                    return Of(TransactionEnum.CreditNote, TransactionEnum.CreditNoteSplit, TransactionEnum.PartialGoneOf);
                 case AssetExistingEnum.Anteilsabgang_x0020_Saldieren:
-                    return Of(TransactionEnum.PartialGoneOf);
+                    return Of(TransactionEnum.CreditNote, TransactionEnum.CreditNoteSplit);
+                case AssetExistingEnum.Zusatz_x0020_buchen:
+                    return Of(TransactionEnum.CreditNote, TransactionEnum.FullGoneOf);
                 default:
                     return new TransactionEnumStringList(Enumerable.Range(0, Count).Select(GetEnum), this);
             }
@@ -111,7 +115,7 @@ namespace VAssetAccountingStringLists
         /// </summary>
         public TransactionEnumStringList GetPurchaseInvoiceStringList()
         {
-            return Of(TransactionEnum.NewAddition, TransactionEnum.ExistingAddition, TransactionEnum.PostCapitalization, TransactionEnum.CreditNote);
+            return Of(TransactionEnum.NewAddition, TransactionEnum.NewAdditionSplit, TransactionEnum.PartialAddition, TransactionEnum.PartialAdditionSplit, TransactionEnum.PostCapitalization);
         }
 
         private TransactionEnumStringList Of(params TransactionEnum[] kinds)

@@ -1,0 +1,129 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using AssetAccountingWrapper;
+using BaseWrapper;
+using NomledgerWrapper;
+using VAssetAccountingDialogs;
+using VarCom10;
+using VFixedAsset;
+using Xunit;
+
+namespace Tests
+{
+    public class FATransactionFromAccountingTests
+    {
+        private static TVFATransactionFromAccountingForm Open(Shell shell)
+        {
+            return shell.Open<TVFATransactionFromAccountingForm>("014 Fixed Asset Takeover");
+        }
+
+        private static VState Current(TVDocument form)
+        {
+            return form.GetDocumentController().GetState();
+        }
+
+        private static string[] Column(DataGridView grid, int col)
+        {
+            return grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[col].FormattedValue)).ToArray();
+        }
+
+        /// <summary>
+        /// A ledger entry on the asset account 0400 waiting for asset posting (as the accounting
+        /// module leaves it).
+        /// </summary>
+        internal static FATransactionFromAccounting Entry(Shell shell, string reference, int sequence, decimal amount, TransactionTypeEnum type = TransactionTypeEnum.PurchaseInvoice)
+        {
+            DateTime date = new DateTime(DateTime.Today.Year, 3, sequence);
+            FinancialYear year = DataStore.Current.Select<FinancialYear>(y => y.Code == DateTime.Today.Year.ToString()).SingleOrDefault();
+            if (year == null)
+            {
+                year = new FinancialYear { CompanyOid = shell.Company.ObjectID, Code = DateTime.Today.Year.ToString(), FromDate = new DateTime(DateTime.Today.Year, 1, 1), ToDate = new DateTime(DateTime.Today.Year, 12, 31) };
+                year.Commit();
+            }
+            FATransactionFromAccounting entry = new FATransactionFromAccounting
+            {
+                CompanyOid = shell.Company.ObjectID, TransactionType = type, NLTransactionType = type, DocumentDate = date, TransactionDate = date,
+                FinancialYear = year, ReferenceNumber = reference, SequenceNumber = sequence, ProcessId = 100 + sequence, Amount = amount, RemainingAmount = amount,
+                PostingText = "Invoice " + reference, OidNLTransaction = "NL-" + sequence,
+                AssetAccount = DataStore.Current.Select<NominalLedgerItemShort>(a => a.Code == "0400").Single(),
+            };
+            DataStore.Current.Commit(entry);
+            return entry;
+        }
+
+        /// <summary>
+        /// The user clicks a row of the list.
+        /// </summary>
+        private static void ClickRow(VGrid grid, int row)
+        {
+            grid.SelectRow(row);
+            FixedAssetTransactionTests.Tick(grid, 1, row);
+        }
+
+        private static FATransactionFromAccounting Stored(FATransactionFromAccounting entry)
+        {
+            return DataStore.Current.Get<FATransactionFromAccounting>(entry.ObjectID);
+        }
+
+        [Fact]
+        public void TheEntriesWaitingForAssetPostingAreListedAndFiltered()
+        {
+            using (Shell shell = new Shell())
+            {
+                AssetData.Setup(shell);
+                Entry(shell, "R-1", 1, 1000m);
+                Entry(shell, "R-2", 2, 2500m);
+                Entry(shell, "C-3", 3, -300m, TransactionTypeEnum.CR_NOTE);
+                TVFATransactionFromAccountingForm form = Open(shell);
+                Assert.IsType<FATransactionFromAccountingListState>(Current(form));
+                TVFATransactionFromAccountingListFrame frame = form.VFATransactionFromAccountingListFrame1;
+                Assert.Equal(new[] { "R-1", "R-2", "C-3" }, Column(frame.Grid, 6));
+                frame.ReferenceNoEdit.Text = "R-";
+                Shell.Choose(frame.ReferenceNoOperationComboBox, 2);
+                Assert.True(shell.Command("ReloadAction"));
+                Assert.Equal(new[] { "R-1", "R-2" }, Column(frame.Grid, 6));
+                frame.FromAmountNumberField.Text = "2000";
+                Shell.Leave(frame.FromAmountNumberField);
+                Assert.True(shell.Command("ReloadAction"));
+                Assert.Equal(new[] { "R-2" }, Column(frame.Grid, 6));
+                Assert.Empty(shell.Messages);
+            }
+        }
+
+        [Fact]
+        public void EntriesAreMarkedFinishedOrRejectedWithANote()
+        {
+            using (Shell shell = new Shell())
+            {
+                AssetData.Setup(shell);
+                FATransactionFromAccounting first = Entry(shell, "R-1", 1, 1000m);
+                FATransactionFromAccounting second = Entry(shell, "R-2", 2, 2500m);
+                TVFATransactionFromAccountingForm form = Open(shell);
+                TVFATransactionFromAccountingListFrame frame = form.VFATransactionFromAccountingListFrame1;
+                ClickRow(frame.Grid, 0);
+                Assert.True(frame.FinishedAction.Enabled);
+                Assert.True(frame.FinishedAction.DoExecute());
+                Assert.Equal(TransactionStatusEnum.PROCESSED, Stored(first).TransactionStatus);
+                Assert.Equal("Processed", Column(frame.Grid, 19)[0]);
+                Assert.False(frame.FinishedAction.Enabled);
+                Assert.False(frame.DeleteAction.Enabled);
+                ClickRow(frame.Grid, 1);
+                TVFATransactionFromAccountingNoteDlg.Responder = () => "Not an asset";
+                try
+                {
+                    Assert.True(shell.Command("DeleteAction"));
+                }
+                finally
+                {
+                    TVFATransactionFromAccountingNoteDlg.Responder = null;
+                }
+                Assert.True(Stored(second).Rejected);
+                Assert.Equal("Not an asset", Stored(second).Note);
+                Assert.True(shell.Command("ReloadAction"));
+                Assert.Equal(new[] { "R-1" }, Column(frame.Grid, 6));
+            }
+        }
+    }
+}
