@@ -179,6 +179,8 @@ namespace VFixedAsset
 		public override void Initialize()
 		{
 			BaseWrapper.VException ex = null;
+			// The asset an entry is posted to is chosen (or created) anew for each entry.
+			mFixedAsset = new AssetAccountingWrapper.FixedAsset();
 			mFrame.SetState(this);
 			mGrid.SetState(this);
 			// This runs before loading so that column 0 and the selection actions are already

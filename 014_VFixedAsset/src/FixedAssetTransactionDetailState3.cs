@@ -46,7 +46,7 @@ private  BooleanType mAdditionalGroupsActive;
 /// Builds the transaction lists and registers them for translation. If any step fails, the base is
 /// disposed before the exception is passed on.
 /// </summary>
-public FixedAssetTransactionDetailState3(TVFixedAssetTransactionDetailFrame3 frame, FATransactionFromAccountingController controller, DataSource<FixedAsset, FATransactionFromAccounting> dataSource):base(frame,  controller, dataSource, AssetExistingEnum.order)
+public FixedAssetTransactionDetailState3(TVFixedAssetTransactionDetailFrame3 frame, FATransactionFromAccountingController controller, DataSource<FixedAsset, FATransactionFromAccounting> dataSource):base(frame,  controller, dataSource, AssetExistingEnum.NEW_ADDITION_SPLIT)
 {
      mFrame = frame;
      mController = controller;

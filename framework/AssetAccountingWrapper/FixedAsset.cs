@@ -90,12 +90,15 @@ namespace AssetAccountingWrapper
 
         /// <summary>
         /// The group of an asset, the asset of a history entry; a VException when it does not exist.
+        /// An asset not placed yet (a new one, no group chosen) has an empty parent.
         /// </summary>
         [JsonIgnore]
         public FixedAsset Parent
         {
             get
             {
+                if (IsNew() && string.IsNullOrEmpty(FixedAssetShort.ParentOid))
+                    return mParent != null && mParent.IsNew() ? mParent : (mParent = new FixedAsset());
                 if (mParent == null || mParent.ObjectID != FixedAssetShort.ParentOid)
                     mParent = GetFixedAsset(FixedAssetShort.ParentOid);
                 return mParent;

@@ -93,6 +93,40 @@ namespace Tests
         }
 
         [Fact]
+        public void AnEntryIsPostedToAnAssetAndItsPostingsAreShown()
+        {
+            using (Shell shell = new Shell())
+            {
+                FixedAsset group = AssetData.Setup(shell);
+                FixedAsset asset = AssetData.Asset(group, "M-001", new DateTime(DateTime.Today.Year, 1, 10), 6000m);
+                FATransactionFromAccounting entry = Entry(shell, "R-1", 1, 1000m);
+                TVFATransactionFromAccountingForm form = Open(shell);
+                TVFATransactionFromAccountingListFrame list = form.VFATransactionFromAccountingListFrame1;
+                ClickRow(list.Grid, 0);
+                Assert.False(list.FATransactionsAction.Enabled);
+                Assert.True(shell.Command("DetailAction"));
+                Assert.IsType<FixedAssetTransactionDetailState3>(Current(form));
+                Assert.Empty(shell.Messages);
+                TVFixedAssetTransactionDetailFrame3 frame = form.VFixedAssetTransactionDetailFrame1_2;
+                Shell.Choose(frame.TransactionComboBox, frame.TransactionComboBox.Items.IndexOf("Post capitalization"));
+                Shell.Type(frame.CodeEditPanel, "M-001");
+                Assert.Equal("Asset M-001", frame.CodeShortEdit.Text);
+                FixedAssetTransactionTests.Tick(frame.DepreciationAreasGrid2, 1, 0);
+                FixedAssetTransactionTests.Edit(frame.DepreciationAreasGrid2, 3, 0, "1000");
+                Assert.True(shell.Command("SaveAction"));
+                Assert.Empty(shell.Messages);
+                Assert.IsType<FATransactionFromAccountingListState>(Current(form));
+                Assert.Equal(7000m, FixedAsset.GetFixedAsset(asset.ObjectID).FixedAssetData.FixedAssetAreasList[0].AcqusitionValue);
+                Assert.Equal(TransactionStatusEnum.PROCESSED, Stored(entry).TransactionStatus);
+                Assert.Equal(0m, Stored(entry).RemainingAmount);
+                ClickRow(list.Grid, 0);
+                Assert.True(list.FATransactionsAction.DoExecute());
+                Assert.IsType<FATransactionFromAccountingTransactionsState>(Current(form));
+                Assert.Equal(new[] { "M-001" }, Column(form.VFATransactionFromAccountingTransactionsFrame1.Grid, 0));
+            }
+        }
+
+        [Fact]
         public void EntriesAreMarkedFinishedOrRejectedWithANote()
         {
             using (Shell shell = new Shell())
