@@ -258,6 +258,60 @@ namespace AssetAccountingWrapper
         /// </summary>
         internal static void SetFixedAssetTransactions(FixedAsset asset, List<FixedAssetTransaction> transactions, FATransactionFromAccounting accTransaction, List<FixedAssetShort> subAssets, bool applyValues)
         {
+        PostOn(asset, transactions, accTransaction, subAssets, applyValues);
+        if (accTransaction != null)
+        PostSplits(asset, transactions, accTransaction);
+        }
+
+        /// <summary>
+        /// A ledger entry split over several assets: the postings given are those of the first
+        /// asset of the split; each further asset (an existing one, or a new one in the group of
+        /// its head row, under the code of its row) gets the same postings for its own amount and
+        /// quantity.
+        /// </summary>
+        private static void PostSplits(FixedAsset first, List<FixedAssetTransaction> transactions, FATransactionFromAccounting accTransaction)
+        {
+        List<FATransactionSplit> splits = accTransaction.FATransactionSplits ?? new List<FATransactionSplit>();
+        FATransactionSplit head = null, firstChild = null;
+        foreach (FATransactionSplit split in splits)
+        {
+        if (split.Type == SplitRowTypeEnum.head)
+        {
+        head = split;
+        continue;
+        }
+        if (firstChild == null)
+        {
+        firstChild = split;
+        continue;
+        }
+        FixedAsset target;
+        if (split.HasOidFixedAsset)
+        target = FixedAsset.GetFixedAsset(split.OidFixedAsset);
+        else
+        {
+        FixedAsset group = FixedAsset.GetFixedAsset(head != null && head.HasGroup ? head.Group.ObjectID : first.FixedAssetShort.ParentOid);
+        target = group.CreateAsset();
+        target.FixedAssetShort.Code = string.IsNullOrEmpty(split.Code) ? FixedAsset.GetNextCode(group) : split.Code.Trim();
+        target.FixedAssetShort.ShortNames.SetString(first.LocalizedShortName);
+        target.FixedAssetShort.FixedAssetShortData.AcquisitionDate = first.FixedAssetShort.FixedAssetShortData.AcquisitionDate;
+        target.Commit();
+        }
+        List<FixedAssetTransaction> postings = new List<FixedAssetTransaction>();
+        foreach (FixedAssetTransaction t in transactions)
+        {
+        FixedAssetTransaction posting = new FixedAssetTransaction(t) { ObjectID = null, CorrTransaction = null };
+        posting.Amount = firstChild.Amount == 0 ? split.Amount : DepreciationSchedule.Round(t.Amount * split.Amount / firstChild.Amount);
+        if (t.HasQuantityUnit) posting.Quantity = split.Quantity;
+        if (t.HasProcessingTime) posting.ProcessingTime = split.ProcessTime;
+        postings.Add(posting);
+        }
+        PostOn(target, postings, accTransaction, null, true);
+        }
+        }
+
+        private static void PostOn(FixedAsset asset, List<FixedAssetTransaction> transactions, FATransactionFromAccounting accTransaction, List<FixedAssetShort> subAssets, bool applyValues)
+        {
         if (asset == null || asset.IsNew())
         throw new VException("AssetAccounting", "The fixed asset must be stored before it is posted on.", 0);
         int number = DataStore.Current.Select<FixedAssetTransaction>(t => t.CompanyOid == asset.CompanyOid).Select(t => t.TransactionNumber).DefaultIfEmpty(0).Max();

@@ -127,6 +127,40 @@ namespace Tests
         }
 
         [Fact]
+        public void AnEntryIsSplitOverSeveralAssets()
+        {
+            using (Shell shell = new Shell())
+            {
+                FixedAsset group = AssetData.Setup(shell);
+                FixedAsset first = AssetData.Asset(group, "M-001", new DateTime(DateTime.Today.Year, 1, 10), 0m);
+                FixedAsset second = AssetData.Asset(group, "M-002", new DateTime(DateTime.Today.Year, 1, 10), 0m);
+                FATransactionFromAccounting entry = Entry(shell, "R-1", 1, 3000m);
+                TVFATransactionFromAccountingForm form = Open(shell);
+                ClickRow(form.VFATransactionFromAccountingListFrame1.Grid, 0);
+                Assert.True(shell.Command("DetailAction"));
+                TVFixedAssetTransactionDetailFrame3 frame = form.VFixedAssetTransactionDetailFrame1_2;
+                Shell.Choose(frame.TransactionComboBox, frame.TransactionComboBox.Items.IndexOf("Partial addition split"));
+                VGrid split = frame.SplitGrid;
+                Assert.Equal(3, split.RowCount);
+                Assert.Equal(1500m, split.GetCellValueAsFixed(9, 2).ToDecimal());
+                foreach (int row in new[] { 1, 2 })
+                {
+                    string code = "M-00" + row;
+                    TVSelectListForm.Responder = (title, rows) => rows.FindIndex(r => r[0] == code);
+                    typeof(DataGridView).GetMethod("OnCellDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(split, new object[] { new DataGridViewCellEventArgs(3, row) });
+                    Assert.Equal(code, split.GetCellValueAsString(3, row));
+                }
+                Assert.True(shell.Command("SaveAction"));
+                Assert.Empty(shell.Messages);
+                Assert.Equal(1500m, FixedAsset.GetFixedAsset(first.ObjectID).FixedAssetData.FixedAssetAreasList[0].AcqusitionValue);
+                Assert.Equal(1500m, FixedAsset.GetFixedAsset(second.ObjectID).FixedAssetData.FixedAssetAreasList[0].AcqusitionValue);
+                Assert.Equal(TransactionStatusEnum.PROCESSED, Stored(entry).TransactionStatus);
+                Assert.Equal(2, FixedAssetTransaction.GetTransactionsForTransactionFromAccounting(entry.ObjectID, shell.Company.ObjectID).Count);
+            }
+        }
+
+        [Fact]
         public void EntriesAreMarkedFinishedOrRejectedWithANote()
         {
             using (Shell shell = new Shell())
