@@ -682,7 +682,7 @@ namespace VFixedAsset
                 if (mFrame.DocumentDateField.GetVDate().IsEmpty())
                 {
                     // An empty document date is replaced with a new VDate before the year check.
-                    mFrame.DocumentDateField.SetDate(new BaseWrapper.VDate());
+                    mFrame.DocumentDateField.SetDate(new BaseWrapper.VDate(System.DateTime.Today));
                 }
                 CheckDateForCorrectFY(mFrame.DocumentDateField);
                 mStateHelper.SetDate(mFrame.DocumentDateField.GetVDate());

@@ -261,7 +261,7 @@ namespace VFixedAsset
 				}
 				if (isEmpty) {
 					{
-						VDate emptyDate = new VDate();
+						VDate emptyDate = new VDate(DateTime.Today);
 						try {
 							mFrame.VTransactionReferencePanel_1.SetDocumentDate(emptyDate);
 						}

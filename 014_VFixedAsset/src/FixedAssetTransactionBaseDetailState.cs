@@ -311,9 +311,9 @@ public abstract class FixedAssetTransactionBaseDetailState<FRAME_T> : VNewDetail
 
         try
         {
-            // A new VDate is taken as today's date; the helper is given it before the year lookup,
+            // Today is taken; the helper is given it before the year lookup,
             // which uses this date.
-            using (VDate vdate = new VDate())
+            using (VDate vdate = new VDate(DateTime.Today))
             {
                 vDate = vdate;
                 mStateHelper.SetDate(vDate);

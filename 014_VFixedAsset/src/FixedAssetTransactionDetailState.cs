@@ -2901,7 +2901,7 @@ namespace VFixedAsset
 
             if (isEmpty)
             {
-                using (VDate newDate = new VDate())
+                using (VDate newDate = new VDate(DateTime.Today))
                 {
                     mFrame.VTransactionReferencePanel_1.SetDocumentDate(newDate);
                 }

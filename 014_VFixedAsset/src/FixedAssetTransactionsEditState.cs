@@ -868,7 +868,7 @@ namespace VFixedAsset
 
 			if (isEmpty)
 			{
-				using (date = new VDate())
+				using (date = new VDate(DateTime.Today))
 				{
 					mFrame.VTransactionReferencePanel_1.SetDocumentDate(date);
 				}

@@ -69,11 +69,7 @@ namespace VFixedAsset
             {
                 return;
             }
-            List<FixedAssetTransaction> selected = this.GetSelectedMultiTransferBos();
-            List<FATransactionMultiTransfer> transfers = selected
-                .GroupBy(t => t.DepreciationAreaShort.ObjectID)
-                .Select(g => new FATransactionMultiTransfer { DepreciationAreaShort = g.First().DepreciationAreaShort, Transactions = g.ToList(), Amount = g.Sum(t => t.Amount) })
-                .ToList();
+            List<FATransactionMultiTransfer> transfers = this.GetMultiTransfers(this.GetSelectedMultiTransferBos());
             try
             {
                 using (TVMultiTransferDialog dialog = new TVMultiTransferDialog(this.mStateHelper.GetCompanyShort(), this.mFixedAsset, transfers))
@@ -93,6 +89,25 @@ namespace VFixedAsset
             this.ResetMultiTransfer();
             this.Reload();
             this.mDocumentController.UpdateActions();
+        }
+
+        /// <summary>
+        /// The ticked invoice postings (of the area shown) and their postings in the other areas
+        /// (the same invoice: kind, sequence and reference number), per area of the company.
+        /// </summary>
+        public List<FATransactionMultiTransfer> GetMultiTransfers(List<FixedAssetTransaction> selected)
+        {
+            List<FixedAssetTransaction> postings = FixedAssetTransaction.GetTransactionsOfAsset(this.mFixedAsset.ObjectID)
+                .Where(t => !t.IsCanceled && !t.IsCancellation && selected.Any(s => s.TransactionType == t.TransactionType && s.SequenceNumber == t.SequenceNumber && s.ReferenceNumber == t.ReferenceNumber))
+                .ToList();
+            List<FATransactionMultiTransfer> transfers = new List<FATransactionMultiTransfer>();
+            for (int i = 0; i < this.mDepreciationAreaStringList.Count; i++)
+            {
+                DepreciationAreaShort area = this.mDepreciationAreaStringList.GetObject(ref i).DepreciationAreaShortObject;
+                List<FixedAssetTransaction> inArea = postings.Where(t => t.DepreciationAreaShort.ObjectID == area.ObjectID).ToList();
+                transfers.Add(new FATransactionMultiTransfer { DepreciationAreaShort = area, Transactions = inArea, Amount = inArea.Sum(t => t.Amount) });
+            }
+            return transfers;
         }
     }
 }

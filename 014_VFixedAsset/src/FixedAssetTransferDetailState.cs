@@ -463,7 +463,7 @@ namespace VFixedAsset {
 				// An empty document date is replaced by a fresh VDate before the financial-year
 				// check, so that check always gets a date.
 				if (lDocDate_IsEmpty) {
-					using (docDate = new BaseWrapper.VDate()) {
+					using (docDate = new BaseWrapper.VDate(System.DateTime.Today)) {
 						mFrame.VTransactionReferencePanel_1.SetDocumentDate(docDate);
 					}
 				}

@@ -256,7 +256,7 @@ namespace VFixedAsset{
 				// follow.
 				if (isEmpty)
 				{
-					using (VDate date = new VDate())
+					using (VDate date = new VDate(DateTime.Today))
 					{
 						this.mFrame.VTransactionReferencePanel_1.SetDocumentDate(date);
 					}

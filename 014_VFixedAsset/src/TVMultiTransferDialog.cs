@@ -102,7 +102,7 @@ namespace VFixedAsset
         {
           // arrange vassetaccountingstate
           mStateHelper = new VAssetaccountingStateHelper();
-          VDate initialDate = new VDate();
+          VDate initialDate = new VDate(DateTime.Today);
           try
           {
             mStateHelper.SetDate(initialDate);

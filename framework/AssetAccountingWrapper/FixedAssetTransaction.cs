@@ -352,9 +352,12 @@ namespace AssetAccountingWrapper
         Apply(asset, area, t);
         t.ObjectID = null;
         DataStore.Current.Commit(t);
-        if (original == null && IsRepost(t.TransactionType) && t.Amount < 0 && t.HasFixedAssetTransferTo && t.FixedAssetTransferTo.ObjectID != asset.ObjectID)
+        // what leaves this asset for another (a repost, the disposal of a multi-transfer) goes
+        // into that asset (a multi-transfer as its transfer)
+        if (original == null && (IsRepost(t.TransactionType) || t.TransactionType == TransactionEnum.Disposal) && t.Amount < 0 && t.HasFixedAssetTransferTo && t.FixedAssetTransferTo.ObjectID != asset.ObjectID)
         {
         FixedAssetTransaction counter = new FixedAssetTransaction(t) { ObjectID = null, Amount = -t.Amount, Quantity = -t.Quantity, CorrTransaction = new FixedAssetTransaction(t) { CorrTransaction = null } };
+        if (t.TransactionType == TransactionEnum.Disposal) counter.TransactionType = TransactionEnum.MULTITRANSFERFA;
         counterPostings.Add(counter);
         }
         DepreciationArea depreciationArea = DataStore.Current.Get<DepreciationArea>(t.DepreciationAreaShort.ObjectID);

@@ -502,6 +502,51 @@ namespace Tests
         }
 
         [Fact]
+        public void InvoicesOfAnAssetUnderConstructionAreMultiTransferredBehindTheLicence()
+        {
+            using (Shell shell = new Shell())
+            {
+                FixedAsset group = AssetData.Setup(shell);
+                FixedAsset construction = AssetData.Node(shell, "AUC", "Under construction", FolderEnum.GROUP, group.FixedAssetShort.ParentOid);
+                construction.GroupSpecificData.FixedAssetGroupAreasList.Add(new FixedAssetGroupArea { DepreciationAreaOid = "AREA1", Status = StatusEnum.UNDERCONSTRUCTION });
+                construction.Commit();
+                FixedAsset building = AssetData.Asset(construction, "B-001", new DateTime(DateTime.Today.Year, 1, 10), 0m);
+                FixedAsset target = AssetData.Asset(group, "M-001", new DateTime(DateTime.Today.Year, 1, 10), 0m);
+                Post(shell, building, TransactionEnum.AP_INVOICE, new DateTime(DateTime.Today.Year, 2, 1), 4000m, "I-1");
+                Post(shell, building, TransactionEnum.AP_INVOICE, new DateTime(DateTime.Today.Year, 2, 2), 6000m, "I-2");
+                TVFixedAssetTransactionsForm form = OpenWith(shell, "B-001");
+                TVFixedAssetTransactionsFrame frame = form.VFixedAssetTransactionsFrame1_2;
+                Assert.False(frame.MultiTransferAction.Visible);
+                Assert.False(frame.Grid.Columns[0].Visible);
+                Assert.False(frame.HideBalancedCheckBox.Visible);
+                // behind the licence check: the transfer of both invoices to M-001
+                FixedAssetTransactionsState state = (FixedAssetTransactionsState)Current(form);
+                List<FATransactionMultiTransfer> transfers = state.GetMultiTransfers(FixedAssetTransaction.GetTransactionsOfAsset(building.ObjectID).Take(1).ToList());
+                Assert.Equal(new[] { 4000m }, transfers.Select(t => t.Amount));
+                transfers = state.GetMultiTransfers(FixedAssetTransaction.GetTransactionsOfAsset(building.ObjectID));
+                using (TVMultiTransferDialog dialog = new TVMultiTransferDialog(shell.Company, FixedAsset.GetFixedAsset(building.ObjectID), transfers))
+                {
+                    WithDialog<TVMultiTransferDialog>(d =>
+                    {
+                        d.PostingtextEdit.Text = "Building finished";
+                        Shell.Leave(d.PostingtextEdit);
+                        Shell.Type(d.ToEditPanel, "M-001");
+                        d.OkButton.PerformClick();
+                    }, () => Assert.Equal(DialogResult.OK, dialog.ShowDialog()));
+                    FixedAssetTransaction.SetFixedAssetTransactions(dialog.GetFromFixedAsset(), dialog.GetTransferTransactions(), null, null);
+                }
+                Assert.Equal(0m, Area(building).AcqusitionValue);
+                Assert.Equal(10000m, Area(target).AcqusitionValue);
+                Assert.All(FixedAssetTransaction.GetTransactionsOfAsset(target.ObjectID), t => Assert.Equal(TransactionEnum.MULTITRANSFERFA, t.TransactionType));
+                Assert.True(shell.Command("ReloadAction"));
+                Assert.Equal(4, frame.Grid.RowCount);
+                frame.HideBalancedCheckBox.Checked = true;
+                Assert.True(shell.Command("ReloadAction"));
+                Assert.Empty(Column(frame.Grid, 4).Where(c => c != ""));
+            }
+        }
+
+        [Fact]
         public void AnAssetIsPickedAndItsTransactionsListed()
         {
             using (Shell shell = new Shell())
