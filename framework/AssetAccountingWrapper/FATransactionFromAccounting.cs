@@ -103,8 +103,10 @@ namespace AssetAccountingWrapper
         public void Book(decimal amount)
         {
         FATransactionFromAccounting stored = DataStore.Current.Get<FATransactionFromAccounting>(ObjectID) ?? this;
+        decimal before = stored.RemainingAmount;
         stored.RemainingAmount -= amount;
-        if (stored.RemainingAmount <= 0)
+        // nothing left (a credit note remains negative until it is used up)
+        if (stored.RemainingAmount == 0 || Math.Sign(stored.RemainingAmount) != Math.Sign(before))
         {
         stored.RemainingAmount = 0;
         stored.TransactionStatus = TransactionStatusEnum.PROCESSED;

@@ -161,6 +161,38 @@ namespace Tests
         }
 
         [Fact]
+        public void SeveralEntriesAreAllocatedToOneAssetBehindTheLicence()
+        {
+            using (Shell shell = new Shell())
+            {
+                FixedAsset group = AssetData.Setup(shell);
+                FixedAsset asset = AssetData.Asset(group, "M-001", new DateTime(DateTime.Today.Year, 1, 10), 6000m);
+                List<FATransactionFromAccounting> entries = new List<FATransactionFromAccounting> { Entry(shell, "R-1", 1, 1000m), Entry(shell, "C-2", 2, -400m, TransactionTypeEnum.CR_NOTE) };
+                TVFATransactionFromAccountingForm form = Open(shell);
+                TVFATransactionFromAccountingListFrame frame = form.VFATransactionFromAccountingListFrame1;
+                Assert.False(frame.MultiallocationAction.Visible);
+                Assert.False(frame.Grid.Columns[0].Visible);
+                // behind the licence check: both entries to M-001
+                List<MultiSelection> selections = new List<MultiSelection>();
+                List<FATransactionAccumAmount> amounts = FATransactionFromAccounting.GetAccumulatedAmounts(entries, shell.Company.ObjectID);
+                Assert.Equal(600m, amounts.Single().Amount);
+                using (TVMultiallocationDialog dialog = new TVMultiallocationDialog(shell.Company, amounts, entries, selections))
+                {
+                    FixedAssetTransactionTests.WithDialog<TVMultiallocationDialog>(d =>
+                    {
+                        d.PostingtextEdit.Text = "Machine parts";
+                        Shell.Type(d.CodeEditPanel, "M-001");
+                        d.OkButton.PerformClick();
+                    }, () => Assert.Equal(DialogResult.OK, dialog.ShowDialog()));
+                    foreach (MultiSelection selection in dialog.GetMultiSelections())
+                        FixedAssetTransaction.SetFixedAssetTransactions(dialog.GetFixedAsset(), selection.Transactions, selection.AccTransaction, null);
+                }
+                Assert.Equal(6600m, FixedAsset.GetFixedAsset(asset.ObjectID).FixedAssetData.FixedAssetAreasList[0].AcqusitionValue);
+                Assert.All(entries, e => Assert.Equal(TransactionStatusEnum.PROCESSED, Stored(e).TransactionStatus));
+            }
+        }
+
+        [Fact]
         public void EntriesAreMarkedFinishedOrRejectedWithANote()
         {
             using (Shell shell = new Shell())
