@@ -193,6 +193,29 @@ namespace Tests
         }
 
         [Fact]
+        public void ThePostingDocumentIsAnotherModuleAndTheLicenceInformationIsShown()
+        {
+            using (Shell shell = new Shell())
+            {
+                AssetData.Setup(shell);
+                Entry(shell, "R-1", 1, 1000m);
+                TVFATransactionFromAccountingForm form = Open(shell);
+                TVFATransactionFromAccountingListFrame frame = form.VFATransactionFromAccountingListFrame1;
+                ClickRow(frame.Grid, 0);
+                Assert.True(frame.ShowAccountingTransAction.DoExecute());
+                Assert.Equal(new[] { "The module VInvoiceOrCreditNoteTransaction.bpl is not installed." }, shell.Messages);
+                // the archive needs its own licence; behind the check it is another module
+                Assert.False(form.ActionCallNativeArchive.Enabled);
+                form.mFATransactionFromAccountingListState.JumpToArchive();
+                Assert.Equal("The module VArchive.bpl is not installed.", shell.Messages.Last());
+                bool shown = false;
+                FixedAssetTransactionTests.WithDialog<TVShowLicenseInfo>(d => { shown = true; d.Close(); },
+                    () => Assert.True(NetHelpers.FindActionByName(form, "ShowLicenseInfoAction").DoExecute()));
+                Assert.True(shown);
+            }
+        }
+
+        [Fact]
         public void EntriesAreMarkedFinishedOrRejectedWithANote()
         {
             using (Shell shell = new Shell())

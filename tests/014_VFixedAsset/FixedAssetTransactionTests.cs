@@ -547,6 +547,25 @@ namespace Tests
         }
 
         [Fact]
+        public void TheSpecialReserveAndTheArchiveAreOtherModules()
+        {
+            using (Shell shell = new Shell())
+            {
+                FixedAsset group = AssetData.Setup(shell);
+                FixedAsset asset = AssetData.Asset(group, "M-001", new DateTime(DateTime.Today.Year, 1, 10), 0m);
+                Post(shell, asset, TransactionEnum.AP_INVOICE, new DateTime(DateTime.Today.Year, 2, 1), 4000m, "I-1");
+                TVFixedAssetTransactionsForm form = OpenWith(shell, "M-001");
+                Assert.True(form.OpenSpecResAction.DoExecute());
+                Assert.Equal(new[] { "The module VSpecialReserve.bpl is not installed." }, shell.Messages);
+                form.VFixedAssetTransactionsFrame1_2.Grid.SelectRow(0);
+                Assert.False(form.ActionCallNativeArchive.Enabled);
+                // behind the licence check
+                ((FixedAssetTransactionsState)Current(form)).JumpToArchive();
+                Assert.Equal("The module VArchive.bpl is not installed.", shell.Messages.Last());
+            }
+        }
+
+        [Fact]
         public void AnAssetIsPickedAndItsTransactionsListed()
         {
             using (Shell shell = new Shell())
