@@ -43,7 +43,7 @@ namespace Tests
             new DepreciationArea { ObjectID = "AREA1", CompanyOid = company, Code = "01", Name = "Balance sheet", Currency = euro, BelongsToBalanceSheet = true }.Commit();
             new CalculationMethod { ObjectID = "LIN", CompanyOid = company, Code = "LIN", Shortname = "Linear", MethodType = MethodTypeEnum.DEPRECIATION, DepreciationType = DepreciationTypeEnum.Linear, BaseForCalc = BaseCalcEnum.Acquisition, DepreciationSpecificData = new DepreciationMethodData() }.Commit();
             new CalculationMethod { ObjectID = "PERF", CompanyOid = company, Code = "PERF", Shortname = "Performance", MethodType = MethodTypeEnum.DEPRECIATION, DepreciationType = DepreciationTypeEnum.Performance, BaseForCalc = BaseCalcEnum.Acquisition, DepreciationSpecificData = new DepreciationMethodData() }.Commit();
-            new CalculationMethod { ObjectID = "DEG", CompanyOid = company, Code = "DEG", Shortname = "Declining", MethodType = MethodTypeEnum.DEPRECIATION, DepreciationType = DepreciationTypeEnum.DegressWithLinear, BaseForCalc = BaseCalcEnum.NetBook, DepreciationSpecificData = new DepreciationMethodData { Percentage = 25 } }.Commit();
+            new CalculationMethod { ObjectID = "DEG", CompanyOid = company, Code = "DEG", Shortname = "Declining", MethodType = MethodTypeEnum.DEPRECIATION, DepreciationType = DepreciationTypeEnum.DegressWithLinear, BaseForCalc = BaseCalcEnum.NetBook, DepreciationSpecificData = new DepreciationMethodData { Percentage = 2 } }.Commit();
             FixedAsset folder = Node(shell, "ALL", "All assets", FolderEnum.FOLDER, "");
             FixedAsset group = Node(shell, "MACH", "Machines", FolderEnum.GROUP, folder.ObjectID);
             group.GroupSpecificData.FixedAssetGroupAreasList.Add(new FixedAssetGroupArea
@@ -562,6 +562,8 @@ namespace Tests
             }
         }
     
+        // The pictures are PNG files under a name Mono's file dialog makes no thumbnails of: its
+        // thumbnail thread can outlive the closed dialog and end the test process.
         private static string Picture(Shell shell, string name, Color color)
         {
             string file = Path.Combine(shell.Folder, name);
@@ -585,15 +587,15 @@ namespace Tests
                 Assert.True(form.ShowPicturesAction.DoExecute());
                 ShowPicturesState state = Assert.IsType<ShowPicturesState>(Current(form));
                 TVShowPicturesFrame frame = form.VShowPicturesFrame1;
-                WhenFileDialog(Picture(shell, "front.png", Color.Red));
+                WhenFileDialog(Picture(shell, "front.pic", Color.Red));
                 Assert.True(frame.LoadPictureAction.DoExecute());
                 Application.DoEvents();
-                WhenFileDialog(Picture(shell, "back.png", Color.Blue));
+                WhenFileDialog(Picture(shell, "back.pic", Color.Blue));
                 Assert.True(frame.LoadPictureAction.DoExecute());
                 Application.DoEvents();
                 Assert.Equal(2, frame.PictureGrid.GetRowCount());
                 Assert.True(shell.Command("SaveAction"));
-                Assert.Equal(new[] { "front.png", "back.png" }, FixedAssetAttachment.GetFixedAssetAttachments(asset.ObjectID, AttachmentEnum.attachmentPicture).Select(a => a.AttachmentFilename));
+                Assert.Equal(new[] { "front.pic", "back.pic" }, FixedAssetAttachment.GetFixedAssetAttachments(asset.ObjectID, AttachmentEnum.attachmentPicture).Select(a => a.AttachmentFilename));
 
                 state.StartDiaShow();
                 Assert.Equal(Color.Black, frame.PictureScrollBox.BackColor);
@@ -769,6 +771,45 @@ namespace Tests
                 Assert.Equal(1, form.VFixedAssetListFrame1.TreeView.GetNodeCount(true));
                 Assert.Empty(Column(form.VFixedAssetListFrame1.Grid, 0).Where(c => c.Length > 0));
                 Assert.Empty(shell.Messages);
+            }
+        }
+    
+        /// <summary>
+        /// The user picks item text in the combo editor of the cell.
+        /// </summary>
+        private static void ChooseInCell(VGrid grid, int col, int row, string text)
+        {
+            // As a user does: the grid has a cell, the click moves to another one.
+            grid.CurrentCell = grid.Rows[row == 0 ? 1 : 0].Cells[col];
+            grid.CurrentCell = grid.Rows[row].Cells[col];
+            grid.BeginEdit(false);
+            Application.DoEvents();
+            ComboBox combo = grid.ComboEditor;
+            Assert.NotNull(combo);
+            grid.CommitComboEditor(combo.Items.IndexOf(text));
+            Application.DoEvents();
+        }
+
+        [Fact]
+        public void TheDepreciationOfAnAreaIsChangedInTheDetail()
+        {
+            using (Shell shell = new Shell())
+            {
+                FixedAsset group = AssetData.Setup(shell);
+                FixedAsset asset = AssetData.Asset(group, "M-001", new DateTime(DateTime.Today.Year, 2, 10), 6000m);
+                TVFixedAssetForm form = OpenOnAsset(shell, "MACH");
+                Assert.True(shell.Command("DetailAction"));
+                VAssetaccountingComponents.DepreciationGrid grid = form.VFixedAssetDetailFrame1_0.DepreciationGrid;
+                Assert.Equal("LIN", grid.GetDeprMethod(0));
+                ChooseInCell(grid, 0, (int)VAssetaccountingComponents.DepreciationGrid.Row.DeprMethod, "DEG");
+                Assert.Equal("DEG", grid.GetDeprMethod(0));
+                // A declining method multiplies the straight-line rate (5 years: 20 %) by its factor 2.
+                Assert.Equal(40m, grid.GetCellValueAsFixed(0, (int)VAssetaccountingComponents.DepreciationGrid.Row.DeprPercent).ToDecimal());
+                Assert.True(shell.Command("SaveAction"));
+                Assert.Empty(shell.Messages);
+                FixedAssetGroupArea area = FixedAsset.GetFixedAsset(asset.ObjectID).FixedAssetData.FixedAssetAreasList[0].FixedAssetGroupArea;
+                Assert.Equal("DEG", area.DepreciationMethodOid);
+                Assert.Equal(40m, area.DepreciationPercent);
             }
         }
     }
