@@ -31,6 +31,7 @@ namespace Enterprise
             new Entry("002 Firma - Zuordnung ZVK", "VAssignmentPCompanyZVK.bpl", () => new VAssignmentPCompanyZVK.TVAssignmentPCompanyZVKForm()),
             new Entry("003 Bank Statement Import", "VBankStatementImport.bpl", () => new VBankStatementImport.TVBankStatementImportForm()),
             new Entry("005 Cost Centres", "VCostCentreBase.bpl", () => new VCostCentreBase.TVCostCentreBaseForm()),
+            new Entry("006 Costing Reports", "VCostingReports.bpl", () => new VCostingReports.TVCostingReportsForm()),
             new Entry("009 Mitarbeiter - Steuer-Vorträge", "VEECarriedForwardOfEntry.bpl", () => new VEECarriedForwardOfEntry.TVEECarriedForwardOfEntryForm()),
             new Entry("017 Representatives", "WeltaTo.bpl", () => new WeltaTo.TWeltaToForm()),
         };

@@ -23,7 +23,7 @@ namespace VCostingReports
     /// through arrays of nine, where index 0 is column 1. The mPresetColumns list holds one entry
     /// per visible column, so its count matches the number-of-columns selection.
     /// </summary>
-    public class CostingReportsDetailState : VNewDetailState<CostingReportPreset, EmptyData>, ExtendedAnalysisCodeSelectionStateInterface
+    public partial class CostingReportsDetailState : VNewDetailState<CostingReportPreset, EmptyData>, ExtendedAnalysisCodeSelectionStateInterface
     {
         #region Inhalt
 
@@ -1266,7 +1266,7 @@ namespace VCostingReports
         public void PrintAReport()
         {
             // Prints directly without the scheduler, to no file.
-            GetPrintHelper().ChangeReportExportFormat(ReportExportFormatEnum.FROM_MAGROWSOFT);
+            GetPrintHelper().ChangeReportExportFormat(ReportExportFormatEnum.Pdf);
             GetPrintHelper().SetFileName("");
 
             PrintWithoutScheduler();
@@ -1493,9 +1493,9 @@ namespace VCostingReports
         {
             bool ret;
 
-            // The tab index is compared with fixed values 3 to 5. On those pages deleting is
+            // The selected page is compared with fixed values 3 to 5. On those pages deleting is
             // refused.
-            if((mFrame.VPageControl1.TabIndex == 3) || (mFrame.VPageControl1.TabIndex == 4) || (mFrame.VPageControl1.TabIndex == 5))
+            if((mFrame.VPageControl1.ActivePageIndex == 3) || (mFrame.VPageControl1.ActivePageIndex == 4) || (mFrame.VPageControl1.ActivePageIndex == 5))
                 // only cost centre and unit selection has no position delete
                 ret = false;
             else
@@ -2425,7 +2425,7 @@ namespace VCostingReports
             // AddCostCentreAction.
             if (PlausiAddCCOrGroup())
             {
-                mCCGrpGridFunctions.AddFromDialog(mSync, HierarchyTypeEnum.COST_CENTRE);
+                mCCGrpGridFunctions.AddFromDialog(mSync, HierarchyTypeEnum.CostCentre);
 
                 #region Speichern Aktiviert
 
@@ -2497,7 +2497,7 @@ namespace VCostingReports
             if (PlausiAddCUOrGroup())
             {
 
-                mCUGrpGridFunctions.AddFromDialog(mSync, HierarchyTypeEnum.COST_UNIT);
+                mCUGrpGridFunctions.AddFromDialog(mSync, HierarchyTypeEnum.CostUnit);
 
                 #region Speichern Aktiviert
 

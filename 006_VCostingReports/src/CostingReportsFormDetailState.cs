@@ -3,20 +3,15 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using ActionListProvider;
-using AdministrationWrapper;
 using BaseWrapper;
 using BasicCostingWrapper;
 using CostingDialogs;
-using CostingEdit;
-using CostingHelpers;
 using CostingStringLists;
 using VarCom10;
 using VCostingHelper;
 using VFrameworkDialogs;
 using VUserAdministration;
 using VWE.Framework;
-using XLSExporter;
 
 
 namespace VCostingReports
@@ -383,17 +378,17 @@ namespace VCostingReports
 				case 5:     // Sum- / Stat- / Stand- / Reference Column
 				case 6:     // Sum- / Stat- / Stand- / Reference Column 2
 				case 7:     // Sum- / Stat- / Stand- / Reference Column 3
-					Format = VFormatType.Double;
+					Format = VFormatType.Numeric;
 					DecimalPlaces = 0;
 					break;
 
 				case 11:		// Faktor
-					Format = VFormatType.Double;
+					Format = VFormatType.Numeric;
 					DecimalPlaces = 2;
 					break;
 
 				case 14:
-					Format = VFormatType.Double;
+					Format = VFormatType.Numeric;
 					DecimalPlaces = 2;
 					break;
 

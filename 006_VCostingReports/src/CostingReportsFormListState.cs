@@ -5,8 +5,6 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using System.Data;
 using BaseWrapper;
-using ForwardSoftware.Windows.Forms.SharedImageLists;
-using AdministrationWrapper;
 using VarCom10;
 using BasicCostingWrapper;
 using CostingStringLists;
@@ -34,6 +32,22 @@ namespace VCostingReports
 		
 		private CostingReportFormRepTypeStringList mCostingReportFormRepTypeStringList = null;
 		
+		public CostingReportsFormListState(TVCostingReportsFormListFrame frame, CostingReportsController controller) : base(controller)
+		{
+			mFrame = frame;
+			mController = controller;
+			mGrid = frame.Grid;
+			mStateHelper = new VCostingStateHelper();
+			mCostingReportFormRepTypeStringList = new CostingReportFormRepTypeStringList();
+			mTVCostingReportsCopyForm = new TVCostingReportsCopyForm(controller);
+			mMessages = new TTntStringList();
+			mMessages.Add("There is no report scheme yet. Please create one.");	// [ 0 ]
+			mMessages.Add("All cost types");									// [ 1 ]
+			mMessages.Add("Please choose a hierarchy to copy to.");				// [ 2 ]
+			GetTranslator().Register(mCostingReportFormRepTypeStringList, "CostingReportFormRepTypeStringList");
+			GetTranslator().Register(mMessages, "TStringList");
+		}
+
 		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
 		    if (!disposing)
@@ -184,6 +198,15 @@ namespace VCostingReports
 			{
 				this.mDocumentController.SetState(this.GetState(VarCom10.StateNavigation.NEXT_STATE));
 			}
+		}
+		
+		public override CostingReportForm CreateImpl()
+		{
+			CostingReportForm form = new CostingReportForm();
+			CostingReportFormShort header = form.CostingReportFormShort;
+			header.OidCompany = this.mDocumentController.GetCurrentCompany().ObjectID;
+			form.CostingReportFormShort = header;
+			return form;
 		}
 		
 		public void CalledFromList()

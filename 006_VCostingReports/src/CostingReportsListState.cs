@@ -2,21 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using System.Windows.Forms;
-using ForwardSoftware.Windows.Forms.SharedImageLists;
-using VarCom;
-using VarCom.Popups;
 using VarCom10;
-using ActionListProvider;
-using AdministrationWrapper;
-using VarCom.VDomGuiFactory;
-using VarCom.Event.EventView;
-using VarCom.Forms.VTreeListForm;
 using CostingStringLists;
 using BasicCostingWrapper;
 using BaseWrapper;
-using VarCom.Log;
 using VCostingHelper;
-using VCostingEditBaseDialogs;
 using VUserAdministration;
 
 namespace VCostingReports {
@@ -28,6 +18,16 @@ namespace VCostingReports {
     private VCostingStateHelper mStateHelper;
     private bool mSchemesExist;
     CostingReportTypeStringList mCostingReportTypeStringList;
+
+    public CostingReportsListState(TVCostingReportsListFrame frame, CostingReportsController controller) : base(controller) {
+      mFrame = frame;
+      mController = controller;
+      mGrid = frame.Grid;
+      mStateHelper = new VCostingStateHelper();
+      mCostingReportTypeStringList = new CostingReportTypeStringList();
+      GetTranslator().Register(mCostingReportTypeStringList, "CostingReportTypeStringList");
+      SetPrintHelper(new VPrintHelper(this, controller));
+    }
 
     protected override void Dispose(bool disposing) {
       if(disposing) {
@@ -172,11 +172,15 @@ namespace VCostingReports {
       return active;
     }
 
+    public override CostingReportPreset CreateImpl() {
+      return new CostingReportPreset { OidCompany = mDocumentController.GetCurrentCompany().ObjectID };
+    }
+
     public override void DoCreate() {
       base.DoCreate();
       // The creator is stamped with the current user right after the base creates and selects the
       // preset.
-      GetSelected().Creator = Varial.Instance().GetUserID();
+      GetSelected().Creator = Priravio.Instance().GetUserID();
       if(IsCurrentState()) mDocumentController.SetState(GetState(StateNavigation.NEXT_STATE));
     }
 

@@ -1,3 +1,5 @@
+using VarCom10;
+
 namespace VCostingReports
 {
 	public class TSelectCostTypeDlgForm : VarCom10.TVForm
@@ -244,7 +246,7 @@ namespace VCostingReports
 			returnGetSelectedRowIndexResult = -1;
 			for (i = 0; i < mSelectedBos.Count; ++i)
 			{
-				if (((BaseWrapper.__n941b321bfd091fc118a22461)(mSelectedBos[i])).IsEqual((BaseWrapper.BWObjectStruct)costType))
+				if (((BasicCostingWrapper.CostTypeBaseShort)(mSelectedBos[i])).IsEqual((BaseWrapper.BWObjectStruct)costType))
 				{
 					break;
 				}
@@ -293,7 +295,7 @@ namespace VCostingReports
 						costTypeBase = mCostTypes[workspaceIndex];
 						for (int j = mCostTypesNotToShow.Count - 1; j >= 0; --j)
 						{
-							if (((BaseWrapper.__n941b321bfd091fc118a22461)(mCostTypesNotToShow[j])).IsEqual((BaseWrapper.BWObjectStruct)costTypeBase))
+							if (((BasicCostingWrapper.CostTypeBaseShort)(mCostTypesNotToShow[j])).IsEqual((BaseWrapper.BWObjectStruct)costTypeBase))
 							{
 								using (System.IDisposable tempForEach2 = (System.IDisposable)(costTypeBase as System.IDisposable))
 								{
@@ -474,7 +476,7 @@ namespace VCostingReports
 			//
 			//Panel1
 			//
-			((Burkovsky.Controls.ActionListProvider)(this.ActionList1)).SetAction((System.ComponentModel.Component)(this.Panel1), (Burkovsky.Controls.TTntAction)null);
+			((VarCom10.TTntActionList)(this.ActionList1)).SetAction((System.ComponentModel.Component)(this.Panel1), (Burkovsky.Controls.TTntAction)null);
 			this.Panel1.Controls.Add((System.Windows.Forms.Control)this.VPanel5);
 			this.Panel1.Controls.Add((System.Windows.Forms.Control)this.VPanel4);
 			this.Panel1.Controls.Add((System.Windows.Forms.Control)this.Splitter1);
@@ -491,7 +493,7 @@ namespace VCostingReports
 			//
 			//VPanel5
 			//
-			((Burkovsky.Controls.ActionListProvider)(this.ActionList1)).SetAction((System.ComponentModel.Component)(this.VPanel5), (Burkovsky.Controls.TTntAction)null);
+			((VarCom10.TTntActionList)(this.ActionList1)).SetAction((System.ComponentModel.Component)(this.VPanel5), (Burkovsky.Controls.TTntAction)null);
 			this.VPanel5.Controls.Add((System.Windows.Forms.Control)this.Grid2);
 			this.VPanel5.Controls.Add((System.Windows.Forms.Control)this.VPanel7);
 			this.VPanel5.Controls.Add((System.Windows.Forms.Control)this.VPanel6);
@@ -558,7 +560,7 @@ namespace VCostingReports
 			//
 			//VPanel7
 			//
-			((Burkovsky.Controls.ActionListProvider)(this.ActionList1)).SetAction((System.ComponentModel.Component)(this.VPanel7), (Burkovsky.Controls.TTntAction)null);
+			((VarCom10.TTntActionList)(this.ActionList1)).SetAction((System.ComponentModel.Component)(this.VPanel7), (Burkovsky.Controls.TTntAction)null);
 			this.VPanel7.Dock = System.Windows.Forms.DockStyle.Right;
 			temppoint13 = new System.Drawing.Point(329, 41);
 			this.VPanel7.Location = temppoint13;
@@ -571,7 +573,7 @@ namespace VCostingReports
 			//
 			//VPanel6
 			//
-			((Burkovsky.Controls.ActionListProvider)(this.ActionList1)).SetAction((System.ComponentModel.Component)(this.VPanel6), (Burkovsky.Controls.TTntAction)null);
+			((VarCom10.TTntActionList)(this.ActionList1)).SetAction((System.ComponentModel.Component)(this.VPanel6), (Burkovsky.Controls.TTntAction)null);
 			this.VPanel6.Controls.Add((System.Windows.Forms.Control)this.SelectedLabel);
 			this.VPanel6.Dock = System.Windows.Forms.DockStyle.Top;
 			temppoint14 = new System.Drawing.Point(0, 0);
@@ -605,7 +607,7 @@ namespace VCostingReports
 			//
 			//VPanel4
 			//
-			((Burkovsky.Controls.ActionListProvider)(this.ActionList1)).SetAction((System.ComponentModel.Component)(this.VPanel4), (Burkovsky.Controls.TTntAction)null);
+			((VarCom10.TTntActionList)(this.ActionList1)).SetAction((System.ComponentModel.Component)(this.VPanel4), (Burkovsky.Controls.TTntAction)null);
 			this.VPanel4.Controls.Add((System.Windows.Forms.Control)this.BitBtn2);
 			this.VPanel4.Controls.Add((System.Windows.Forms.Control)this.UpBitBtn);
 			this.VPanel4.Controls.Add((System.Windows.Forms.Control)this.DownBitBtn);
@@ -622,7 +624,7 @@ namespace VCostingReports
 			//
 			//BitBtn2
 			//
-			((Burkovsky.Controls.ActionListProvider)(this.ActionList1)).SetAction((System.ComponentModel.Component)(this.BitBtn2), this.SelectAction);
+			((VarCom10.TTntActionList)(this.ActionList1)).SetAction((System.ComponentModel.Component)(this.BitBtn2), this.SelectAction);
 			this.BitBtn2.Image = ((System.Drawing.Image)(resources.GetObject("BitBtn2.Image")));
 			temppoint17 = new System.Drawing.Point(12, 180);
 			this.BitBtn2.Location = temppoint17;
@@ -633,7 +635,7 @@ namespace VCostingReports
 			//
 			//UpBitBtn
 			//
-			((Burkovsky.Controls.ActionListProvider)(this.ActionList1)).SetAction((System.ComponentModel.Component)(this.UpBitBtn), this.UpAction);
+			((VarCom10.TTntActionList)(this.ActionList1)).SetAction((System.ComponentModel.Component)(this.UpBitBtn), this.UpAction);
 			this.UpBitBtn.Image = ((System.Drawing.Image)(resources.GetObject("UpBitBtn.Image")));
 			temppoint18 = new System.Drawing.Point(26, 261);
 			this.UpBitBtn.Location = temppoint18;
@@ -644,7 +646,7 @@ namespace VCostingReports
 			//
 			//DownBitBtn
 			//
-			((Burkovsky.Controls.ActionListProvider)(this.ActionList1)).SetAction((System.ComponentModel.Component)(this.DownBitBtn), this.DownAction);
+			((VarCom10.TTntActionList)(this.ActionList1)).SetAction((System.ComponentModel.Component)(this.DownBitBtn), this.DownAction);
 			this.DownBitBtn.Image = ((System.Drawing.Image)(resources.GetObject("DownBitBtn.Image")));
 			temppoint19 = new System.Drawing.Point(26, 309);
 			this.DownBitBtn.Location = temppoint19;
@@ -655,7 +657,7 @@ namespace VCostingReports
 			//
 			//BitBtn1
 			//
-			((Burkovsky.Controls.ActionListProvider)(this.ActionList1)).SetAction((System.ComponentModel.Component)(this.BitBtn1), this.DeSelectAction);
+			((VarCom10.TTntActionList)(this.ActionList1)).SetAction((System.ComponentModel.Component)(this.BitBtn1), this.DeSelectAction);
 			this.BitBtn1.Image = ((System.Drawing.Image)(resources.GetObject("BitBtn1.Image")));
 			temppoint20 = new System.Drawing.Point(12, 212);
 			this.BitBtn1.Location = temppoint20;
@@ -678,7 +680,7 @@ namespace VCostingReports
 			//
 			//VPanel1
 			//
-			((Burkovsky.Controls.ActionListProvider)(this.ActionList1)).SetAction((System.ComponentModel.Component)(this.VPanel1), (Burkovsky.Controls.TTntAction)null);
+			((VarCom10.TTntActionList)(this.ActionList1)).SetAction((System.ComponentModel.Component)(this.VPanel1), (Burkovsky.Controls.TTntAction)null);
 			this.VPanel1.Controls.Add((System.Windows.Forms.Control)this.Grid1);
 			this.VPanel1.Controls.Add((System.Windows.Forms.Control)this.VPanel3);
 			this.VPanel1.Controls.Add((System.Windows.Forms.Control)this.VPanel2);
@@ -744,7 +746,7 @@ namespace VCostingReports
 			//
 			//VPanel3
 			//
-			((Burkovsky.Controls.ActionListProvider)(this.ActionList1)).SetAction((System.ComponentModel.Component)(this.VPanel3), (Burkovsky.Controls.TTntAction)null);
+			((VarCom10.TTntActionList)(this.ActionList1)).SetAction((System.ComponentModel.Component)(this.VPanel3), (Burkovsky.Controls.TTntAction)null);
 			this.VPanel3.Dock = System.Windows.Forms.DockStyle.Left;
 			temppoint24 = new System.Drawing.Point(0, 41);
 			this.VPanel3.Location = temppoint24;
@@ -757,7 +759,7 @@ namespace VCostingReports
 			//
 			//VPanel2
 			//
-			((Burkovsky.Controls.ActionListProvider)(this.ActionList1)).SetAction((System.ComponentModel.Component)(this.VPanel2), (Burkovsky.Controls.TTntAction)null);
+			((VarCom10.TTntActionList)(this.ActionList1)).SetAction((System.ComponentModel.Component)(this.VPanel2), (Burkovsky.Controls.TTntAction)null);
 			this.VPanel2.Controls.Add((System.Windows.Forms.Control)this.SelectableLabel);
 			this.VPanel2.Dock = System.Windows.Forms.DockStyle.Top;
 			temppoint25 = new System.Drawing.Point(0, 0);
@@ -791,7 +793,7 @@ namespace VCostingReports
 			//
 			//ButtonPanel
 			//
-			((Burkovsky.Controls.ActionListProvider)(this.ActionList1)).SetAction((System.ComponentModel.Component)(this.ButtonPanel), (Burkovsky.Controls.TTntAction)null);
+			((VarCom10.TTntActionList)(this.ActionList1)).SetAction((System.ComponentModel.Component)(this.ButtonPanel), (Burkovsky.Controls.TTntAction)null);
 			this.ButtonPanel.Controls.Add((System.Windows.Forms.Control)this.CancelButton);
 			this.ButtonPanel.Controls.Add((System.Windows.Forms.Control)this.OkButton);
 			this.ButtonPanel.Dock = System.Windows.Forms.DockStyle.Bottom;
@@ -806,7 +808,7 @@ namespace VCostingReports
 			//
 			//CancelButton
 			//
-			((Burkovsky.Controls.ActionListProvider)(this.ActionList1)).SetAction((System.ComponentModel.Component)(this.CancelButton), (Burkovsky.Controls.TTntAction)null);
+			((VarCom10.TTntActionList)(this.ActionList1)).SetAction((System.ComponentModel.Component)(this.CancelButton), (Burkovsky.Controls.TTntAction)null);
 			this.CancelButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
 			this.CancelButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
 			temppoint28 = new System.Drawing.Point(661, 10);
@@ -819,7 +821,7 @@ namespace VCostingReports
 			//
 			//OkButton
 			//
-			((Burkovsky.Controls.ActionListProvider)(this.ActionList1)).SetAction((System.ComponentModel.Component)(this.OkButton), (Burkovsky.Controls.TTntAction)null);
+			((VarCom10.TTntActionList)(this.ActionList1)).SetAction((System.ComponentModel.Component)(this.OkButton), (Burkovsky.Controls.TTntAction)null);
 			this.OkButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
 			this.OkButton.DialogResult = System.Windows.Forms.DialogResult.OK;
 			temppoint28 = new System.Drawing.Point(576, 10);
@@ -852,10 +854,10 @@ namespace VCostingReports
 			//ActionList1
 			//
 			this.ActionList1.ActionImages = this.BaseImageListSmall;
-			((Burkovsky.Controls.ActionListProvider)(this.ActionList1)).Actions.Add(this.SelectAction);
-			((Burkovsky.Controls.ActionListProvider)(this.ActionList1)).Actions.Add(this.UpAction);
-			((Burkovsky.Controls.ActionListProvider)(this.ActionList1)).Actions.Add(this.DownAction);
-			((Burkovsky.Controls.ActionListProvider)(this.ActionList1)).Actions.Add(this.DeSelectAction);
+			((VarCom10.TTntActionList)(this.ActionList1)).Actions.Add(this.SelectAction);
+			((VarCom10.TTntActionList)(this.ActionList1)).Actions.Add(this.UpAction);
+			((VarCom10.TTntActionList)(this.ActionList1)).Actions.Add(this.DownAction);
+			((VarCom10.TTntActionList)(this.ActionList1)).Actions.Add(this.DeSelectAction);
 			this.ActionList1.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("ActionList1.BackgroundImage")));
 			this.ActionList1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
 			temppoint15 = new System.Drawing.Point(258, 2);
@@ -1066,7 +1068,7 @@ namespace VCostingReports
 				ShowCostType(Grid1, mCostTypes.Count - 1, selectedCT);
 				for (costTypeIndex = 0; costTypeIndex < mSelectedBos.Count; ++costTypeIndex)
 				{
-					if (((BaseWrapper.__n941b321bfd091fc118a22461)selectedCT).IsEqual((BaseWrapper.BWObjectStruct)(mSelectedBos[costTypeIndex])))
+					if (((BasicCostingWrapper.CostTypeBaseShort)selectedCT).IsEqual((BaseWrapper.BWObjectStruct)(mSelectedBos[costTypeIndex])))
 					{
 						mSelectedBos.RemoveAt(costTypeIndex);
 						Grid2.RemoveRow(costTypeIndex);
@@ -1102,7 +1104,7 @@ namespace VCostingReports
 				Grid2.SelectCellAt((int)0, mSelectedBos.Count - 1);
 				for (costTypeIndex = 0; costTypeIndex < mCostTypes.Count; ++costTypeIndex)
 				{
-					if (((BaseWrapper.__n941b321bfd091fc118a22461)selectedCT).IsEqual((BaseWrapper.BWObjectStruct)(mCostTypes[costTypeIndex])))
+					if (((BasicCostingWrapper.CostTypeBaseShort)selectedCT).IsEqual((BaseWrapper.BWObjectStruct)(mCostTypes[costTypeIndex])))
 					{
 						mCostTypes.RemoveAt(costTypeIndex);
 						Grid1.RemoveRow(costTypeIndex);

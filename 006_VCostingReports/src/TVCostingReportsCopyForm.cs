@@ -118,6 +118,14 @@ public class TVCostingReportsCopyForm : VarCom10.TVForm {
     bool withCostTypeList = CostTypeListCheckBox.Checked;
     return withCostTypeList;
   } 
+  /// <summary>
+  /// The hierarchy chosen to copy to, or null when none is chosen.
+  /// </summary>
+  public BasicCostingWrapper.CostingHierarchy GetSelectedHierarchy() {
+    int item = HierarchyVComboBox.SelectedIndex;
+    BasicCostingWrapper.CostingHierarchy hierarchy = mHierarchiesStringList == null ? null : mHierarchiesStringList.GetObject(ref item);
+    return hierarchy;
+  }
   private void DisposeResources() {
     System.IDisposable disposable;
     if (components != null) {
@@ -169,7 +177,7 @@ public class TVCostingReportsCopyForm : VarCom10.TVForm {
         } 
       }
     } 
-    mHierarchiesStringList = new CostingStringLists.CostingHierarchiesStringList(GetSelectedCompany(), BasicCostingWrapper.HierarchyTypeEnum.HT_NoMatter, false);
+    mHierarchiesStringList = new CostingStringLists.CostingHierarchiesStringList(GetSelectedCompany(), BasicCostingWrapper.HierarchyTypeEnum.UNDEFINED, false);
     HierarchyVComboBox.Items.Clear();
     HierarchyVComboBox.Items.AddRange(mHierarchiesStringList.Strings.ToArray());
     if (string.IsNullOrEmpty(mHierarchyCode)) {

@@ -1,5 +1,7 @@
 #pragma warning disable 1591
 
+using VarCom10;
+
 namespace VCostingReports
 {
 	public partial class TVCostingReportsFormDetailFrame : VarCom10.ImageListUserControl

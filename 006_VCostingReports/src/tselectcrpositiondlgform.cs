@@ -175,7 +175,7 @@ namespace VCostingReports {
                 // Rows offered for summation are every row except the current one (actRow) that
                 // passes one of three tests. Net total and net hours rows (BeMarked) are always
                 // offered. Reserve, single-cost and allocation-sum rows (BeMarked2) are offered
-                // only when the current row is LOHNUMLAGESUMME or TURUECKSTELLUNG. When the
+                // only when the current row is LOHNUMLAGESUMME or TRUECKSTELLUNG. When the
                 // current row is MATERIALUMLAGE, every row except the plain line types (BeMarked3)
                 // is offered.
                 if ((i != actRow)) {
@@ -185,7 +185,7 @@ namespace VCostingReports {
                                 && (BeMarked2 == true)) 
                                 || ((BeMarked == true) 
                                 || (((actType 
-                                == CostingReportFormRowTypeEnum.TURUECKSTELLUNG) 
+                                == CostingReportFormRowTypeEnum.TRUECKSTELLUNG) 
                                 && (BeMarked2 == true)) 
                             || ((BeMarked == true) 
                             || ((actType 

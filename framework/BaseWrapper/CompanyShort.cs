@@ -18,6 +18,20 @@ namespace BaseWrapper
         /// </summary>
         public string OidConsolidationCompany { get; set; }
 
+        public CompanyShort()
+        {
+        }
+
+        public CompanyShort(CompanyShort other)
+        {
+            DataStore.CopyInto(other, this);
+        }
+
+        public bool IsEqual(CompanyShort other)
+        {
+            return other != null && other.ObjectID == ObjectID;
+        }
+
         /// <summary>
         /// All companies, by code.
         /// </summary>

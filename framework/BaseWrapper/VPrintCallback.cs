@@ -13,6 +13,11 @@ namespace BaseWrapper
         private volatile bool mStopped;
 
         public event FinishHandler EventFinish;
+
+        /// <summary>
+        /// The file the job wrote its output to (set by the work), or null.
+        /// </summary>
+        public string OutputFile { get; set; }
         public event ExceptionHandler EventException;
 
         public VPrintCallback(Func<VPrintCallback, int> work)

@@ -11,7 +11,7 @@ namespace BasicCostingWrapper
     /// centres use: code, names, type, the ledger account, the costing quantity it is
     /// apportioned by, and whether an allocation key (a cost centre) holds it.
     /// </summary>
-    public class CostTypeBaseShort : BWBoInterface
+    public class CostTypeBaseShort : BWBoInterface, BWObjectStruct
     {
         public CostTypeBaseShort()
         {
@@ -91,6 +91,27 @@ namespace BasicCostingWrapper
         public static List<CostTypeBaseShort> GetCostTypeBaseShorts(CostTypeBaseFilter filter)
         {
             return CostTypeBase.GetCostTypeBases(filter).Select(c => c.CostTypeBaseShortObj).ToList();
+        }
+
+        /// <summary>
+        /// The cost types of the groups of a cost type hierarchy that the filter lets through (a
+        /// filter without company takes the hierarchy's), by code; a hierarchy that is gone
+        /// throws.
+        /// </summary>
+        public static List<CostTypeBaseShort> GetCostTypeBaseShortsForHierarchy(string oidHierarchy, CostTypeBaseFilter filter)
+        {
+            CostingHierarchy hierarchy = DataStore.Current.Get<CostingHierarchy>(oidHierarchy);
+            if (hierarchy == null)
+                throw new VException("CostingHierarchy", "The hierarchy does not exist (any more).", 0);
+            if (string.IsNullOrEmpty(filter.OidCompany))
+                filter.OidCompany = hierarchy.OidCompany;
+            HashSet<string> members = new HashSet<string>(DataStore.Current.Select<CostingGroup>(g => g.OidHierarchy == oidHierarchy).SelectMany(g => g.OidMembers));
+            return GetCostTypeBaseShorts(filter).Where(c => members.Contains(c.ObjectID)).ToList();
+        }
+
+        public bool IsEqual(BWObjectStruct other)
+        {
+            return other != null && other.ObjectID == ObjectID;
         }
     }
 }

@@ -27,6 +27,8 @@ namespace BasicCostingWrapper
 
         public LocalizedString Description { get; set; } = new LocalizedString();
 
+        public KtrStateEnum State { get; set; } = KtrStateEnum.OPEN;
+
         public bool IsNew()
         {
             return string.IsNullOrEmpty(ObjectID);

@@ -25,6 +25,11 @@ namespace BasicCostingWrapper
         public string ReportName { get; set; } = "";
 
         /// <summary>
+        /// What the scheme reports on.
+        /// </summary>
+        public CostingReportFormRepTypeEnum Reportart { get; set; }
+
+        /// <summary>
         /// The report schemes of the company, by name.
         /// </summary>
         public static List<CostingReportFormShort> GetCostingReportFormShorts(string oidCompany)

@@ -35,6 +35,33 @@ namespace BasicCostingWrapper
         public bool IsLogicalDelete { get; set; }
 
         /// <summary>
+        /// Whether the company plans with standard costs (costing measures).
+        /// </summary>
+        public bool IsStandardCosting { get; set; }
+
+        /// <summary>
+        /// Whether reports show costs with the sign reversed.
+        /// </summary>
+        public bool ReverseEntries { get; set; }
+
+        public FrameworkWrapper.VCurrency BaseCurrency { get; set; } = new FrameworkWrapper.VCurrency();
+
+        public System.Collections.Generic.List<FrameworkWrapper.VCurrency> SecondaryCurrencies { get; set; } = new System.Collections.Generic.List<FrameworkWrapper.VCurrency>();
+
+        /// <summary>
+        /// The plan variant that reports take when they name none.
+        /// </summary>
+        public string OidPlanVariantStandard { get; set; } = "";
+
+        /// <summary>
+        /// The standard plan variant of the company (that of its current setup), or null.
+        /// </summary>
+        public static PlanVariant GetPlanVariantStandard(string oidCompany)
+        {
+            return DataStore.Current.Get<PlanVariant>(GetCostingSetup(oidCompany, null).OidPlanVariantStandard);
+        }
+
+        /// <summary>
         /// The setup of the company for the year (an empty year: the current one); a year
         /// without a setup of its own takes the company's general one, a company without any
         /// setup the default one.

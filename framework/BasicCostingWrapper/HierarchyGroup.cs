@@ -41,6 +41,16 @@ namespace BasicCostingWrapper
                 foreach (CostCentreBase costCentre in DataStore.Current.Select<CostCentreBase>(c => c.OidCompany == mHierarchy.OidCompany && c.OidCostingGroups.Contains(ObjectID)).OrderBy(c => c.Code))
                     items.Add(new HierarchyItem { TinyCostCentre = new TinyCostCentre { ObjectID = costCentre.ObjectID, Code = costCentre.Code, Shortname = costCentre.Shortname } });
             }
+            else if (mHierarchy.HierarchyType == HierarchyTypeEnum.CostTypes)
+            {
+                foreach (CostTypeBase costType in CostingGroupObject.OidMembers.Select(o => DataStore.Current.Get<CostTypeBase>(o)).Where(c => c != null).OrderBy(c => c.CostTypeBaseShortObj.Code, System.StringComparer.Ordinal))
+                    items.Add(new HierarchyItem { CostTypeBaseShort = costType.CostTypeBaseShortObj });
+            }
+            else if (mHierarchy.HierarchyType == HierarchyTypeEnum.CostUnit)
+            {
+                foreach (CostUnit costUnit in CostingGroupObject.OidMembers.Select(o => DataStore.Current.Get<CostUnit>(o)).Where(c => c != null).OrderBy(c => c.Code, System.StringComparer.Ordinal))
+                    items.Add(new HierarchyItem { CostUnitShort = costUnit.CostUnitShort });
+            }
             return items;
         }
     }

@@ -6,5 +6,20 @@ namespace BasicCostingWrapper
     public class HierarchyItem
     {
         public TinyCostCentre TinyCostCentre { get; set; }
+
+        /// <summary>
+        /// The cost type, when the item is one of a cost type hierarchy.
+        /// </summary>
+        public CostTypeBaseShort CostTypeBaseShort { get; set; }
+
+        /// <summary>
+        /// The cost unit, when the item is one of a cost unit hierarchy.
+        /// </summary>
+        public CostUnitShort CostUnitShort { get; set; }
+
+        public bool IsCostType()
+        {
+            return CostTypeBaseShort != null;
+        }
     }
 }

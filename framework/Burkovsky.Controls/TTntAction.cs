@@ -50,6 +50,25 @@ namespace Burkovsky.Controls
             }
         }
 
+        private bool mVisible = true;
+
+        /// <summary>
+        /// Raised when Visible changes: the bound items show or hide with the action.
+        /// </summary>
+        public event EventHandler VisibleChanged;
+
+        public bool Visible
+        {
+            get { return mVisible; }
+            set
+            {
+                if (mVisible == value)
+                    return;
+                mVisible = value;
+                VisibleChanged?.Invoke(this, EventArgs.Empty);
+            }
+        }
+
         public bool Checked
         {
             get { return mChecked; }

@@ -10,9 +10,29 @@ namespace CostingStringLists
     /// </summary>
     public class CostingReportFormStringList : VStringList
     {
+        private readonly CompanyShort mCompany;
+        private readonly bool mWithEmpty;
+
         public CostingReportFormStringList(CompanyShort company, bool withEmpty)
         {
-            if (withEmpty)
+            mCompany = company;
+            mWithEmpty = withEmpty;
+            Fill();
+        }
+
+        /// <summary>
+        /// Reads the company's schemes anew.
+        /// </summary>
+        public override void Reload()
+        {
+            Clear();
+            Fill();
+        }
+
+        private void Fill()
+        {
+            CompanyShort company = mCompany;
+            if (mWithEmpty)
                 Add("", new CostingReportFormShort());
             foreach (CostingReportFormShort form in CostingReportFormShort.GetCostingReportFormShorts(company == null ? null : company.ObjectID))
                 Add(form.ReportName, form);

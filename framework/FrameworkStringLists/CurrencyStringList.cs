@@ -18,6 +18,14 @@ namespace FrameworkStringLists
             Add(currency.Code, new VCurrency(currency));
         }
 
+        /// <summary>
+        /// The index of the currency (by code), or -1.
+        /// </summary>
+        public int GetIndex(VCurrency currency)
+        {
+            return currency == null ? -1 : FindIndex(o => ((VCurrency)o).Code == currency.Code);
+        }
+
         public VCurrency GetObject(ref int index)
         {
             return (VCurrency)GetObjectAt(index);

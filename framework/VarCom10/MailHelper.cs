@@ -34,6 +34,22 @@ namespace VarCom10
         }
 
         /// <summary>
+        /// Sends a mail to the address (several separated by ',' or ';'), with the file attached
+        /// when one is given.
+        /// </summary>
+        public static void Send(string to, string subject, string body, string attachment)
+        {
+            using (MailMessage message = new MailMessage { From = new MailAddress(GetSenderAddress()), Subject = subject ?? "", Body = body ?? "" })
+            {
+                foreach (string address in (to ?? "").Split(new[] { ',', ';' }, StringSplitOptions.RemoveEmptyEntries))
+                    message.To.Add(address.Trim());
+                if (!string.IsNullOrEmpty(attachment))
+                    message.Attachments.Add(new Attachment(attachment));
+                CreateClient().Send(message);
+            }
+        }
+
+        /// <summary>
         /// The sender of the program's mails: the user of the session.
         /// </summary>
         public static string GetSenderAddress()

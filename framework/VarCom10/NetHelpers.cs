@@ -54,6 +54,16 @@ namespace VarCom10
         }
 
         /// <summary>
+        /// Exchanges the items at the two positions.
+        /// </summary>
+        public static void SwapList<T>(ref List<T> list, int first, int second)
+        {
+            T item = list[first];
+            list[first] = list[second];
+            list[second] = item;
+        }
+
+        /// <summary>
         /// When set, opens addresses in place of the system (used where no one sits at the
         /// screen, as in the tests).
         /// </summary>

@@ -7,5 +7,6 @@ namespace VarCom10
     {
         Pdf,
         AS_TEXT,
+        ARCHIVE,
     }
 }

@@ -101,6 +101,7 @@ namespace VarCom10
                 mComponent = component;
                 mAction = action;
                 mAction.StateChanged += ActionStateChanged;
+                mAction.VisibleChanged += ActionVisibleChanged;
                 ToolStripSplitButton split = component as ToolStripSplitButton;
                 if (split != null)
                     split.ButtonClick += Clicked;
@@ -117,6 +118,7 @@ namespace VarCom10
             public void Release()
             {
                 mAction.StateChanged -= ActionStateChanged;
+                mAction.VisibleChanged -= ActionVisibleChanged;
                 ToolStripSplitButton split = mComponent as ToolStripSplitButton;
                 if (split != null)
                     split.ButtonClick -= Clicked;
@@ -138,6 +140,14 @@ namespace VarCom10
             private void Clicked(object sender, EventArgs e)
             {
                 mAction.DoExecute();
+            }
+
+            private void ActionVisibleChanged(object sender, EventArgs e)
+            {
+                if (mComponent is ToolStripItem)
+                    ((ToolStripItem)mComponent).Visible = mAction.Visible;
+                else if (mComponent is Control)
+                    ((Control)mComponent).Visible = mAction.Visible;
             }
 
             private void ActionStateChanged(object sender, EventArgs e)

@@ -26,6 +26,14 @@ namespace VarCom10
             mStrings.Add(text);
         }
 
+        /// <summary>
+        /// The position of the text, or -1.
+        /// </summary>
+        public int IndexOf(string text)
+        {
+            return mStrings.IndexOf(text);
+        }
+
         public void Clear()
         {
             mStrings.Clear();

@@ -16,7 +16,14 @@ namespace VarCom10
 
         public int DropDownColumns { get; set; }
 
-        public int ItemIndex { get; set; }
+        /// <summary>
+        /// The selected item (the same as SelectedIndex).
+        /// </summary>
+        public int ItemIndex
+        {
+            get { return SelectedIndex; }
+            set { SelectedIndex = value; }
+        }
 
         /// <summary>
         /// The height the designer gives the items. A combo that draws its items itself sizes
@@ -99,6 +106,19 @@ namespace VarCom10
         /// <summary>
         /// The list whose texts are the items.
         /// </summary>
+        /// <summary>
+        /// Reads the list anew and shows its texts, keeping the selected index where possible.
+        /// </summary>
+        public void Reload()
+        {
+            if (mVItems == null)
+                return;
+            int index = SelectedIndex;
+            mVItems.Reload();
+            VItems = mVItems;
+            SelectedIndex = index < Items.Count ? index : -1;
+        }
+
         public VStringList VItems
         {
             get { return mVItems; }

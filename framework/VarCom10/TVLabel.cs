@@ -11,7 +11,7 @@ namespace VarCom10
 
         public bool AutoTruncate { get; set; }
 
-        public TVCheckBox CheckBox { get; set; }
+        public ButtonBase CheckBox { get; set; }
 
         public Control FocusControl { get; set; }
     }

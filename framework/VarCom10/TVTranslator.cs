@@ -49,6 +49,14 @@ namespace VarCom10
         {
         }
 
+        /// <summary>
+        /// Translates the texts of a control and its children (there are no translations: the
+        /// texts stay).
+        /// </summary>
+        public void TranslateControl(Control control)
+        {
+        }
+
         public void BeginInit()
         {
         }

@@ -253,6 +253,36 @@ namespace VarCom10
             return value is bool && (bool)value;
         }
 
+        /// <summary>
+        /// The cell's value as a whole number (0 for none or text that is no number).
+        /// </summary>
+        public int GetCellValueAsInt(int col, int row)
+        {
+            object value = GetCellValue(col, row);
+            if (value is int)
+                return (int)value;
+            decimal number;
+            if (value != null && decimal.TryParse(Convert.ToString(value, CultureInfo.CurrentCulture), NumberStyles.Any, CultureInfo.CurrentCulture, out number))
+                return (int)number;
+            return 0;
+        }
+
+        /// <summary>
+        /// The cell's value as a fixed-point number (0 for none or text that is no number).
+        /// </summary>
+        public VFixed GetCellValueAsFixed(int col, int row)
+        {
+            object value = GetCellValue(col, row);
+            if (value is VFixed)
+                return new VFixed((VFixed)value);
+            if (value is decimal)
+                return new VFixed((decimal)value);
+            decimal number;
+            if (value != null && decimal.TryParse(Convert.ToString(value, CultureInfo.CurrentCulture), NumberStyles.Any, CultureInfo.CurrentCulture, out number))
+                return new VFixed(number);
+            return new VFixed(0m);
+        }
+
         public VDate GetCellValueAsVDate(int col, int row)
         {
             object value = GetCellValue(col, row);
@@ -269,6 +299,52 @@ namespace VarCom10
         #endregion
 
         #region Columns and selection
+
+        /// <summary>
+        /// The column of the current cell, or -1.
+        /// </summary>
+        public int GetSelectedColumnIndex()
+        {
+            return CurrentCell == null ? -1 : CurrentCell.ColumnIndex;
+        }
+
+        /// <summary>
+        /// Selects count rows from row on (the whole rows).
+        /// </summary>
+        public void SelectRows(int row, int count)
+        {
+            for (int i = row; i < row + count; i++)
+                if (IsRowIndexValid(i))
+                    Rows[i].Selected = true;
+        }
+
+        /// <summary>
+        /// Inserts a text column at col.
+        /// </summary>
+        public void InsertColumn(int col)
+        {
+            Columns.Insert(Math.Max(0, Math.Min(col, ColumnCount)), new VDataGridEditColumn());
+        }
+
+        /// <summary>
+        /// Adds a text column at the end.
+        /// </summary>
+        public void AppendColumn()
+        {
+            Columns.Add(new VDataGridEditColumn());
+        }
+
+        public void RemoveColumn(int col)
+        {
+            if (IsColumnIndexValid(col))
+                Columns.RemoveAt(col);
+        }
+
+        public void SetHeaderText(int col, string text)
+        {
+            if (IsColumnIndexValid(col))
+                Columns[col].HeaderText = text;
+        }
 
         public void HideColumn(int col)
         {
@@ -370,8 +446,8 @@ namespace VarCom10
         }
 
         /// <summary>
-        /// Takes item itemIndex of the combo editor (or its typed text) into the cell: OnComboChange
-        /// may change the value; the editor closes.
+        /// Takes item itemIndex of the combo editor (or its typed text) into the cell, then reports
+        /// it (OnComboChange sees the cell holding it and may change the value); the editor closes.
         /// </summary>
         public void CommitComboEditor(int itemIndex)
         {
@@ -381,8 +457,11 @@ namespace VarCom10
             mComboCell = new Point(-1, -1);
             string value = itemIndex >= 0 && itemIndex < mComboEditor.Items.Count ? mComboEditor.Items[itemIndex].ToString() : mComboEditor.Text;
             mComboEditor.Visible = false;
-            ComboChanged(col, row, itemIndex, ref value);
             SetCellValue(col, row, value);
+            string chosen = value;
+            ComboChanged(col, row, itemIndex, ref value);
+            if (value != chosen)
+                SetCellValue(col, row, value);
         }
 
         #endregion

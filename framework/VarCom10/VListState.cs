@@ -71,6 +71,15 @@ namespace VarCom10
             Load();
         }
 
+        /// <summary>
+        /// Forgets the objects: the next Initialize loads them anew.
+        /// </summary>
+        public void ClearBos()
+        {
+            mBos = null;
+            mPos = -1;
+        }
+
         protected override void SelectionChanged()
         {
             mDocumentController.SetBoInterface(IsValid() ? GetSelected() as BWBoInterface : null);

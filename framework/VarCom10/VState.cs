@@ -143,6 +143,27 @@ namespace VarCom10
         }
 
         /// <summary>
+        /// The focused control gives up what it edits as if the user left it: an open grid
+        /// editor is closed and its value taken into the cell.
+        /// </summary>
+        public virtual void PerformOnExit()
+        {
+            Form form = Form.ActiveForm;
+            Control control = form == null ? null : form.ActiveControl;
+            while (control is ContainerControl && ((ContainerControl)control).ActiveControl != null && !(control is DataGridView))
+                control = ((ContainerControl)control).ActiveControl;
+            for (; control != null; control = control.Parent)
+            {
+                VGrid grid = control as VGrid;
+                if (grid != null)
+                {
+                    grid.HideInplaceEdit();
+                    return;
+                }
+            }
+        }
+
+        /// <summary>
         /// Checks the values of the frame before they are taken; throws a VException to refuse.
         /// </summary>
         public virtual void CheckValues()
@@ -319,6 +340,15 @@ namespace VarCom10
         public VPrintServiceHelper GetPrintServiceHelper()
         {
             return mPrintServiceHelper;
+        }
+
+        /// <summary>
+        /// Hands the state's report to the print service (the states that prepare their object
+        /// for it first say so).
+        /// </summary>
+        public virtual void PrintService()
+        {
+            DoPrintService();
         }
 
         /// <summary>

@@ -40,6 +40,22 @@ namespace VarCom10
         /// <summary>
         /// The index of the first object that fits, or -1.
         /// </summary>
+        /// <summary>
+        /// Removes the entry at index (text and object).
+        /// </summary>
+        protected void RemoveAt(int index)
+        {
+            Strings.RemoveAt(index);
+            mObjects.RemoveAt(index);
+        }
+
+        /// <summary>
+        /// Reads the texts and objects anew (lists filled from the store).
+        /// </summary>
+        public virtual void Reload()
+        {
+        }
+
         protected int FindIndex(Predicate<object> match)
         {
             return mObjects.FindIndex(match);

@@ -1,0 +1,11 @@
+namespace BasicCostingWrapper
+{
+    /// <summary>
+    /// How a summed position counts in a sum.
+    /// </summary>
+    public enum CostingReportFormOperatorEnum
+    {
+        PLUS,
+        MINUS,
+    }
+}

@@ -1,0 +1,40 @@
+using System.Collections.Generic;
+using System.Linq;
+using BaseWrapper;
+using PersonalAccWrapper;
+using VarCom10;
+
+namespace VCostingHelper
+{
+    /// <summary>
+    /// The customers (their account codes) a report on cost units is restricted to.
+    /// </summary>
+    public class EditDebitorVGrid : EditItemsVGrid<string>
+    {
+        private CompanyShort mCompany;
+
+        public EditDebitorVGrid(VGrid grid, CompanyShort company)
+            : base(grid, null, false)
+        {
+            mCompany = company;
+            Initialize();
+        }
+
+        /// <summary>
+        /// Another company: its customers are offered, those chosen before are dropped.
+        /// </summary>
+        public void SetCompany(CompanyShort company)
+        {
+            if (mCompany == null || company == null || mCompany.ObjectID != company.ObjectID)
+                DeleteAll();
+            mCompany = company;
+            Initialize();
+        }
+
+        protected override IEnumerable<KeyValuePair<string, string>> GetChoices()
+        {
+            return PersonalAccountShort.GetAccounts(mCompany == null ? null : mCompany.ObjectID, "", true, false)
+                .Select(a => new KeyValuePair<string, string>(a.Code, a.Code));
+        }
+    }
+}
