@@ -22,6 +22,9 @@ namespace VCostingReports
 
         public override void FillData()
         {
+            // The hidden edit holds the text of the current row in the user's language: the
+            // position grid's text cell writes it, the language grid keeps it with the others.
+            mFrame.LanguageGrid.CurrentLanguageEdit = mFrame.DummyEdit;
             using (new Guard(mDocumentController))
             {
                 CostingReportFormShort header = mBo.CostingReportFormShort;

@@ -68,7 +68,9 @@ namespace VCostingReports
 		{
 			mFrame = frame;
 			mController = controller;
-			mBos = null;
+			// Empty until Initialize takes the scheme's rows: the grid reports row changes as soon
+			// as its page is shown.
+			mBos = new List<CostingReportFormRow>();
 			mOverheadRatesStringList = null;
 			mCostRatesStringList = null;
 			mCostingReportFormRowTypeStringList = null;

@@ -161,10 +161,26 @@ namespace VarCom10
                 SelectRow(RowCount - 1);
         }
 
+        /// <summary>
+        /// Removes the row; when it held the current cell, the cell of the row that takes its
+        /// place (else of the last row) becomes the current one. The only row is not removed but
+        /// emptied (a grid keeps one row, as Empty does).
+        /// </summary>
         public void RemoveRow(int row)
         {
-            if (IsRowIndexValid(row))
-                Rows.RemoveAt(row);
+            if (!IsRowIndexValid(row))
+                return;
+            if (RowCount == 1)
+            {
+                mCellImages.Clear();
+                foreach (DataGridViewCell cell in Rows[0].Cells)
+                    cell.Value = null;
+                return;
+            }
+            Point current = CurrentCellAddress;
+            Rows.RemoveAt(row);
+            if (current.Y == row && current.X >= 0 && current.X < ColumnCount && RowCount > 0 && Columns[current.X].Visible)
+                CurrentCell = Rows[Math.Min(row, RowCount - 1)].Cells[current.X];
         }
 
         /// <summary>
@@ -674,6 +690,9 @@ namespace VarCom10
             if (OnCellValidate == null || !IsCurrentCellInEditMode)
                 return;
             string value = Convert.ToString(e.FormattedValue);
+            // A cell that is only left (the current cell moves) has nothing to validate.
+            if (value == Convert.ToString(Rows[e.RowIndex].Cells[e.ColumnIndex].FormattedValue))
+                return;
             bool valid = true;
             OnCellValidate(this, e.ColumnIndex, e.RowIndex, ref value, ref valid);
             if (!valid)
@@ -733,17 +752,31 @@ namespace VarCom10
         }
 
         /// <summary>
-        /// Asks OnCellChanging and OnRowChanging before the current cell moves.
+        /// Asks OnCellChanging and OnRowChanging before the current cell moves (not while the grid
+        /// or a control around it is disposed).
         /// </summary>
         protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
         {
             Point current = CurrentCellAddress;
             bool allow = true;
+            if (IsBeingDisposed())
+                return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
             if (current.X >= 0 && (current.X != columnIndex || current.Y != rowIndex))
                 OnCellChanging?.Invoke(this, current.Y, current.X, rowIndex, columnIndex, ref allow);
             if (allow && current.Y >= 0 && current.Y != rowIndex)
                 OnRowChanging?.Invoke(this, current.Y, rowIndex, ref allow);
             return allow && base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+        }
+
+        /// <summary>
+        /// Whether the grid or a control around it is being disposed.
+        /// </summary>
+        private bool IsBeingDisposed()
+        {
+            for (Control control = this; control != null; control = control.Parent)
+                if (control.Disposing || control.IsDisposed)
+                    return true;
+            return false;
         }
 
         /// <summary>

@@ -58,6 +58,133 @@ namespace Tests
             new CostingPosting { OidCompany = shell.Company.ObjectID, OidCostingYear = "Y", Period = period, AreaType = area, OidPlanVariant = planVariant, CostCentreCode = costCentre, OidCostType = costType, Amount = amount }.Commit();
         }
 
+        private static LocalizedString Text(string text)
+        {
+            LocalizedString localized = new LocalizedString();
+            localized.SetString(text);
+            return localized;
+        }
+
+        private static CostingReportFormRow Position(string text, CostingReportFormRowTypeEnum type, int level, string[] costTypes, params int[] summed)
+        {
+            CostingReportFormRow row = new CostingReportFormRow();
+            row.Row.FormRowShort.Descriptions = Text(text);
+            row.Row.FormRowShort.Positionsart = type;
+            row.Row.AuswertLevel = (CostingReportFormLevelEnum)level;
+            row.Row.SetCostTypesForHierarchy(DataStore.Current.Get<CostingHierarchy>("KA"), costTypes.Select(c => CostTypeBaseShort.GetCostTypeBaseShort(c)).ToList());
+            row.SummationRows = summed.Select(p => new CostingReportFormSummationRow { RowForSummation = new FormRowShort { PosNr = p } }).ToList();
+            return row;
+        }
+
+        /// <summary>
+        /// A scheme on cost centres: 1 TOTAL (sum of 2 and 3), 2 OPER (4100, 4200), 3 PERS (4000).
+        /// </summary>
+        private static CostingReportForm Scheme(Shell shell, string name = "Scheme")
+        {
+            CostingReportForm form = new CostingReportForm();
+            form.CostingReportFormShort = new CostingReportFormShort { ReportName = name };
+            form.CostTypeHierarchies = new List<CostingHierarchy> { DataStore.Current.Get<CostingHierarchy>("KA") };
+            List<CostingReportFormRow> rows = new List<CostingReportFormRow>
+            {
+                Position("TOTAL", CostingReportFormRowTypeEnum.Constant, 1, new string[0], 2, 3),
+                Position("OPER", CostingReportFormRowTypeEnum.CostTypes, 2, new[] { "CT4100", "CT4200" }),
+                Position("PERS", CostingReportFormRowTypeEnum.CostTypes, 2, new[] { "CT4000" }),
+            };
+            for (int i = 0; i < rows.Count; i++)
+                rows[i].Row.FormRowShort.PosNr = i + 1;
+            form.ReportRows = rows;
+            form.Commit(shell.Company);
+            return form;
+        }
+
+        private static CostingReportPresetColumn Value(CostingAreaTypeEnum area, int from = 1, int to = 12, string planVariant = "")
+        {
+            List<CostingPeriod> periods = DataStore.Current.Get<CostingYear>("Y").GetPeriods(false);
+            return new CostingReportPresetColumn
+            {
+                CostingReportColumnValue = new CostingReportColumnValue { CostingAreaType = area, OidCostingYear = "Y", OidPlanVariant = planVariant, CostingPeriodFrom = periods[from - 1], CostingPeriodTo = periods[to - 1] },
+            };
+        }
+
+        /// <summary>
+        /// A report on the scheme: actual, plan (STD) and their variance.
+        /// </summary>
+        private static CostingReportPreset Preset(Shell shell, CostingReportForm scheme, string name = "Report")
+        {
+            CostingReportPreset preset = new CostingReportPreset { ReportName = name, ReportScheme = scheme.CostingReportFormShort, NumberOfColumns = CostingReportNumberOfColumnsEnum.THREE_COLUMNS };
+            preset.CostingReportPresetColumns = new List<CostingReportPresetColumn>
+            {
+                Value(CostingAreaTypeEnum.ACTUAL),
+                Value(CostingAreaTypeEnum.PLAN, planVariant: "PV"),
+                new CostingReportPresetColumn { CostingReportColumnVariance = new CostingReportColumnVariance() },
+            };
+            preset.Commit(shell.Company);
+            return preset;
+        }
+
+        /// <summary>
+        /// The lines of the report file (after the parameters), split at the tabs.
+        /// </summary>
+        private static List<string[]> Lines(string file)
+        {
+            return File.ReadAllLines(file).SkipWhile(l => l.Length > 0).Skip(1).Select(l => l.Split('\t')).ToList();
+        }
+
+        private static string[] Line(List<string[]> lines, string code, string position)
+        {
+            return lines.Single(l => l[1] == code && l[3].Trim() == position);
+        }
+
+        private static string LastFile(Shell shell, string folder = "")
+        {
+            return new DirectoryInfo(Path.Combine(shell.Folder, "output", folder)).GetFiles("*.txt").OrderBy(f => f.LastWriteTimeUtc).Last().FullName;
+        }
+
+        /// <summary>
+        /// Runs act on the dialog of type T as soon as it is shown (act closes it).
+        /// </summary>
+        private static void OnDialog<T>(Action<T> act) where T : Form
+        {
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (dialog == null)
+                    return;
+                timer.Stop();
+                timer.Dispose();
+                act(dialog);
+            };
+            timer.Start();
+        }
+
+        /// <summary>
+        /// Types the text into the cell.
+        /// </summary>
+        private static void EditCell(DataGridView grid, int col, int row, string text)
+        {
+            grid.EndEdit();
+            grid.CurrentCell = grid.Rows[row].Cells[col];
+            grid.BeginEdit(false);
+            Assert.True(grid.IsCurrentCellInEditMode);
+            grid.EditingControl.Text = text;
+            grid.NotifyCurrentCellDirty(true);
+            grid.EndEdit();
+            Application.DoEvents();
+        }
+
+        /// <summary>
+        /// Chooses the text in the drop-down of the cell.
+        /// </summary>
+        private static void ChooseInCell(VGrid grid, int col, int row, string text)
+        {
+            grid.CurrentCell = grid.Rows[row].Cells[col];
+            grid.BeginEdit(false);
+            Assert.NotNull(grid.ComboEditor);
+            grid.CommitComboEditor(grid.ComboEditor.Items.IndexOf(text));
+            Application.DoEvents();
+        }
+
         private static TVCostingReportsForm Open(Shell shell)
         {
             return shell.Open<TVCostingReportsForm>("006");
@@ -84,6 +211,263 @@ namespace Tests
                 CostingReportForm stored = CostingReportForm.GetCostingReportForms(shell.Company.ObjectID).Single();
                 Assert.Equal("Scheme A", stored.CostingReportFormShort.ReportName);
                 Assert.Equal("KA", stored.CostTypeHierarchies.Single().Code);
+            }
+        }
+
+        [Fact]
+        public void SchemePositionsAreGeneratedFromTheHierarchy()
+        {
+            using (Shell shell = new Shell())
+            {
+                Costing(shell);
+                TVCostingReportsForm form = Open(shell);
+                TVCostingReportsFormDetailFrame frame = form.VCostingReportsFormDetailFrame1;
+                frame.NameEdit.Text = "By hierarchy";
+                Assert.True(form.LikeHierarchyAction.Enabled);
+                Assert.True(form.LikeHierarchyAction.DoExecute());
+                Application.DoEvents();
+                VGrid grid = frame.PositionGrid;
+                Assert.Equal(new[] { "TOTAL Total", "OPER Operating", "PERS Personnel" }, Enumerable.Range(0, 3).Select(r => grid.GetCellValueAsString(1, r)));
+                Assert.Equal(new[] { "Constant", "Cost types", "Cost types" }, Enumerable.Range(0, 3).Select(r => grid.GetCellValueAsString(2, r)));
+                Assert.Equal(new[] { "1", "2", "2" }, Enumerable.Range(0, 3).Select(r => grid.GetCellValueAsString(3, r)));
+                Assert.Equal(new[] { 110 }, grid.GetCellImages(4, 0));
+                Assert.Empty(grid.GetCellImages(4, 1));
+                Assert.Equal(new[] { 110 }, grid.GetCellImages(15, 2));
+                Assert.False(form.LikeHierarchyAction.Enabled);
+                Assert.True(shell.Command("SaveAction"));
+
+                CostingReportForm stored = CostingReportForm.GetCostingReportForms(shell.Company.ObjectID).Single();
+                List<CostingReportFormRow> rows = stored.ReportRows;
+                Assert.Equal(new[] { 2, 3 }, rows[0].SummationRows.Select(r => r.RowForSummation.PosNr));
+                Assert.Equal(new[] { "4100", "4200" }, rows[1].Row.GetCostTypesForHierarchy(stored.CostTypeHierarchies[0], false).Select(c => c.Code));
+                Assert.Equal(new[] { "4000" }, rows[2].Row.GetCostTypesForHierarchy(null, true).Select(c => c.Code));
+            }
+        }
+
+        [Fact]
+        public void PositionsAreAppendedInsertedMovedAndRemovedWithTheirReferences()
+        {
+            using (Shell shell = new Shell())
+            {
+                Costing(shell);
+                Scheme(shell);
+                TVCostingReportsForm form = Open(shell);
+                Assert.True(form.ReportAction.DoExecute());
+                Assert.True(shell.Command("DetailAction"));
+                TVCostingReportsFormDetailFrame frame = form.VCostingReportsFormDetailFrame1;
+                VGrid grid = frame.PositionGrid;
+                Assert.Equal("TOTAL", grid.GetCellValueAsString(1, 0));
+
+                grid.CurrentCell = grid.Rows[0].Cells[1];
+                Assert.True(frame.InsertAction.DoExecute());
+                Assert.Equal(4, grid.RowCount);
+                Assert.Equal("TOTAL", grid.GetCellValueAsString(1, 1));
+                EditCell(grid, 1, 0, "Heading");
+                Assert.True(frame.AppendAction.DoExecute());
+                Assert.Equal(5, grid.RowCount);
+                Assert.Equal("2", grid.GetCellValueAsString(3, 4));
+
+                grid.CurrentCell = grid.Rows[3].Cells[1];
+                Assert.True(frame.UpAction.DoExecute());
+                Assert.Equal(new[] { "Heading", "TOTAL", "PERS", "OPER", "" }, Enumerable.Range(0, 5).Select(r => grid.GetCellValueAsString(1, r)));
+                grid.CurrentCell = grid.Rows[0].Cells[1];
+                Assert.True(frame.DownAction.DoExecute());
+                Assert.Equal("TOTAL", grid.GetCellValueAsString(1, 0));
+                Assert.Equal("Heading", grid.GetCellValueAsString(1, 1));
+
+                grid.CurrentCell = grid.Rows[2].Cells[1];
+                Assert.True(frame.RemoveAction.DoExecute());
+                Assert.Equal(new[] { "TOTAL", "Heading", "OPER", "" }, Enumerable.Range(0, 4).Select(r => grid.GetCellValueAsString(1, r)));
+                Assert.True(shell.Command("SaveAction"));
+                List<CostingReportFormRow> rows = CostingReportForm.GetCostingReportForms(shell.Company.ObjectID).Single().ReportRows;
+                Assert.Equal(new[] { 1, 2, 3, 4 }, rows.Select(r => r.Row.FormRowShort.PosNr));
+                Assert.Equal(new[] { "TOTAL", "Heading", "OPER", "" }, rows.Select(r => r.Row.FormRowShort.LocalizedDescription));
+                // TOTAL summed OPER and PERS: PERS is gone, OPER moved to position 3
+                Assert.Equal(new[] { 3 }, rows[0].SummationRows.Select(r => r.RowForSummation.PosNr));
+            }
+        }
+
+        [Fact]
+        public void CostTypesPositionsAndQuantitiesAreChosenForAPosition()
+        {
+            using (Shell shell = new Shell())
+            {
+                Costing(shell);
+                new CostingQuantity(new CostingQuantityShort { ObjectID = "KWH", OidCompany = shell.Company.ObjectID, Code = "KWH", OidQuantityUnit = "KW" }).Commit();
+                Scheme(shell);
+                TVCostingReportsForm form = Open(shell);
+                form.ReportAction.DoExecute();
+                shell.Command("DetailAction");
+                TVCostingReportsFormDetailFrame frame = form.VCostingReportsFormDetailFrame1;
+                VGrid grid = frame.PositionGrid;
+
+                // cost types of OPER: the dialog offers those no position has yet
+                grid.CurrentCell = grid.Rows[1].Cells[15];
+                OnDialog<TSelectCostTypeDlgForm>(dialog =>
+                {
+                    Assert.Equal(new[] { "4100", "4200" }, Enumerable.Range(0, dialog.Grid2.RowCount).Select(r => dialog.Grid2.GetCellValueAsString(0, r)));
+                    Assert.Equal("", dialog.Grid1.GetCellValueAsString(0, 0));
+                    dialog.Grid2.SelectRow(0);
+                    dialog.DeSelectAction.DoExecute();
+                    dialog.DialogResult = DialogResult.OK;
+                });
+                Assert.True(frame.SelectCostTypesAction.DoExecute());
+                Assert.Equal(new[] { 110 }, grid.GetCellImages(15, 1));
+
+                // TOTAL adds up positions chosen in the dialog, with their signs
+                grid.CurrentCell = grid.Rows[0].Cells[4];
+                OnDialog<TSelectCRPositionDlgForm>(dialog =>
+                {
+                    Assert.Equal(2, dialog.Grid2.RowCount);
+                    dialog.Grid2.SetCellValue(0, 1, "-");
+                    dialog.DialogResult = DialogResult.OK;
+                });
+                Assert.True(frame.SelectPositionsAction.DoExecute());
+
+                // an activity quantity position takes quantities of one unit only
+                ChooseInCell(grid, 2, 2, "Activity quantities");
+                Assert.Empty(grid.GetCellImages(15, 2));
+                TVSelectListForm.Responder = (title, rows) => rows.FindIndex(r => r[0] == "MH");
+                grid.CurrentCell = grid.Rows[2].Cells[8];
+                Assert.True(frame.SelectQuantitiesAction.DoExecute());
+                Assert.Equal("MH", grid.GetCellValueAsString(8, 2));
+                TVSelectListForm.Responder = (title, rows) => rows.FindIndex(r => r[0] == "KWH");
+                frame.SelectQuantitiesAction.DoExecute();
+                Assert.Contains("different Quantity Units", shell.Messages.Last());
+                Assert.Equal("MH", grid.GetCellValueAsString(8, 2));
+                Assert.True(shell.Command("SaveAction"));
+
+                CostingReportForm stored = CostingReportForm.GetCostingReportForms(shell.Company.ObjectID).Single();
+                List<CostingReportFormRow> rows2 = stored.ReportRows;
+                Assert.Equal(new[] { "4200" }, rows2[1].Row.GetCostTypesForHierarchy(stored.CostTypeHierarchies[0], false).Select(c => c.Code));
+                Assert.Equal(new[] { "PLUS", "MINUS" }, rows2[0].SummationRows.Select(r => r.RowOperator.ToString()));
+                Assert.Equal(CostingReportFormRowTypeEnum.ActivityQuantities, rows2[2].Row.FormRowShort.Positionsart);
+                Assert.Empty(rows2[2].Row.GetCostTypesForHierarchy(null, true));
+                Assert.Equal(new[] { "MH" }, rows2[2].Row.CostingQuantities.Select(q => q.Code));
+
+                grid.CurrentCell = grid.Rows[2].Cells[8];
+                Assert.True(frame.DeleteQuantitiesAction.DoExecute());
+                Assert.Equal("", grid.GetCellValueAsString(8, 2));
+            }
+        }
+
+        [Fact]
+        public void HierarchyIsReplacedAndAllCostTypesAreFinal()
+        {
+            using (Shell shell = new Shell())
+            {
+                Costing(shell);
+                new CostingHierarchy { ObjectID = "KB", OidCompany = shell.Company.ObjectID, HierarchyType = HierarchyTypeEnum.CostTypes, Code = "KB", Note = "Other" }.Commit();
+                Scheme(shell);
+                TVCostingReportsForm form = Open(shell);
+                form.ReportAction.DoExecute();
+                shell.Command("DetailAction");
+                TVCostingReportsFormDetailFrame frame = form.VCostingReportsFormDetailFrame1;
+                Assert.Equal("KA", frame.PositionGrid.Columns[15].HeaderText);
+
+                List<string[]> offered = null;
+                TVSelectListForm.Responder = (title, rows) => { offered = rows; return rows.FindIndex(r => r[0] == "KB"); };
+                frame.HierarchyGrid.CurrentCell = frame.HierarchyGrid.Rows[0].Cells[0];
+                shell.Answers.Enqueue(DialogResult.OK);
+                Assert.True(frame.ReplaceAction.DoExecute());
+                Assert.Contains("Costtype Assignments will be deleted", shell.Messages.Last());
+                Assert.Equal(new[] { "KA", "*" }, offered.Select(r => r[0]).Take(1).Concat(offered.Where(r => r[0] == "KA").Select(r => r[2])));
+                Assert.Equal("KB", frame.HierarchyGrid.GetCellValueAsString(0, 0));
+                Assert.Equal("Other", frame.HierarchyGrid.GetCellValueAsString(1, 0));
+                Assert.Equal("KB", frame.PositionGrid.Columns[15].HeaderText);
+                Assert.True(shell.Command("SaveAction"));
+                CostingReportForm stored = CostingReportForm.GetCostingReportForms(shell.Company.ObjectID).Single();
+                Assert.Equal("KB", stored.CostTypeHierarchies.Single().Code);
+                Assert.Empty(stored.ReportRows[1].Row.GetCostTypesForHierarchy(null, true));
+
+                shell.Answers.Enqueue(DialogResult.No);
+                Shell.Click(frame.AllCTCheckBox1);
+                Assert.False(frame.AllCTCheckBox1.Checked);
+                Shell.Click(frame.AllCTCheckBox1);
+                Assert.Contains("can not return", shell.Messages.Last());
+                Assert.False(frame.AllCTCheckBox1.Enabled);
+                Assert.Equal("Kostenarten", frame.HierarchyGrid.GetCellValueAsString(0, 0));
+                Assert.True(shell.Command("SaveAction"));
+                Assert.True(CostingReportForm.GetCostingReportForms(shell.Company.ObjectID).Single().AllCostTypes);
+            }
+        }
+
+        [Fact]
+        public void SchemeIsCopiedToAnotherCompanyWithItsCostTypes()
+        {
+            using (Shell shell = new Shell())
+            {
+                Costing(shell);
+                CompanyShort other = new CompanyShort { ObjectID = "C2", Code = "002", ShortName = "Other" };
+                other.Commit();
+                new CostTypeBase { ObjectID = "C2-4000", CostTypeBaseShortObj = new CostTypeBaseShort { OidCompany = "C2", Code = "4000" } }.Commit();
+                new CostingHierarchy { ObjectID = "C2-KA", OidCompany = "C2", HierarchyType = HierarchyTypeEnum.CostTypes, Code = "KA" }.Commit();
+                Scheme(shell);
+                TVCostingReportsForm form = Open(shell);
+                form.ReportAction.DoExecute();
+                TVCostingReportsFormListFrame list = form.VCostingReportsFormListFrame1;
+                Assert.Equal("KA", list.Grid.GetCellValueAsString(3, 0));
+
+                OnDialog<TVCostingReportsCopyForm>(dialog =>
+                {
+                    Assert.Equal("Copy of Scheme", dialog.ReportNameEdit.Text);
+                    Shell.Choose(dialog.CompanyComboBox, 1);
+                    Assert.Equal("KA", dialog.HierarchyVComboBox.Text);
+                    dialog.DialogResult = DialogResult.OK;
+                });
+                Assert.True(list.CopyAction.DoExecute());
+                Assert.Empty(shell.Messages);
+                CostingReportForm copy = CostingReportForm.GetCostingReportForms("C2").Single();
+                Assert.Equal("Copy of Scheme", copy.CostingReportFormShort.ReportName);
+                Assert.Equal("C2-KA", copy.CostTypeHierarchies.Single().ObjectID);
+                List<CostingReportFormRow> rows = copy.ReportRows;
+                Assert.Empty(rows[1].Row.GetCostTypesForHierarchy(null, true));
+                Assert.Equal(new[] { "C2-4000" }, rows[2].Row.GetCostTypesForHierarchy(copy.CostTypeHierarchies[0], false).Select(c => c.ObjectID));
+                Assert.Equal(new[] { 2, 3 }, rows[0].SummationRows.Select(r => r.RowForSummation.PosNr));
+
+                // a copy into the same company without the cost types
+                OnDialog<TVCostingReportsCopyForm>(dialog =>
+                {
+                    Assert.Equal(1, dialog.CompanyComboBox.SelectedIndex);
+                    Shell.Choose(dialog.CompanyComboBox, 0);
+                    dialog.CostTypeListCheckBox.Checked = false;
+                    dialog.DialogResult = DialogResult.OK;
+                });
+                list.CopyAction.DoExecute();
+                Assert.Equal(2, list.Grid.RowCount);
+                CostingReportForm own = CostingReportForm.GetCostingReportForms(shell.Company.ObjectID).Single(f => f.CostingReportFormShort.ReportName == "Copy of Scheme");
+                Assert.All(own.ReportRows, r => Assert.Empty(r.Row.GetCostTypesForHierarchy(null, true)));
+                OnDialog<TVCostingReportsCopyForm>(dialog =>
+                {
+                    dialog.ReportNameEdit.Text = "Scheme";
+                    dialog.DialogResult = DialogResult.OK;
+                });
+                Assert.True(list.CopyAction.DoExecute());
+                Assert.Contains("another report scheme named Scheme", shell.Messages.Last());
+            }
+        }
+
+        [Fact]
+        public void SchemeUsedByAReportIsNotDeleted()
+        {
+            using (Shell shell = new Shell())
+            {
+                Costing(shell);
+                CostingReportForm used = Scheme(shell, "Used");
+                Scheme(shell, "Unused");
+                Preset(shell, used);
+                TVCostingReportsForm form = Open(shell);
+                Assert.IsType<CostingReportsListState>(Current(form));
+                form.ReportAction.DoExecute();
+                Assert.True(shell.Command("NextAction"));
+                Assert.True(shell.Command("DeleteAction"));
+                Assert.Contains("used by the report Report", shell.Messages.Last());
+                Assert.Equal(2, form.VCostingReportsFormListFrame1.Grid.RowCount);
+                shell.Command("FirstAction");
+                Assert.True(shell.Command("DeleteAction"));
+                Assert.Equal("Used", CostingReportForm.GetCostingReportForms(shell.Company.ObjectID).Single().CostingReportFormShort.ReportName);
+                Assert.True(shell.Command("BackAction"));
+                Assert.IsType<CostingReportsListState>(Current(form));
             }
         }
     }
