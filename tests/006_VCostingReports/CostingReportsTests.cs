@@ -470,5 +470,225 @@ namespace Tests
                 Assert.IsType<CostingReportsListState>(Current(form));
             }
         }
+
+        [Fact]
+        public void ReportIsCreatedSavedShownReloadedAndDeleted()
+        {
+            using (Shell shell = new Shell())
+            {
+                Costing(shell);
+                Scheme(shell);
+                TVCostingReportsForm form = Open(shell);
+                Assert.IsType<CostingReportsListState>(Current(form));
+                Assert.True(shell.Command("NewAction"));
+                Assert.IsType<CostingReportsDetailState>(Current(form));
+                TVCostingReportsDetailFrame frame = form.VCostingReportsDetailFrame1;
+                Assert.Equal("Scheme", frame.ReportSchemeComboBox.Text);
+                Assert.Equal(shell.User.ObjectID, frame.CreatedByEdit.Text);
+                frame.NameEdit.Text = "Monthly";
+                Shell.Choose(frame.NoOfColumnsComboBox, 2);
+                frame.VPageControl1.ActivePage = frame.ColumnsTabSheet;
+                Assert.True(frame.Col3TypeComboBox.Visible);
+                Assert.False(frame.Col4TypeComboBox.Visible);
+                Assert.Equal("Y" + Start.Year, frame.Col1FinancialYearComboBox.Text);
+                Assert.Equal(Start.ToString("d"), frame.Col1FromDateField.Text);
+                frame.Col1DescriptionEdit.Text = "Actual";
+                Shell.Choose(frame.Col2AreaTypeComboBox, 1);
+                Assert.True(frame.Col2PlanVariantComboBox.Visible);
+                Assert.Equal("STD ", frame.Col2PlanVariantComboBox.Text);
+                Shell.Choose(frame.Col3TypeComboBox, 1);
+                Assert.True(frame.Col3VariancePanel.Visible);
+                Assert.False(frame.Col3ValuePanel.Visible);
+                frame.VPageControl1.ActivePage = frame.CostCentresTabSheet;
+                Assert.False(form.GetDocumentController().IsDeleteable());
+                Assert.True(shell.Command("SaveAction"));
+
+                CostingReportPreset stored = CostingReportPreset.GetCostingReportPresets(shell.Company.ObjectID).Single();
+                Assert.Equal(shell.User.ObjectID, stored.Creator);
+                List<CostingReportPresetColumn> columns = stored.CostingReportPresetColumns;
+                Assert.Equal(3, columns.Count);
+                Assert.Equal("Actual", columns[0].ColumnDescription);
+                Assert.Equal(12, columns[0].CostingReportColumnValue.CostingPeriodTo.Number);
+                Assert.Equal(CostingAreaTypeEnum.PLAN, columns[1].CostingReportColumnValue.CostingAreaType);
+                Assert.Equal("PV", columns[1].CostingReportColumnValue.OidPlanVariant);
+                Assert.True(columns[2].HasCostingReportColumnVariance);
+                Assert.Equal(CostingReportBasisColumnEnum.COLUMN_2, columns[2].CostingReportColumnVariance.VarianceColumnType);
+
+                Assert.True(shell.Command("BackAction"));
+                DataGridView list = form.VCostingReportsListFrame1.Grid;
+                Assert.Equal(new[] { "Monthly", "Scheme", "Standard report", shell.User.ObjectID }, Enumerable.Range(0, 4).Select(c => Convert.ToString(list.Rows[0].Cells[c].Value)));
+                Assert.True(shell.Command("DetailAction"));
+                frame.VPageControl1.ActivePage = frame.ColumnsTabSheet;
+                Assert.Equal("Monthly", frame.NameEdit.Text);
+                Assert.Equal("Actual", frame.Col1DescriptionEdit.Text);
+                Assert.True(frame.Col3VariancePanel.Visible);
+                Assert.Equal("Column 2", frame.Col3VarianceColComboBox.Text);
+                Assert.True(frame.Col2PlanVariantComboBox.Visible);
+                frame.NameEdit.Text = "Changed";
+                Assert.True(shell.Command("ReloadAction"));
+                Assert.Equal("Monthly", frame.NameEdit.Text);
+                frame.VPageControl1.ActivePage = frame.DetailsTabSheet;
+                Assert.True(shell.Command("DeleteAction"));
+                Assert.Empty(CostingReportPreset.GetCostingReportPresets(shell.Company.ObjectID));
+                Assert.IsType<CostingReportsListState>(Current(form));
+            }
+        }
+
+        [Fact]
+        public void ColumnsFollowTheReportTypeTheirCountThePortraitAndTheYear()
+        {
+            using (Shell shell = new Shell())
+            {
+                Costing(shell);
+                new CostingYear { ObjectID = "Y0", OidCompany = shell.Company.ObjectID, Code = "Y0", StartDate = Start.AddYears(-1), EndDate = Start.AddDays(-1) }.Commit();
+                new PlanVariant { ObjectID = "PV0", OidCompany = shell.Company.ObjectID, OidCostingYear = "Y0", Code = "OLD" }.Commit();
+                Scheme(shell);
+                TVCostingReportsForm form = Open(shell);
+                shell.Command("NewAction");
+                TVCostingReportsDetailFrame frame = form.VCostingReportsDetailFrame1;
+                Assert.True(frame.ClosingPeriodCheckBox.Visible);
+
+                Shell.Choose(frame.TypeComboBox, 1);
+                frame.VPageControl1.ActivePage = frame.ColumnsTabSheet;
+                Assert.Equal("9", frame.NoOfColumnsComboBox.Text);
+                Assert.True(frame.Col9TypeComboBox.Visible);
+                Assert.Equal("Plan", frame.Col1AreaTypeComboBox.Text);
+                Assert.Equal("Variance", frame.Col3TypeComboBox.Text);
+                Shell.Choose(frame.TypeComboBox, 2);
+                Assert.Equal("2", frame.NoOfColumnsComboBox.Text);
+                Assert.False(frame.NoOfColumnsComboBox.Enabled);
+                Assert.False(frame.Col1TypeComboBox.Enabled);
+                Assert.False(frame.PortraitRadioButton.Enabled);
+                Assert.True(frame.LandscapeRadioButton.Checked);
+
+                Shell.Choose(frame.TypeComboBox, 1);
+                Shell.Click(frame.PortraitRadioButton);
+                Assert.Contains("are 6 columns the maximum", shell.Messages.Last());
+                Assert.Equal("6", frame.NoOfColumnsComboBox.Text);
+                Assert.False(frame.Col7TypeComboBox.Visible);
+
+                // the year's periods and plan variants follow the chosen year
+                Shell.Choose(frame.Col1FinancialYearComboBox, 0);
+                Assert.Equal("Y0", frame.Col1FinancialYearComboBox.Text);
+                Assert.Equal(Start.AddYears(-1).ToString("d"), frame.Col1FromDateField.Text);
+                Assert.Equal(Start.AddDays(-1).ToString("d"), frame.Col1ToDateField.Text);
+                Assert.Equal("OLD ", frame.Col1PlanVariantComboBox.Items[0]);
+                Shell.Choose(frame.Col1FinancialYearComboBox, 1);
+                Assert.Equal(12, frame.Col1ToPeriodComboBox.Items.Count);
+                Shell.Click(frame.ClosingPeriodCheckBox);
+                Shell.Choose(frame.Col1FinancialYearComboBox, 1);
+                Assert.Equal(13, frame.Col1ToPeriodComboBox.Items.Count);
+                Shell.Choose(frame.Col1FromPeriodComboBox, 1);
+                Assert.Equal(Start.AddMonths(1).ToString("d"), frame.Col1FromDateField.Text);
+
+                // a variance column compares two other value columns
+                Func<ComboBox, int, List<string>> choose = (box, index) =>
+                {
+                    int count = shell.Messages.Count;
+                    Shell.Choose(box, index);
+                    return shell.Messages.Skip(count).ToList();
+                };
+                Assert.Equal(new[] { "It's me!", "Column is no Value Column" }, choose(frame.Col3BaseColumnComboBox, 2));
+                Assert.Equal(new[] { "Column does not exist" }, choose(frame.Col3BaseColumnComboBox, 7));
+                Assert.Empty(choose(frame.Col3BaseColumnComboBox, 0));
+                Assert.Equal(new[] { "Please select another column for comparison" }, choose(frame.Col3VarianceColComboBox, 0));
+            }
+        }
+
+        [Fact]
+        public void PrintComputesTheReportFromThePostings()
+        {
+            using (Shell shell = new Shell())
+            {
+                Costing(shell);
+                Preset(shell, Scheme(shell));
+                TVCostingReportsForm form = Open(shell);
+                string[] offered = null;
+                Stubs.PrintScheduler.Responder = (report, outputs) => { offered = outputs; return 0; };
+                try
+                {
+                    Assert.True(shell.Command("PrintAction"));
+                }
+                finally
+                {
+                    Stubs.PrintScheduler.Responder = null;
+                }
+                Assert.Equal(5, offered.Length);
+                string file = LastFile(shell);
+                Assert.Contains("Report = Report", File.ReadAllText(file));
+                List<string[]> lines = Lines(file);
+                Assert.Equal(new[] { "Company", "Cost centre", "Pos", "Position", "ACTUAL Y" + Start.Year + " 01-12", "PLAN Y" + Start.Year + " 01-12 STD", "Col 1 - Col 2" }, lines[0]);
+                Assert.Equal(new[] { "350", "90", "260" }, Line(lines, "1000", "TOTAL").Skip(4));
+                Assert.Equal(new[] { "50", "0", "50" }, Line(lines, "1000", "OPER").Skip(4));
+                Assert.Equal(new[] { "300", "90", "210" }, Line(lines, "1000", "PERS").Skip(4));
+                Assert.Equal(new[] { "7", "0", "7" }, Line(lines, "2000", "TOTAL").Skip(4));
+                Assert.DoesNotContain(lines, l => l[1] == "2000" && l[3].Trim() == "PERS");
+            }
+        }
+
+        [Fact]
+        public void TextExportMailProgramArchiveAndPrintServiceWriteTheirFiles()
+        {
+            using (Shell shell = new Shell())
+            {
+                Costing(shell);
+                Preset(shell, Scheme(shell));
+                TVCostingReportsForm form = Open(shell);
+                shell.Command("DetailAction");
+                try
+                {
+                    for (int output = 1; output <= 4; output++)
+                    {
+                        int chosen = output;
+                        Stubs.PrintScheduler.Responder = (report, outputs) => chosen;
+                        Assert.True(shell.Command("PrintAction"));
+                    }
+                }
+                finally
+                {
+                    Stubs.PrintScheduler.Responder = null;
+                }
+                string text = Path.Combine(shell.Folder, "output", "printservice", "CostingReportsDetailState.txt");
+                Assert.Contains("Format = AS_TEXT", File.ReadAllText(text));
+                string mail = Directory.GetFiles(Path.Combine(shell.Folder, "output", "mail"), "*.eml").Single();
+                Assert.Contains("Subject: Report", File.ReadAllText(mail));
+                Assert.Contains("CostingReport_", File.ReadAllText(mail));
+                Assert.Contains("Format = ARCHIVE", File.ReadAllText(LastFile(shell, "archive")));
+                string service = Directory.GetFiles(Path.Combine(shell.Folder, "output", "printservice"), "CostingReport_*.txt").Single();
+                Assert.Contains("Service = Report", File.ReadAllText(service));
+                Assert.Equal(new[] { "350", "90", "260" }, Line(Lines(service), "1000", "TOTAL").Skip(4));
+                Assert.True(form.GetDocumentController().IsPrintable());
+            }
+        }
+
+        [Fact]
+        public void ReportWithMailToHeaderMailsEachCostCentreToItsManager()
+        {
+            using (Shell shell = new Shell())
+            {
+                Costing(shell);
+                CostingReportPreset preset = Preset(shell, Scheme(shell));
+                preset.IsWithMailToHeader = true;
+                preset.Title = "Monthly costs";
+                preset.Commit(shell.Company);
+                TVCostingReportsForm form = Open(shell);
+                Stubs.PrintScheduler.Responder = (report, outputs) => throw new InvalidOperationException("no scheduler with a mail-to header");
+                try
+                {
+                    Assert.True(shell.Command("PrintAction"));
+                }
+                finally
+                {
+                    Stubs.PrintScheduler.Responder = null;
+                }
+                Assert.Contains("Mail-to header = True", File.ReadAllText(LastFile(shell)));
+                string mail = File.ReadAllText(Directory.GetFiles(Path.Combine(shell.Folder, "output", "mail"), "*.eml").Single());
+                Assert.Contains("To: boss@example.invalid", mail);
+                Assert.Contains("Subject: Report 1000", mail);
+                List<string[]> part = Lines(Directory.GetFiles(Path.Combine(shell.Folder, "output", "mailtoheader")).Single());
+                Assert.Equal(new[] { "350", "90", "260" }, Line(part, "1000", "TOTAL").Skip(4));
+                Assert.DoesNotContain(part, l => l[1] == "2000");
+            }
+        }
     }
 }
