@@ -36,12 +36,18 @@ namespace BasicCostingWrapper
         public string Text { get; set; } = "";
 
         /// <summary>
+        /// The analysis codes of the posting ("TABLE=CODE").
+        /// </summary>
+        public List<string> AnalysisCodes { get; set; } = new List<string>();
+
+        /// <summary>
         /// The postings of the companies in the year's periods from..to of the area (for the plan:
         /// of the plan variant, where one is given).
         /// </summary>
-        public static List<CostingPosting> GetPostings(ICollection<string> oidCompanies, string oidCostingYear, int fromPeriod, int toPeriod, CostingAreaTypeEnum area, string oidPlanVariant)
+        public static List<CostingPosting> GetPostings(IEnumerable<string> oidCompanies, string oidCostingYear, int fromPeriod, int toPeriod, CostingAreaTypeEnum area, string oidPlanVariant)
         {
-            return DataStore.Current.Select<CostingPosting>(p => oidCompanies.Contains(p.OidCompany)
+            HashSet<string> companies = new HashSet<string>(oidCompanies);
+            return DataStore.Current.Select<CostingPosting>(p => companies.Contains(p.OidCompany)
                 && p.OidCostingYear == oidCostingYear && p.Period >= fromPeriod && p.Period <= toPeriod
                 && p.AreaType == area
                 && (area != CostingAreaTypeEnum.PLAN || string.IsNullOrEmpty(oidPlanVariant) || p.OidPlanVariant == oidPlanVariant)).ToList();

@@ -19,7 +19,8 @@ namespace BasicCostingWrapper
     /// percentage to them; a value column takes the postings of its area, year (plus, with carry
     /// over, the years before), periods and plan variant, as total or average per period; a
     /// variance column is its basis column less its variance column. Reverse sign, amounts in
-    /// thousands and decimal places apply last. Rows give one line per object and printed
+    /// thousands and decimal places apply last; the analysis codes of the costing split restrict
+    /// the postings. Rows give one line per object and printed
     /// position (up to the preset's level, zero positions only when asked), the cost types below
     /// their position with the statement of cost types, group and final totals.
     /// </summary>
@@ -101,7 +102,7 @@ namespace BasicCostingWrapper
                     Values groupSum = NewValues(companyCode, group.Key, "");
                     foreach (Values values in group.Value)
                     {
-                        ComputeObject(values, postingCompanies, company);
+                        ComputeObject(values, postingCompanies);
                         mSections.Add(new Section { Object = values });
                         Add(groupSum, values);
                         Add(total, values);
@@ -207,45 +208,50 @@ namespace BasicCostingWrapper
         /// The postings of the object that a value column takes (in company: the year of the
         /// column's code there).
         /// </summary>
-        private List<CostingPosting> ColumnPostings(CostingReportColumnValue column, Values values, List<string> companies, string company)
+        /// <summary>
+        /// The column's year in the company: the year itself, or the company's year with its code.
+        /// </summary>
+        private static CostingYear YearOf(CostingYear year, string company)
         {
-            CostingYear year = column.CostingYear;
-            if (year == null)
-                return new List<CostingPosting>();
-            if (year.OidCompany != company)
-                year = CostingYear.GetCostingYearsOfCompany(company).FirstOrDefault(y => y.Code == year.Code);
-            if (year == null)
-                return new List<CostingPosting>();
-            List<CostingPeriod> periods = year.GetPeriods(!mPreset.IsWithClosingPeriodValues);
-            int from = column.CostingPeriodFrom == null ? 1 : column.CostingPeriodFrom.Number;
-            int to = column.CostingPeriodTo == null ? (periods.Count == 0 ? 0 : periods.Last().Number) : column.CostingPeriodTo.Number;
-            List<CostingPosting> postings = CostingPosting.GetPostings(companies, year.ObjectID, from, to, column.CostingAreaType, column.OidPlanVariant);
-            return postings.Where(p => (IsCostUnitReport ? p.CostUnitCode : p.CostCentreCode) == values.Code).ToList();
+            return year.OidCompany == company ? year : CostingYear.GetCostingYearsOfCompany(company).FirstOrDefault(y => y.Code == year.Code);
         }
 
-        private List<CostingPosting> CarriedOver(CostingReportColumnValue column, Values values, List<string> companies, string company)
+        /// <summary>
+        /// The postings of the object in the companies that a value column takes: its area and
+        /// plan variant in its periods of its year (each company's year of that code); with
+        /// carry over also those of the years before.
+        /// </summary>
+        private List<CostingPosting> ColumnPostings(CostingReportPresetColumn presetColumn, Values values, List<string> companies)
         {
-            CostingYear year = column.CostingYear;
-            if (year == null)
-                return new List<CostingPosting>();
+            CostingReportColumnValue column = presetColumn.CostingReportColumnValue;
             List<CostingPosting> postings = new List<CostingPosting>();
-            foreach (CostingYear earlier in CostingYear.GetCostingYearsOfCompany(company).Where(y => y.StartDate < year.StartDate))
-                postings.AddRange(CostingPosting.GetPostings(companies, earlier.ObjectID, 0, int.MaxValue, column.CostingAreaType, column.OidPlanVariant)
-                    .Where(p => (IsCostUnitReport ? p.CostUnitCode : p.CostCentreCode) == values.Code));
-            return postings;
+            CostingYear columnYear = column.CostingYear;
+            if (columnYear == null)
+                return postings;
+            foreach (string company in companies)
+            {
+                CostingYear year = YearOf(columnYear, company);
+                if (year == null)
+                    continue;
+                List<CostingPeriod> periods = year.GetPeriods(!mPreset.IsWithClosingPeriodValues);
+                int from = column.CostingPeriodFrom == null ? 1 : column.CostingPeriodFrom.Number;
+                int to = Math.Min(column.CostingPeriodTo == null ? int.MaxValue : column.CostingPeriodTo.Number, periods.Count == 0 ? 0 : periods.Last().Number);
+                postings.AddRange(CostingPosting.GetPostings(new[] { company }, year.ObjectID, from, to, column.CostingAreaType, column.OidPlanVariant));
+                if (presetColumn.IsWithCarryOver)
+                    foreach (CostingYear earlier in CostingYear.GetCostingYearsOfCompany(company).Where(y => y.StartDate < year.StartDate))
+                        postings.AddRange(CostingPosting.GetPostings(new[] { company }, earlier.ObjectID, 0, int.MaxValue, column.CostingAreaType, column.OidPlanVariant));
+            }
+            List<string> split = mPreset.CostingReportFilter.AnalysisCodesCostingSplit;
+            return postings.Where(p => (IsCostUnitReport ? p.CostUnitCode : p.CostCentreCode) == values.Code && split.All(code => p.AnalysisCodes.Contains(code))).ToList();
         }
 
-        private void ComputeObject(Values values, List<string> companies, string company)
+        private void ComputeObject(Values values, List<string> companies)
         {
             List<CostingPosting>[] postings = new List<CostingPosting>[mColumns.Count];
             for (int col = 0; col < mColumns.Count; col++)
             {
-                if (!mColumns[col].HasCostingReportColumnValue)
-                    continue;
-                CostingReportColumnValue column = mColumns[col].CostingReportColumnValue;
-                postings[col] = ColumnPostings(column, values, companies, company);
-                if (mColumns[col].IsWithCarryOver)
-                    postings[col].AddRange(CarriedOver(column, values, companies, company));
+                if (mColumns[col].HasCostingReportColumnValue)
+                    postings[col] = ColumnPostings(mColumns[col], values, companies);
             }
             for (int row = 0; row < mRows.Count; row++)
                 for (int col = 0; col < mColumns.Count; col++)
@@ -265,7 +271,18 @@ namespace BasicCostingWrapper
                     decimal[] amounts = new decimal[mColumns.Count];
                     for (int col = 0; col < mColumns.Count; col++)
                         if (postings[col] != null)
+                        {
                             amounts[col] = postings[col].Where(p => p.OidCostType == costType).Sum(p => p.Amount);
+                            if (mColumns[col].CostingReportColumnValue.ValueRepresentationType == CostingReportValueRepresentationEnum.AVERAGE_PER_PERIOD)
+                                amounts[col] /= PeriodCount(mColumns[col].CostingReportColumnValue);
+                        }
+                    for (int col = 0; col < mColumns.Count; col++)
+                        if (mColumns[col].HasCostingReportColumnVariance)
+                        {
+                            int basis = (int)mColumns[col].CostingReportColumnVariance.BasisColumnType, other = (int)mColumns[col].CostingReportColumnVariance.VarianceColumnType;
+                            if (basis < mColumns.Count && other < mColumns.Count)
+                                amounts[col] = amounts[basis] - amounts[other];
+                        }
                     values.CostTypes[costType] = amounts;
                 }
         }
@@ -486,7 +503,7 @@ namespace BasicCostingWrapper
                 List<string> line = new List<string> { values.Company, values.Code, "", "    " + costType.Code + " " + Text(costType.Description) };
                 for (int col = 0; col < mColumns.Count; col++)
                 {
-                    line.Add(mColumns[col].HasCostingReportColumnValue ? Format(amounts[col]) : "");
+                    line.Add(Format(amounts[col]));
                     if (mPreset.IsWithPercentage && mColumns[col].HasCostingReportColumnValue)
                         line.Add("");
                 }

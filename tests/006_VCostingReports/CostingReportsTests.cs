@@ -690,5 +690,260 @@ namespace Tests
                 Assert.DoesNotContain(part, l => l[1] == "2000");
             }
         }
+
+        [Fact]
+        public void SelectionsGroupsRangesAndManagersChooseTheCostCentres()
+        {
+            using (Shell shell = new Shell())
+            {
+                Costing(shell);
+                new Advisor { ObjectID = "A1", OidCompany = shell.Company.ObjectID, Code = "LEAD", Name = "Leader", IsCostCentreLeader = true }.Commit();
+                CostCentreBase led = DataStore.Current.Select<CostCentreBase>(c => c.Code == "1000").Single();
+                led.OidAdvisorLeader = "A1";
+                led.Commit();
+                CostingReportPreset preset = Preset(shell, Scheme(shell));
+                TVCostingReportsForm form = Open(shell);
+                shell.Command("DetailAction");
+                TVCostingReportsDetailFrame frame = form.VCostingReportsDetailFrame1;
+                frame.VPageControl1.ActivePage = frame.CostCentresTabSheet;
+
+                TVSelectListForm.Responder = (title, rows) => rows.FindIndex(r => r[0] == "2000");
+                Assert.True(frame.AddCostCentreAction.DoExecute());
+                Assert.Equal("2000", frame.VGridCC.GetCellValueAsString(0, 0));
+                // groups replace the single cost centres once the user agrees
+                frame.CostCentreVPageControl.ActivePage = frame.TntTabSheetCCG;
+                TVSelectListForm.Responder = (title, rows) => rows.FindIndex(r => r[1] == "PROD");
+                shell.Answers.Enqueue(DialogResult.No);
+                frame.AddCostCentreGroupAction.DoExecute();
+                Assert.Equal("", frame.VGridCCG.GetCellValueAsString(0, 0));
+                Assert.True(frame.AddCostCentreGroupAction.DoExecute());
+                Assert.Contains("Gruppen erfassen", shell.Messages.Last());
+                Assert.Equal(new[] { "PROD", "1", "ORG" }, Enumerable.Range(0, 3).Select(c => frame.VGridCCG.GetCellValueAsString(c, 0)));
+                Assert.Equal("", frame.VGridCC.GetCellValueAsString(0, 0));
+                Assert.True(frame.SortGroupComboBox.Enabled);
+                ChooseInCell(frame.GroupControllerGrid, 0, 0, "LEAD Leader");
+                Assert.Equal(2, frame.GroupControllerGrid.RowCount);
+                Shell.Choose(frame.GroupSumPaperComboBox, 1);
+                Assert.True(shell.Command("SaveAction"));
+                preset = CostingReportPreset.GetCostingReportPreset(shell.Company.ObjectID, preset.ObjectID);
+                Assert.Equal("PROD", preset.CostCentreGroups.Single().Code);
+                Assert.Empty(preset.CostCentres);
+                Assert.Equal(new[] { "A1" }, preset.CostingReportFilter.GroupManagers);
+
+                Stubs.PrintScheduler.Responder = (report, outputs) => 0;
+                try
+                {
+                    shell.Command("PrintAction");
+                    List<string[]> lines = Lines(LastFile(shell));
+                    Assert.Equal(new[] { "1000", "Sum PROD" }, lines.Skip(1).Where(l => l[2] == "").Select(l => l[1]));
+                    Assert.Equal("350", Line(lines, "PROD", "TOTAL")[4]);
+
+                    // a range replaces the groups and leaves no adding of single ones
+                    frame.CostCentreVPageControl.ActivePage = frame.TntTabSheetCC;
+                    Shell.Type(frame.CC_From_VEditPanel, "2000");
+                    Assert.Equal("", frame.VGridCCG.GetCellValueAsString(0, 0));
+                    Assert.False(frame.AddCostCentreAction.Enabled);
+                    TVSelectListForm.Responder = (title, rows) => rows.FindIndex(r => r[0] == "2000");
+                    Shell.Type(frame.CC_To_VEditPanel, "2");
+                    Assert.Equal("2000", frame.CC_To_VEditPanel.Text);
+                    shell.Command("PrintAction");
+                    Assert.Equal(new[] { "2000" }, Lines(LastFile(shell)).Skip(1).Where(l => l[2] == "").Select(l => l[1]));
+                }
+                finally
+                {
+                    Stubs.PrintScheduler.Responder = null;
+                }
+                Assert.True(shell.Command("SaveAction"));
+                Assert.Equal("2000", CostingReportPreset.GetCostingReportPreset(shell.Company.ObjectID, preset.ObjectID).CostingReportFilter.CostCentreFrom);
+            }
+        }
+
+        [Fact]
+        public void MultiCompanyAndConsolidatedReportsTakeTheOtherCompanies()
+        {
+            using (Shell shell = new Shell())
+            {
+                Costing(shell);
+                CompanyShort member = new CompanyShort { ObjectID = "C2", Code = "002", ShortName = "Member", OidConsolidationCompany = shell.Company.ObjectID };
+                member.Commit();
+                new CostingYear { ObjectID = "Y2", OidCompany = "C2", Code = "Y" + Start.Year, StartDate = Start, EndDate = Start.AddYears(1).AddDays(-1) }.Commit();
+                CostCentreBase cc = new CostCentreBase { OidCompany = "C2", FromDate = Start };
+                cc.Code = "1000";
+                cc.Commit();
+                new CostingPosting { OidCompany = "C2", OidCostingYear = "Y2", Period = 3, CostCentreCode = "1000", OidCostType = "CT4000", Amount = 5m }.Commit();
+                CostingReportPreset preset = Preset(shell, Scheme(shell));
+                TVCostingReportsForm form = Open(shell);
+                shell.Command("DetailAction");
+                TVCostingReportsDetailFrame frame = form.VCostingReportsDetailFrame1;
+                Assert.False(frame.VPageControl1.IsPageVisible(frame.CompanyTabSheet));
+                Assert.True(frame.VPageControl1.IsPageVisible(frame.KonsCompanyTabSheet));
+
+                // the mail-to header and the multi-company report exclude each other
+                Shell.Click(frame.EMailCheckBox);
+                Assert.False(frame.MultiCompanyCheckBox.Enabled);
+                Shell.Click(frame.EMailCheckBox);
+                Assert.True(frame.MultiCompanyCheckBox.Enabled);
+                Shell.Click(frame.MultiCompanyCheckBox);
+                Assert.False(frame.EMailCheckBox.Enabled);
+                Assert.True(frame.VPageControl1.IsPageVisible(frame.CompanyTabSheet));
+                Assert.True(frame.CompanyGrid2.GetCellValueAsBool(0, 0));
+                Assert.False(frame.CompanyGrid2.GetCellValueAsBool(0, 1));
+                typeof(DataGridView).GetMethod("OnCellClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(frame.CompanyGrid2, new object[] { new DataGridViewCellEventArgs(0, 1) });
+                Assert.True(frame.CompanyGrid2.GetCellValueAsBool(0, 1));
+                ChooseInCell(frame.CompanyGrid, 0, 0, "002 Member");
+                Assert.True(shell.Command("SaveAction"));
+                preset = CostingReportPreset.GetCostingReportPreset(shell.Company.ObjectID, preset.ObjectID);
+                Assert.True(preset.IsMultiCompany);
+                Assert.Equal(new[] { "001", "002" }, preset.SelectedCompanies.Select(c => c.Code));
+                Assert.Equal(new[] { "002" }, preset.ConsCompanies.Select(c => c.Code));
+
+                Stubs.PrintScheduler.Responder = (report, outputs) => 0;
+                try
+                {
+                    shell.Command("PrintAction");
+                }
+                finally
+                {
+                    Stubs.PrintScheduler.Responder = null;
+                }
+                List<string[]> lines = Lines(LastFile(shell));
+                Assert.Equal("355", lines.Single(l => l[0] == "001" && l[1] == "1000" && l[3].Trim() == "TOTAL")[4]);
+                Assert.Equal("5", lines.Single(l => l[0] == "002" && l[1] == "1000" && l[3].Trim() == "TOTAL")[4]);
+            }
+        }
+
+        [Fact]
+        public void ReportFiguresFollowColumnsPositionsAndPrintOptions()
+        {
+            using (Shell shell = new Shell())
+            {
+                Costing(shell);
+                string company = shell.Company.ObjectID;
+                new CostingYear { ObjectID = "Y0", OidCompany = company, Code = "Y0", StartDate = Start.AddYears(-1), EndDate = Start.AddDays(-1) }.Commit();
+                new CostingPosting { OidCompany = company, OidCostingYear = "Y0", Period = 5, CostCentreCode = "1000", OidCostType = "CT4000", Amount = 1000m }.Commit();
+                Post(shell, "1000", "CT4000", 13, 40m);
+                new CostingPosting { OidCompany = company, OidCostingYear = "Y", Period = 1, CostCentreCode = "1000", OidCostType = "CT4100", OidCostingQuantity = "MH", Quantity = 8m }.Commit();
+                CostingReportForm scheme = Scheme(shell);
+                List<CostingReportFormRow> rows = scheme.ReportRows;
+                rows.Add(Position("NET", CostingReportFormRowTypeEnum.Summation, 1, new string[0], 3, 2));
+                rows[3].SummationRows = new List<CostingReportFormSummationRow> { rows[3].SummationRows[0], new CostingReportFormSummationRow { RowForSummation = new FormRowShort { PosNr = 2 }, RowOperator = CostingReportFormOperatorEnum.MINUS } };
+                rows.Add(Position("RATE", CostingReportFormRowTypeEnum.CostRates, 1, new string[0], 3));
+                rows[4].Row.WhatforanOverheadType = CostingReportFormOverheadTypeEnum.Manual;
+                rows[4].Row.FreeValue = 10m;
+                rows.Add(Position("HOURS", CostingReportFormRowTypeEnum.ActivityQuantities, 1, new string[0]));
+                rows[5].Row.CostingQuantities = new List<CostingQuantityShort> { new CostingQuantityShort { ObjectID = "MH", Code = "MH" } };
+                for (int i = 0; i < rows.Count; i++)
+                    rows[i].Row.FormRowShort.PosNr = i + 1;
+                scheme.ReportRows = rows;
+                scheme.Commit(shell.Company);
+
+                CostingReportPreset preset = Preset(shell, scheme);
+                List<CostingReportPresetColumn> columns = preset.CostingReportPresetColumns;
+                columns[0] = Value(CostingAreaTypeEnum.ACTUAL, 1, 2);
+                columns[0].CostingReportColumnValue.ValueRepresentationType = CostingReportValueRepresentationEnum.AVERAGE_PER_PERIOD;
+                columns[1] = Value(CostingAreaTypeEnum.ACTUAL, 1, 13);
+                columns[1].IsWithCarryOver = true;
+                preset.CostingReportPresetColumns = columns;
+                preset.IsWithStatementOfCostTypes = true;
+                preset.SumPaperAtTheEnd = SumPaperAtTheEndEnum.TOTAL;
+                Func<List<string[]>> report = () =>
+                {
+                    CostingReportCalculation calculation = new CostingReportCalculation(preset, company, null);
+                    calculation.Compute();
+                    return calculation.Rows;
+                };
+
+                List<string[]> lines = report();
+                Assert.Equal(new[] { "150", "1300", "-1150" }, Line(lines, "1000", "PERS").Skip(4));
+                Assert.Equal(new[] { "125", "1250", "-1125" }, Line(lines, "1000", "NET").Skip(4));
+                Assert.Equal(new[] { "15", "130", "-115" }, Line(lines, "1000", "RATE").Skip(4));
+                Assert.Equal(new[] { "4", "8", "-4" }, Line(lines, "1000", "HOURS").Skip(4));
+                Assert.Equal(new[] { "25", "50", "-25" }, Line(lines, "1000", "4100").Skip(4));
+                Assert.Equal("1357", Line(lines, "Total", "TOTAL")[5]);
+                Assert.DoesNotContain(lines, l => l[1] == "2000" && l[3].Trim() == "4100");
+
+                preset.IsWithClosingPeriodValues = true;
+                preset.IsWithZeroBalancedCostTypes = true;
+                preset.IsReverseSign = true;
+                preset.IsAmountsInThousand = true;
+                preset.DecimalPlaces = CostingReportDecimalPlacesEnum.TWO_DECIMALS;
+                lines = report();
+                Assert.Equal("-1.39", Line(lines, "1000", "TOTAL")[5]);
+                Assert.Equal(new[] { "0.00", "0.00", "0.00" }, Line(lines, "2000", "4100").Skip(4));
+                preset.Level = CostingReportFormLevelEnum.LEVEL_1;
+                Assert.DoesNotContain(report(), l => l[3].Trim() == "PERS");
+            }
+        }
+
+        [Fact]
+        public void ReportOnCostUnitsTakesTheirGroupsRangesAndStates()
+        {
+            using (Shell shell = new Shell())
+            {
+                Costing(shell);
+                string company = shell.Company.ObjectID;
+                foreach (string code in new[] { "K1", "K2", "K3" })
+                    new CostUnit { ObjectID = code, CostUnitShort = new CostUnitShort { Firma = company, Code = code, State = code == "K3" ? KtrStateEnum.CLOSED : KtrStateEnum.OPEN } }.Commit();
+                new CostingHierarchy { ObjectID = "PRJ", OidCompany = company, HierarchyType = HierarchyTypeEnum.CostUnit, Code = "PRJ" }.Commit();
+                new CostingGroup { ObjectID = "G", OidHierarchy = "PRJ", Code = "G", OidMembers = { "K2", "K3" } }.Commit();
+                foreach (string code in new[] { "K1", "K2", "K3" })
+                    new CostingPosting { OidCompany = company, OidCostingYear = "Y", Period = 1, CostUnitCode = code, OidCostType = "CT4000", Amount = 10m }.Commit();
+                CostingReportForm scheme = Scheme(shell);
+                CostingReportFormShort header = scheme.CostingReportFormShort;
+                header.Reportart = CostingReportFormRepTypeEnum.COST_UNIT;
+                scheme.CostingReportFormShort = header;
+                scheme.Commit(shell.Company);
+                CostingReportPreset preset = Preset(shell, scheme);
+                Func<IEnumerable<string>> units = () =>
+                {
+                    CostingReportCalculation calculation = new CostingReportCalculation(preset, company, null);
+                    calculation.Compute();
+                    return calculation.Rows.Skip(1).Where(l => l[2] == "").Select(l => l[1]);
+                };
+                Assert.Equal(new[] { "K1", "K2", "K3" }, units());
+                CostingReportFilter filter = preset.CostingReportFilter;
+                filter.CostUnitFrom = "K2";
+                filter.KtrStateEnums = new List<KtrStateEnum> { KtrStateEnum.OPEN };
+                preset.CostingReportFilter = filter;
+                Assert.Equal(new[] { "K2" }, units());
+                filter.KtrStateEnums.Clear();
+                preset.CostingReportFilter = filter;
+                preset.CostUnitGroups = new List<CostingGroup> { DataStore.Current.Get<CostingGroup>("G") };
+                Assert.Equal(new[] { "K2", "K3" }, units());
+                preset.CostUnits = new List<CostUnitShort> { CostUnit.GetCostUnit("K1").CostUnitShort };
+                Assert.Equal(new[] { "K1" }, units());
+            }
+        }
+
+        [Fact]
+        public void ReportIsStoredOnlyWithNameSchemeAndSoundColumns()
+        {
+            using (Shell shell = new Shell())
+            {
+                Costing(shell);
+                CostingReportForm scheme = Scheme(shell);
+                Preset(shell, scheme, "Taken");
+                CostingReportPreset preset = new CostingReportPreset { ReportScheme = scheme.CostingReportFormShort };
+                Assert.Contains("needs a name", Assert.Throws<VException>(() => preset.Commit(shell.Company)).Message);
+                preset.ReportName = "Taken";
+                Assert.Contains("another report named Taken", Assert.Throws<VException>(() => preset.Commit(shell.Company)).Message);
+                preset.ReportName = "New";
+                preset.ReportScheme = new CostingReportFormShort();
+                Assert.Contains("report scheme", Assert.Throws<VException>(() => preset.Commit(shell.Company)).Message);
+                preset.ReportScheme = scheme.CostingReportFormShort;
+                preset.CostingReportPresetColumns = new List<CostingReportPresetColumn>
+                {
+                    Value(CostingAreaTypeEnum.ACTUAL),
+                    new CostingReportPresetColumn { CostingReportColumnVariance = new CostingReportColumnVariance { BasisColumnType = CostingReportBasisColumnEnum.COLUMN_1, VarianceColumnType = CostingReportBasisColumnEnum.COLUMN_2 } },
+                };
+                Assert.Contains("Column 2 must compare", Assert.Throws<VException>(() => preset.Commit(shell.Company)).Message);
+                preset.CostingReportPresetColumns = new List<CostingReportPresetColumn> { Value(CostingAreaTypeEnum.ACTUAL, 5, 2) };
+                Assert.Contains("end before they begin", Assert.Throws<VException>(() => preset.Commit(shell.Company)).Message);
+                preset.CostingReportPresetColumns = new List<CostingReportPresetColumn> { Value(CostingAreaTypeEnum.ACTUAL, 2, 5) };
+                preset.Commit(shell.Company);
+                Assert.Equal(2, CostingReportPreset.GetCostingReportPresets(shell.Company.ObjectID).Count);
+            }
+        }
     }
 }
