@@ -945,5 +945,40 @@ namespace Tests
                 Assert.Equal(2, CostingReportPreset.GetCostingReportPresets(shell.Company.ObjectID).Count);
             }
         }
+
+        [Fact]
+        public void ReportListFollowsTheCompanyAndLeadsToTheSchemes()
+        {
+            using (Shell shell = new Shell())
+            {
+                Costing(shell);
+                Preset(shell, Scheme(shell));
+                CompanyShort other = new CompanyShort { ObjectID = "C2", Code = "002", ShortName = "Other" };
+                other.Commit();
+                TVCostingReportsForm form = Open(shell);
+                DataGridView list = form.VCostingReportsListFrame1.Grid;
+                Assert.Equal("Report", list.Rows[0].Cells[0].Value);
+                Assert.True(form.GetDocumentController().IsCreateable());
+                Assert.True(form.AssignPositionsToolButton.Available);
+
+                form.GetDocumentController().CompanySelectionChanged(other);
+                Application.DoEvents();
+                Assert.Equal(0, form.mCostingReportsListState.GetCount());
+                Assert.False(form.GetDocumentController().IsCreateable());
+                form.GetDocumentController().CompanySelectionChanged(shell.Company);
+                Application.DoEvents();
+                Assert.Equal(1, form.mCostingReportsListState.GetCount());
+
+                // the schemes are reached from the detail and lead back there
+                shell.Command("DetailAction");
+                Assert.True(form.ReportAction.DoExecute());
+                Assert.IsType<CostingReportsFormListState>(Current(form));
+                Assert.False(form.AssignPositionsToolButton.Available);
+                Assert.Equal("Scheme", form.VCostingReportsFormListFrame1.Grid.Rows[0].Cells[0].Value);
+                Assert.True(shell.Command("BackAction"));
+                Assert.IsType<CostingReportsDetailState>(Current(form));
+                Assert.Equal("Report", form.VCostingReportsDetailFrame1.NameEdit.Text);
+            }
+        }
     }
 }
