@@ -1,11 +1,16 @@
 namespace BaseWrapper
 {
     /// <summary>
-    /// The identity of a stored object as the short forms of the business objects carry it:
-    /// two of them stand for the same object when their ObjectIDs agree.
+    /// The identity of a stored object (its ObjectID) as the business layer hands it over; a
+    /// business object converts to it.
     /// </summary>
-    public interface BWObjectStruct
+    public struct BWObjectStruct
     {
-        string ObjectID { get; }
+        public string ObjectID;
+
+        public static explicit operator BWObjectStruct(BusinessObject bo)
+        {
+            return new BWObjectStruct { ObjectID = bo == null ? null : bo.ObjectID };
+        }
     }
 }

@@ -25,5 +25,21 @@ namespace BaseWrapper
         {
             return IsLicensed("Belritia");
         }
+
+        /// <summary>
+        /// Whether the installation is of the Dalbeza edition.
+        /// </summary>
+        public bool IsDalbeza()
+        {
+            return IsLicensed("Dalbeza");
+        }
+
+        /// <summary>
+        /// Whether the installation is of the Velvitra edition.
+        /// </summary>
+        public bool IsVelvitra()
+        {
+            return IsLicensed("Velvitra");
+        }
     }
 }

@@ -20,9 +20,29 @@ namespace BaseWrapper
         public string OutputFile { get; set; }
         public event ExceptionHandler EventException;
 
+        /// <summary>
+        /// Told by the work how far it is (see Progress).
+        /// </summary>
+        public event ProgressHandler EventProgress;
+
         public VPrintCallback(Func<VPrintCallback, int> work)
         {
             mWork = work;
+        }
+
+        /// <summary>
+        /// For the jobs that do their work in DoWork.
+        /// </summary>
+        protected VPrintCallback()
+        {
+        }
+
+        /// <summary>
+        /// The work of a job made without a work function; returns the count of handled objects.
+        /// </summary>
+        protected virtual int DoWork()
+        {
+            return 0;
         }
 
         /// <summary>
@@ -33,7 +53,7 @@ namespace BaseWrapper
             int count;
             try
             {
-                count = mWork(this);
+                count = mWork != null ? mWork(this) : DoWork();
             }
             catch (VException e)
             {
@@ -58,6 +78,15 @@ namespace BaseWrapper
         public bool IsStopped()
         {
             return mStopped;
+        }
+
+        /// <summary>
+        /// The work has done position of its count objects.
+        /// </summary>
+        public void Progress(int position, int count)
+        {
+            if (EventProgress != null)
+                EventProgress(position, count);
         }
 
         public virtual void Dispose()

@@ -11,7 +11,7 @@ namespace BasicCostingWrapper
     /// centres use: code, names, type, the ledger account, the costing quantity it is
     /// apportioned by, and whether an allocation key (a cost centre) holds it.
     /// </summary>
-    public class CostTypeBaseShort : BWBoInterface, BWObjectStruct
+    public class CostTypeBaseShort : BWBoInterface
     {
         public CostTypeBaseShort()
         {
@@ -109,9 +109,17 @@ namespace BasicCostingWrapper
             return GetCostTypeBaseShorts(filter).Where(c => members.Contains(c.ObjectID)).ToList();
         }
 
+        /// <summary>
+        /// The identity of the cost type.
+        /// </summary>
+        public static explicit operator BWObjectStruct(CostTypeBaseShort costType)
+        {
+            return new BWObjectStruct { ObjectID = costType == null ? null : costType.ObjectID };
+        }
+
         public bool IsEqual(BWObjectStruct other)
         {
-            return other != null && other.ObjectID == ObjectID;
+            return other.ObjectID == ObjectID;
         }
     }
 }

@@ -28,8 +28,8 @@ namespace BasicCostingWrapper
         public string OidParent { get; set; } = "";
 
         /// <summary>
-        /// The objects of the group where they do not name their groups themselves (the cost
-        /// types of a cost type hierarchy, the cost units of a cost unit hierarchy).
+        /// The cost types of a group of a cost type hierarchy (cost centres and cost units name
+        /// their groups themselves).
         /// </summary>
         public System.Collections.Generic.List<string> OidMembers { get; set; } = new System.Collections.Generic.List<string>();
     }

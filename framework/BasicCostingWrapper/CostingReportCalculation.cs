@@ -12,7 +12,8 @@ namespace BasicCostingWrapper
     /// cost centres (or cost units, as its scheme says) the preset selects: those chosen, else
     /// the members of the chosen groups, else all within the code range, less those the managers
     /// and analysis codes (cost units: states) filter out; with multi-company output for each
-    /// selected company (same codes), with the postings of the consolidated companies added. For
+    /// selected company (same codes), with the postings of the consolidated companies added (cost
+    /// units also by customers, order numbers and their types, validity and closing days). For
     /// each object, position of the scheme and column it computes: cost type positions add up the
     /// postings of their cost types, activity quantity positions the quantities, positions with
     /// summed positions add those up (plus or minus), rate positions apply their overhead
@@ -133,17 +134,16 @@ namespace BasicCostingWrapper
             List<KeyValuePair<string, List<Values>>> result = new List<KeyValuePair<string, List<Values>>>();
             if (IsCostUnitReport)
             {
-                List<CostUnitShort> all = CostUnitShort.GetCostUnitShorts(company)
-                    .Where(u => filter.KtrStateEnums.Count == 0 || filter.KtrStateEnums.Contains(u.State)).ToList();
+                List<CostUnit> all = DataStore.Current.Select<CostUnit>(u => u.CostUnitShort.Firma == company).Where(u => Selected(u, filter)).ToList();
                 List<CostUnitShort> chosen = mPreset.CostUnits;
                 List<CostingGroup> groups = mPreset.CostUnitGroups;
                 if (chosen.Count > 0)
-                    result.Add(Group("", all.Where(u => chosen.Any(c => c.Code == u.Code)), companyCode));
+                    result.Add(Group("", all.Where(u => chosen.Any(c => c.Code == u.Code) && Managed(u, filter.CUManagers)), companyCode));
                 else if (groups.Count > 0)
                     foreach (CostingGroup group in SortGroups(groups))
-                        result.Add(Group(group.Code, all.Where(u => group.OidMembers.Contains(u.ObjectID)), companyCode));
+                        result.Add(Group(group.Code, all.Where(u => u.OidCostingGroups.Contains(group.ObjectID) && Managed(u, filter.CUGroupManagers)), companyCode));
                 else
-                    result.Add(Group("", all.Where(u => InRange(u.Code, filter.CostUnitFrom, filter.CostUnitTo)), companyCode));
+                    result.Add(Group("", all.Where(u => InRange(u.Code, filter.CostUnitFrom, filter.CostUnitTo) && Managed(u, filter.CUManagers)), companyCode));
             }
             else
             {
@@ -174,6 +174,36 @@ namespace BasicCostingWrapper
             return managers.Count == 0 || managers.Contains(costCentre.OidAdvisorLeader);
         }
 
+        /// <summary>
+        /// Whether the cost unit passes the cost unit filters: its state, customer, order number
+        /// type and order number, a validity that overlaps the dates, a closing day within the
+        /// closing dates and its analysis codes.
+        /// </summary>
+        private static bool Selected(CostUnit unit, CostingReportFilter filter)
+        {
+            CostUnitShort data = unit.CostUnitShort;
+            OrderNoTypes orderType = DataStore.Current.Get<OrderNoTypes>(unit.OidOrderNoTypes);
+            return (filter.KtrStateEnums.Count == 0 || filter.KtrStateEnums.Contains(data.State))
+                && (filter.KtrCustomers.Count == 0 || (data.Customer != null && filter.KtrCustomers.Contains(data.Customer.Code)))
+                && (filter.OrderNoTypes.Count == 0 || (orderType != null && filter.OrderNoTypes.Contains(orderType.Code)))
+                && ((string.IsNullOrEmpty(filter.OrderNoFrom) && string.IsNullOrEmpty(filter.OrderNoTo)) || InRange(data.Order ?? "", filter.OrderNoFrom, filter.OrderNoTo))
+                && (filter.DateValidTo == VDate.EMPTYDATE || data.ValidPeriod.ValidFrom <= filter.DateValidTo)
+                && (filter.DateValidFrom == VDate.EMPTYDATE || data.ValidPeriod.ValidUntil == VDate.EMPTYDATE || data.ValidPeriod.ValidUntil >= filter.DateValidFrom)
+                && (filter.ClosingDateFrom == VDate.EMPTYDATE || unit.ReorgDate >= filter.ClosingDateFrom)
+                && (filter.ClosingDateTo == VDate.EMPTYDATE || (unit.ReorgDate != VDate.EMPTYDATE && unit.ReorgDate <= filter.ClosingDateTo))
+                && filter.AnalysisCodesCostUnits.All(code => unit.AnalysisCodes.Contains(code));
+        }
+
+        /// <summary>
+        /// Whether the cost unit's manager is one of the advisors (by code or name).
+        /// </summary>
+        private static bool Managed(CostUnit unit, List<string> managers)
+        {
+            string manager = (unit.CostUnitShort.Manager ?? "").Trim();
+            return managers.Count == 0 || managers.Select(m => DataStore.Current.Get<Advisor>(m)).Any(a => a != null
+                && (string.Equals(a.Code, manager, StringComparison.OrdinalIgnoreCase) || string.Equals(a.Name, manager, StringComparison.OrdinalIgnoreCase)));
+        }
+
         private static bool InRange(string code, string from, string to)
         {
             return (string.IsNullOrEmpty(from) || string.CompareOrdinal(code, from) >= 0)
@@ -188,9 +218,12 @@ namespace BasicCostingWrapper
             return new KeyValuePair<string, List<Values>>(group, Sort(values));
         }
 
-        private KeyValuePair<string, List<Values>> Group(string group, IEnumerable<CostUnitShort> costUnits, string companyCode)
+        private KeyValuePair<string, List<Values>> Group(string group, IEnumerable<CostUnit> costUnits, string companyCode)
         {
-            return new KeyValuePair<string, List<Values>>(group, Sort(costUnits.Select(u => NewValues(companyCode, u.Code, Text(u.Description))).ToList()));
+            return new KeyValuePair<string, List<Values>>(group, Sort(costUnits.Select(u => new Values
+            {
+                Company = companyCode, Code = u.Code, Text = Text(u.Description), EMail = u.CostUnitShort.EMailManager, Cells = new decimal?[mRows.Count, mColumns.Count],
+            }).ToList()));
         }
 
         private List<Values> Sort(List<Values> values)
@@ -544,8 +577,8 @@ namespace BasicCostingWrapper
         }
 
         /// <summary>
-        /// Mails each cost centre's part of the report to its manager (cost centres without a
-        /// manager's address are left out).
+        /// Mails each cost centre's (cost unit's) part of the report to its manager (those
+        /// without a manager's address are left out).
         /// </summary>
         public void MailToManagers(string time, string format)
         {

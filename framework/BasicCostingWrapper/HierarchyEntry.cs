@@ -73,10 +73,10 @@ namespace BasicCostingWrapper
                 entry.Code = item.CostTypeBaseShort.Code;
                 entry.Description = item.CostTypeBaseShort.LocalDescription;
             }
-            else if (item.CostUnitShort != null)
+            else if (item.TinyCostUnit != null)
             {
-                entry.Code = item.CostUnitShort.Code;
-                entry.Description = item.CostUnitShort.Description.GetString();
+                entry.Code = item.TinyCostUnit.Code;
+                entry.Description = item.TinyCostUnit.ShortName;
             }
             else if (item.TinyCostCentre != null)
             {

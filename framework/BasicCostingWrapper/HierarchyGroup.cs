@@ -30,8 +30,8 @@ namespace BasicCostingWrapper
         }
 
         /// <summary>
-        /// The members: for a cost centre hierarchy the cost centres of its company that are
-        /// assigned to this group, by code.
+        /// The members: for a cost centre (cost unit) hierarchy the cost centres (cost units)
+        /// of its company that are assigned to this group, by code.
         /// </summary>
         public List<HierarchyItem> GetHierarchyItems()
         {
@@ -48,8 +48,8 @@ namespace BasicCostingWrapper
             }
             else if (mHierarchy.HierarchyType == HierarchyTypeEnum.CostUnit)
             {
-                foreach (CostUnit costUnit in CostingGroupObject.OidMembers.Select(o => DataStore.Current.Get<CostUnit>(o)).Where(c => c != null).OrderBy(c => c.Code, System.StringComparer.Ordinal))
-                    items.Add(new HierarchyItem { CostUnitShort = costUnit.CostUnitShort });
+                foreach (CostUnit costUnit in DataStore.Current.Select<CostUnit>(u => u.CostUnitShort.Firma == mHierarchy.OidCompany && u.OidCostingGroups.Contains(ObjectID)).OrderBy(u => u.Code, System.StringComparer.Ordinal))
+                    items.Add(new HierarchyItem { TinyCostUnit = new TinyCostUnit { ObjectID = costUnit.ObjectID, Code = costUnit.Code, ShortName = costUnit.ShortName } });
             }
             return items;
         }

@@ -1,14 +1,15 @@
 namespace BasicCostingWrapper
 {
     /// <summary>
-    /// The state of a cost unit (DELETED only where deleting marks cost units as deleted).
+    /// The state of a cost unit: open for all bookings, locked, closed, settled, or deleted
+    /// (kept in the store when the costing setup deletes logically).
     /// </summary>
     public enum KtrStateEnum
     {
-        PLANNED,
-        OPEN,
-        LOCKED,
-        CLOSED,
-        DELETED,
+        ALL_BOOKINGS,
+        Locked,
+        Closed,
+        Settled,
+        Deleted,
     }
 }

@@ -53,10 +53,8 @@ namespace Burkovsky.Controls
         private bool mVisible = true;
 
         /// <summary>
-        /// Raised when Visible changes: the bound items show or hide with the action.
+        /// Whether the bound items are shown.
         /// </summary>
-        public event EventHandler VisibleChanged;
-
         public bool Visible
         {
             get { return mVisible; }
@@ -65,7 +63,7 @@ namespace Burkovsky.Controls
                 if (mVisible == value)
                     return;
                 mVisible = value;
-                VisibleChanged?.Invoke(this, EventArgs.Empty);
+                StateChanged?.Invoke(this, EventArgs.Empty);
             }
         }
 

@@ -4,7 +4,9 @@ namespace PersonnelWrapper
 {
     /// <summary>
     /// What the personnel records keep of an employee: personnel number, name, entry and
-    /// withdrawal, journalized until. It is the root of Employee (ObjectID = the employee's).
+    /// withdrawal, journalized until, and the state the payroll reports of him (in a
+    /// calculation, its message, the last check run). It is the root of Employee (ObjectID =
+    /// the employee's).
     /// </summary>
     public class EmployeeShort : PData
     {
@@ -31,10 +33,37 @@ namespace PersonnelWrapper
 
         public VDate JournalizedUntil { get; set; } = new VDate();
 
+        public SexEnum Sex { get; set; }
+
+        /// <summary>
+        /// The social insurance number.
+        /// </summary>
+        public string InsuranceNo { get; set; } = "";
+
         /// <summary>
         /// The employee this one succeeds after a transfer from another company (empty: none).
         /// </summary>
         public string OidPredecessor { get; set; } = "";
+
+        /// <summary>
+        /// The payroll is calculating the employee now.
+        /// </summary>
+        public bool InValuation { get; set; }
+
+        /// <summary>
+        /// What the payroll's calculation reported of the employee (empty: nothing).
+        /// </summary>
+        public string StateOfValMessage { get; set; } = "";
+
+        /// <summary>
+        /// The month (any day of it) the last check run of the payroll was for (empty: none yet).
+        /// </summary>
+        public VDate LastCheck { get; set; } = new VDate();
+
+        /// <summary>
+        /// The last check run found no errors.
+        /// </summary>
+        public bool StateOfLastCheck { get; set; }
 
         public int GetPersonnelNumber() { return PersonnelNumber; }
 
@@ -44,12 +73,26 @@ namespace PersonnelWrapper
 
         public string GetOidPCompany() { return Text(OidPCompany); }
 
+        public string GetInsuranceNo() { return Text(InsuranceNo); }
+
+        public void SetOidPCompany(string oidPCompany) { OidPCompany = oidPCompany ?? ""; }
+
         public VDate GetDateOfEntry() { return new VDate(DateOfEntry); }
 
         public VDate GetDateOfWithDrawal() { return new VDate(DateOfWithDrawal); }
 
         public VDate GetJournalizedUntil() { return new VDate(JournalizedUntil); }
 
+        public SexEnum GetSexEnum() { return Sex; }
+
         public string GetOidPredecessor() { return Text(OidPredecessor); }
+
+        public bool GetInValuation() { return InValuation; }
+
+        public string GetStateOfValMessage() { return Text(StateOfValMessage); }
+
+        public VDate GetLastCheck() { return new VDate(LastCheck); }
+
+        public bool GetStateOfLastCheck() { return StateOfLastCheck; }
     }
 }

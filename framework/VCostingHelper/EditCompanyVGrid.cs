@@ -14,7 +14,7 @@ namespace VCostingHelper
         private string mOidCompany;
 
         public EditCompanyVGrid(VGrid grid, string oidCompany, TTntStringList messages)
-            : base(grid, messages, false)
+            : base(grid, messages)
         {
             mOidCompany = oidCompany;
         }

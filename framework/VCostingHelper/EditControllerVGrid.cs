@@ -14,7 +14,7 @@ namespace VCostingHelper
         private string mOidCompany;
 
         public EditControllerVGrid(VGrid grid, string oidCompany, TTntStringList messages, bool forGroups)
-            : base(grid, messages, false)
+            : base(grid, messages)
         {
             mOidCompany = oidCompany;
         }

@@ -1,20 +1,20 @@
 using System.Collections.Generic;
 using System.Linq;
 using BaseWrapper;
-using PersonalAccWrapper;
+using BasicCostingWrapper;
 using VarCom10;
 
 namespace VCostingHelper
 {
     /// <summary>
-    /// The customers (their account codes) a report on cost units is restricted to.
+    /// The customers (their codes) a report on cost units is restricted to.
     /// </summary>
     public class EditDebitorVGrid : EditItemsVGrid<string>
     {
         private CompanyShort mCompany;
 
         public EditDebitorVGrid(VGrid grid, CompanyShort company)
-            : base(grid, null, false)
+            : base(grid, null)
         {
             mCompany = company;
             Initialize();
@@ -33,8 +33,8 @@ namespace VCostingHelper
 
         protected override IEnumerable<KeyValuePair<string, string>> GetChoices()
         {
-            return PersonalAccountShort.GetAccounts(mCompany == null ? null : mCompany.ObjectID, "", true, false)
-                .Select(a => new KeyValuePair<string, string>(a.Code, a.Code));
+            return KoreCustomerShort.GetKoreCustomers(new KoreCustomerFilter { OidFirma = mCompany == null ? null : mCompany.ObjectID })
+                .Select(c => new KeyValuePair<string, string>(c.Code + " " + c.Description, c.Code));
         }
     }
 }

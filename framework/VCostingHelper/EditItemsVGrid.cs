@@ -9,23 +9,21 @@ namespace VCostingHelper
     /// <summary>
     /// A grid that holds a list of chosen items, one a row, with an empty row at the end: the
     /// user picks an item for a row from the drop-down of its first column (in the empty row this
-    /// adds one; free grids also take typed text); Delete removes the row's item. The subclasses
+    /// adds one); Delete removes the row's item. The subclasses
     /// say what can be chosen.
     /// </summary>
     public abstract class EditItemsVGrid<T> : IDisposable
     {
         protected readonly VGrid mGrid;
         private readonly TTntStringList mMessages;
-        private readonly bool mFree;
         private readonly List<T> mItems = new List<T>();
         private readonly List<KeyValuePair<string, T>> mChoices = new List<KeyValuePair<string, T>>();
         private readonly TTntStringList mChoiceTexts = new TTntStringList();
 
-        protected EditItemsVGrid(VGrid grid, TTntStringList messages, bool free)
+        protected EditItemsVGrid(VGrid grid, TTntStringList messages)
         {
             mGrid = grid;
             mMessages = messages;
-            mFree = free;
             mGrid.OnCanEditCell += CanEditCell;
             mGrid.OnGetEditorType += GetEditorType;
             mGrid.OnComboChange += ComboChange;
@@ -101,7 +99,7 @@ namespace VCostingHelper
         private void GetEditorType(int col, int row, ref TEditorType editor)
         {
             mGrid.AssignComboItems(mChoiceTexts);
-            editor = mFree ? TEditorType.ComboEdit : TEditorType.Combo;
+            editor = TEditorType.Combo;
         }
 
         private void ComboChange(object sender, int col, int row, int itemIndex, ref string value)
@@ -112,8 +110,6 @@ namespace VCostingHelper
                 item = mChoices[itemIndex].Value;
                 value = mChoices[itemIndex].Key;
             }
-            else if (mFree && !string.IsNullOrWhiteSpace(value) && typeof(T) == typeof(string))
-                item = (T)(object)value.Trim();
             else
                 return;
             if (row < mItems.Count)

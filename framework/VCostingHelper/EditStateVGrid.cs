@@ -13,7 +13,7 @@ namespace VCostingHelper
         private readonly KtrStateStringList mStates = new KtrStateStringList();
 
         public EditStateVGrid(VGrid grid, TVTranslator translator, TTntStringList messages)
-            : base(grid, messages, false)
+            : base(grid, messages)
         {
             if (translator != null)
                 translator.Register(mStates, "KtrStateStringList");

@@ -10,7 +10,7 @@ namespace VarCom10
     /// Holds a form's actions (an invisible control of the form) and binds menu items, tool
     /// buttons and buttons to them.
     /// </summary>
-    public class TTntActionList : Control, ISupportInitialize
+    public class TTntActionList : ActionListProvider, ISupportInitialize
     {
         private static readonly Dictionary<object, Binding> sBindings = new Dictionary<object, Binding>();
 
@@ -28,12 +28,12 @@ namespace VarCom10
 
         public ActionCollection Actions { get; private set; }
 
-        public ImageList ActionImages { get; set; }
+        public override ImageList ActionImages { get; set; }
 
         /// <summary>
         /// Binds component (a ToolStripItem or a Control) to action; null unbinds it.
         /// </summary>
-        public void SetAction(object component, TTntAction action)
+        public override void SetAction(object component, TTntAction action)
         {
             if (component == null)
                 return;
@@ -95,13 +95,13 @@ namespace VarCom10
         {
             private readonly object mComponent;
             private readonly TTntAction mAction;
+            private bool mAppliedVisible = true;
 
             public Binding(object component, TTntAction action)
             {
                 mComponent = component;
                 mAction = action;
                 mAction.StateChanged += ActionStateChanged;
-                mAction.VisibleChanged += ActionVisibleChanged;
                 ToolStripSplitButton split = component as ToolStripSplitButton;
                 if (split != null)
                     split.ButtonClick += Clicked;
@@ -118,7 +118,6 @@ namespace VarCom10
             public void Release()
             {
                 mAction.StateChanged -= ActionStateChanged;
-                mAction.VisibleChanged -= ActionVisibleChanged;
                 ToolStripSplitButton split = mComponent as ToolStripSplitButton;
                 if (split != null)
                     split.ButtonClick -= Clicked;
@@ -142,14 +141,6 @@ namespace VarCom10
                 mAction.DoExecute();
             }
 
-            private void ActionVisibleChanged(object sender, EventArgs e)
-            {
-                if (mComponent is ToolStripItem)
-                    ((ToolStripItem)mComponent).Visible = mAction.Visible;
-                else if (mComponent is Control)
-                    ((Control)mComponent).Visible = mAction.Visible;
-            }
-
             private void ActionStateChanged(object sender, EventArgs e)
             {
                 ToolStripMenuItem menuItem = mComponent as ToolStripMenuItem;
@@ -158,10 +149,20 @@ namespace VarCom10
                 ToolStripButton button = mComponent as ToolStripButton;
                 if (button != null)
                     button.Checked = mAction.Checked;
+                bool applyVisible = mAction.Visible != mAppliedVisible;
+                mAppliedVisible = mAction.Visible;
                 if (mComponent is ToolStripItem)
+                {
                     ((ToolStripItem)mComponent).Enabled = mAction.Enabled;
+                    if (applyVisible)
+                        ((ToolStripItem)mComponent).Visible = mAction.Visible;
+                }
                 else if (mComponent is Control)
+                {
                     ((Control)mComponent).Enabled = mAction.Enabled;
+                    if (applyVisible)
+                        ((Control)mComponent).Visible = mAction.Visible;
+                }
             }
         }
     }

@@ -104,7 +104,8 @@ namespace VarCom10
         }
 
         /// <summary>
-        /// The list whose texts are the items.
+        /// The list whose texts are the items; null (as the designer sets it) keeps the items
+        /// given otherwise.
         /// </summary>
         /// <summary>
         /// Reads the list anew and shows its texts, keeping the selected index where possible.
@@ -125,9 +126,10 @@ namespace VarCom10
             set
             {
                 mVItems = value;
+                if (value == null)
+                    return;
                 Items.Clear();
-                if (value != null)
-                    Items.AddRange(value.Strings.ToArray());
+                Items.AddRange(value.Strings.ToArray());
             }
         }
     }

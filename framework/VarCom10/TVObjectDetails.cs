@@ -48,6 +48,11 @@ namespace VarCom10
         public bool UseExisting { get; set; }
 
         /// <summary>
+        /// The module's document is only to receive messages, not to be shown to the user.
+        /// </summary>
+        public bool DoNotShowInWindow { get; set; }
+
+        /// <summary>
         /// Opens the module's document; false (after telling the user) when the module is not
         /// installed.
         /// </summary>
@@ -63,22 +68,23 @@ namespace VarCom10
         }
 
         /// <summary>
-        /// Sends a message to the document opened last; its TVObjectDetails receive it.
+        /// Sends a message to the document opened last; its TVObjectDetails receive it (only
+        /// the one named SlaveComponentName when that is set).
         /// </summary>
         public void SendMsg(int message, object parameter)
         {
             if (mTarget != null && !mTarget.IsDisposed)
-                Deliver(mTarget, message, parameter);
+                Deliver(mTarget, message, parameter, SlaveComponentName);
         }
 
-        private static void Deliver(Control control, int message, object parameter)
+        private static void Deliver(Control control, int message, object parameter, string receiver)
         {
             foreach (Control child in control.Controls)
             {
                 TVObjectDetails details = child as TVObjectDetails;
-                if (details != null && details.OnReceiveMessage != null)
+                if (details != null && details.OnReceiveMessage != null && (string.IsNullOrEmpty(receiver) || details.Name == receiver))
                     details.OnReceiveMessage(message, parameter);
-                Deliver(child, message, parameter);
+                Deliver(child, message, parameter, receiver);
             }
         }
     }

@@ -12,17 +12,14 @@ namespace VarCom10
     {
         protected T mBo;
         protected DataSource<T, D> mDataSource;
-        protected VBaseListState mNavigator;
+        protected T mTempBo;
+        protected bool mChangedBackup;
+        protected bool mAskSave = true;
 
         protected VDetailState(VDocumentController controller, DataSource<T, D> dataSource)
             : base(controller)
         {
             mDataSource = dataSource;
-        }
-
-        public void SetNavigator(VBaseListState navigator)
-        {
-            mNavigator = navigator;
         }
 
         public T GetSelected()
@@ -44,6 +41,12 @@ namespace VarCom10
             return mBo != null;
         }
 
+        public override void StartLocaleUpdate()
+        {
+            mChangedBackup = IsChanged();
+            mTempBo = mBo;
+        }
+
         /// <summary>
         /// Whether the shown object has not been stored yet.
         /// </summary>
@@ -54,6 +57,22 @@ namespace VarCom10
         }
 
         #region Save
+
+        /// <summary>
+        /// Whether leaving the detail asks before pending changes are saved; without, they are
+        /// saved without a question.
+        /// </summary>
+        public void SetAskSave(bool askSave)
+        {
+            mAskSave = askSave;
+        }
+
+        public override bool ShouldSave()
+        {
+            if (!mAskSave)
+                return IsChanged() && IsSaveable();
+            return base.ShouldSave();
+        }
 
         /// <summary>
         /// Checks the frame's values, takes them into the object, stores it and hands the stored
@@ -125,7 +144,7 @@ namespace VarCom10
         {
             if (!IsDeleteable())
                 return;
-            if (TVMessageDialog.MessageDlg("Delete the selected entry?", System.Windows.Forms.MessageBoxIcon.Question, System.Windows.Forms.MessageBoxButtons.YesNo, 0) != System.Windows.Forms.DialogResult.Yes)
+            if (!ShouldDelete())
                 return;
             try
             {

@@ -11,6 +11,9 @@ namespace VarCom10
     public abstract class VListState<T, D> : VBaseListState, DataSource<T, D>
     {
         protected List<T> mBos;
+        protected bool mLoaded;
+        protected T mTempBo;
+        protected bool mChangedBackup;
 
         public event EventHandler SelectedBoChanged;
 
@@ -32,8 +35,23 @@ namespace VarCom10
             return mBos == null ? 0 : mBos.Count;
         }
 
+        /// <summary>
+        /// False makes the next Initialize load the objects anew.
+        /// </summary>
+        public void SetLoaded(bool loaded)
+        {
+            mLoaded = loaded;
+        }
+
+        public override void StartLocaleUpdate()
+        {
+            mChangedBackup = IsChanged();
+            mTempBo = GetSelected();
+        }
+
         public override void Load()
         {
+            mLoaded = true;
             mBos = GetBos() ?? new List<T>();
             FillGrid();
             SelectionChanged();
@@ -46,10 +64,11 @@ namespace VarCom10
         {
             if (mGrid != null)
                 mGrid.SetState(this);
-            if (mBos == null)
+            if (mBos == null || !mLoaded)
                 Load();
             else
                 FillGrid();
+            mLoaded = true;
             SelectionChanged();
         }
 
@@ -71,19 +90,38 @@ namespace VarCom10
             Load();
         }
 
-        /// <summary>
-        /// Forgets the objects: the next Initialize loads them anew.
-        /// </summary>
-        public void ClearBos()
-        {
-            mBos = null;
-            mPos = -1;
-        }
-
         protected override void SelectionChanged()
         {
-            mDocumentController.SetBoInterface(IsValid() ? GetSelected() as BWBoInterface : null);
+            if (ShouldSetBoInterface())
+                mDocumentController.SetBoInterface(IsValid() ? GetSelected() as BWBoInterface : null);
             base.SelectionChanged();
+        }
+
+        /// <summary>
+        /// The user selected row pos of the grid. The grid's edits belong to the selected object
+        /// (RetrieveData takes them from its row): they are saved (or dropped) before another
+        /// row becomes the selected one; when the user cancels or saving fails, that row stays
+        /// selected.
+        /// </summary>
+        public override bool GridSetSelected(int pos)
+        {
+            if (pos != mPos && IsChanged() && IsValid())
+            {
+                int edited = mPos;
+                if (!LeaveState())
+                {
+                    if (mGrid != null)
+                        mGrid.BeginInvoke((Action)(() =>
+                        {
+                            using (new Guard(mDocumentController))
+                                mGrid.SelectRow(edited);
+                        }));
+                    return false;
+                }
+                using (new Guard(mDocumentController))
+                    FillData();
+            }
+            return base.GridSetSelected(pos);
         }
 
         /// <summary>
@@ -102,6 +140,27 @@ namespace VarCom10
             return IsValid(pos) ? mBos[pos] : default(T);
         }
 
+        /// <summary>
+        /// The position of the object with the ObjectID (-1: not in the list).
+        /// </summary>
+        public int FindPosByOid(string oid)
+        {
+            return mBos == null ? -1 : mBos.FindIndex(bo => bo is BaseWrapper.BWBoInterface && ((BaseWrapper.BWBoInterface)bo).ObjectID == oid);
+        }
+
+        /// <summary>
+        /// Drops the records (another company, another filter) and what was changed in them: the
+        /// list is empty until it is loaded again.
+        /// </summary>
+        public void ClearBos()
+        {
+            mBos = new List<T>();
+            mPos = -1;
+            SetChanged(false);
+            FillGrid();
+            SelectionChanged();
+        }
+
         #region Save
 
         /// <summary>
@@ -113,6 +172,17 @@ namespace VarCom10
                 return;
             CheckValues();
             RetrieveData();
+            DoSave();
+        }
+
+        /// <summary>
+        /// Stores the selected object (SaveImpl) and shows it again; Save and the detail state
+        /// that shows it call this after they took the frame's values.
+        /// </summary>
+        public override void DoSave()
+        {
+            if (!IsValid())
+                return;
             SaveImpl();
             SetChanged(false);
             using (new Guard(mDocumentController))
@@ -139,6 +209,24 @@ namespace VarCom10
             return IsValid() ? mBos[mPos] : default(T);
         }
 
+        /// <summary>
+        /// The objects of the rows the user selected in the grid; the selected object when no
+        /// row is marked.
+        /// </summary>
+        public virtual List<T> GetSelectedBos()
+        {
+            List<T> selected = new List<T>();
+            if (mGrid != null)
+            {
+                for (int row = 0; row < mGrid.GetRowCount() && row < GetCount(); row++)
+                    if (mGrid.Rows[row].Selected)
+                        selected.Add(mBos[row]);
+            }
+            if (selected.Count == 0 && IsValid())
+                selected.Add(GetSelected());
+            return selected;
+        }
+
         public virtual D GetSelectedData()
         {
             return default(D);
@@ -155,6 +243,7 @@ namespace VarCom10
         }
 
         #endregion
+
 
         #region Create and delete
 
@@ -186,7 +275,14 @@ namespace VarCom10
         /// </summary>
         public virtual void DoCreate()
         {
-            T bo = CreateImpl();
+            Append(CreateImpl());
+        }
+
+        /// <summary>
+        /// Adds bo (unless null) as the last row and selects it.
+        /// </summary>
+        protected void Append(T bo)
+        {
             if (bo == null)
                 return;
             if (mBos == null)
@@ -202,10 +298,25 @@ namespace VarCom10
         /// </summary>
         public override void Delete()
         {
+            try
+            {
+                DoDelete();
+            }
+            catch (InternalException)
+            {
+            }
+        }
+
+        /// <summary>
+        /// Deletes the selected object; when the user refuses, an InternalException ends the
+        /// caller's work.
+        /// </summary>
+        public virtual void DoDelete()
+        {
             if (!IsValid())
                 return;
-            if (TVMessageDialog.MessageDlg("Delete the selected entry?", System.Windows.Forms.MessageBoxIcon.Question, System.Windows.Forms.MessageBoxButtons.YesNo, 0) != System.Windows.Forms.DialogResult.Yes)
-                return;
+            if (!ShouldDelete())
+                throw new InternalException("cancelled");
             try
             {
                 DeleteImpl();

@@ -15,11 +15,20 @@ namespace VarCom10
     {
         protected VDocumentController mDocumentController;
 
+        /// <summary>
+        /// The list whose objects this state steps through (First/Previous/Next/Last) and which
+        /// saves them.
+        /// </summary>
+        protected VBaseListState mNavigator;
+
+        private bool mCancelled;
+
         private readonly Dictionary<int, VState> mStates = new Dictionary<int, VState>();
         private int mPageIndex = -1;
         protected bool mChanged;
         private VPrintHelper mPrintHelper;
         private VPrintServiceHelper mPrintServiceHelper;
+        private bool mAskDelete = true;
 
         protected VState(VDocumentController controller)
         {
@@ -32,6 +41,16 @@ namespace VarCom10
         }
 
         public abstract string GetId();
+
+        public void SetNavigator(VBaseListState navigator)
+        {
+            mNavigator = navigator;
+        }
+
+        public VBaseListState GetNavigator()
+        {
+            return mNavigator;
+        }
 
         #region State navigation
 
@@ -143,27 +162,6 @@ namespace VarCom10
         }
 
         /// <summary>
-        /// The focused control gives up what it edits as if the user left it: an open grid
-        /// editor is closed and its value taken into the cell.
-        /// </summary>
-        public virtual void PerformOnExit()
-        {
-            Form form = Form.ActiveForm;
-            Control control = form == null ? null : form.ActiveControl;
-            while (control is ContainerControl && ((ContainerControl)control).ActiveControl != null && !(control is DataGridView))
-                control = ((ContainerControl)control).ActiveControl;
-            for (; control != null; control = control.Parent)
-            {
-                VGrid grid = control as VGrid;
-                if (grid != null)
-                {
-                    grid.HideInplaceEdit();
-                    return;
-                }
-            }
-        }
-
-        /// <summary>
         /// Checks the values of the frame before they are taken; throws a VException to refuse.
         /// </summary>
         public virtual void CheckValues()
@@ -173,6 +171,22 @@ namespace VarCom10
         public virtual bool IsValid()
         {
             return false;
+        }
+
+        /// <summary>
+        /// Checks the state's data and sets what its frame allows accordingly; the states that
+        /// have such checks override it.
+        /// </summary>
+        public virtual void CheckAndSetState()
+        {
+        }
+
+        /// <summary>
+        /// Whether the user dropped the changes of this state when it was last left.
+        /// </summary>
+        public bool IsCancelled()
+        {
+            return mCancelled;
         }
 
         public bool IsChanged()
@@ -190,6 +204,7 @@ namespace VarCom10
         /// </summary>
         public virtual void EnableSave()
         {
+            mCancelled = false;
             if (mDocumentController != null && mDocumentController.IsInUpdate())
                 return;
             mChanged = true;
@@ -208,6 +223,7 @@ namespace VarCom10
             DialogResult answer = TVMessageDialog.MessageDlg("Save the changes?", MessageBoxIcon.Question, MessageBoxButtons.YesNoCancel, 0);
             if (answer == DialogResult.Cancel)
                 throw new InternalException("cancelled");
+            mCancelled = answer == DialogResult.No;
             if (answer == DialogResult.No)
                 SetChanged(false);
             return answer == DialogResult.Yes;
@@ -231,6 +247,14 @@ namespace VarCom10
         {
             if (mDocumentController != null)
                 mDocumentController.ShowException(e);
+        }
+
+        /// <summary>
+        /// An internal exception ends an action whose message was shown already (or that found
+        /// nothing): there is nothing more to show, as the controller's commands do.
+        /// </summary>
+        public void GeneralExceptionHandler(InternalException e)
+        {
         }
 
         #endregion
@@ -279,6 +303,23 @@ namespace VarCom10
         }
 
         /// <summary>
+        /// Whether Delete asks the user first (ShouldDelete); on by default.
+        /// </summary>
+        public void SetAskDelete(bool ask)
+        {
+            mAskDelete = ask;
+        }
+
+        /// <summary>
+        /// Whether the selected entry is to be deleted: the user is asked unless the question
+        /// was switched off (SetAskDelete(false)).
+        /// </summary>
+        public virtual bool ShouldDelete()
+        {
+            return !mAskDelete || TVMessageDialog.MessageDlg("Delete the selected entry?", MessageBoxIcon.Question, MessageBoxButtons.YesNo, 0) == DialogResult.Yes;
+        }
+
+        /// <summary>
         /// Creates a new object as a copy of the selected one ("New Using Preset").
         /// </summary>
         public virtual void Duplicate()
@@ -312,6 +353,23 @@ namespace VarCom10
         public virtual VPrintCallback GetPrintCallback()
         {
             return null;
+        }
+
+        /// <summary>
+        /// Whether a print job of the state runs in the background and may be stopped.
+        /// </summary>
+        public virtual bool IsPrintStopActionEnabled()
+        {
+            return mPrintHelper != null && mPrintHelper.IsRunning();
+        }
+
+        /// <summary>
+        /// Stops the print job running in the background.
+        /// </summary>
+        public virtual void PrintStop()
+        {
+            if (mPrintHelper != null)
+                mPrintHelper.Stop();
         }
 
         public void SetPrintHelper(VPrintHelper helper)
@@ -358,6 +416,62 @@ namespace VarCom10
         {
             if (mPrintServiceHelper != null)
                 mPrintServiceHelper.Send();
+        }
+
+        #endregion
+
+        #region Closing and events
+
+        /// <summary>
+        /// Whether the document may close with this state current: pending changes are saved or
+        /// dropped first.
+        /// </summary>
+        public virtual bool OnClose()
+        {
+            return LeaveState();
+        }
+
+        /// <summary>
+        /// Whether this state hands its selected object to the controller (SetBoInterface).
+        /// </summary>
+        public virtual bool ShouldSetBoInterface()
+        {
+            return true;
+        }
+
+        /// <summary>
+        /// An event of the document (StateEvents) for the current state.
+        /// </summary>
+        public virtual void NotifyState(int stateEvent)
+        {
+        }
+
+        /// <summary>
+        /// Ends the input of the control that has the focus as leaving it would (its exit
+        /// handlers run; a grid's open editor takes its value into the cell), so its value
+        /// counts before the state acts.
+        /// </summary>
+        public virtual void PerformOnExit()
+        {
+            Form form = mDocumentController == null ? null : mDocumentController.GetVDocument();
+            Control control = form == null ? null : form.ActiveControl;
+            while (control is ContainerControl && ((ContainerControl)control).ActiveControl != null && !(control is DataGridView))
+                control = ((ContainerControl)control).ActiveControl;
+            for (; control != null; control = control.Parent)
+            {
+                TVEditPanel panel = control as TVEditPanel;
+                if (panel != null)
+                {
+                    panel.PerformExit();
+                    return;
+                }
+                VGrid grid = control as VGrid;
+                if (grid != null)
+                {
+                    grid.HideInplaceEdit();
+                    return;
+                }
+            }
         }
 
         #endregion
@@ -413,6 +527,20 @@ namespace VarCom10
         public virtual TVTranslator GetTranslator()
         {
             return null;
+        }
+
+        /// <summary>
+        /// The texts of the user interface are about to change (another language).
+        /// </summary>
+        public virtual void StartLocaleUpdate()
+        {
+        }
+
+        /// <summary>
+        /// The texts of the user interface have changed: the state shows its data again.
+        /// </summary>
+        public virtual void EndLocaleUpdate()
+        {
         }
 
         public virtual void TranslationStarted()

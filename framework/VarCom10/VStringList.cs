@@ -10,21 +10,9 @@ namespace VarCom10
     /// </summary>
     public class VStringList : TTntStringList
     {
-        private readonly List<object> mObjects = new List<object>();
-
         protected void Add(string text, object value)
         {
-            Add(text);
-            mObjects.Add(value);
-        }
-
-        /// <summary>
-        /// Removes all texts and their objects.
-        /// </summary>
-        public new void Clear()
-        {
-            base.Clear();
-            mObjects.Clear();
+            AddObject(text, value);
         }
 
         /// <summary>
@@ -32,9 +20,9 @@ namespace VarCom10
         /// </summary>
         protected object GetObjectAt(int index)
         {
-            if (index < 0 || index >= mObjects.Count)
+            if (index < 0 || index >= Objects.Count)
                 throw new InternalException("VStringList::GetObject(" + index + ")");
-            return mObjects[index];
+            return Objects[index];
         }
 
         /// <summary>
@@ -46,7 +34,7 @@ namespace VarCom10
         protected void RemoveAt(int index)
         {
             Strings.RemoveAt(index);
-            mObjects.RemoveAt(index);
+            Objects.RemoveAt(index);
         }
 
         /// <summary>
@@ -58,7 +46,16 @@ namespace VarCom10
 
         protected int FindIndex(Predicate<object> match)
         {
-            return mObjects.FindIndex(match);
+            return Objects.FindIndex(match);
         }
+
+        /// <summary>
+        /// The text at index.
+        /// </summary>
+        public string GetString(int index)
+        {
+            return Strings[index];
+        }
+
     }
 }

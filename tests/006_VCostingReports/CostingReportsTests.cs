@@ -877,16 +877,22 @@ namespace Tests
         }
 
         [Fact]
-        public void ReportOnCostUnitsTakesTheirGroupsRangesAndStates()
+        public void ReportOnCostUnitsTakesTheirGroupsRangesAndFilters()
         {
             using (Shell shell = new Shell())
             {
                 Costing(shell);
                 string company = shell.Company.ObjectID;
-                foreach (string code in new[] { "K1", "K2", "K3" })
-                    new CostUnit { ObjectID = code, CostUnitShort = new CostUnitShort { Firma = company, Code = code, State = code == "K3" ? KtrStateEnum.CLOSED : KtrStateEnum.OPEN } }.Commit();
                 new CostingHierarchy { ObjectID = "PRJ", OidCompany = company, HierarchyType = HierarchyTypeEnum.CostUnit, Code = "PRJ" }.Commit();
-                new CostingGroup { ObjectID = "G", OidHierarchy = "PRJ", Code = "G", OidMembers = { "K2", "K3" } }.Commit();
+                new CostingGroup { ObjectID = "G", OidHierarchy = "PRJ", Code = "G" }.Commit();
+                new Advisor { ObjectID = "A1", OidCompany = company, Code = "MGR", Name = "Manager" }.Commit();
+                foreach (string code in new[] { "K1", "K2", "K3" })
+                {
+                    CostUnit unit = new CostUnit { ObjectID = code, CostUnitShort = new CostUnitShort { Firma = company, Code = code, State = code == "K3" ? KtrStateEnum.Closed : KtrStateEnum.ALL_BOOKINGS, Order = "O-" + code, Manager = code == "K1" ? "" : "mgr" } };
+                    if (code != "K1")
+                        unit.OidCostingGroups.Add("G");
+                    unit.Commit();
+                }
                 foreach (string code in new[] { "K1", "K2", "K3" })
                     new CostingPosting { OidCompany = company, OidCostingYear = "Y", Period = 1, CostUnitCode = code, OidCostType = "CT4000", Amount = 10m }.Commit();
                 CostingReportForm scheme = Scheme(shell);
@@ -904,10 +910,17 @@ namespace Tests
                 Assert.Equal(new[] { "K1", "K2", "K3" }, units());
                 CostingReportFilter filter = preset.CostingReportFilter;
                 filter.CostUnitFrom = "K2";
-                filter.KtrStateEnums = new List<KtrStateEnum> { KtrStateEnum.OPEN };
+                filter.KtrStateEnums = new List<KtrStateEnum> { KtrStateEnum.ALL_BOOKINGS };
                 preset.CostingReportFilter = filter;
                 Assert.Equal(new[] { "K2" }, units());
+                filter.CostUnitFrom = "";
                 filter.KtrStateEnums.Clear();
+                filter.OrderNoTo = "O-K2";
+                filter.CUManagers = new List<string> { "A1" };
+                preset.CostingReportFilter = filter;
+                Assert.Equal(new[] { "K2" }, units());
+                filter.OrderNoTo = "";
+                filter.CUManagers.Clear();
                 preset.CostingReportFilter = filter;
                 preset.CostUnitGroups = new List<CostingGroup> { DataStore.Current.Get<CostingGroup>("G") };
                 Assert.Equal(new[] { "K2", "K3" }, units());
