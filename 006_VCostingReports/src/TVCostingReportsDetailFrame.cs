@@ -153,6 +153,7 @@ namespace VCostingReports
             VGrid grid = new VGrid { Bounds = bounds, ReadOnly = !editable, EditMode = DataGridViewEditMode.EditOnEnter, RowsCount = 0, VRowSelection = !editable };
             foreach (string header in headers)
                 grid.Columns.Add(new VDataGridEditColumn { HeaderText = header, Width = Math.Max(60, (bounds.Width - 20) / headers.Length) });
+            grid.Columns[grid.ColumnCount - 1].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
             grid.RowsCount = 1;
             parent.Controls.Add(grid);
             return grid;

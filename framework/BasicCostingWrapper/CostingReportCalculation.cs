@@ -212,7 +212,7 @@ namespace BasicCostingWrapper
 
         private KeyValuePair<string, List<Values>> Group(string group, IEnumerable<CostCentreBase> costCentres, string companyCode)
         {
-            List<Values> values = costCentres.Select(c => NewValues(companyCode, c.Code, Text(c.Description))).ToList();
+            List<Values> values = costCentres.Select(c => NewValues(companyCode, c.Code, Text(c.Description).Length > 0 ? Text(c.Description) : c.Shortname)).ToList();
             foreach (Values v in values)
                 v.EMail = costCentres.First(c => c.Code == v.Code).EMailManager;
             return new KeyValuePair<string, List<Values>>(group, Sort(values));
