@@ -32,6 +32,7 @@ namespace Enterprise
             new Entry("003 Bank Statement Import", "VBankStatementImport.bpl", () => new VBankStatementImport.TVBankStatementImportForm()),
             new Entry("004 BEA - Bescheinigungen", "VBea.bpl", () => new VBea.TVBeaForm()),
             new Entry("005 Cost Centres", "VCostCentreBase.bpl", () => new VCostCentreBase.TVCostCentreBaseForm()),
+            new Entry("006 Costing Reports", "VCostingReports.bpl", () => new VCostingReports.TVCostingReportsForm()),
             new Entry("007 Cost Units", "VCostUnit.bpl", () => new VCostUnit.TVCostUnitForm()),
             new Entry("008 DEUV senders", "VDEUVSender.bpl", () => new VDEUVSender.TVDEUVSenderForm()),
             new Entry("009 Mitarbeiter - Steuer-Vorträge", "VEECarriedForwardOfEntry.bpl", () => new VEECarriedForwardOfEntry.TVEECarriedForwardOfEntryForm()),

@@ -8,5 +8,15 @@ namespace BasicCostingWrapper
         public TinyCostCentre TinyCostCentre { get; set; }
 
         public TinyCostUnit TinyCostUnit { get; set; }
+
+        /// <summary>
+        /// The cost type, when the item is one of a cost type hierarchy.
+        /// </summary>
+        public CostTypeBaseShort CostTypeBaseShort { get; set; }
+
+        public bool IsCostType()
+        {
+            return CostTypeBaseShort != null;
+        }
     }
 }

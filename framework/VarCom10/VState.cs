@@ -401,6 +401,15 @@ namespace VarCom10
         }
 
         /// <summary>
+        /// Hands the state's report to the print service (the states that prepare their object
+        /// for it first say so).
+        /// </summary>
+        public virtual void PrintService()
+        {
+            DoPrintService();
+        }
+
+        /// <summary>
         /// Sends the state's report to the reporting service.
         /// </summary>
         public void DoPrintService()
@@ -439,13 +448,14 @@ namespace VarCom10
 
         /// <summary>
         /// Ends the input of the control that has the focus as leaving it would (its exit
-        /// handlers run), so its value counts before the state acts.
+        /// handlers run; a grid's open editor takes its value into the cell), so its value
+        /// counts before the state acts.
         /// </summary>
-        protected void PerformOnExit()
+        public virtual void PerformOnExit()
         {
             Form form = mDocumentController == null ? null : mDocumentController.GetVDocument();
             Control control = form == null ? null : form.ActiveControl;
-            while (control is ContainerControl && ((ContainerControl)control).ActiveControl != null)
+            while (control is ContainerControl && ((ContainerControl)control).ActiveControl != null && !(control is DataGridView))
                 control = ((ContainerControl)control).ActiveControl;
             for (; control != null; control = control.Parent)
             {
@@ -453,6 +463,12 @@ namespace VarCom10
                 if (panel != null)
                 {
                     panel.PerformExit();
+                    return;
+                }
+                VGrid grid = control as VGrid;
+                if (grid != null)
+                {
+                    grid.HideInplaceEdit();
                     return;
                 }
             }
