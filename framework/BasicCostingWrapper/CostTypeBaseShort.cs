@@ -92,5 +92,34 @@ namespace BasicCostingWrapper
         {
             return CostTypeBase.GetCostTypeBases(filter).Select(c => c.CostTypeBaseShortObj).ToList();
         }
+
+        /// <summary>
+        /// The cost types of the groups of a cost type hierarchy that the filter lets through (a
+        /// filter without company takes the hierarchy's), by code; a hierarchy that is gone
+        /// throws.
+        /// </summary>
+        public static List<CostTypeBaseShort> GetCostTypeBaseShortsForHierarchy(string oidHierarchy, CostTypeBaseFilter filter)
+        {
+            CostingHierarchy hierarchy = DataStore.Current.Get<CostingHierarchy>(oidHierarchy);
+            if (hierarchy == null)
+                throw new VException("CostingHierarchy", "The hierarchy does not exist (any more).", 0);
+            if (string.IsNullOrEmpty(filter.OidCompany))
+                filter.OidCompany = hierarchy.OidCompany;
+            HashSet<string> members = new HashSet<string>(DataStore.Current.Select<CostingGroup>(g => g.OidHierarchy == oidHierarchy).SelectMany(g => g.OidMembers));
+            return GetCostTypeBaseShorts(filter).Where(c => members.Contains(c.ObjectID)).ToList();
+        }
+
+        /// <summary>
+        /// The identity of the cost type.
+        /// </summary>
+        public static explicit operator BWObjectStruct(CostTypeBaseShort costType)
+        {
+            return new BWObjectStruct { ObjectID = costType == null ? null : costType.ObjectID };
+        }
+
+        public bool IsEqual(BWObjectStruct other)
+        {
+            return other.ObjectID == ObjectID;
+        }
     }
 }

@@ -36,6 +36,11 @@ namespace PersonnelWrapper
         public SexEnum Sex { get; set; }
 
         /// <summary>
+        /// The social insurance number.
+        /// </summary>
+        public string InsuranceNo { get; set; } = "";
+
+        /// <summary>
         /// The employee this one succeeds after a transfer from another company (empty: none).
         /// </summary>
         public string OidPredecessor { get; set; } = "";
@@ -67,6 +72,8 @@ namespace PersonnelWrapper
         public string GetFirstname() { return Text(Firstname); }
 
         public string GetOidPCompany() { return Text(OidPCompany); }
+
+        public string GetInsuranceNo() { return Text(InsuranceNo); }
 
         public void SetOidPCompany(string oidPCompany) { OidPCompany = oidPCompany ?? ""; }
 

@@ -1,7 +1,7 @@
 namespace PersonnelWrapper
 {
     /// <summary>
-    /// The root of a person in charge: the company and its key.
+    /// The root of a person in charge: the company, its key, how the person is reached.
     /// </summary>
     public class PersonInChargeRoot : PData
     {
@@ -11,6 +11,14 @@ namespace PersonnelWrapper
 
         public string GetOidPCompany() { return Text(OidPCompany); }
 
+        public string Phone { get; set; } = "";
+
+        public string Email { get; set; } = "";
+
         public string GetPersonInCharge() { return Text(PersonInCharge); }
+
+        public string GetPhone() { return Text(Phone); }
+
+        public string GetEmail() { return Text(Email); }
     }
 }

@@ -16,7 +16,14 @@ namespace VarCom10
 
         public int DropDownColumns { get; set; }
 
-        public int ItemIndex { get; set; }
+        /// <summary>
+        /// The selected item (the same as SelectedIndex).
+        /// </summary>
+        public int ItemIndex
+        {
+            get { return SelectedIndex; }
+            set { SelectedIndex = value; }
+        }
 
         /// <summary>
         /// The height the designer gives the items. A combo that draws its items itself sizes

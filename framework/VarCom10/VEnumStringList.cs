@@ -50,5 +50,15 @@ namespace VarCom10
         {
             return FindIndex(o => o.Equals(value));
         }
+
+        /// <summary>
+        /// Takes the value (and its text) out of the list.
+        /// </summary>
+        public void RemoveVObject(T value)
+        {
+            int index = GetIndex(value);
+            if (index >= 0)
+                RemoveAt(index);
+        }
     }
 }

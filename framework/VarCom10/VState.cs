@@ -28,6 +28,7 @@ namespace VarCom10
         protected bool mChanged;
         private VPrintHelper mPrintHelper;
         private VPrintServiceHelper mPrintServiceHelper;
+        private bool mAskDelete = true;
 
         protected VState(VDocumentController controller)
         {
@@ -173,6 +174,14 @@ namespace VarCom10
         }
 
         /// <summary>
+        /// Checks the state's data and sets what its frame allows accordingly; the states that
+        /// have such checks override it.
+        /// </summary>
+        public virtual void CheckAndSetState()
+        {
+        }
+
+        /// <summary>
         /// Whether the user dropped the changes of this state when it was last left.
         /// </summary>
         public bool IsCancelled()
@@ -294,6 +303,23 @@ namespace VarCom10
         }
 
         /// <summary>
+        /// Whether Delete asks the user first (ShouldDelete); on by default.
+        /// </summary>
+        public void SetAskDelete(bool ask)
+        {
+            mAskDelete = ask;
+        }
+
+        /// <summary>
+        /// Whether the selected entry is to be deleted: the user is asked unless the question
+        /// was switched off (SetAskDelete(false)).
+        /// </summary>
+        public virtual bool ShouldDelete()
+        {
+            return !mAskDelete || TVMessageDialog.MessageDlg("Delete the selected entry?", MessageBoxIcon.Question, MessageBoxButtons.YesNo, 0) == DialogResult.Yes;
+        }
+
+        /// <summary>
         /// Creates a new object as a copy of the selected one ("New Using Preset").
         /// </summary>
         public virtual void Duplicate()
@@ -375,6 +401,15 @@ namespace VarCom10
         }
 
         /// <summary>
+        /// Hands the state's report to the print service (the states that prepare their object
+        /// for it first say so).
+        /// </summary>
+        public virtual void PrintService()
+        {
+            DoPrintService();
+        }
+
+        /// <summary>
         /// Sends the state's report to the reporting service.
         /// </summary>
         public void DoPrintService()
@@ -413,13 +448,14 @@ namespace VarCom10
 
         /// <summary>
         /// Ends the input of the control that has the focus as leaving it would (its exit
-        /// handlers run), so its value counts before the state acts.
+        /// handlers run; a grid's open editor takes its value into the cell), so its value
+        /// counts before the state acts.
         /// </summary>
-        protected void PerformOnExit()
+        public virtual void PerformOnExit()
         {
             Form form = mDocumentController == null ? null : mDocumentController.GetVDocument();
             Control control = form == null ? null : form.ActiveControl;
-            while (control is ContainerControl && ((ContainerControl)control).ActiveControl != null)
+            while (control is ContainerControl && ((ContainerControl)control).ActiveControl != null && !(control is DataGridView))
                 control = ((ContainerControl)control).ActiveControl;
             for (; control != null; control = control.Parent)
             {
@@ -427,6 +463,12 @@ namespace VarCom10
                 if (panel != null)
                 {
                     panel.PerformExit();
+                    return;
+                }
+                VGrid grid = control as VGrid;
+                if (grid != null)
+                {
+                    grid.HideInplaceEdit();
                     return;
                 }
             }

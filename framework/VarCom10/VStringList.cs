@@ -28,6 +28,22 @@ namespace VarCom10
         /// <summary>
         /// The index of the first object that fits, or -1.
         /// </summary>
+        /// <summary>
+        /// Removes the entry at index (text and object).
+        /// </summary>
+        protected void RemoveAt(int index)
+        {
+            Strings.RemoveAt(index);
+            Objects.RemoveAt(index);
+        }
+
+        /// <summary>
+        /// Reads the texts and objects anew (lists filled from the store).
+        /// </summary>
+        public virtual void Reload()
+        {
+        }
+
         protected int FindIndex(Predicate<object> match)
         {
             return Objects.FindIndex(match);
@@ -41,11 +57,5 @@ namespace VarCom10
             return Strings[index];
         }
 
-        /// <summary>
-        /// Reads the texts and objects anew (lists filled from the store).
-        /// </summary>
-        public virtual void Reload()
-        {
-        }
     }
 }
