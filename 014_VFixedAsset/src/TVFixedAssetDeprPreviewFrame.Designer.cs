@@ -654,6 +654,7 @@ namespace VFixedAsset
 			this.Grid_column_12.MinimumWidth = 50;
 			this.Grid_column_12.Name = "Grid_column_12";
 			this.Grid_column_12.ReadOnly = true;
+			this.Grid_column_12.Visible = false;
 			// 
 			// DetailTranslator
 			// 

@@ -250,21 +250,21 @@ namespace VFixedAsset {
             this.ActionList1.SetAction(this.NewButton, null);
             this.NewButton.Name = "NewButton";
             this.NewButton.Size = new System.Drawing.Size(83, 23);
-            this.NewButton.Text = "NewButton";
+            this.NewButton.Text = "New";
             // 
             // SaveButton
             // 
             this.ActionList1.SetAction(this.SaveButton, null);
             this.SaveButton.Name = "SaveButton";
             this.SaveButton.Size = new System.Drawing.Size(71, 23);
-            this.SaveButton.Text = "SaveButton";
+            this.SaveButton.Text = "Save";
             // 
             // DeleteButton
             // 
             this.ActionList1.SetAction(this.DeleteButton, null);
             this.DeleteButton.Name = "DeleteButton";
             this.DeleteButton.Size = new System.Drawing.Size(80, 23);
-            this.DeleteButton.Text = "DeleteButton";
+            this.DeleteButton.Text = "Delete";
             // 
             // ToolButton7
             // 
@@ -277,7 +277,7 @@ namespace VFixedAsset {
             this.ActionList1.SetAction(this.PrintButton, null);
             this.PrintButton.Name = "PrintButton";
             this.PrintButton.Size = new System.Drawing.Size(84, 23);
-            this.PrintButton.Text = "PrintButton";
+            this.PrintButton.Text = "Print";
             // 
             // ToolButton8
             // 
@@ -314,7 +314,7 @@ namespace VFixedAsset {
             this.ActionList1.SetAction(this.LastToolButton, null);
             this.LastToolButton.Name = "LastToolButton";
             this.LastToolButton.Size = new System.Drawing.Size(67, 23);
-            this.LastToolButton.Text = "LastAction";
+            this.LastToolButton.Text = "Last";
             this.LastToolButton.ToolTipText = "Last";
             // 
             // ToolButton3

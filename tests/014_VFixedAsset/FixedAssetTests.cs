@@ -288,7 +288,7 @@ namespace Tests
         }
 
         [Fact]
-        public void AnAssetMovesToTheGroupChosenInTheMenu()
+        public void AnAssetMovesToTheGroupChosenInTheMenuOrDroppedOnIt()
         {
             using (Shell shell = new Shell())
             {
@@ -306,6 +306,22 @@ namespace Tests
                 Assert.Equal("Move the fixed asset \"Asset M-001\" into the asset group \"Cars\"?", shell.Messages.Single());
                 Assert.Equal(DataStore.Current.Select<FixedAsset>(a => a.Code == "CARS").Single().ObjectID, Stored("M-001").FixedAssetShort.ParentOid);
                 Assert.Empty(Column(frame.Grid, 0).Where(c => c.Length > 0));
+
+                // Dragged from the list of Cars onto the group Machines, it moves back.
+                SelectGroup(form, "CARS");
+                SelectRow(frame.Grid, 0);
+                shell.Messages.Clear();
+                System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+                ((FixedAssetTreeListState)typeof(TVFixedAssetListFrame).GetField("mGroupState", flags).GetValue(frame)).InitForDrag();
+                Rectangle target = Find(frame.TreeView.Nodes, "MACH").Bounds;
+                Point screen = frame.TreeView.PointToScreen(new Point(target.X + 5, target.Y + target.Height / 2));
+                DragEventArgs drag = new DragEventArgs(new DataObject(), 1, screen.X, screen.Y, DragDropEffects.Move, DragDropEffects.None);
+                typeof(Control).GetMethod("OnDragOver", flags).Invoke(frame.TreeView, new object[] { drag });
+                Assert.Equal(DragDropEffects.Move, drag.Effect);
+                typeof(Control).GetMethod("OnDragDrop", flags).Invoke(frame.TreeView, new object[] { drag });
+                Application.DoEvents();
+                Assert.Single(shell.Messages);
+                Assert.Equal(group.ObjectID, Stored("M-001").FixedAssetShort.ParentOid);
             }
         }
 
