@@ -168,10 +168,26 @@ namespace VarCom10
                 SelectRow(RowCount - 1);
         }
 
+        /// <summary>
+        /// Removes the row; when it held the current cell, the cell of the row that takes its
+        /// place (else of the last row) becomes the current one. The only row is not removed but
+        /// emptied (a grid keeps one row, as Empty does).
+        /// </summary>
         public void RemoveRow(int row)
         {
-            if (IsRowIndexValid(row))
-                Rows.RemoveAt(row);
+            if (!IsRowIndexValid(row))
+                return;
+            if (RowCount == 1)
+            {
+                mCellImages.Clear();
+                foreach (DataGridViewCell cell in Rows[0].Cells)
+                    cell.Value = null;
+                return;
+            }
+            Point current = CurrentCellAddress;
+            Rows.RemoveAt(row);
+            if (current.Y == row && current.X >= 0 && current.X < ColumnCount && RowCount > 0 && Columns[current.X].Visible)
+                CurrentCell = Rows[Math.Min(row, RowCount - 1)].Cells[current.X];
         }
 
         /// <summary>
@@ -312,6 +328,46 @@ namespace VarCom10
 
         #region Columns and selection
 
+        /// <summary>
+        /// The column of the current cell, or -1.
+        /// </summary>
+        public int GetSelectedColumnIndex()
+        {
+            return CurrentCell == null ? -1 : CurrentCell.ColumnIndex;
+        }
+
+        /// <summary>
+        /// Selects count rows from row on (the whole rows).
+        /// </summary>
+        public void SelectRows(int row, int count)
+        {
+            for (int i = row; i < row + count; i++)
+                if (IsRowIndexValid(i))
+                    Rows[i].Selected = true;
+        }
+
+        /// <summary>
+        /// Inserts a text column at col.
+        /// </summary>
+        public void InsertColumn(int col)
+        {
+            Columns.Insert(Math.Max(0, Math.Min(col, ColumnCount)), new VDataGridEditColumn());
+        }
+
+        /// <summary>
+        /// Adds a text column at the end.
+        /// </summary>
+        public void AppendColumn()
+        {
+            Columns.Add(new VDataGridEditColumn());
+        }
+
+        public void RemoveColumn(int col)
+        {
+            if (IsColumnIndexValid(col))
+                Columns.RemoveAt(col);
+        }
+
         public void HideColumn(int col)
         {
             if (IsColumnIndexValid(col))
@@ -412,8 +468,8 @@ namespace VarCom10
         }
 
         /// <summary>
-        /// Takes item itemIndex of the combo editor (or its typed text) into the cell: OnComboChange
-        /// may change the value; the editor closes.
+        /// Takes item itemIndex of the combo editor (or its typed text) into the cell, then reports
+        /// it (OnComboChange sees the cell holding it and may change the value); the editor closes.
         /// </summary>
         public void CommitComboEditor(int itemIndex)
         {
@@ -423,8 +479,11 @@ namespace VarCom10
             mComboCell = new Point(-1, -1);
             string value = itemIndex >= 0 && itemIndex < mComboEditor.Items.Count ? mComboEditor.Items[itemIndex].ToString() : mComboEditor.Text;
             mComboEditor.Visible = false;
-            ComboChanged(col, row, itemIndex, ref value);
             SetCellValue(col, row, value);
+            string chosen = value;
+            ComboChanged(col, row, itemIndex, ref value);
+            if (value != chosen)
+                SetCellValue(col, row, value);
         }
 
         #endregion
@@ -642,6 +701,9 @@ namespace VarCom10
             if (OnCellValidate == null || !IsCurrentCellInEditMode)
                 return;
             string value = Convert.ToString(e.FormattedValue);
+            // A cell that is only left (the current cell moves) has nothing to validate.
+            if (value == Convert.ToString(Rows[e.RowIndex].Cells[e.ColumnIndex].FormattedValue))
+                return;
             bool valid = true;
             OnCellValidate(this, e.ColumnIndex, e.RowIndex, ref value, ref valid);
             if (!valid)
@@ -721,13 +783,16 @@ namespace VarCom10
         }
 
         /// <summary>
-        /// Asks OnCellChanging and OnRowChanging before the current cell moves; the value being
-        /// typed is taken into the cell first, so they see it.
+        /// Asks OnCellChanging and OnRowChanging before the current cell moves (not while the grid
+        /// or a control around it is disposed); the value being typed is taken into the cell
+        /// first, so they see it.
         /// </summary>
         protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
         {
             Point current = CurrentCellAddress;
             bool allow = true;
+            if (IsBeingDisposed())
+                return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
             bool moves = current.X >= 0 && (current.X != columnIndex || current.Y != rowIndex);
             if (moves && IsCurrentCellInEditMode && !EndEdit())
                 return false;
@@ -736,6 +801,17 @@ namespace VarCom10
             if (allow && current.Y >= 0 && current.Y != rowIndex)
                 OnRowChanging?.Invoke(this, current.Y, rowIndex, ref allow);
             return allow && base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+        }
+
+        /// <summary>
+        /// Whether the grid or a control around it is being disposed.
+        /// </summary>
+        private bool IsBeingDisposed()
+        {
+            for (Control control = this; control != null; control = control.Parent)
+                if (control.Disposing || control.IsDisposed)
+                    return true;
+            return false;
         }
 
         /// <summary>
