@@ -40,6 +40,39 @@ namespace VFixedAsset
         }
 
         /// <summary>
+        /// How the columns show their values: the tick of the multi-transfer, the dates, the
+        /// amounts and values with two decimals and the posted/canceled/cancellation flags.
+        /// </summary>
+        public override void GridGetFormat(int col, int row, ref VFormatType Format, ref int DecimalPlaces)
+        {
+            switch (col)
+            {
+                case 0:
+                case 17:
+                case 18:
+                case 19:
+                    Format = VFormatType.Checkbox;
+                    break;
+                case 2:
+                case 3:
+                    Format = VFormatType.Date;
+                    break;
+                case 9:
+                case 10:
+                case 11:
+                case 12:
+                case 13:
+                case 14:
+                case 15:
+                case 16:
+                case 24:
+                    Format = VFormatType.Numeric;
+                    DecimalPlaces = 2;
+                    break;
+            }
+        }
+
+        /// <summary>
         /// Opens the archived document of the selected booking (by its reference number).
         /// </summary>
         public void JumpToArchive()

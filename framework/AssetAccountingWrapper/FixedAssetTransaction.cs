@@ -207,16 +207,29 @@ namespace AssetAccountingWrapper
         decimal acq = 0, depr = 0, spec = 0, grant = 0;
         foreach (FixedAssetTransaction t in all)
         {
-        switch (Kind(t.TransactionType))
+        // a cancellation takes back what its original did
+        FixedAssetTransaction b = t.IsCancellation && t.CorrTransaction != null ? t.CorrTransaction : t;
+        decimal sign = b == t ? 1 : -1;
+        switch (Kind(b.TransactionType))
         {
-        case PostingKind.Addition: case PostingKind.Transfer: acq += t.Amount; break;
-        case PostingKind.Disposal: acq -= Math.Abs(t.Amount); break;
-        case PostingKind.Grant: grant += t.Amount; break;
-        case PostingKind.Depreciation: case PostingKind.WriteDown: depr += t.Amount; break;
-        case PostingKind.WriteUp: depr -= Math.Abs(t.Amount); break;
-        case PostingKind.SpecDepreciation: spec += t.Amount; break;
+        case PostingKind.Addition:
+        if (IsRepost(b.TransactionType) && b.Amount < 0) { acq -= sign * Math.Abs(b.Amount); depr -= sign * b.DepreciationAmount; break; }
+        acq += sign * b.Amount;
+        if (IsRepost(b.TransactionType) || b.TransactionType == TransactionEnum.ExistingAddition) depr += sign * b.DepreciationAmount;
+        if (b.TransactionType == TransactionEnum.ExistingAddition) { spec += sign * b.SpecDepreciationAmount; grant += sign * b.Grant; }
+        break;
+        case PostingKind.Transfer: acq += sign * b.Amount; break;
+        case PostingKind.Disposal:
+        acq -= sign * Math.Abs(b.Amount); depr -= sign * b.DepreciationAmount;
+        if (b.TransactionType == TransactionEnum.FullGoneOf) { spec -= sign * b.SpecDepreciationAmount; grant -= sign * b.Grant; }
+        break;
+        case PostingKind.Grant: grant += sign * b.Amount; break;
+        case PostingKind.Depreciation: case PostingKind.WriteDown: depr += sign * b.Amount; break;
+        case PostingKind.WriteUp: depr -= sign * Math.Abs(b.Amount); break;
+        case PostingKind.SpecDepreciation: spec += sign * b.Amount; break;
         }
         t.AccumulatedAcquisitionAmount = acq; t.AccumulatedDepreciationAmount = depr; t.AccumulatedSpecDepreciationAmount = spec; t.AccumulatedGrant = grant;
+        t.NetBookValue = acq - depr - spec - grant;
         }
         // balanced: a posting another one (no cancellation) settles, as a transfer out, and that one
         HashSet<string> balanced = new HashSet<string>();

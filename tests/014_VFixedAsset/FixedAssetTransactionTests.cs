@@ -205,6 +205,8 @@ namespace Tests
                 TVFixedAssetTransactionsFrame frame = form.VFixedAssetTransactionsFrame1_2;
                 Assert.Equal(new[] { "A", "B", "C" }, Column(frame.Grid, 4));
                 Assert.Equal(new[] { (year - 1).ToString(), year.ToString(), "" }, Column(frame.Grid, 1));
+                Assert.Equal(new[] { 100m, 300m, 0m }, Enumerable.Range(0, 3).Select(r => frame.Grid.GetCellValueAsFixed(16, r).ToDecimal()));
+                Assert.Equal(300m.ToString("N2"), Column(frame.Grid, 12)[2]);
                 Shell.Choose(frame.FinancialYearComboBox, frame.FinancialYearComboBox.Items.IndexOf(year.ToString()));
                 Assert.True(shell.Command("ReloadAction"));
                 Assert.Equal(new[] { "B", "C" }, Column(frame.Grid, 4));
