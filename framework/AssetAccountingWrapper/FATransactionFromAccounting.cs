@@ -61,7 +61,13 @@ namespace AssetAccountingWrapper
         return new FATransactionFromAccountingCallback(() =>
         {
         IEnumerable<FATransactionFromAccounting> found = DataStore.Current.Select<FATransactionFromAccounting>(t => !t.Rejected && filter.Matches(t)).OrderBy(t => t.TransactionDate).ThenBy(t => t.SequenceNumber);
-        return maxCount > 0 ? found.Take(maxCount).ToList() : found.ToList();
+        List<FATransactionFromAccounting> result = maxCount > 0 ? found.Take(maxCount).ToList() : found.ToList();
+        // an entry has a code for each analysis code table of the accounting (empty where it has none)
+        int tables = AnalysisCodeCategory.GetAnalysisCodeCategory(filter.Company, AnalysisCodeCategoryEnum.Accounting).CodeCategoryRelations.Count;
+        foreach (FATransactionFromAccounting t in result)
+        while (t.AnalysisCodes.Count < tables)
+        t.AnalysisCodes.Add("");
+        return result;
         });
         }
 

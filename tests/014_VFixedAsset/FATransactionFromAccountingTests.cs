@@ -73,13 +73,26 @@ namespace Tests
             using (Shell shell = new Shell())
             {
                 AssetData.Setup(shell);
-                Entry(shell, "R-1", 1, 1000m);
+                FrameworkWrapper.AnalysisCodeTable region = new FrameworkWrapper.AnalysisCodeTable { OidCompany = shell.Company.ObjectID, Code = "REGION", Codes = new List<string> { "NORTH" } };
+                region.ShortName.SetString("Region");
+                region.Commit();
+                new FrameworkWrapper.AnalysisCodeCategory { OidCompany = shell.Company.ObjectID, Category = FrameworkWrapper.AnalysisCodeCategoryEnum.Accounting, CodeCategoryRelations = { new FrameworkWrapper.CodeCategoryRelation { OidAnalysisCodeTable = region.ObjectID } } }.Commit();
+                FATransactionFromAccounting first = Entry(shell, "R-1", 1, 1000m);
+                first.AnalysisCodes.Add("NORTH");
+                DataStore.Current.Commit(first);
                 Entry(shell, "R-2", 2, 2500m);
                 Entry(shell, "C-3", 3, -300m, TransactionTypeEnum.CR_NOTE);
                 TVFATransactionFromAccountingForm form = Open(shell);
                 Assert.IsType<FATransactionFromAccountingListState>(Current(form));
                 TVFATransactionFromAccountingListFrame frame = form.VFATransactionFromAccountingListFrame1;
                 Assert.Equal(new[] { "R-1", "R-2", "C-3" }, Column(frame.Grid, 6));
+                Assert.Equal("Region", frame.Grid.Columns[24].HeaderText);
+                Assert.Equal(new[] { "NORTH", "", "" }, Column(frame.Grid, 24));
+                Assert.False(frame.Grid.Columns[25].Visible);
+                frame.AnalysisFilterPanel1.Grid.SetCellValue(1, 0, "NORTH");
+                Assert.True(shell.Command("ReloadAction"));
+                Assert.Equal(new[] { "R-1" }, Column(frame.Grid, 6));
+                frame.AnalysisFilterPanel1.Grid.SetCellValue(1, 0, "");
                 frame.ReferenceNoEdit.Text = "R-";
                 Shell.Choose(frame.ReferenceNoOperationComboBox, 2);
                 Assert.True(shell.Command("ReloadAction"));
