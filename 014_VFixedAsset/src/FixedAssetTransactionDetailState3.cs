@@ -166,7 +166,9 @@ public override void FillData()
           
           if (mTransactions.Count > 0)
           {
-               mFrame.TransactionComboBox.SelectedIndex = mTransactionEnumStringList.GetIndex(mTransactions[0].TransactionType);
+               // A kind the entry does not offer (an entry of the ledger has none yet) starts with
+               // the first kind offered.
+               mFrame.TransactionComboBox.SelectedIndex = Math.Max(0, mTransactionEnumStringList.GetIndex(mTransactions[0].TransactionType));
                TransactionComboBoxChange();
           }
      }

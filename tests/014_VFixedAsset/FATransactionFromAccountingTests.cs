@@ -121,6 +121,8 @@ namespace Tests
                 Assert.IsType<FixedAssetTransactionDetailState3>(Current(form));
                 Assert.Empty(shell.Messages);
                 TVFixedAssetTransactionDetailFrame3 frame = form.VFixedAssetTransactionDetailFrame1_2;
+                Assert.Equal("New addition", frame.TransactionComboBox.SelectedItem);
+                Assert.True(frame.GroupEditPanel.Enabled);
                 Shell.Choose(frame.TransactionComboBox, frame.TransactionComboBox.Items.IndexOf("Post capitalization"));
                 Shell.Type(frame.CodeEditPanel, "M-001");
                 Assert.Equal("Asset M-001", frame.CodeShortEdit.Text);
@@ -136,6 +138,31 @@ namespace Tests
                 Assert.True(list.FATransactionsAction.DoExecute());
                 Assert.IsType<FATransactionFromAccountingTransactionsState>(Current(form));
                 Assert.Equal(new[] { "M-001" }, Column(form.VFATransactionFromAccountingTransactionsFrame1.Grid, 0));
+            }
+        }
+
+        [Fact]
+        public void AnEntryBecomesANewAssetOfAGroup()
+        {
+            using (Shell shell = new Shell())
+            {
+                AssetData.Setup(shell);
+                FATransactionFromAccounting entry = Entry(shell, "R-1", 1, 4800m);
+                TVFATransactionFromAccountingForm form = Open(shell);
+                ClickRow(form.VFATransactionFromAccountingListFrame1.Grid, 0);
+                Assert.True(shell.Command("DetailAction"));
+                TVFixedAssetTransactionDetailFrame3 frame = form.VFixedAssetTransactionDetailFrame1_2;
+                Shell.Type(frame.GroupEditPanel, "MACH");
+                frame.CodeEditPanel.Text = "M-010";
+                Assert.True(form.ContinueAction.DoExecute());
+                Assert.IsType<FixedAssetDetailState>(Current(form));
+                form.VFixedAssetDetailFrame1.ShortNameEdit.Text = "Milling head";
+                Assert.True(shell.Command("SaveAction"));
+                Assert.Empty(shell.Messages);
+                FixedAsset asset = DataStore.Current.Select<FixedAsset>(a => a.Type == FolderEnum.ASSET && a.Code == "M-010").Single();
+                Assert.Equal(4800m, asset.FixedAssetData.FixedAssetAreasList[0].AcqusitionValue);
+                Assert.Equal(TransactionEnum.NewAddition, FixedAssetTransaction.GetTransactionsOfAsset(asset.ObjectID).Single().TransactionType);
+                Assert.Equal(TransactionStatusEnum.PROCESSED, Stored(entry).TransactionStatus);
             }
         }
 
