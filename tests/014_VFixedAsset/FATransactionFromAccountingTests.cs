@@ -102,6 +102,11 @@ namespace Tests
                 Assert.True(shell.Command("ReloadAction"));
                 Assert.Equal(new[] { "R-2" }, Column(frame.Grid, 6));
                 Assert.Empty(shell.Messages);
+                frame.FromTransactionDateField.SetDate(new DateTime(DateTime.Today.Year, 3, 3));
+                frame.ToTransactionDateField.SetDate(new DateTime(DateTime.Today.Year, 3, 1));
+                Shell.Leave(frame.ToTransactionDateField);
+                Assert.Equal(new[] { "\"to Transaction Date\" must be greater/equal than \"from Transaction Date\" or empty" }, shell.Messages);
+                Assert.Equal("", frame.ToTransactionDateField.Text);
             }
         }
 
