@@ -199,7 +199,7 @@ namespace VarCom10
         {
             mCellImages.Clear();
             RowCount = 0;
-            RowCount = 1;
+            RowCount = 1 + FixedRows;
         }
 
         public void BeginUpdate()
@@ -810,16 +810,73 @@ namespace VarCom10
 
         #endregion
 
+        #region Export
+
+        /// <summary>
+        /// Writes the grid as shown (title: AdditionalExcelInfo) into a new workbook in the
+        /// output folder, named after the grid and the time; returns its path.
+        /// </summary>
+        public string ExportToExcel()
+        {
+            string path = System.IO.Path.Combine(DataStore.GetOutputFolder(), Name + "_" + DateTime.Now.ToString("yyyyMMdd_HHmmss") + ".xlsx");
+            XLSExporter.XLSExport.ExportGrid(this, AdditionalExcelInfo, path);
+            return path;
+        }
+
+        private ToolStripMenuItem mExportItem;
+
+        /// <summary>
+        /// The grid's menu offers the export to Excel: the grid's own menu gets the entry when it
+        /// first opens; a grid without a menu shows one with only this entry.
+        /// </summary>
+        private ToolStripMenuItem ExportMenuItem()
+        {
+            if (mExportItem == null)
+            {
+                mExportItem = new ToolStripMenuItem("Export to Excel") { Name = "ExportToExcelMenuItem" };
+                mExportItem.Click += (sender, e) => TVMessageDialog.ShowMessage("The list was exported to " + ExportToExcel() + ".");
+            }
+            return mExportItem;
+        }
+
+        protected override void OnMouseUp(MouseEventArgs e)
+        {
+            base.OnMouseUp(e);
+            if (e.Button != MouseButtons.Right)
+                return;
+            if (ContextMenuStrip == null)
+            {
+                ContextMenuStrip menu = new ContextMenuStrip();
+                menu.Items.Add(ExportMenuItem());
+                ContextMenuStrip = menu;
+                menu.Show(this, e.Location);
+            }
+        }
+
+        protected override void OnContextMenuStripChanged(EventArgs e)
+        {
+            base.OnContextMenuStripChanged(e);
+            if (ContextMenuStrip != null)
+                ContextMenuStrip.Opening += (sender, args) =>
+                {
+                    ContextMenuStrip menu = (ContextMenuStrip)sender;
+                    if (menu.SourceControl == this && !menu.Items.Contains(ExportMenuItem()))
+                    {
+                        menu.Items.Add(new ToolStripSeparator());
+                        menu.Items.Add(ExportMenuItem());
+                    }
+                };
+        }
+
+        #endregion
+
         #region Values, headers and the editor
 
         /// <summary>
-        /// The number of header rows: 0 hides the column headers.
+        /// The number of fixed rows at the end of the grid (a totals row): Empty keeps them
+        /// after its one data row.
         /// </summary>
-        public int FixedRows
-        {
-            get { return ColumnHeadersVisible ? 1 : 0; }
-            set { ColumnHeadersVisible = value > 0; }
-        }
+        public int FixedRows { get; set; }
 
         public void SetHeaderText(int col, string text)
         {

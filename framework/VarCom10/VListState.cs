@@ -150,11 +150,11 @@ namespace VarCom10
 
         /// <summary>
         /// Drops the records (another company, another filter) and what was changed in them: the
-        /// list is empty until it is loaded again.
+        /// list is empty (no records fetched, mBos null) until it is loaded again.
         /// </summary>
         public void ClearBos()
         {
-            mBos = new List<T>();
+            mBos = null;
             mPos = -1;
             SetChanged(false);
             FillGrid();
