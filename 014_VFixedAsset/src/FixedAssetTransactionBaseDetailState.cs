@@ -160,6 +160,16 @@ public abstract class FixedAssetTransactionBaseDetailState<FRAME_T> : VNewDetail
         base.NotifyState(@event);
     }
 
+    /// <summary>
+    /// A transaction page enters a new posting: there is nothing on it to delete (the asset it is
+    /// posted on stays).
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    public override bool IsDeleteable()
+    {
+        return false;
+    }
+
     public void SetFixedAssetTransactionsState(FixedAssetTransactionsState state)
     {
         mFixedAssetTransactionsState = state;

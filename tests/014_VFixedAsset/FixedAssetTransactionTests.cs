@@ -238,6 +238,7 @@ namespace Tests
                 TVFixedAssetTransactionsForm form = OpenWith(shell, "M-001");
                 New(shell, "Repost");
                 Assert.IsType<FixedAssetRepostDetailState>(Current(form));
+                Assert.False(shell.Command("DeleteAction"));
                 TVFixedAssetRepostDetailFrame frame = form.VFixedAssetRepostDetailFrame1;
                 Assert.Equal("M-001", frame.FromCodeEdit.Text);
                 Shell.Type(frame.ToCodeEditPanel, "M-002");
