@@ -172,6 +172,36 @@ namespace Tests
         }
 
         [Fact]
+        public void AnEntryIsSplitOverNewAssetsOfAGroup()
+        {
+            using (Shell shell = new Shell())
+            {
+                AssetData.Setup(shell);
+                FATransactionFromAccounting entry = Entry(shell, "R-1", 1, 4800m);
+                TVFATransactionFromAccountingForm form = Open(shell);
+                ClickRow(form.VFATransactionFromAccountingListFrame1.Grid, 0);
+                Assert.True(shell.Command("DetailAction"));
+                TVFixedAssetTransactionDetailFrame3 frame = form.VFixedAssetTransactionDetailFrame1_2;
+                Shell.Choose(frame.TransactionComboBox, frame.TransactionComboBox.Items.IndexOf("New addition split"));
+                VGrid split = frame.SplitGrid;
+                TVSelectListForm.Responder = (title, rows) => rows.FindIndex(r => r[0] == "MACH");
+                typeof(DataGridView).GetMethod("OnCellDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(split, new object[] { new DataGridViewCellEventArgs(1, 0) });
+                FixedAssetTransactionTests.Edit(split, 3, 1, "M-011");
+                Assert.Equal("M-012", split.GetCellValueAsString(3, 2));
+                Assert.True(form.ContinueAction.DoExecute());
+                Assert.IsType<FixedAssetDetailState>(Current(form));
+                form.VFixedAssetDetailFrame1.ShortNameEdit.Text = "Drill";
+                Assert.True(shell.Command("SaveAction"));
+                Assert.Empty(shell.Messages);
+                List<FixedAsset> assets = DataStore.Current.Select<FixedAsset>(a => a.Type == FolderEnum.ASSET).OrderBy(a => a.Code).ToList();
+                Assert.Equal(new[] { "M-011", "M-012" }, assets.Select(a => a.Code));
+                Assert.All(assets, a => Assert.Equal(2400m, a.FixedAssetData.FixedAssetAreasList[0].AcqusitionValue));
+                Assert.Equal(TransactionStatusEnum.PROCESSED, Stored(entry).TransactionStatus);
+            }
+        }
+
+        [Fact]
         public void AnEntryIsSplitOverSeveralAssets()
         {
             using (Shell shell = new Shell())
