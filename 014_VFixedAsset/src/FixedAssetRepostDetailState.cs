@@ -346,6 +346,7 @@ namespace VFixedAsset
             {
                 try
                 {
+                    RetrieveData();
                     // Saves every transaction in one call. mBo is reloaded afterwards so it
                     // reflects the new postings.
                     AssetAccountingWrapper.FixedAssetTransaction.SetFixedAssetTransactions(mBo, mTransactions, null, null);
@@ -681,7 +682,7 @@ namespace VFixedAsset
                 if (mFrame.DocumentDateField.GetVDate().IsEmpty())
                 {
                     // An empty document date is replaced with a new VDate before the year check.
-                    mFrame.DocumentDateField.SetDate(new BaseWrapper.VDate());
+                    mFrame.DocumentDateField.SetDate(new BaseWrapper.VDate(System.DateTime.Today));
                 }
                 CheckDateForCorrectFY(mFrame.DocumentDateField);
                 mStateHelper.SetDate(mFrame.DocumentDateField.GetVDate());

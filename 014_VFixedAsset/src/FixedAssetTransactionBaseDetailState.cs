@@ -83,9 +83,7 @@ public abstract class FixedAssetTransactionBaseDetailState<FRAME_T> : VNewDetail
             mMessages.Add("Manual Special Depreciation is not permitted for this Depreciation Area");
             mMessages.Add("The Depreciation Area is already closed for this date");
             mMessages.Add("The total depreciationamount is too high (max. {0} {1})");
-            // This entry uses "%s" while the others use "{0}", so it must be formatted differently
-            // from its neighbours.
-            mMessages.Add("%s is not permitted for the status of this Depreciation Area");
+            mMessages.Add("{0} is not permitted for the status of this Depreciation Area");
             mMessages.Add("Document Date must not be greater than Disposal Date");
             mMessages.Add("Document Date must not be less than Date of Depreciation Start");
             mMessages.Add("Amount must not be greater than Residual Value");
@@ -160,6 +158,16 @@ public abstract class FixedAssetTransactionBaseDetailState<FRAME_T> : VNewDetail
         }
 
         base.NotifyState(@event);
+    }
+
+    /// <summary>
+    /// A transaction page enters a new posting: there is nothing on it to delete (the asset it is
+    /// posted on stays).
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    public override bool IsDeleteable()
+    {
+        return false;
     }
 
     public void SetFixedAssetTransactionsState(FixedAssetTransactionsState state)
@@ -313,9 +321,9 @@ public abstract class FixedAssetTransactionBaseDetailState<FRAME_T> : VNewDetail
 
         try
         {
-            // A new VDate is taken as today's date; the helper is given it before the year lookup,
+            // Today is taken; the helper is given it before the year lookup,
             // which uses this date.
-            using (VDate vdate = new VDate())
+            using (VDate vdate = new VDate(DateTime.Today))
             {
                 vDate = vdate;
                 mStateHelper.SetDate(vDate);

@@ -46,7 +46,7 @@ private  BooleanType mAdditionalGroupsActive;
 /// Builds the transaction lists and registers them for translation. If any step fails, the base is
 /// disposed before the exception is passed on.
 /// </summary>
-public FixedAssetTransactionDetailState3(TVFixedAssetTransactionDetailFrame3 frame, FATransactionFromAccountingController controller, DataSource<FixedAsset, FATransactionFromAccounting> dataSource):base(frame,  controller, dataSource, AssetExistingEnum.order)
+public FixedAssetTransactionDetailState3(TVFixedAssetTransactionDetailFrame3 frame, FATransactionFromAccountingController controller, DataSource<FixedAsset, FATransactionFromAccounting> dataSource):base(frame,  controller, dataSource, AssetExistingEnum.NEW_ADDITION_SPLIT)
 {
      mFrame = frame;
      mController = controller;
@@ -166,7 +166,9 @@ public override void FillData()
           
           if (mTransactions.Count > 0)
           {
-               mFrame.TransactionComboBox.SelectedIndex = mTransactionEnumStringList.GetIndex(mTransactions[0].TransactionType);
+               // A kind the entry does not offer (an entry of the ledger has none yet) starts with
+               // the first kind offered.
+               mFrame.TransactionComboBox.SelectedIndex = Math.Max(0, mTransactionEnumStringList.GetIndex(mTransactions[0].TransactionType));
                TransactionComboBoxChange();
           }
      }
@@ -1647,6 +1649,7 @@ public override void Save()
 
                try
                {
+                    RetrieveData();
                     // Get the sub assets
                     subassetOIDList = null;
 

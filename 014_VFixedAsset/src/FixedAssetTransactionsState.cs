@@ -132,6 +132,7 @@ namespace VFixedAsset
         {
             FixedAssetTransactionCallback lCallback;
             FixedAssetTransactionFilter lFilter = null;
+            this.CheckDepreciations();
             lFilter = this.GetFilterData();
             // Sort order comes from the combo index, mapped through the sort enum list.
             lCallback = FixedAssetTransaction.GetFixedAssetTransactions(lFilter, this.mSortEnumStringList.GetEnum(mFrame.SortComboBox.SelectedIndex), 0);
@@ -841,7 +842,7 @@ namespace VFixedAsset
                     // With only the "no year" entry in the list, no default end date is set.
                     if (this.mFinancialYearStringList.Count > 1)
                     {
-                        using (var lTempVDate = new VDate())
+                        using (var lTempVDate = new VDate(DateTime.Today))
                         {
                             lVDate = lTempVDate;
                             this.mStateHelper.SetDate(lVDate);

@@ -395,6 +395,8 @@ namespace VFixedAsset {
 		public override void Save() {
 			using (VarCom10.VWaitCursor waitCursor = new VarCom10.VWaitCursor()) {
 				try {
+					CheckValues();
+					RetrieveData();
 					// After a save the screen goes back to the fixed-asset list when a new asset
 					// group was chosen and a list state was given; otherwise it returns to the
 					// previous state.
@@ -461,7 +463,7 @@ namespace VFixedAsset {
 				// An empty document date is replaced by a fresh VDate before the financial-year
 				// check, so that check always gets a date.
 				if (lDocDate_IsEmpty) {
-					using (docDate = new BaseWrapper.VDate()) {
+					using (docDate = new BaseWrapper.VDate(System.DateTime.Today)) {
 						mFrame.VTransactionReferencePanel_1.SetDocumentDate(docDate);
 					}
 				}

@@ -94,12 +94,19 @@ namespace VarCom10
         public bool Sortable { get; set; }
 
         /// <summary>
-        /// Whether a click selects the whole row.
+        /// Whether a click selects the whole row. Set false it makes a click select a cell, unless
+        /// the grid was told to select full rows (SelectionMode FullRowSelect): that stays.
         /// </summary>
         public bool VRowSelection
         {
             get { return SelectionMode == DataGridViewSelectionMode.FullRowSelect; }
-            set { SelectionMode = value ? DataGridViewSelectionMode.FullRowSelect : DataGridViewSelectionMode.CellSelect; }
+            set
+            {
+                if (value)
+                    SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+                else if (SelectionMode != DataGridViewSelectionMode.FullRowSelect)
+                    SelectionMode = DataGridViewSelectionMode.CellSelect;
+            }
         }
 
         /// <summary>
@@ -714,6 +721,26 @@ namespace VarCom10
         }
 
         /// <summary>
+        /// Enter is reported once when the focus comes into the grid: Mono reports it again when
+        /// the focus goes back from the grid's own cell editor to the grid, which is no entering.
+        /// </summary>
+        protected override void OnEnter(EventArgs e)
+        {
+            if (mEntered)
+                return;
+            mEntered = true;
+            base.OnEnter(e);
+        }
+
+        protected override void OnLeave(EventArgs e)
+        {
+            mEntered = false;
+            base.OnLeave(e);
+        }
+
+        private bool mEntered;
+
+        /// <summary>
         /// A click on an editable check-box cell toggles it and reports OnCheckBoxClick.
         /// </summary>
         protected override void OnCellClick(DataGridViewCellEventArgs e)
@@ -886,7 +913,11 @@ namespace VarCom10
 
         public int GetVisibleColumnCount()
         {
-            return Columns.GetColumnCount(DataGridViewElementStates.Visible);
+            int count = 0;
+            foreach (DataGridViewColumn column in Columns)
+                if (column.Visible)
+                    count++;
+            return count;
         }
 
         public int DataToViewRowIndex(int row)
