@@ -24,7 +24,7 @@ namespace VAssignmentPCompanyZVK
             mListType = StateType.LIST;
             mRoot = new AssignmentPCompanyZVKRoot();
             mHistory = new AssignmentPCompanyZVKTP();
-            mVDate = new VDate();
+            mVDate = new VDate(VDate.EMPTYDATE);
             mCommunication = new Communication();
             mBank = new Bank();
             mBankAccount = new BankAccount();

@@ -37,7 +37,7 @@ namespace VAssignmentPCompanyZVK
 			mController = controller;
 			mDataSource = dataSource;
 			mStringList = new TTntStringList();
-			mVDate = new VDate();
+			mVDate = new VDate(VDate.EMPTYDATE);
 			mRoot = new AssignmentPCompanyZVKRoot();
 			mHistory = new AssignmentPCompanyZVKTP();
 			mRecipient = new Recipient();

@@ -166,7 +166,7 @@ namespace VBankStatementImport
         if (mBo.IsNew())
         {
           this.mFrame.CreatorPanel.Caption = Priravio.Instance().GetUserID().ToString();
-          using VDate lValue = new VDate(DateTime.Today);
+          using VDate lValue = new VDate();
           this.mFrame.DatePanel.Caption = DateHelper.GetViewDate(lValue);
         }
         else

@@ -148,7 +148,7 @@ namespace VDEUVSender
 
 			if (mBo.IsNew())
 			{
-				using(VDate date = new VDate(DateTime.Today))
+				using(VDate date = new VDate())
 				{
 					// A new record defaults to the first of the current year. Example: opened
 					// during 2024 gives 1.1.2024.

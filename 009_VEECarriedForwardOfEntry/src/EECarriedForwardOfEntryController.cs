@@ -67,7 +67,7 @@ namespace VEECarriedForwardOfEntry
         : base(form)
     {
         mForm = form;
-        mVDate = new BaseWrapper.VDate();
+        mVDate = new BaseWrapper.VDate(BaseWrapper.VDate.EMPTYDATE);
         mVEmployeeSearchForm = new TVEmployeeSearchForm();
         mChurchTaxEnumStringList = new PersonnelStringLists.ChurchTaxEnumStringList();
         mTaxBracketStringList = new PersonnelStringLists.TaxBracketStringList();

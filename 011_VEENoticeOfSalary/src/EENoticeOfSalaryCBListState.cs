@@ -35,7 +35,7 @@ namespace VEENoticeOfSalary
             mController = controller;
             mFrame = frame;
             mGrid = frame.Grid;
-            mEEJournalizedUntil = new VDate();
+            mEEJournalizedUntil = new VDate(VDate.EMPTYDATE);
             mEmployeeShort = new EmployeeShort();
             mShadowBo = new EENoticeOfSalary();
             mOidNoticeOfSalaryForFilter = "";

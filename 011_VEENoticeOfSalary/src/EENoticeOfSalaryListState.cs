@@ -24,7 +24,7 @@ namespace VEENoticeOfSalary {
             mFrame = frame;
             mGrid = frame.Grid;
             mDataSource = dataSource;
-            mEEJournalizedUntil = new VDate();
+            mEEJournalizedUntil = new VDate(VDate.EMPTYDATE);
         }
 
         /// <summary>

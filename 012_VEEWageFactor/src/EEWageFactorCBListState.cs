@@ -36,7 +36,7 @@ namespace VEEWageFactor
             this.mController = controller;
             this.mFrame = frame;
             base.mGrid = frame.Grid;
-            this.mEEJournalizedUntil = new VDate();
+            this.mEEJournalizedUntil = new VDate(VDate.EMPTYDATE);
             this.mStringList = new TTntStringList();
             this.mStringList.Add("");
             this.mStringList.Add("");

@@ -30,7 +30,7 @@ namespace VEEWageFactor
 			mVWageFactorSearchForm = new TVWageFactorSearchForm();
 			mVEmployeeSearchForm = new TVEmployeeSearchForm();
 			mTagEnumStringList = new TypeOfTagEnumStringList();
-			mVDate = new VDate();
+			mVDate = new VDate(VDate.EMPTYDATE);
 		}
 
 		public static void GetSortierung(ref Sortierung e)

@@ -37,7 +37,7 @@ namespace VEEWageFactor
 			mFrame = frame;
 			mGrid = frame.Grid;
 			mDataSource = dataSource;
-			mEEJournalizedUntil = new VDate();
+			mEEJournalizedUntil = new VDate(VDate.EMPTYDATE);
 		}
 
 

@@ -41,7 +41,7 @@ namespace VEntry
             : base(form)
         {
             mForm = form;
-            mValidFrom = new BaseWrapper.VDate();
+            mValidFrom = new BaseWrapper.VDate(BaseWrapper.VDate.EMPTYDATE);
             mCCompanySettings = new PersonnelCompassignmentWrapper.CCompanySettings();
             mVMigrationEmployeeSearchForm = new PForms.TVMigrationEmployeeSearchForm();
             mVEmployeeSearchForm = new PForms.TVEmployeeSearchForm();

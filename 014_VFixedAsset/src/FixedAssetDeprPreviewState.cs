@@ -57,8 +57,8 @@ namespace VFixedAsset
       mPreviewVersionEnumStringList = new PreviewVersionEnumStringList();
       mSortEnumStringList = new SortEnumStringList();
       mPreviewSeq = new List<DepreciationPreview>();
-      mDeprStartDate = new VDate();
-      mFYEndDate = new VDate();
+      mDeprStartDate = new VDate(VDate.EMPTYDATE);
+      mFYEndDate = new VDate(VDate.EMPTYDATE);
       mRowNames = new TTntStringList();
       mRowNames.Add("Net book value");
       mRowNames.Add("Depreciation");

@@ -52,7 +52,7 @@ namespace VFixedAsset
 			if (!acquisitionDate.IsEmpty() && !commissioningDate.IsEmpty() && commissioningDate < acquisitionDate)
 			{
 				TVMessageDialog.ShowMessage(String.Format(mMessages.Strings[6], mFrame.CommissioningLabel.Text, mFrame.AcquisitionLabel.Text));
-				mFrame.CommissioningDateField.SetDate(new VDate());
+				mFrame.CommissioningDateField.SetDate(new VDate(VDate.EMPTYDATE));
 				mFrame.CommissioningDateField.Focus();
 			}
 			EnableSave();

@@ -466,7 +466,7 @@ public partial class FixedAssetManualDeprDetailState : FixedAssetTransactionBase
 				isEmpty = documentDate.IsEmpty();
 			}
 			if(isEmpty)
-				using(emptyDate = new VDate(DateTime.Today))
+				using(emptyDate = new VDate())
 				mFrame.VTransactionReferencePanel_1.SetDocumentDate(emptyDate);
 			// A date outside the selected financial year only causes a message. The date is still
 			// stored in the state helper.

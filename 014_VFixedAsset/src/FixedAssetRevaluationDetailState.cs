@@ -27,7 +27,7 @@ namespace VFixedAsset
 		public FixedAssetRevaluationDetailState(TVFixedAssetRevaluationDetailFrame frame, FixedAssetBaseController controller, DataSource<FixedAsset, FATransactionFromAccounting> dataSource)
 			: base(ref frame, controller, dataSource) {
 			mProcessingTimeEnumStringList = new VAssetAccountingStringLists.RevaluationProcessingTimeEnumStringList();
-			mDeprStartDate = new VDate();
+			mDeprStartDate = new VDate(VDate.EMPTYDATE);
 			((System.Windows.Forms.ComboBox)mFrame.ProcessingTimeComboBox).Items.AddRange(mProcessingTimeEnumStringList.Strings.ToArray());
 		}
 		
@@ -261,7 +261,7 @@ namespace VFixedAsset
 				}
 				if (isEmpty) {
 					{
-						VDate emptyDate = new VDate(DateTime.Today);
+						VDate emptyDate = new VDate();
 						try {
 							mFrame.VTransactionReferencePanel_1.SetDocumentDate(emptyDate);
 						}

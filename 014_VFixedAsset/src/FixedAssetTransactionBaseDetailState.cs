@@ -323,7 +323,7 @@ public abstract class FixedAssetTransactionBaseDetailState<FRAME_T> : VNewDetail
         {
             // Today is taken; the helper is given it before the year lookup,
             // which uses this date.
-            using (VDate vdate = new VDate(DateTime.Today))
+            using (VDate vdate = new VDate())
             {
                 vDate = vdate;
                 mStateHelper.SetDate(vDate);

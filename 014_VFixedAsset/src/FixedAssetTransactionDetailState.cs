@@ -2901,7 +2901,7 @@ namespace VFixedAsset
 
             if (isEmpty)
             {
-                using (VDate newDate = new VDate(DateTime.Today))
+                using (VDate newDate = new VDate())
                 {
                     mFrame.VTransactionReferencePanel_1.SetDocumentDate(newDate);
                 }

@@ -868,7 +868,7 @@ namespace VFixedAsset
 
 			if (isEmpty)
 			{
-				using (date = new VDate(DateTime.Today))
+				using (date = new VDate())
 				{
 					mFrame.VTransactionReferencePanel_1.SetDocumentDate(date);
 				}

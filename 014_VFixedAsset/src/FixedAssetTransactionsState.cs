@@ -842,7 +842,7 @@ namespace VFixedAsset
                     // With only the "no year" entry in the list, no default end date is set.
                     if (this.mFinancialYearStringList.Count > 1)
                     {
-                        using (var lTempVDate = new VDate(DateTime.Today))
+                        using (var lTempVDate = new VDate())
                         {
                             lVDate = lTempVDate;
                             this.mStateHelper.SetDate(lVDate);

@@ -31,7 +31,7 @@ namespace VFixedAsset {
 		private int mRowBalanceSheet;
 		public FixedAssetTransferDetailState(TVFixedAssetTransferDetailFrame frame, FixedAssetBaseController controller, VarCom10.DataSource<AssetAccountingWrapper.FixedAsset, AssetAccountingWrapper.FATransactionFromAccounting> dataSource)
 			: base(ref frame, controller, dataSource) {
-			mDeprStartDate = new BaseWrapper.VDate();
+			mDeprStartDate = new BaseWrapper.VDate(BaseWrapper.VDate.EMPTYDATE);
 			mRowBalanceSheet = -1;
 		}
 		private void ReleaseResources() {
@@ -463,7 +463,7 @@ namespace VFixedAsset {
 				// An empty document date is replaced by a fresh VDate before the financial-year
 				// check, so that check always gets a date.
 				if (lDocDate_IsEmpty) {
-					using (docDate = new BaseWrapper.VDate(System.DateTime.Today)) {
+					using (docDate = new BaseWrapper.VDate()) {
 						mFrame.VTransactionReferencePanel_1.SetDocumentDate(docDate);
 					}
 				}

@@ -256,7 +256,7 @@ namespace VFixedAsset{
 				// follow.
 				if (isEmpty)
 				{
-					using (VDate date = new VDate(DateTime.Today))
+					using (VDate date = new VDate())
 					{
 						this.mFrame.VTransactionReferencePanel_1.SetDocumentDate(date);
 					}

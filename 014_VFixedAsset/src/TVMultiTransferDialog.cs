@@ -102,7 +102,7 @@ namespace VFixedAsset
         {
           // arrange vassetaccountingstate
           mStateHelper = new VAssetaccountingStateHelper();
-          VDate initialDate = new VDate(DateTime.Today);
+          VDate initialDate = new VDate();
           try
           {
             mStateHelper.SetDate(initialDate);

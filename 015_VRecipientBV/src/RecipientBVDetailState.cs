@@ -122,7 +122,7 @@ namespace VRecipientBV
 		{
             // A new record is valid from the start of the current year; the date objects are
             // disposed right after the panel takes the value.
-            using (VDate today = new VDate(System.DateTime.Today))
+            using (VDate today = new VDate())
             using (VDate validFrom = new VDate(1, 0, today.GetYear()))
             {
                 mFrame.PTopPanel1.SetVDate(validFrom);

@@ -31,7 +31,7 @@ namespace VRecipientBV
 			: base(cont)
 		{
 			mController = cont;
-			mVDate = new VDate();
+			mVDate = new VDate(VDate.EMPTYDATE);
 			mFrame = frame;
 			mGrid = frame.Grid;
 			mDataSource = dataSource;

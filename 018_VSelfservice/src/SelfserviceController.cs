@@ -26,7 +26,7 @@ namespace VSelfservice
         {
             mForm = form;
             mVEmployeeSearchForm = new PForms.TVEmployeeSearchForm();
-            mVDate = new BaseWrapper.VDate();
+            mVDate = new BaseWrapper.VDate(BaseWrapper.VDate.EMPTYDATE);
         }
 
         //@generated("Operations")

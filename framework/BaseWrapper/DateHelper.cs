@@ -25,7 +25,7 @@ namespace BaseWrapper
         {
             text = (text ?? "").Trim();
             if (text.Length == 0)
-                return new VDate();
+                return new VDate(VDate.EMPTYDATE);
             DateTime date;
             string[] parts = text.Split(new[] { '.', '/', '-' }, StringSplitOptions.RemoveEmptyEntries);
             if (parts.Length == 3 && DateTime.TryParse(text, CultureInfo.CurrentCulture, DateTimeStyles.None, out date))

@@ -17,9 +17,13 @@ namespace BaseWrapper
         [JsonProperty("Date")]
         private DateTime mDate;
 
+        /// <summary>
+        /// Today (the parts' code takes a new VDate for the current date; the empty date is
+        /// new VDate(VDate.EMPTYDATE)).
+        /// </summary>
         public VDate()
         {
-            mDate = EMPTYDATE;
+            mDate = DateTime.Today;
         }
 
         public VDate(DateTime date)

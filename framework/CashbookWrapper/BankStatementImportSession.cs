@@ -26,9 +26,9 @@ namespace CashbookWrapper
         [JsonProperty] private string mFileName = "";
         [JsonProperty] private string mBackupDirectory = "";
         [JsonProperty] private string mCreator = "";
-        [JsonProperty] private VDate mCreationDate = new VDate();
-        [JsonProperty] private VDate mValueDate = new VDate();
-        [JsonProperty] private VDate mTransactionDate = new VDate();
+        [JsonProperty] private VDate mCreationDate = new VDate(VDate.EMPTYDATE);
+        [JsonProperty] private VDate mValueDate = new VDate(VDate.EMPTYDATE);
+        [JsonProperty] private VDate mTransactionDate = new VDate(VDate.EMPTYDATE);
         [JsonProperty] private TransactionDateTypeEnum mTransactionDateType = TransactionDateTypeEnum.TDT_BOOKING_DATE;
         [JsonProperty] private BankStatementTransferFormatTypeEnum mTransferFormatType = BankStatementTransferFormatTypeEnum.BSTFT_ASCII;
         [JsonProperty] private string mASCIITransferFormatID;
@@ -44,7 +44,7 @@ namespace CashbookWrapper
             new SpecialRecognition(SpecialRecognitionFunctionTypeEnum.SRFT_FUZZY_COMA, SpecialRecognitionActionTypeEnum.SRAT_NONE),
         };
         [JsonProperty] private bool mImported;
-        [JsonProperty] private VDate mImportDate = new VDate();
+        [JsonProperty] private VDate mImportDate = new VDate(VDate.EMPTYDATE);
 
         public BankStatementImportSession()
         {
@@ -61,9 +61,9 @@ namespace CashbookWrapper
                 return;
             ObjectID = null;
             mCreator = "";
-            mCreationDate = new VDate();
+            mCreationDate = new VDate(VDate.EMPTYDATE);
             mImported = false;
-            mImportDate = new VDate();
+            mImportDate = new VDate(VDate.EMPTYDATE);
         }
 
         private void CopyFrom(BankStatementImportSession other)

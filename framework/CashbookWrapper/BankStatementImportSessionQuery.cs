@@ -9,8 +9,8 @@ namespace CashbookWrapper
     /// </summary>
     public class BankStatementImportSessionQuery : IDisposable
     {
-        private VDate mFromDate = new VDate();
-        private VDate mToDate = new VDate();
+        private VDate mFromDate = new VDate(VDate.EMPTYDATE);
+        private VDate mToDate = new VDate(VDate.EMPTYDATE);
         private string mCode = "";
         private bool mShowAllSessions;
 

@@ -9,9 +9,9 @@ namespace CashbookWrapper
     /// </summary>
     public class BankStatementPostingLine
     {
-        public VDate BookingDate { get; set; } = new VDate();
+        public VDate BookingDate { get; set; } = new VDate(VDate.EMPTYDATE);
 
-        public VDate ValueDate { get; set; } = new VDate();
+        public VDate ValueDate { get; set; } = new VDate(VDate.EMPTYDATE);
 
         /// <summary>
         /// Positive for money received, negative for money paid.
@@ -28,7 +28,7 @@ namespace CashbookWrapper
 
         public string Reference { get; set; }
 
-        public VDate TransactionDate { get; set; } = new VDate();
+        public VDate TransactionDate { get; set; } = new VDate(VDate.EMPTYDATE);
 
         public string PostingText { get; set; }
 

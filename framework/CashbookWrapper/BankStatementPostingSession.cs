@@ -20,7 +20,7 @@ namespace CashbookWrapper
 
         public string Currency { get; set; }
 
-        public VDate CreationDate { get; set; } = new VDate();
+        public VDate CreationDate { get; set; } = new VDate(VDate.EMPTYDATE);
 
         public List<BankStatementPostingLine> Lines { get; set; } = new List<BankStatementPostingLine>();
 

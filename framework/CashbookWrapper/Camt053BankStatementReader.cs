@@ -74,7 +74,7 @@ namespace CashbookWrapper
         {
             string text = Text(Child(element, "Dt")) ?? Text(Child(element, "DtTm"));
             if (text == null)
-                return new VDate();
+                return new VDate(VDate.EMPTYDATE);
             return ParseDate(text.Length > 10 ? text.Substring(0, 10) : text, "yyyy-MM-dd", number);
         }
 

@@ -78,12 +78,12 @@ namespace InformationWrapper
 
         public VDate GetValueDate()
         {
-            return ValueDate.HasValue ? new VDate(ValueDate.Value) : new VDate();
+            return ValueDate.HasValue ? new VDate(ValueDate.Value) : new VDate(VDate.EMPTYDATE);
         }
 
         public VDate GetBudgetDate()
         {
-            return BudgetDate.HasValue ? new VDate(BudgetDate.Value) : new VDate();
+            return BudgetDate.HasValue ? new VDate(BudgetDate.Value) : new VDate(VDate.EMPTYDATE);
         }
 
         /// <summary>

@@ -35,7 +35,7 @@ namespace PReportsWrapper
 
         public int ReasonOfDelivery { get; set; }
 
-        public VDate CreatedOn { get; set; } = new VDate();
+        public VDate CreatedOn { get; set; } = new VDate(VDate.EMPTYDATE);
 
         public int AdviceState { get; set; }
 

@@ -35,7 +35,7 @@ namespace PReportsWrapper
 
         public TypeOfBeaRecordEnum Type { get; set; } = TypeOfBeaRecordEnum.DSAB;
 
-        public VDate GueltigFuer { get; set; } = new VDate();
+        public VDate GueltigFuer { get; set; } = new VDate(VDate.EMPTYDATE);
 
         public bool Heimarbeit { get; set; }
 

@@ -28,7 +28,7 @@ namespace PReportsWrapper
 
         public string OidEmployee { get; set; } = "";
 
-        public VDate GueltigFuer { get; set; } = new VDate();
+        public VDate GueltigFuer { get; set; } = new VDate(VDate.EMPTYDATE);
 
         public bool AusHeimarbeit { get; set; }
 

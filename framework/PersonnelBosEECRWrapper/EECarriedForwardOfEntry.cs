@@ -27,9 +27,9 @@ namespace PersonnelBosEECRWrapper
         public int NumberOfU { get; set; }
         public int TaxBracket { get; set; }
 
-        public VDate EmploymentFrom { get; set; } = new VDate();
+        public VDate EmploymentFrom { get; set; } = new VDate(VDate.EMPTYDATE);
 
-        public VDate EmploymentUntil { get; set; } = new VDate();
+        public VDate EmploymentUntil { get; set; } = new VDate(VDate.EMPTYDATE);
 
         public bool ExclusionAnnualIncomeTaxReturn { get; set; }
         public bool NoSignificance { get; set; }

@@ -78,7 +78,7 @@ namespace PersonnelBosEEWrapper
                 foreach (PVersion<Employment> same in stored.Versions.Where(v => v.IsCurrent() && v.ValidFrom.op_Equality(reEntry)))
                     same.EffectiveUntil = today.AddDay(-1);
                 stored.Versions.Add(new PVersion<Employment> { History = PData.Copy(employment), ValidFrom = reEntry, EffectiveFrom = today });
-                stored.GetRoot().DateOfWithDrawal = new VDate();
+                stored.GetRoot().DateOfWithDrawal = new VDate(VDate.EMPTYDATE);
                 stored.GetRoot().DateOfEntry = employment.GetDateOfEntry();
                 Store(stored);
                 Exc = false;

@@ -15,7 +15,7 @@ namespace PersonnelBosEEWrapper
         private string mOidPCompany = "";
         private int mPnr;
         private string mSurname = "";
-        private VDate mFixedDateOfWithDrawal = new VDate();
+        private VDate mFixedDateOfWithDrawal = new VDate(VDate.EMPTYDATE);
         private ListDisplayOfEmployeeEnum mListDisplay = ListDisplayOfEmployeeEnum.LDOFEE_ACTIVE;
 
         public EEEmploymentFilter()
@@ -58,7 +58,7 @@ namespace PersonnelBosEEWrapper
         public bool FitsWithDrawal(Employment employment)
         {
             VDate withDrawal = employment.IsWithDrawn() ? employment.GetDateOfWithDrawal()
-                : mListDisplay == ListDisplayOfEmployeeEnum.LDOFEE_ALL ? new VDate(employment.WithDrawalRevoked) : new VDate();
+                : mListDisplay == ListDisplayOfEmployeeEnum.LDOFEE_ALL ? new VDate(employment.WithDrawalRevoked) : new VDate(VDate.EMPTYDATE);
             return !withDrawal.IsEmpty() && (mFixedDateOfWithDrawal.IsEmpty() || withDrawal.op_LessThanOrEqual(mFixedDateOfWithDrawal));
         }
 

@@ -17,10 +17,10 @@ namespace PersonnelBosEEWrapper
         private int? mPnr;
         private string mSurname = "";
         private string mOidNoticeOfSalary = "";
-        private VDate mFixedDateOfWithDrawal = new VDate();
+        private VDate mFixedDateOfWithDrawal = new VDate(VDate.EMPTYDATE);
         private bool mAfterJournalized;
-        private VDate mFromDate = new VDate();
-        private VDate mUntilDate = new VDate();
+        private VDate mFromDate = new VDate(VDate.EMPTYDATE);
+        private VDate mUntilDate = new VDate(VDate.EMPTYDATE);
 
         public void SetOidPCompany(string oid) { mOidPCompany = oid ?? ""; }
 

@@ -22,7 +22,7 @@ namespace PersonnelBosEEWrapper
 
         public string Notice { get; set; } = "";
 
-        public VDate ValidUntil { get; set; } = new VDate();
+        public VDate ValidUntil { get; set; } = new VDate(VDate.EMPTYDATE);
 
         public string GetOidNoticeOfSalary() { return Text(OidNoticeOfSalary); }
 

@@ -15,7 +15,7 @@ namespace PersonnelBosEEWrapper
         private int? mPnr;
         private string mSurname = "";
         private string mWageFactor = "";
-        private VDate mFixedDateOfWithDrawal = new VDate();
+        private VDate mFixedDateOfWithDrawal = new VDate(VDate.EMPTYDATE);
         private ListDisplayOfEmployeeEnum mListDisplay = ListDisplayOfEmployeeEnum.LDOFEE_ACTIVE;
         private EmployeeExtendedFilter mExtendedFilter;
 

@@ -15,7 +15,7 @@ namespace PersonnelBosEEWrapper
         private string mOidPCompany = "";
         private string mPersonnelnumber = "";
         private string mSurname = "";
-        private VDate mJournalizedUntil = new VDate();
+        private VDate mJournalizedUntil = new VDate(VDate.EMPTYDATE);
         private bool? mInValuation;
         private bool? mStateOfValuation;
         private ListDisplayOfEmployeeEnum mListDisplay = ListDisplayOfEmployeeEnum.LDOFEE_ACTIVE;

@@ -22,31 +22,31 @@ namespace PersonnelBosEEWrapper
             Assign(other);
         }
 
-        public VDate DateOfEntry { get; set; } = new VDate();
+        public VDate DateOfEntry { get; set; } = new VDate(VDate.EMPTYDATE);
 
-        public VDate DateOfEntrySI { get; set; } = new VDate();
+        public VDate DateOfEntrySI { get; set; } = new VDate(VDate.EMPTYDATE);
 
-        public VDate DateOfWithDrawal { get; set; } = new VDate();
+        public VDate DateOfWithDrawal { get; set; } = new VDate(VDate.EMPTYDATE);
 
-        public VDate DateOfWithDrawalSI { get; set; } = new VDate();
+        public VDate DateOfWithDrawalSI { get; set; } = new VDate(VDate.EMPTYDATE);
 
-        public VDate ContractStart { get; set; } = new VDate();
+        public VDate ContractStart { get; set; } = new VDate(VDate.EMPTYDATE);
 
-        public VDate ProbationStart { get; set; } = new VDate();
+        public VDate ProbationStart { get; set; } = new VDate(VDate.EMPTYDATE);
 
-        public VDate ProbationEnd { get; set; } = new VDate();
+        public VDate ProbationEnd { get; set; } = new VDate(VDate.EMPTYDATE);
 
-        public VDate AllowableEntryDate { get; set; } = new VDate();
+        public VDate AllowableEntryDate { get; set; } = new VDate(VDate.EMPTYDATE);
 
-        public VDate EntryDateBranche { get; set; } = new VDate();
+        public VDate EntryDateBranche { get; set; } = new VDate(VDate.EMPTYDATE);
 
-        public VDate EmploymentLtdBy { get; set; } = new VDate();
+        public VDate EmploymentLtdBy { get; set; } = new VDate(VDate.EMPTYDATE);
 
-        public VDate WorkPermitLtdBy { get; set; } = new VDate();
+        public VDate WorkPermitLtdBy { get; set; } = new VDate(VDate.EMPTYDATE);
 
-        public VDate ResidPermitLtdBy { get; set; } = new VDate();
+        public VDate ResidPermitLtdBy { get; set; } = new VDate(VDate.EMPTYDATE);
 
-        public VDate PassportValidTo { get; set; } = new VDate();
+        public VDate PassportValidTo { get; set; } = new VDate(VDate.EMPTYDATE);
 
         public bool LimitedEmployment { get; set; }
 
@@ -90,9 +90,9 @@ namespace PersonnelBosEEWrapper
 
         public List<PartCostUnit> PartCostUnits { get; set; } = new List<PartCostUnit>();
 
-        public VDate WithDrawalRevoked { get; set; } = new VDate();
+        public VDate WithDrawalRevoked { get; set; } = new VDate(VDate.EMPTYDATE);
 
-        public VDate WithDrawalSIRevoked { get; set; } = new VDate();
+        public VDate WithDrawalSIRevoked { get; set; } = new VDate(VDate.EMPTYDATE);
 
         public VDate GetDateOfEntry() { return new VDate(DateOfEntry); }
 
@@ -239,8 +239,8 @@ namespace PersonnelBosEEWrapper
         {
             WithDrawalRevoked = GetDateOfWithDrawal();
             WithDrawalSIRevoked = GetDateOfWithDrawalSI();
-            DateOfWithDrawal = new VDate();
-            DateOfWithDrawalSI = new VDate();
+            DateOfWithDrawal = new VDate(VDate.EMPTYDATE);
+            DateOfWithDrawalSI = new VDate(VDate.EMPTYDATE);
         }
     }
 }

@@ -22,7 +22,7 @@ namespace PersonnelBosEEWrapper
 
         public string OidEmployee { get; set; } = "";
 
-        public VDate ValidFrom { get; set; } = new VDate();
+        public VDate ValidFrom { get; set; } = new VDate(VDate.EMPTYDATE);
 
         public string Workflow { get; set; } = "";
 
@@ -73,7 +73,7 @@ namespace PersonnelBosEEWrapper
             try
             {
                 if (!string.IsNullOrEmpty(OidEmployee))
-                    employment = EEEmployment.GetObjectFromObjectId(OidEmployee, new VDate(), ValidFrom);
+                    employment = EEEmployment.GetObjectFromObjectId(OidEmployee, new VDate(VDate.EMPTYDATE), ValidFrom);
             }
             catch (VException)
             {
@@ -110,7 +110,7 @@ namespace PersonnelBosEEWrapper
             CompanySettings settings;
             try
             {
-                settings = CCompanySettings.GetObjectFromObjectId(OidPCompany, new VDate(), ValidFrom).GetCompanySettings();
+                settings = CCompanySettings.GetObjectFromObjectId(OidPCompany, new VDate(VDate.EMPTYDATE), ValidFrom).GetCompanySettings();
             }
             catch (VException)
             {

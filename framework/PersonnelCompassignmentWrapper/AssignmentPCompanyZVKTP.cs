@@ -41,8 +41,8 @@ namespace PersonnelCompassignmentWrapper
         public int FileNumber { get; set; }
         public bool Admission { get; set; }
         public string AdmissionNumber { get; set; } = "";
-        public VDate DateOfAdmission { get; set; } = new VDate();
-        public VDate DateOfAdmissionMonthly { get; set; } = new VDate();
+        public VDate DateOfAdmission { get; set; } = new VDate(VDate.EMPTYDATE);
+        public VDate DateOfAdmissionMonthly { get; set; } = new VDate(VDate.EMPTYDATE);
         public string SenderDescription { get; set; } = "";
         public string SenderText { get; set; } = "";
         public string OidRecipientAdvice { get; set; } = "";

@@ -17,7 +17,7 @@ namespace PersonnelCompassignmentWrapper
 
         public string Iban { get; set; } = "";
 
-        public VDate ValidFrom { get; set; } = new VDate();
+        public VDate ValidFrom { get; set; } = new VDate(VDate.EMPTYDATE);
 
         public VDate ValidUntil { get; set; } = new VDate(VDate.MAXDATE);
 

@@ -11,7 +11,7 @@ namespace PersonnelGui
     /// </summary>
     public class VPDocumentController : VDocumentController
     {
-        private readonly VDate mWorkDate = new VDate();
+        private readonly VDate mWorkDate = new VDate(VDate.EMPTYDATE);
         private string mOidSelected = "";
 
         public VPDocumentController(TVDocument document)

@@ -15,7 +15,7 @@ namespace PersonnelGui
     public abstract class VPListState<T> : VListState<T, EmptyData> where T : class
     {
         protected StateType mListType = StateType.LIST;
-        private readonly VDate mViewDate = new VDate();
+        private readonly VDate mViewDate = new VDate(VDate.EMPTYDATE);
 
         protected VPListState(VDocumentController controller)
             : base(controller)

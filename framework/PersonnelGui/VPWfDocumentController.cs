@@ -33,7 +33,7 @@ namespace PersonnelGui
             get
             {
                 VDate validFrom = new VDate(Workflow == null ? VDate.EMPTYDATE : Workflow.ValidFrom);
-                Employee employment = Employee.GetObjectFromObjectId(Workflow == null ? "" : Workflow.OidEmployee, new VDate(), validFrom);
+                Employee employment = Employee.GetObjectFromObjectId(Workflow == null ? "" : Workflow.OidEmployee, new VDate(VDate.EMPTYDATE), validFrom);
                 if (!validFrom.IsEmpty())
                     employment.SetValidFrom(validFrom);
                 return employment;

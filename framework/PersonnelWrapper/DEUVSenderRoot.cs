@@ -9,7 +9,7 @@ namespace PersonnelWrapper
     /// </summary>
     public class DEUVSenderRoot : PData
     {
-        public VDate DateOfEventDsbd { get; set; } = new VDate();
+        public VDate DateOfEventDsbd { get; set; } = new VDate(VDate.EMPTYDATE);
 
         public VDate GetDateOfEventDsbd() { return new VDate(DateOfEventDsbd); }
     }

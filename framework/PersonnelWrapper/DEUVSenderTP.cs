@@ -22,7 +22,7 @@ namespace PersonnelWrapper
 
         public PostalAddress Address { get; set; } = new PostalAddress();
 
-        public VDate DateOfAdmission { get; set; } = new VDate();
+        public VDate DateOfAdmission { get; set; } = new VDate(VDate.EMPTYDATE);
 
         public string Department { get; set; } = "";
 
@@ -32,15 +32,15 @@ namespace PersonnelWrapper
 
         public bool DeclarationByBreak { get; set; }
 
-        public VDate DateOfStartZahls { get; set; } = new VDate();
+        public VDate DateOfStartZahls { get; set; } = new VDate(VDate.EMPTYDATE);
 
-        public VDate DateOfStartPension { get; set; } = new VDate();
+        public VDate DateOfStartPension { get; set; } = new VDate(VDate.EMPTYDATE);
 
-        public VDate DateOfStartAAG { get; set; } = new VDate();
+        public VDate DateOfStartAAG { get; set; } = new VDate(VDate.EMPTYDATE);
 
-        public VDate DateOfStartEEL { get; set; } = new VDate();
+        public VDate DateOfStartEEL { get; set; } = new VDate(VDate.EMPTYDATE);
 
-        public VDate DateOfStartBEA { get; set; } = new VDate();
+        public VDate DateOfStartBEA { get; set; } = new VDate(VDate.EMPTYDATE);
 
         public string Sex { get; set; } = "";
 

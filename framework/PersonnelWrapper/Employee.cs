@@ -34,7 +34,7 @@ namespace PersonnelWrapper
         /// </summary>
         public static bool IsEESuccessor(string oid)
         {
-            return GetObjectFromObjectId(oid, new VDate(), new VDate()).GetRoot().GetOidPredecessor().Length > 0;
+            return GetObjectFromObjectId(oid, new VDate(VDate.EMPTYDATE), new VDate(VDate.EMPTYDATE)).GetRoot().GetOidPredecessor().Length > 0;
         }
 
         public EmployeeShort GetEeShort()

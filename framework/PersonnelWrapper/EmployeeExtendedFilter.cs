@@ -10,9 +10,9 @@ namespace PersonnelWrapper
     {
         public string OidPlant { get; set; } = "";
 
-        public VDate DateOfEntryFrom { get; set; } = new VDate();
+        public VDate DateOfEntryFrom { get; set; } = new VDate(VDate.EMPTYDATE);
 
-        public VDate DateOfEntryUntil { get; set; } = new VDate();
+        public VDate DateOfEntryUntil { get; set; } = new VDate(VDate.EMPTYDATE);
 
         /// <summary>
         /// Whether the employee (the version shown) meets every criterion.

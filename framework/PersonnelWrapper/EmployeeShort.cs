@@ -27,11 +27,11 @@ namespace PersonnelWrapper
 
         public string Firstname { get; set; } = "";
 
-        public VDate DateOfEntry { get; set; } = new VDate();
+        public VDate DateOfEntry { get; set; } = new VDate(VDate.EMPTYDATE);
 
-        public VDate DateOfWithDrawal { get; set; } = new VDate();
+        public VDate DateOfWithDrawal { get; set; } = new VDate(VDate.EMPTYDATE);
 
-        public VDate JournalizedUntil { get; set; } = new VDate();
+        public VDate JournalizedUntil { get; set; } = new VDate(VDate.EMPTYDATE);
 
         public SexEnum Sex { get; set; }
 
@@ -58,7 +58,7 @@ namespace PersonnelWrapper
         /// <summary>
         /// The month (any day of it) the last check run of the payroll was for (empty: none yet).
         /// </summary>
-        public VDate LastCheck { get; set; } = new VDate();
+        public VDate LastCheck { get; set; } = new VDate(VDate.EMPTYDATE);
 
         /// <summary>
         /// The last check run found no errors.

@@ -7,7 +7,7 @@ namespace PersonnelWrapper
     /// </summary>
     public class Note : PData
     {
-        public VDate Date { get; set; } = new VDate();
+        public VDate Date { get; set; } = new VDate(VDate.EMPTYDATE);
 
         public string Subject { get; set; } = "";
 

@@ -24,10 +24,10 @@ namespace PersonnelWrapper
     {
         private TRoot mRoot = new TRoot();
         private TTP mHistory = new TTP();
-        private VDate mValidFrom = new VDate();
-        private VDate mInternalValidFrom = new VDate();
+        private VDate mValidFrom = new VDate(VDate.EMPTYDATE);
+        private VDate mInternalValidFrom = new VDate(VDate.EMPTYDATE);
         private VDate mValidUntil = new VDate(VDate.MAXDATE);
-        private VDate mEffectiveFrom = new VDate();
+        private VDate mEffectiveFrom = new VDate(VDate.EMPTYDATE);
         private VDate mEffectiveUntil = new VDate(VDate.MAXDATE);
 
         [JsonProperty]

@@ -12,9 +12,9 @@ namespace PersonnelWrapper
     {
         public TTP History { get; set; } = new TTP();
 
-        public VDate ValidFrom { get; set; } = new VDate();
+        public VDate ValidFrom { get; set; } = new VDate(VDate.EMPTYDATE);
 
-        public VDate EffectiveFrom { get; set; } = new VDate();
+        public VDate EffectiveFrom { get; set; } = new VDate(VDate.EMPTYDATE);
 
         public VDate EffectiveUntil { get; set; } = new VDate(VDate.MAXDATE);
 

@@ -321,7 +321,7 @@ namespace VarCom10
                 {
                 }
             }
-            return new VDate();
+            return new VDate(VDate.EMPTYDATE);
         }
 
         #endregion

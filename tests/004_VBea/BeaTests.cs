@@ -24,7 +24,7 @@ namespace Tests.P004
             {
                 OidPCompany = company.ObjectID, PersonnelNumber = pnr, Surname = surname, Firstname = "Vorname" + pnr,
                 DateOfEntry = new VDate(new DateTime(2020, 1, 1)), InsuranceNo = "VSNR" + pnr,
-                DateOfWithDrawal = withdrawal == null ? new VDate() : new VDate(withdrawal.Value),
+                DateOfWithDrawal = withdrawal == null ? new VDate(VDate.EMPTYDATE) : new VDate(withdrawal.Value),
             });
             employee.SetValidFrom(new VDate(new DateTime(2020, 1, 1)));
             employee.Commit();

@@ -23,7 +23,7 @@ namespace Tests.P009
             employee.SetRoot(new EmployeeShort
             {
                 OidPCompany = company.ObjectID, PersonnelNumber = pnr, Surname = surname, Firstname = "Vorname" + pnr,
-                DateOfEntry = new VDate(entry), DateOfWithDrawal = withdrawal == null ? new VDate() : new VDate(withdrawal.Value),
+                DateOfEntry = new VDate(entry), DateOfWithDrawal = withdrawal == null ? new VDate(VDate.EMPTYDATE) : new VDate(withdrawal.Value),
                 JournalizedUntil = new VDate(new DateTime(2026, 5, 31)), OidPredecessor = predecessor,
             });
             employee.SetValidFrom(new VDate(entry));
@@ -350,7 +350,7 @@ namespace Tests.P009
                 figures.SetEmploymentFrom(new VDate(new DateTime(2026, 5, 1)));
                 figures.SetEmploymentUntil(new VDate(new DateTime(2026, 4, 30)));
                 Assert.Throws<VException>(() => figures.Commit());
-                figures.SetEmploymentUntil(new VDate());
+                figures.SetEmploymentUntil(new VDate(VDate.EMPTYDATE));
                 figures.Commit();
                 Assert.False(figures.GetExc());
                 Assert.Equal(1, figures.GetSerialNumber());

@@ -47,8 +47,8 @@ namespace Tests.P010
             ee.SetRoot(new EmployeeShort
             {
                 OidPCompany = company.ObjectID, PersonnelNumber = pnr, Surname = surname, Firstname = "X", DateOfEntry = new VDate(new DateTime(entryYear, 1, 1)),
-                DateOfWithDrawal = withdrawal ?? new VDate(), JournalizedUntil = until, InValuation = inValuation, StateOfValMessage = message,
-                LastCheck = lastCheck ?? new VDate(), StateOfLastCheck = checkOk,
+                DateOfWithDrawal = withdrawal ?? new VDate(VDate.EMPTYDATE), JournalizedUntil = until, InValuation = inValuation, StateOfValMessage = message,
+                LastCheck = lastCheck ?? new VDate(VDate.EMPTYDATE), StateOfLastCheck = checkOk,
             });
             ee.SetValidFrom(new VDate(new DateTime(entryYear, 1, 1)));
             ee.Commit();

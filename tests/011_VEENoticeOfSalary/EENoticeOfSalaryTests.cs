@@ -26,7 +26,7 @@ namespace Tests.P011
             {
                 OidPCompany = company.ObjectID, PersonnelNumber = pnr, Surname = surname, Firstname = "Vorname" + pnr,
                 DateOfEntry = new VDate(new DateTime(2020, 1, 1)), JournalizedUntil = new VDate(journalizedUntil),
-                DateOfWithDrawal = withdrawal == null ? new VDate() : new VDate(withdrawal.Value),
+                DateOfWithDrawal = withdrawal == null ? new VDate(VDate.EMPTYDATE) : new VDate(withdrawal.Value),
             });
             employee.SetHistory(new EmployeeTP { OidEmployee = employee.ObjectID });
             employee.SetValidFrom(new VDate(new DateTime(2020, 1, 1)));
@@ -50,7 +50,7 @@ namespace Tests.P011
             notice.SetRoot(new EENoticeOfSalaryRoot { EmployeeShort = employee.GetRoot() });
             notice.SetHistory(new EENoticeOfSalaryTP { OidNoticeOfSalary = type == null ? "" : type.ObjectID, Notice = text });
             notice.SetValidFrom(new VDate(from));
-            notice.SetValidUntil(until == null ? new VDate() : new VDate(until.Value));
+            notice.SetValidUntil(until == null ? new VDate(VDate.EMPTYDATE) : new VDate(until.Value));
             notice.Commit();
             return notice;
         }

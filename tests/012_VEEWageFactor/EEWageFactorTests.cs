@@ -31,8 +31,8 @@ namespace Tests.P012
             public Data(Shell shell)
             {
                 North = Seed(new PPlantFoundation(), new PPlantFoundationRoot { OidPCompany = shell.Company.ObjectID }, new Plant { PlantKey = "100", LongDescription = "Werk Nord" }, Y2000);
-                Anna = Employee(shell.Company, 1001, "Müller", new VDate(new DateTime(2010, 1, 1)), new VDate(), North.ObjectID);
-                Peter = Employee(shell.Company, 1002, "Schmidt", new VDate(new DateTime(2018, 5, 1)), new VDate(), "");
+                Anna = Employee(shell.Company, 1001, "Müller", new VDate(new DateTime(2010, 1, 1)), new VDate(VDate.EMPTYDATE), North.ObjectID);
+                Peter = Employee(shell.Company, 1002, "Schmidt", new VDate(new DateTime(2018, 5, 1)), new VDate(VDate.EMPTYDATE), "");
                 Julia = Employee(shell.Company, 1003, "Weber", new VDate(new DateTime(2012, 1, 1)), JT, North.ObjectID);
                 Rate = Seed(new WageFactor(), new WageFactorRoot { WageFactor = "100" }, new WageFactorTP { LongDescription = "Stundenlohn", Tag = TagEnum.Rate, PrintOnStatementOfEarnings = true }, Y2000);
                 Amount = Seed(new WageFactor(), new WageFactorRoot { WageFactor = "300" }, new WageFactorTP { LongDescription = "VL", Tag = TagEnum.Amount, NumberDecimalPlaces = 0 }, Y2000);
@@ -120,7 +120,7 @@ namespace Tests.P012
                 Data data = new Data(shell);
                 CompanyShort other = new CompanyShort { Code = "002", ShortName = "Other" };
                 other.Commit();
-                Assign(Employee(other, 2001, "Klein", Y2000, new VDate(), ""), data.Rate, 9m, Y2000);
+                Assign(Employee(other, 2001, "Klein", Y2000, new VDate(VDate.EMPTYDATE), ""), data.Rate, 9m, Y2000);
                 TVEEWageFactorForm form = Open(shell);
                 TVEEWageFactorCBListFrame frame = form.VEEWageFactorCBListFrame1;
                 VGrid grid = frame.Grid;
@@ -437,7 +437,7 @@ namespace Tests.P012
             {
                 Data data = new Data(shell);
                 VDate entry = NextMonth;
-                Employee hired = Employee(shell.Company, 1010, "Neu", entry, new VDate(), "");
+                Employee hired = Employee(shell.Company, 1010, "Neu", entry, new VDate(VDate.EMPTYDATE), "");
                 TVObjectDetails entryModule = new TVObjectDetails { PackageName = "VEEWageFactor.dll" };
                 Assert.True(entryModule.ShowObjectDetails());
                 TVEEWageFactorForm form = (TVEEWageFactorForm)shell.Main.ActiveMdiChild;
@@ -461,7 +461,7 @@ namespace Tests.P012
                 Assert.Equal(data.Amount.ObjectID, saved.GetRoot().GetOidWageFactor());
 
                 // the copy of Anna's data to another new employee
-                Employee copy = Employee(shell.Company, 1011, "Kopie", entry, new VDate(), "");
+                Employee copy = Employee(shell.Company, 1011, "Kopie", entry, new VDate(VDate.EMPTYDATE), "");
                 Assign(data.Anna, data.Amount, 7m, Y2000);
                 TVEEWageFactorForm copyForm = shell.Open<TVEEWageFactorForm>("012");
                 VGrid copyGrid = copyForm.VEEWageFactorCBListFrame1.Grid;

@@ -538,7 +538,7 @@ namespace Tests.P016
             leaver.SetValidFrom(D("2024-06-30"));
             Assert.Contains("nicht vor dem", Assert.Throws<VException>(() => leaver.Commit()).Message);
             Assert.True(leaver.Exc);
-            leaver.SetValidFrom(new VDate());
+            leaver.SetValidFrom(new VDate(VDate.EMPTYDATE));
             Assert.Throws<VException>(() => leaver.ReEntry());
             Assert.True(Latest("EE-1").IsWithDrawn());
 
