@@ -33,18 +33,11 @@ namespace CostingEditDialogs
             mSelected = new List<CostCentreBase>();
             List<CostCentreBase> all = CostCentreBase.GetCostCentresBase(new CostCentreBaseFilter { OidCompany = mCompanyOid })
                 .Where(c => AlreadySelectedCostCentreBases == null || !AlreadySelectedCostCentreBases.Any(a => a.ObjectID == c.ObjectID)).ToList();
-            List<CostCentreBase> found = all.Where(c => (c.Code ?? "").StartsWith(mCode, StringComparison.OrdinalIgnoreCase)).ToList();
-            if (!mustShow && found.Count == 1)
-            {
-                mSelected.Add(found[0]);
-                return DialogResult.OK;
-            }
-            if (found.Count == 0)
-                found = all;
-            int index = ChooseRow("Cost centres", new[] { "Code", "Description" }, found.Select(c => new[] { c.Code, c.Description.GetString() }).ToList());
-            if (index < 0)
+            CostCentreBase taken = TakeOrChoose("Cost centres", new[] { "Code", "Description" }, all,
+                c => c.Code, mCode, mustShow, c => new[] { c.Code, c.Description.GetString() });
+            if (taken == null)
                 return DialogResult.Cancel;
-            mSelected.Add(found[index]);
+            mSelected.Add(taken);
             return DialogResult.OK;
         }
 

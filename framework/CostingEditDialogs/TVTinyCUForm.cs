@@ -26,21 +26,9 @@ namespace CostingEditDialogs
 
         public DialogResult ShowForm(bool mustShow)
         {
-            mSelected = null;
-            List<CostUnitShort> all = CostUnitShort.GetCostUnitShorts(mCompanyOid);
-            List<CostUnitShort> found = all.Where(u => (u.Code ?? "").StartsWith(mCode, StringComparison.OrdinalIgnoreCase)).ToList();
-            if (!mustShow && found.Count == 1)
-            {
-                mSelected = found[0];
-                return DialogResult.OK;
-            }
-            if (found.Count == 0)
-                found = all;
-            int index = ChooseRow("Cost units", new[] { "Code", "Description" }, found.Select(u => new[] { u.Code, u.Description.GetString() }).ToList());
-            if (index < 0)
-                return DialogResult.Cancel;
-            mSelected = found[index];
-            return DialogResult.OK;
+            mSelected = TakeOrChoose("Cost units", new[] { "Code", "Description" }, CostUnitShort.GetCostUnitShorts(mCompanyOid),
+                u => u.Code, mCode, mustShow, u => new[] { u.Code, u.Description.GetString() });
+            return mSelected == null ? DialogResult.Cancel : DialogResult.OK;
         }
 
         public CostUnitShort GetSelectedCU()

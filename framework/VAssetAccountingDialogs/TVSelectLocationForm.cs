@@ -29,21 +29,9 @@ namespace VAssetAccountingDialogs
         /// </summary>
         public DialogResult ShowLocations(string code, CompanyShort company, bool mustShow, bool multiSelect)
         {
-            mSelected = null;
-            List<FALocation> all = FALocation.GetAll(company == null ? null : company.ObjectID).Where(o => !mIgnored.Any(i => i.ObjectID == o.ObjectID)).ToList();
-            List<FALocation> found = all.Where(o => (o.Code ?? "").StartsWith(code ?? "", StringComparison.OrdinalIgnoreCase)).ToList();
-            if (!mustShow && found.Count == 1)
-            {
-                mSelected = found[0];
-                return DialogResult.OK;
-            }
-            if (found.Count == 0)
-                found = all;
-            int index = ChooseRow("Locations", new[] { "Code", "Name" }, found.Select(o => new[] { o.Code, o.LocalizedName }).ToList());
-            if (index < 0)
-                return DialogResult.Cancel;
-            mSelected = found[index];
-            return DialogResult.OK;
+            mSelected = TakeOrChoose("Locations", new[] { "Code", "Name" }, FALocation.GetAll(company == null ? null : company.ObjectID).Where(o => !mIgnored.Any(i => i.ObjectID == o.ObjectID)).ToList(),
+                o => o.Code, code, mustShow, o => new[] { o.Code, o.LocalizedName });
+            return mSelected == null ? DialogResult.Cancel : DialogResult.OK;
         }
 
         public FALocation GetSelectedLocation()

@@ -22,21 +22,9 @@ namespace VAssetAccountingDialogs
         /// </summary>
         public DialogResult ShowProjects(string code, CompanyShort company, bool mustShow, bool multiSelect)
         {
-            mSelected = null;
-            List<FAProject> all = FAProject.GetAll(company == null ? null : company.ObjectID);
-            List<FAProject> found = all.Where(o => (o.Code ?? "").StartsWith(code ?? "", StringComparison.OrdinalIgnoreCase)).ToList();
-            if (!mustShow && found.Count == 1)
-            {
-                mSelected = found[0];
-                return DialogResult.OK;
-            }
-            if (found.Count == 0)
-                found = all;
-            int index = ChooseRow("Projects", new[] { "Code", "Name" }, found.Select(o => new[] { o.Code, o.LocalizedName }).ToList());
-            if (index < 0)
-                return DialogResult.Cancel;
-            mSelected = found[index];
-            return DialogResult.OK;
+            mSelected = TakeOrChoose("Projects", new[] { "Code", "Name" }, FAProject.GetAll(company == null ? null : company.ObjectID),
+                o => o.Code, code, mustShow, o => new[] { o.Code, o.LocalizedName });
+            return mSelected == null ? DialogResult.Cancel : DialogResult.OK;
         }
 
         public FAProject GetSelectedProject()

@@ -59,19 +59,11 @@ namespace VNomledgerDialogs
         private DialogResult ShowAccounts(string code, List<NominalLedgerItemShort> accounts, bool mustShow)
         {
             mSelected = new List<NominalLedgerItemShort>();
-            string start = (code ?? "").Trim();
-            List<NominalLedgerItemShort> found = accounts.Where(a => (a.Code ?? "").StartsWith(start, StringComparison.OrdinalIgnoreCase)).ToList();
-            if (!mustShow && found.Count == 1)
-            {
-                mSelected.Add(found[0]);
-                return DialogResult.OK;
-            }
-            if (found.Count == 0)
-                found = accounts;
-            int index = ChooseRow("Accounts", new[] { "Code", "Description" }, found.Select(a => new[] { a.Code, a.GetLocalizedDescription().ToString() }).ToList());
-            if (index < 0)
+            NominalLedgerItemShort taken = TakeOrChoose("Accounts", new[] { "Code", "Description" }, accounts,
+                a => a.Code, code, mustShow, a => new[] { a.Code, a.GetLocalizedDescription().ToString() });
+            if (taken == null)
                 return DialogResult.Cancel;
-            mSelected.Add(found[index]);
+            mSelected.Add(taken);
             return DialogResult.OK;
         }
 

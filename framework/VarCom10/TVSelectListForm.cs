@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace VarCom10
@@ -37,6 +38,22 @@ namespace VarCom10
             CancelButton = cancel;
             Controls.Add(mGrid);
             Controls.Add(buttons);
+        }
+
+        /// <summary>
+        /// The search by the beginning of a code: of all, those whose code starts with start; a
+        /// single one is taken without asking unless mustShow, otherwise the user chooses among
+        /// them (among all when none fits). The entry taken, or null.
+        /// </summary>
+        protected T TakeOrChoose<T>(string title, string[] headers, List<T> all, Func<T, string> code, string start, bool mustShow, Func<T, string[]> row) where T : class
+        {
+            List<T> found = all.Where(o => (code(o) ?? "").StartsWith((start ?? "").Trim(), StringComparison.OrdinalIgnoreCase)).ToList();
+            if (!mustShow && found.Count == 1)
+                return found[0];
+            if (found.Count == 0)
+                found = all;
+            int index = ChooseRow(title, headers, found.Select(row).ToList());
+            return index < 0 ? null : found[index];
         }
 
         /// <summary>
