@@ -152,14 +152,7 @@ namespace VDEUVSender
         /// </summary>
         private void FormLoad(object sender, EventArgs e)
         {
-            if (MdiParent == null)
-                return;
-            foreach (string id in sButtons)
-            {
-                TTntAction action = NetHelpers.FindActionByName(MdiParent, id);
-                if (action != null)
-                    ((TTntActionList)action.ActionList).SetAction(ClientToolBar.Items[id.Replace("Action", "Button")], action);
-            }
+            BindToMainWindow(ClientToolBar, sButtons);
         }
 
         private void FormDestroy(object sender, FormClosedEventArgs e)

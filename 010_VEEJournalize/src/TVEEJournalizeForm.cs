@@ -119,15 +119,7 @@ namespace VEEJournalize
         /// </summary>
         private void FormLoad(object sender, EventArgs e)
         {
-            if (MdiParent != null)
-            {
-                foreach (string id in sButtons)
-                {
-                    TTntAction action = NetHelpers.FindActionByName(MdiParent, id);
-                    if (action != null)
-                        ((TTntActionList)action.ActionList).SetAction(ClientToolBar.Items[id.Replace("Action", "Button")], action);
-                }
-            }
+            BindToMainWindow(ClientToolBar, sButtons);
             if (mEEJournalizeListState != null)
                 mEEJournalizeListState.FilterFocus();
         }

@@ -128,14 +128,7 @@ namespace VEENoticeOfSalary
         /// </summary>
         private void FormLoad(object sender, EventArgs e)
         {
-            if (MdiParent == null)
-                return;
-            foreach (string id in sButtons)
-            {
-                Burkovsky.Controls.TTntAction action = NetHelpers.FindActionByName(MdiParent, id);
-                if (action != null)
-                    ((TTntActionList)action.ActionList).SetAction(ClientToolBar.Items[id.Replace("Action", "Button")], action);
-            }
+            BindToMainWindow(ClientToolBar, sButtons);
         }
 
         private void FormDestroy(object sender, FormClosedEventArgs e)

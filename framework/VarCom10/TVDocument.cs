@@ -161,6 +161,22 @@ namespace VarCom10
 
         #endregion
 
+        /// <summary>
+        /// Binds each button of toolBar to the main window's action of the same purpose (the
+        /// button XxxButton to the action XxxAction).
+        /// </summary>
+        protected void BindToMainWindow(ToolStrip toolBar, IEnumerable<string> actionIds)
+        {
+            if (MdiParent == null)
+                return;
+            foreach (string id in actionIds)
+            {
+                TTntAction action = NetHelpers.FindActionByName(MdiParent, id);
+                if (action != null)
+                    ((TTntActionList)action.ActionList).SetAction(toolBar.Items[id.Replace("Action", "Button")], action);
+            }
+        }
+
         #region Command states
 
         protected void SetSave(bool enabled) { SetActionState("SaveAction", enabled); }
