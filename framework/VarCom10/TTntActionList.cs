@@ -31,7 +31,8 @@ namespace VarCom10
         public override ImageList ActionImages { get; set; }
 
         /// <summary>
-        /// Binds component (a ToolStripItem or a Control) to action; null unbinds it.
+        /// Binds component (a ToolStripItem or a Control) to action, whose caption replaces an
+        /// item's placeholder caption (its own name or the action's); null unbinds it.
         /// </summary>
         public override void SetAction(object component, TTntAction action)
         {
@@ -102,6 +103,9 @@ namespace VarCom10
                 mComponent = component;
                 mAction = action;
                 mAction.StateChanged += ActionStateChanged;
+                ToolStripItem item = component as ToolStripItem;
+                if (item != null && (item.Text == item.Name || item.Text == action.ID) && !string.IsNullOrEmpty(action.Text))
+                    item.Text = action.Text;
                 ToolStripSplitButton split = component as ToolStripSplitButton;
                 if (split != null)
                     split.ButtonClick += Clicked;
