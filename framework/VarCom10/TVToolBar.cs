@@ -57,6 +57,18 @@ namespace VarCom10
             ApplyLicences();
         }
 
+        /// <summary>
+        /// A button meant to show its image alone shows its caption while it has no image (the
+        /// program ships no toolbar images).
+        /// </summary>
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            foreach (ToolStripItem item in Items)
+                if (item.DisplayStyle == ToolStripItemDisplayStyle.Image && item.Image == null)
+                    item.DisplayStyle = ToolStripItemDisplayStyle.Text;
+            base.OnLayout(e);
+        }
+
         private void ApplyLicences()
         {
             if (mLicensedButtons == null)
