@@ -723,9 +723,10 @@ namespace VFixedAsset
 		
 		public void ClearSelection()
 		{
-			// Analysis codes are reset to an empty list before the grid is re-initialised.
+			// Analysis codes are reset to an empty list; the grid shows the tables that CheckCompany
+			// took (none for a company without the category) with no codes.
 			mFilter.AnalysisCodesObject = new List<VString>();
-			InitAnalysisCodes();
+			mStateHelper.SetAnalysisCodes(new List<VString>(), mFrame.AnalysisCodesGrid);
 			mFrame.CodeEdit.Text = "";
 			mFrame.GroupEditPanel.Text = "";
 			mFrame.NameEdit.Text = "";

@@ -219,6 +219,10 @@ namespace Tests
                 Shell.Type(frame.GroupEditPanel, "CARS");
                 Assert.True(shell.Command("ReloadAction"));
                 Assert.Equal(new[] { "C-001" }, Column(frame.Grid, 0));
+                // the company has no analysis-code category of the asset accounting
+                Assert.True(form.ClearAction.DoExecute());
+                Assert.Equal("", frame.GroupEditPanel.Text);
+                Assert.Equal(0, frame.Grid.RowCount);
                 Assert.Empty(shell.Messages);
             }
         }
