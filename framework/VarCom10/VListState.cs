@@ -101,7 +101,8 @@ namespace VarCom10
         /// The user selected row pos of the grid. The grid's edits belong to the selected object
         /// (RetrieveData takes them from its row): they are saved (or dropped) before another
         /// row becomes the selected one; when the user cancels or saving fails, that row stays
-        /// selected.
+        /// selected. The row selected is filled (FillData) from its object, so what the state
+        /// keeps of the selected object is that row's.
         /// </summary>
         public override bool GridSetSelected(int pos)
         {
@@ -121,7 +122,14 @@ namespace VarCom10
                 using (new Guard(mDocumentController))
                     FillData();
             }
-            return base.GridSetSelected(pos);
+            if (!base.GridSetSelected(pos))
+                return false;
+            if (IsValid())
+            {
+                using (new Guard(mDocumentController))
+                    FillData();
+            }
+            return true;
         }
 
         /// <summary>

@@ -468,10 +468,13 @@ namespace Tests.P012
                 copyForm.mEEWageFactorCBListState.SetFromEntry(new PWorkflow { IsEmployeeCopy = true, OidEmployee = copy.ObjectID, OidEmployeeCopied = data.Anna.ObjectID, ValidFrom = entry.GetDate() });
                 Assert.Equal(new[] { "1011", "1011" }, Column(copyGrid, 1));
                 Assert.Equal(new[] { "100", "300" }, Column(copyGrid, 3));
-                copyGrid.SetCellValue(10, 1, Amount(8m));
+                // the first row (the last filled is the other) is selected and saved
+                copyGrid.CurrentCell = copyGrid.Rows[0].Cells[2];
+                copyGrid.SetCellValue(10, 0, Amount(8m));
                 shell.Answers.Enqueue(DialogResult.No);
                 shell.Command("SaveAction");
                 EEWageFactor copied = DataStore.Current.Select<EEWageFactor>(e => e.GetRoot().GetEmployeeShort().GetObjectID() == copy.ObjectID).Single();
+                Assert.Equal(data.Rate.ObjectID, copied.GetRoot().GetOidWageFactor());
                 Assert.Equal(8m, copied.Versions.Single().History.GetDues().GetDecimal());
                 Assert.Equal(entry.GetDate(), copied.Versions.Single().ValidFrom.GetDate());
                 Assert.Equal(2, DataStore.Current.Select<EEWageFactor>(e => e.GetRoot().GetEmployeeShort().GetObjectID() == data.Anna.ObjectID).Count);
