@@ -51,12 +51,20 @@ namespace VEEWageFactor
 
         /// <summary>
         /// A new row starts valid from today; choosing its employee moves the date behind his
-        /// journalized period.
+        /// journalized period. In a workflow (entry, employee copy) the row is the workflow's
+        /// employee's, valid from the date of his employment.
         /// </summary>
         public override EEWageFactor CreateImpl()
         {
             EEWageFactor bo = new EEWageFactor();
             bo.SetInternalValidFrom(new VDate(DateTime.Today));
+            if (this.mController.Workflow != null)
+            {
+                EEWageFactorRoot root = new EEWageFactorRoot(bo.GetRoot());
+                root.SetEmployeeShort(this.mController.WfEmployment.GetRoot());
+                bo.SetRoot(root);
+                bo.SetInternalValidFrom(this.mController.WfEmployment.GetValidFrom());
+            }
             return bo;
         }
 

@@ -452,13 +452,18 @@ namespace Tests.P012
 
                 Lookup(grid, 3, row, 1);
                 grid.SetCellValue(10, row, Amount(40m));
+                shell.Command("SaveAction");
+                // a further wage factor (Yes) is the new employee's too
+                Assert.Equal(new[] { "1010", "1010" }, Column(grid, 1));
+                Lookup(grid, 3, 1, 0);
+                grid.SetCellValue(10, 1, Amount(15m));
                 shell.Answers.Enqueue(DialogResult.No);
                 shell.Command("SaveAction");
-                Assert.Equal(new[] { "Soll jetzt ein weiterer Lohnfaktor erfasst werden?" }, shell.Messages);
+                Assert.Equal(Enumerable.Repeat("Soll jetzt ein weiterer Lohnfaktor erfasst werden?", 2), shell.Messages);
                 Assert.True(form.mController.IsWorkflowEnd);
-                EEWageFactor saved = DataStore.Current.Select<EEWageFactor>(e => e.GetRoot().GetEmployeeShort().GetObjectID() == hired.ObjectID).Single();
-                Assert.Equal(entry.GetDate(), saved.Versions.Single().ValidFrom.GetDate());
-                Assert.Equal(data.Amount.ObjectID, saved.GetRoot().GetOidWageFactor());
+                EEWageFactor[] saved = DataStore.Current.Select<EEWageFactor>(e => e.GetRoot().GetEmployeeShort().GetObjectID() == hired.ObjectID).ToArray();
+                Assert.All(saved, s => Assert.Equal(entry.GetDate(), s.Versions.Single().ValidFrom.GetDate()));
+                Assert.Equal(new[] { data.Amount.ObjectID, data.Rate.ObjectID }.OrderBy(o => o), saved.Select(s => s.GetRoot().GetOidWageFactor()).OrderBy(o => o));
 
                 // the copy of Anna's data to another new employee
                 Employee copy = Employee(shell.Company, 1011, "Kopie", entry, new VDate(VDate.EMPTYDATE), "");
