@@ -1252,6 +1252,7 @@ namespace VFixedAsset
 			lFilter.Company = this.mStateHelper.GetCompanyShort();
 			lFilter.Type = FolderEnum.ASSET;
             lFilter.Code = mFrame.CodeEditPanel.Text.Trim();
+            lFilter.WithFullDisposal = true;
 
             if (this.mTVFASelectFixedAssetForm.ShowFixedAssets(lFilter, mustShow, false) == DialogResult.OK)
             {

@@ -491,7 +491,12 @@ namespace Tests
                 Assert.Equal(0m, retired.FixedAssetData.FixedAssetAreasList[0].NetBookValue);
                 FixedAssetTransaction disposal = FixedAssetTransaction.GetTransactionsOfAsset(asset.ObjectID).Single(t => t.TransactionType == TransactionEnum.FullGoneOf);
                 Assert.Equal(200m, disposal.ProfitOrLoss);
+                // the retired asset is chosen again (a lookup that finds nothing is cancelled)
+                form.Close();
+                TVSelectListForm.Responder = (title, rows) => -1;
+                form = OpenWith(shell, "M-001");
                 TVFixedAssetTransactionsFrame list = form.VFixedAssetTransactionsFrame1_2;
+                Assert.Equal("Asset M-001", list.ShortNameEdit.Text);
                 list.Grid.SelectRow(0);
                 Assert.False(form.CancellationAction.Enabled);
                 list.Grid.SelectRow(1);
