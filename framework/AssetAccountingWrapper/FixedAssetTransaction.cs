@@ -204,7 +204,7 @@ namespace AssetAccountingWrapper
         {
         List<FixedAssetTransaction> all = GetTransactionsOfAsset(filter.FixedAssetOid)
         .Where(t => string.IsNullOrEmpty(filter.DepreciationAreaOid) || (t.DepreciationAreaShort != null && t.DepreciationAreaShort.ObjectID == filter.DepreciationAreaOid)).ToList();
-        decimal acq = 0, depr = 0, spec = 0, grant = 0;
+        decimal acq = 0, depr = 0, spec = 0, grant = 0, repl = 0;
         foreach (FixedAssetTransaction t in all)
         {
         // a cancellation takes back what its original did
@@ -227,9 +227,13 @@ namespace AssetAccountingWrapper
         case PostingKind.Depreciation: case PostingKind.WriteDown: depr += sign * b.Amount; break;
         case PostingKind.WriteUp: depr -= sign * Math.Abs(b.Amount); break;
         case PostingKind.SpecDepreciation: spec += sign * b.Amount; break;
+        default:
+        // a revaluation raises the value and corrects the depreciation, as Apply does
+        if (b.TransactionType == TransactionEnum.Revaluation) { repl += sign * b.Amount; depr += sign * b.ReserveAmount; }
+        break;
         }
         t.AccumulatedAcquisitionAmount = acq; t.AccumulatedDepreciationAmount = depr; t.AccumulatedSpecDepreciationAmount = spec; t.AccumulatedGrant = grant;
-        t.NetBookValue = acq - depr - spec - grant;
+        t.NetBookValue = acq + repl - depr - spec - grant;
         }
         // balanced: a posting another one (no cancellation) settles, as a transfer out, and that one
         HashSet<string> balanced = new HashSet<string>();

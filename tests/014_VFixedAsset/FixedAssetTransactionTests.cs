@@ -371,6 +371,10 @@ namespace Tests
                 Assert.Equal(800m, area.TotalDepreciation);
                 Assert.Equal(6000m, area.NetBookValue);
                 Assert.Equal(100m, area.FixedAssetGroupArea.DepResValue);
+                // the list's running values take the revaluation in as the area does
+                VStateGrid grid = form.VFixedAssetTransactionsFrame1_2.Grid;
+                Assert.Equal(new[] { 1000m, 800m }, Enumerable.Range(0, 2).Select(r => grid.GetCellValueAsFixed(12, r).ToDecimal()));
+                Assert.Equal(new[] { -1000m, 0m }, Enumerable.Range(0, 2).Select(r => grid.GetCellValueAsFixed(16, r).ToDecimal()));
             }
         }
 
