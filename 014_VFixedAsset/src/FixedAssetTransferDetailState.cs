@@ -157,8 +157,8 @@ namespace VFixedAsset {
 								lBAStr = "";
 							}
 							mFrame.DepreciationAreasGrid.SetCellValue(COL_VALDEPRACCOUNTNEW, i, lBAStr);
-							InitOldAccounts(lTransaction);
 							mFrame.DepreciationAreasGrid.SetCellValue(COL_CHECKBOX, i, IsAreaActive(i));
+							InitOldAccounts(lTransaction);
 							mFrame.DepreciationAreasGrid.SetCellValue(COL_PERIODS, i, lTransaction.IncreasePeriodInMonths);
 							if (lTransaction.HasDepreciationMethod) {
 								try {

@@ -418,6 +418,34 @@ namespace Tests
         }
 
         [Fact]
+        public void AnAccountTransferMovesTheAssetAndItsAccountToAnotherGroup()
+        {
+            using (Shell shell = new Shell())
+            {
+                FixedAsset group = AssetData.Setup(shell);
+                FixedAsset asset = AssetData.Asset(group, "M-001", new DateTime(DateTime.Today.Year, 1, 10), 6000m);
+                NomledgerWrapper.NominalLedgerItemShort vehicles = DataStore.Current.Select<NomledgerWrapper.NominalLedgerItemShort>(a => a.Code == "0420").Single();
+                FixedAsset other = AssetData.Node(shell, "VEH", "Vehicles", FolderEnum.GROUP, group.FixedAssetShort.ParentOid);
+                other.FixedAssetShort.AssetAccount = vehicles;
+                other.GroupSpecificData.FixedAssetGroupAreasList.Add(new FixedAssetGroupArea { DepreciationAreaOid = "AREA1", Status = StatusEnum.ACTIVE, AssetAccount = vehicles });
+                other.Commit();
+                TVFixedAssetTransactionsForm form = OpenWith(shell, "M-001");
+                New(shell, "Account transfer");
+                TVFixedAssetTransferDetailFrame frame = form.VFixedAssetTransferDetailFrame1;
+                Assert.Equal("0400", frame.DepreciationAreasGrid.GetCellValueAsString(3, 0));
+                frame.VTransactionReferencePanel_1.ReferenceNumberEdit.Text = "AT-1";
+                Shell.Type(frame.NewAssetGroupEditPanel, "VEH");
+                Assert.Equal("0420", frame.DepreciationAreasGrid.GetCellValueAsString(2, 0));
+                Assert.True(shell.Command("SaveAction"));
+                Assert.Empty(shell.Messages);
+                FixedAsset moved = FixedAsset.GetFixedAsset(asset.ObjectID);
+                Assert.Equal(other.ObjectID, moved.FixedAssetShort.ParentOid);
+                Assert.Equal("0420", moved.FixedAssetShort.AssetAccount.Code);
+                Assert.Equal("0420", Area(asset).FixedAssetGroupArea.AssetAccount.Code);
+            }
+        }
+
+        [Fact]
         public void AnAssetUnderConstructionIsActivated()
         {
             using (Shell shell = new Shell())
