@@ -43,7 +43,10 @@ namespace VarCom10
             if (mOriginalPages.Count == 0)
                 InitializeOriginalState();
             if (TabPages.Contains(page))
+            {
                 TabPages.Remove(page);
+                ShowSelectedPage();
+            }
         }
 
         /// <summary>
@@ -62,6 +65,17 @@ namespace VarCom10
                     break;
                 }
             TabPages.Insert(index, page);
+            ShowSelectedPage();
+        }
+
+        /// <summary>
+        /// Shows the selected page and hides the others, as a tab control does when its pages
+        /// change (Mono's leaves a page inserted or moved up to the selected index hidden).
+        /// </summary>
+        private void ShowSelectedPage()
+        {
+            foreach (TabPage page in TabPages)
+                ((Control)page).Visible = page == SelectedTab;
         }
     }
 }

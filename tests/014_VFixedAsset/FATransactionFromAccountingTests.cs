@@ -216,6 +216,7 @@ namespace Tests
                 TVFixedAssetTransactionDetailFrame3 frame = form.VFixedAssetTransactionDetailFrame1_2;
                 Shell.Choose(frame.TransactionComboBox, frame.TransactionComboBox.Items.IndexOf("Partial addition split"));
                 VGrid split = frame.SplitGrid;
+                Assert.True(split.Visible);
                 Assert.Equal(3, split.RowCount);
                 Assert.Equal(1500m, split.GetCellValueAsFixed(9, 2).ToDecimal());
                 foreach (int row in new[] { 1, 2 })
