@@ -48,7 +48,7 @@ namespace VarCom10
         /// </summary>
         public int GetIndex(T value)
         {
-            return FindIndex(o => o.Equals(value));
+            return FindIndex(o => value.Equals(o));
         }
 
         /// <summary>

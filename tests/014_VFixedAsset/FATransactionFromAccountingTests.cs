@@ -93,8 +93,16 @@ namespace Tests
                 Assert.True(shell.Command("ReloadAction"));
                 Assert.Equal(new[] { "R-1" }, Column(frame.Grid, 6));
                 frame.AnalysisFilterPanel1.Grid.SetCellValue(1, 0, "");
+                Shell.Choose(frame.TransactionTypeComboBox, frame.TransactionTypeComboBox.Items.IndexOf("Purchase Invoice"));
+                Assert.True(shell.Command("ReloadAction"));
+                Assert.Equal(new[] { "R-1", "R-2" }, Column(frame.Grid, 6));
+                Shell.Choose(frame.ReferenceNoOperationComboBox, frame.ReferenceNoOperationComboBox.Items.IndexOf("Equal"));
+                Assert.True(frame.ReferenceNoEdit.Enabled);
+                frame.ReferenceNoEdit.Text = "R-2";
+                Assert.True(shell.Command("ReloadAction"));
+                Assert.Equal(new[] { "R-2" }, Column(frame.Grid, 6));
+                Shell.Choose(frame.ReferenceNoOperationComboBox, frame.ReferenceNoOperationComboBox.Items.IndexOf("Contains"));
                 frame.ReferenceNoEdit.Text = "R-";
-                Shell.Choose(frame.ReferenceNoOperationComboBox, 2);
                 Assert.True(shell.Command("ReloadAction"));
                 Assert.Equal(new[] { "R-1", "R-2" }, Column(frame.Grid, 6));
                 frame.FromAmountNumberField.Text = "2000";
