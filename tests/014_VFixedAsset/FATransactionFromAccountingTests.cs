@@ -93,8 +93,16 @@ namespace Tests
                 Assert.True(shell.Command("ReloadAction"));
                 Assert.Equal(new[] { "R-1" }, Column(frame.Grid, 6));
                 frame.AnalysisFilterPanel1.Grid.SetCellValue(1, 0, "");
+                Shell.Choose(frame.TransactionTypeComboBox, frame.TransactionTypeComboBox.Items.IndexOf("Purchase Invoice"));
+                Assert.True(shell.Command("ReloadAction"));
+                Assert.Equal(new[] { "R-1", "R-2" }, Column(frame.Grid, 6));
+                Shell.Choose(frame.ReferenceNoOperationComboBox, frame.ReferenceNoOperationComboBox.Items.IndexOf("Equal"));
+                Assert.True(frame.ReferenceNoEdit.Enabled);
+                frame.ReferenceNoEdit.Text = "R-2";
+                Assert.True(shell.Command("ReloadAction"));
+                Assert.Equal(new[] { "R-2" }, Column(frame.Grid, 6));
+                Shell.Choose(frame.ReferenceNoOperationComboBox, frame.ReferenceNoOperationComboBox.Items.IndexOf("Contains"));
                 frame.ReferenceNoEdit.Text = "R-";
-                Shell.Choose(frame.ReferenceNoOperationComboBox, 2);
                 Assert.True(shell.Command("ReloadAction"));
                 Assert.Equal(new[] { "R-1", "R-2" }, Column(frame.Grid, 6));
                 frame.FromAmountNumberField.Text = "2000";
@@ -216,6 +224,7 @@ namespace Tests
                 TVFixedAssetTransactionDetailFrame3 frame = form.VFixedAssetTransactionDetailFrame1_2;
                 Shell.Choose(frame.TransactionComboBox, frame.TransactionComboBox.Items.IndexOf("Partial addition split"));
                 VGrid split = frame.SplitGrid;
+                Assert.True(split.Visible);
                 Assert.Equal(3, split.RowCount);
                 Assert.Equal(1500m, split.GetCellValueAsFixed(9, 2).ToDecimal());
                 foreach (int row in new[] { 1, 2 })

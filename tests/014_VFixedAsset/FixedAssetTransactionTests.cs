@@ -371,6 +371,10 @@ namespace Tests
                 Assert.Equal(800m, area.TotalDepreciation);
                 Assert.Equal(6000m, area.NetBookValue);
                 Assert.Equal(100m, area.FixedAssetGroupArea.DepResValue);
+                // the list's running values take the revaluation in as the area does
+                VStateGrid grid = form.VFixedAssetTransactionsFrame1_2.Grid;
+                Assert.Equal(new[] { 1000m, 800m }, Enumerable.Range(0, 2).Select(r => grid.GetCellValueAsFixed(12, r).ToDecimal()));
+                Assert.Equal(new[] { -1000m, 0m }, Enumerable.Range(0, 2).Select(r => grid.GetCellValueAsFixed(16, r).ToDecimal()));
             }
         }
 
@@ -410,6 +414,34 @@ namespace Tests
                 moved = FixedAsset.GetFixedAsset(asset.ObjectID);
                 Assert.Equal("1000", moved.FixedAssetShort.CostCentre.Code);
                 Assert.Null(moved.FixedAssetShort.LocationOid);
+            }
+        }
+
+        [Fact]
+        public void AnAccountTransferMovesTheAssetAndItsAccountToAnotherGroup()
+        {
+            using (Shell shell = new Shell())
+            {
+                FixedAsset group = AssetData.Setup(shell);
+                FixedAsset asset = AssetData.Asset(group, "M-001", new DateTime(DateTime.Today.Year, 1, 10), 6000m);
+                NomledgerWrapper.NominalLedgerItemShort vehicles = DataStore.Current.Select<NomledgerWrapper.NominalLedgerItemShort>(a => a.Code == "0420").Single();
+                FixedAsset other = AssetData.Node(shell, "VEH", "Vehicles", FolderEnum.GROUP, group.FixedAssetShort.ParentOid);
+                other.FixedAssetShort.AssetAccount = vehicles;
+                other.GroupSpecificData.FixedAssetGroupAreasList.Add(new FixedAssetGroupArea { DepreciationAreaOid = "AREA1", Status = StatusEnum.ACTIVE, AssetAccount = vehicles });
+                other.Commit();
+                TVFixedAssetTransactionsForm form = OpenWith(shell, "M-001");
+                New(shell, "Account transfer");
+                TVFixedAssetTransferDetailFrame frame = form.VFixedAssetTransferDetailFrame1;
+                Assert.Equal("0400", frame.DepreciationAreasGrid.GetCellValueAsString(3, 0));
+                frame.VTransactionReferencePanel_1.ReferenceNumberEdit.Text = "AT-1";
+                Shell.Type(frame.NewAssetGroupEditPanel, "VEH");
+                Assert.Equal("0420", frame.DepreciationAreasGrid.GetCellValueAsString(2, 0));
+                Assert.True(shell.Command("SaveAction"));
+                Assert.Empty(shell.Messages);
+                FixedAsset moved = FixedAsset.GetFixedAsset(asset.ObjectID);
+                Assert.Equal(other.ObjectID, moved.FixedAssetShort.ParentOid);
+                Assert.Equal("0420", moved.FixedAssetShort.AssetAccount.Code);
+                Assert.Equal("0420", Area(asset).FixedAssetGroupArea.AssetAccount.Code);
             }
         }
 
@@ -491,7 +523,12 @@ namespace Tests
                 Assert.Equal(0m, retired.FixedAssetData.FixedAssetAreasList[0].NetBookValue);
                 FixedAssetTransaction disposal = FixedAssetTransaction.GetTransactionsOfAsset(asset.ObjectID).Single(t => t.TransactionType == TransactionEnum.FullGoneOf);
                 Assert.Equal(200m, disposal.ProfitOrLoss);
+                // the retired asset is chosen again (a lookup that finds nothing is cancelled)
+                form.Close();
+                TVSelectListForm.Responder = (title, rows) => -1;
+                form = OpenWith(shell, "M-001");
                 TVFixedAssetTransactionsFrame list = form.VFixedAssetTransactionsFrame1_2;
+                Assert.Equal("Asset M-001", list.ShortNameEdit.Text);
                 list.Grid.SelectRow(0);
                 Assert.False(form.CancellationAction.Enabled);
                 list.Grid.SelectRow(1);
