@@ -368,11 +368,13 @@ namespace KeyPerformanceIndicators
 
 		public void VarianceComboBoxChange()
 		{
-			// Index 0 hides the variance column, and any other mode shows it.
+			// Index 0 hides the variance column, and any other mode shows it. The variances are
+			// computed anew in the chosen mode.
 			if (mFrame.VarianceComboBox.SelectedIndex == 0)
 				mFrame.PeriodsGrid.HideColumn(4);
 			else
 				mFrame.PeriodsGrid.UnHideColumn(4);
+			FillData();
 		}
 
 		public void EnterPresetPanelBudgetChange()

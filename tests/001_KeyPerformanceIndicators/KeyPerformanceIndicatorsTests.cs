@@ -302,11 +302,11 @@ namespace Tests
                 Assert.False(frame.PeriodsGrid.Columns[4].Visible);
                 Shell.Choose(frame.VarianceComboBox, 1);
                 Assert.True(frame.PeriodsGrid.Columns[4].Visible);
+                Assert.Equal(Math.Round(60m / 110m * 100m - 60m, 6), Math.Round((decimal)frame.PeriodsGrid.GetCellValue(4, 0), 6));
                 Assert.False(frame.ChartPanel.Visible);
                 Shell.Click(frame.HideGraphicCheckBox);
                 Assert.True(frame.ChartPanel.Visible);
                 Assert.True(shell.Command("ReloadAction"));
-                Assert.Equal(Math.Round(60m / 110m * 100m - 60m, 6), Math.Round((decimal)frame.PeriodsGrid.GetCellValue(4, 0), 6));
                 form.Close();
                 Assert.Equal("1", Setting.GetSettings(shell.User.ObjectID, "KeyPerformanceSettings").Single().Value);
             }
