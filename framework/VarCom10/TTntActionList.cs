@@ -32,7 +32,8 @@ namespace VarCom10
 
         /// <summary>
         /// Binds component (a ToolStripItem or a Control) to action, whose caption replaces an
-        /// item's placeholder caption (its own name or the action's); null unbinds it.
+        /// item's placeholder caption (its own name or the action's) and is given to a button
+        /// that shows neither caption nor image (else the action's name); null unbinds it.
         /// </summary>
         public override void SetAction(object component, TTntAction action)
         {
@@ -113,6 +114,8 @@ namespace VarCom10
                     ((ToolStripItem)component).Click += Clicked;
                 else if (component is Control)
                     ((Control)component).Click += Clicked;
+                if (component is Button)
+                    ((Button)component).HandleCreated += ButtonHandleCreated;
                 IComponent disposable = component as IComponent;
                 if (disposable != null)
                     disposable.Disposed += ComponentDisposed;
@@ -129,9 +132,23 @@ namespace VarCom10
                     ((ToolStripItem)mComponent).Click -= Clicked;
                 else if (mComponent is Control)
                     ((Control)mComponent).Click -= Clicked;
+                if (mComponent is Button)
+                    ((Button)mComponent).HandleCreated -= ButtonHandleCreated;
                 IComponent disposable = mComponent as IComponent;
                 if (disposable != null)
                     disposable.Disposed -= ComponentDisposed;
+            }
+
+            /// <summary>
+            /// A button left without caption and image (the program ships no button images)
+            /// shows the action's caption, or the action's name where it has none, as a toolbar
+            /// item does.
+            /// </summary>
+            private void ButtonHandleCreated(object sender, EventArgs e)
+            {
+                Button button = (Button)mComponent;
+                if (button.Text.Length == 0 && button.Image == null)
+                    button.Text = string.IsNullOrEmpty(mAction.Text) ? mAction.ID : mAction.Text;
             }
 
             private void ComponentDisposed(object sender, EventArgs e)

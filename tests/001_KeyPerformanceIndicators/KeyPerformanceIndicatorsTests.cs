@@ -409,6 +409,7 @@ namespace Tests
                 TVKeyPerformanceIndicatorsForm form = Open(shell);
                 TVKeyPerformanceIndicatorsVarDetailFrame frame = Field<TVKeyPerformanceIndicatorsVarDetailFrame>(form, "VKeyPerformanceIndicatorsVarDetailFrame1");
                 Assert.Equal(3, frame.Grid1.GetRowCount());
+                Assert.Equal(new[] { "SelectAction", "DeSelectAction", "UpAction", "DownAction" }, new[] { frame.BitBtn2, frame.BitBtn1, frame.UpBitBtn, frame.DownBitBtn }.Select(b => b.Text));
                 frame.CodeEdit.Text = "COST";
                 frame.DescriptionEdit.Text = "Costs";
                 frame.Grid1.SelectRow(0);
