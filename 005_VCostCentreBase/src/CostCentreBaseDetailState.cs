@@ -678,8 +678,10 @@ namespace VCostCentreBase {
 		public void Remove()
 		{
 			// This removes the rule at the selected grid row, which relies on UpdateRulesGrid
-			// writing mCosttypebases in list order.
+			// writing mCosttypebases in list order. What was typed is taken into the object
+			// before FillData shows it again.
 			mCosttypebases.RemoveAt(mFrame.CostcenterRulesGrid.GetSelectedRowIndex());
+			RetrieveData();
 			FillData();
 			DataChanged();
 			UpdateActions();

@@ -266,7 +266,9 @@ namespace Tests
                 Assert.Equal(new[] { "4100", "4000" }, Stored("1000").AccountingRules.Select(c => c.Code));
 
                 frame.CostcenterRulesGrid.CurrentCell = frame.CostcenterRulesGrid.Rows[0].Cells[1];
+                frame.ShortnameVEdit.Text = "Typed";
                 Assert.True(frame.RemoveAction.DoExecute());
+                Assert.Equal("Typed", frame.ShortnameVEdit.Text);
                 shell.Command("SaveAction");
                 Assert.Equal(new[] { "4000" }, Stored("1000").AccountingRules.Select(c => c.Code));
             }
