@@ -1,12 +1,13 @@
+using BasicCostingWrapper;
 using VarCom10;
 
 namespace VCostCentreBase
 {
     /// <summary>
     /// Runs the cost centre document: its company box, and the versions (history) of the
-    /// selected cost centre. IsHistory tells whether the company keeps versions (set from the
-    /// costing setup when a cost centre is shown), IsCodeEdit whether a version's code may be
-    /// changed.
+    /// selected cost centre. IsHistory tells whether the company keeps versions (from the
+    /// costing setup of the current year, and of the cost centre's year once one is shown),
+    /// IsCodeEdit whether a version's code may be changed.
     /// </summary>
     public class CostCentreBaseController : VDocumentController
     {
@@ -15,7 +16,13 @@ namespace VCostCentreBase
         {
         }
 
-        public bool IsHistory { get; set; }
+        private bool? mIsHistory;
+
+        public bool IsHistory
+        {
+            get { return mIsHistory ?? !CostingSetup.GetCostingSetup(GetCurrentCompany().ObjectID, null).IsWithoutHistory; }
+            set { mIsHistory = value; }
+        }
 
         public bool IsCodeEdit { get; set; }
 

@@ -455,6 +455,7 @@ namespace Tests
                 TVCostCentreBaseHistoryListFrame list = form.VCostCentreBaseHistoryListFrame1;
                 TVCostCentreBaseHistoryDetailFrame detail = form.VCostCentreBaseHistoryDetailFrame1;
                 Assert.Equal(1, list.HistoryGrid.RowCount);
+                Assert.True(list.HistoryGrid.CanEditCell(1, 0));
                 Assert.Equal("1000", list.HistoryGrid.GetCellValueAsString(0, 0));
 
                 Assert.True(shell.Command("NewAction"));
