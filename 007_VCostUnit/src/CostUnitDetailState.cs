@@ -382,7 +382,7 @@ namespace VCostUnit
 
 		public void SelectCustomer(bool showForced)
 		{
-			if (showForced)
+			if (showForced || !string.IsNullOrEmpty(mFrame.CustomerEditPanel.Text))
 			{
 				CompanyShort company = mController.GetCurrentCompany();
 				if (company != null)

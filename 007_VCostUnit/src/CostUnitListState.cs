@@ -478,9 +478,10 @@ namespace VCostUnit
 
       public void OnCustomerEditPanel([MarshalAs(UnmanagedType.U1)] bool showForced)
       {
-         // When typing without a forced dialog, only the description is cleared once the code
-         // field is empty. The dialog opens only when showForced is true.
-         if (!showForced)
+         // Leaving the field emptied clears the description, leaving it unchanged keeps the
+         // customer. A typed code is looked up as the button does, but a single fitting customer
+         // is taken without the dialog unless showForced is true.
+         if (!showForced && (string.IsNullOrEmpty(mFrame.CustomerEditPanel.Text) || !mFrame.CustomerEditPanel.IsChanged()))
          {
             if (string.IsNullOrEmpty(mFrame.CustomerEditPanel.Text))
             {
@@ -520,8 +521,8 @@ namespace VCostUnit
                }
                else
                {
-                  // showForced is always true in this branch, so after a cancelled dialog the
-                  // previous customer selection is kept.
+                  // After a cancelled dialog of the button the previous customer selection is
+                  // kept; a typed code that was not taken is dropped.
                   if (!showForced)
                   {
                      mSearchCustomer = null;

@@ -272,7 +272,7 @@ namespace VCostUnit
             // Lookups: the button always shows the search; leaving an emptied field drops what
             // was found, leaving a changed one looks it up by the code typed.
             CustomerEditPanel.OnButtonClick += s => { if (mState != null) mState.SelectCustomer(true); };
-            CustomerEditPanel.OnPanelExit += s => { if (mState != null) mState.CleanCustomer(); };
+            CustomerEditPanel.OnPanelExit += s => Lookup(CustomerEditPanel, () => mState.CleanCustomer(), () => mState.SelectCustomer(false), false);
             ClosingCostCentreVEditPanel.OnButtonClick += s => { if (mState != null) { mState.SelectClosingCostCentre(true); mState.ClosingCostUnitOrClosingCostCentreChange(); } };
             ClosingCostCentreVEditPanel.OnPanelExit += s => Lookup(ClosingCostCentreVEditPanel, () => mState.CleanClosingCostCentre(), () => mState.SelectClosingCostCentre(false), true);
             ClosingCostUnitVEditPanel.OnButtonClick += s => { if (mState != null) { mState.SelectCostunit(true); mState.ClosingCostUnitOrClosingCostCentreChange(); } };

@@ -160,11 +160,14 @@ namespace Tests
                 frame.AnalysisFilterPanel1.SetAnalysisCodesStringList(new List<string>());
 
                 // The customer is chosen in its search: both customers begin with "1000".
-                Shell.Type(frame.CustomerEditPanel, "1000");
                 TVSelectListForm.Responder = (title, rows) => rows.FindIndex(r => r[0] == "10001");
+                Shell.Type(frame.CustomerEditPanel, "1000");
                 Shell.Click(frame.CustomerEditPanel.ButtonControl);
                 Assert.Equal("Hansen", frame.CustomerVEdit.Text);
                 Assert.Empty(Reload(shell, form));
+                Shell.Type(frame.CustomerEditPanel, "10002");
+                Assert.Equal("Nordlicht", frame.CustomerVEdit.Text);
+                Assert.Equal(new[] { "K1" }, Reload(shell, form));
                 Shell.Type(frame.CustomerEditPanel, "");
                 Assert.Equal("", frame.CustomerVEdit.Text);
                 Assert.Equal(new[] { "K1", "K3" }, Reload(shell, form));
@@ -239,9 +242,10 @@ namespace Tests
                 frame.DetailLanguageStringGrid.SetStrings(Text("Pumpe"));
                 frame.tvCheckBoxCarryOver.Checked = true;
                 frame.LeaderEdit.Text = "Miller";
+                Shell.Type(frame.CustomerEditPanel, "10002");
                 Assert.True(shell.Command("SaveAction"));
                 CostUnit stored = Stored("K1");
-                Assert.Equal(new object[] { "Pump", "new", "h", new DateTime(2030, 12, 31), "Pumpe", true, "Miller", "C1", "O1", target.ObjectID, cc, "CT1", "TEST", DateTime.Today },
+                Assert.Equal(new object[] { "Pump", "new", "h", new DateTime(2030, 12, 31), "Pumpe", true, "Miller", "C2", "O1", target.ObjectID, cc, "CT1", "TEST", DateTime.Today },
                     new object[] { stored.ShortName, stored.Notes, stored.CostUnitShort.Unit, stored.CostUnitShort.ValidPeriod.ValidUntil, stored.Description.GetString(), stored.CostUnitShort.IsWithOptionalCostunitCarryOver,
                         stored.CostUnitShort.Manager, stored.CostUnitShort.Customer.ObjectID, stored.OidOrderNoTypes, stored.ClosingCostUnit, stored.ActivateCostCentre, stored.DebitCostType, stored.AdvisorLastChange, stored.LastChangeDate.Date });
                 Assert.True(shell.Command("BackAction"));
