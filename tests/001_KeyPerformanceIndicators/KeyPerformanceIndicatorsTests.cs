@@ -302,11 +302,11 @@ namespace Tests
                 Assert.False(frame.PeriodsGrid.Columns[4].Visible);
                 Shell.Choose(frame.VarianceComboBox, 1);
                 Assert.True(frame.PeriodsGrid.Columns[4].Visible);
+                Assert.Equal(Math.Round(60m / 110m * 100m - 60m, 6), Math.Round((decimal)frame.PeriodsGrid.GetCellValue(4, 0), 6));
                 Assert.False(frame.ChartPanel.Visible);
                 Shell.Click(frame.HideGraphicCheckBox);
                 Assert.True(frame.ChartPanel.Visible);
                 Assert.True(shell.Command("ReloadAction"));
-                Assert.Equal(Math.Round(60m / 110m * 100m - 60m, 6), Math.Round((decimal)frame.PeriodsGrid.GetCellValue(4, 0), 6));
                 form.Close();
                 Assert.Equal("1", Setting.GetSettings(shell.User.ObjectID, "KeyPerformanceSettings").Single().Value);
             }
@@ -409,6 +409,7 @@ namespace Tests
                 TVKeyPerformanceIndicatorsForm form = Open(shell);
                 TVKeyPerformanceIndicatorsVarDetailFrame frame = Field<TVKeyPerformanceIndicatorsVarDetailFrame>(form, "VKeyPerformanceIndicatorsVarDetailFrame1");
                 Assert.Equal(3, frame.Grid1.GetRowCount());
+                Assert.Equal(new[] { "SelectAction", "DeSelectAction", "UpAction", "DownAction" }, new[] { frame.BitBtn2, frame.BitBtn1, frame.UpBitBtn, frame.DownBitBtn }.Select(b => b.Text));
                 frame.CodeEdit.Text = "COST";
                 frame.DescriptionEdit.Text = "Costs";
                 frame.Grid1.SelectRow(0);

@@ -266,7 +266,9 @@ namespace Tests
                 Assert.Equal(new[] { "4100", "4000" }, Stored("1000").AccountingRules.Select(c => c.Code));
 
                 frame.CostcenterRulesGrid.CurrentCell = frame.CostcenterRulesGrid.Rows[0].Cells[1];
+                frame.ShortnameVEdit.Text = "Typed";
                 Assert.True(frame.RemoveAction.DoExecute());
+                Assert.Equal("Typed", frame.ShortnameVEdit.Text);
                 shell.Command("SaveAction");
                 Assert.Equal(new[] { "4000" }, Stored("1000").AccountingRules.Select(c => c.Code));
             }
@@ -453,6 +455,7 @@ namespace Tests
                 TVCostCentreBaseHistoryListFrame list = form.VCostCentreBaseHistoryListFrame1;
                 TVCostCentreBaseHistoryDetailFrame detail = form.VCostCentreBaseHistoryDetailFrame1;
                 Assert.Equal(1, list.HistoryGrid.RowCount);
+                Assert.True(list.HistoryGrid.CanEditCell(1, 0));
                 Assert.Equal("1000", list.HistoryGrid.GetCellValueAsString(0, 0));
 
                 Assert.True(shell.Command("NewAction"));
