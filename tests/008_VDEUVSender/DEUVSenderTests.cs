@@ -117,18 +117,21 @@ namespace Tests
                 Assert.True(list.HistoryAction.DoExecute());
                 Assert.True(doc.mHistoryListState.IsCurrentState());
                 Assert.False(history.HistoryAction.Enabled);
+                Assert.False(history.Grid.IsCurrentCellInEditMode);
                 Assert.Equal(new[] { "Alt korrigiert", "Neu" }, Names(history.Grid));
                 Assert.Equal("11111111", history.PTopPanel1.GetKey());
 
                 Assert.True(shell.Command("BackAction"));
                 Assert.True(list.EffectiveAction.DoExecute());
                 Assert.Equal(new[] { "Alt", "Alt korrigiert", "Neu" }, Names(history.Grid));
+                Assert.False(doc.mController.IsSaveable());
 
                 // at a date before the correction the versions were those first recorded
                 TVDateField date = history.PTopPanel1.Controls.OfType<TVDateField>().Single();
                 date.Text = DateTime.Today.AddDays(-5).ToString("d");
                 Shell.Leave(date);
                 Assert.Equal(new[] { "Alt", "Neu" }, Names(history.Grid));
+                Assert.False(doc.mController.IsSaveable());
             }
         }
 
