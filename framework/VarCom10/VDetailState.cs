@@ -5,8 +5,8 @@ namespace VarCom10
     /// <summary>
     /// Shows one business object (the one selected in its data source, mostly the list state)
     /// in a frame: Initialize takes it, FillData shows it, Save checks and takes the frame's
-    /// values (CheckValues, RetrieveData) and stores them (SaveImpl). With a navigator (the
-    /// list) the detail steps through the list's objects.
+    /// values (CheckValues, RetrieveData), stores them (SaveImpl) and shows the stored object
+    /// again. With a navigator (the list) the detail steps through the list's objects.
     /// </summary>
     public abstract class VDetailState<T, D> : VState
     {
@@ -75,8 +75,8 @@ namespace VarCom10
         }
 
         /// <summary>
-        /// Checks the frame's values, takes them into the object, stores it and hands the stored
-        /// object back to the data source.
+        /// Checks the frame's values, takes them into the object, stores it, hands the stored
+        /// object back to the data source and shows it again (what storing gave it).
         /// </summary>
         public override void Save()
         {
@@ -87,6 +87,8 @@ namespace VarCom10
             SaveImpl();
             SetChanged(false);
             mDataSource.SetSelectedBo(mBo);
+            using (new Guard(mDocumentController))
+                FillData();
             mDocumentController.SetBoInterface(mBo as BWBoInterface);
             mDocumentController.UpdateActions();
         }

@@ -3,8 +3,8 @@ namespace VarCom10
     /// <summary>
     /// The detail state of the documents whose list creates the objects (VNewListState): the
     /// list stores them. Save checks and takes the frame's values, hands the object to the
-    /// list and lets the list save it (the list's SaveImpl); where the data source is not the
-    /// list itself, the navigator list saves it (SaveImpl).
+    /// list and lets the list save it (the list's SaveImpl), then shows the stored object again;
+    /// where the data source is not the list itself, the navigator list saves it (SaveImpl).
     /// </summary>
     public abstract class VNewDetailState<T, D> : VDetailState<T, D>
     {
@@ -57,6 +57,8 @@ namespace VarCom10
             SetChanged(false);
             if (mDataSource.IsValid())
                 mBo = mDataSource.GetSelected();
+            using (new Guard(mDocumentController))
+                FillData();
             mDocumentController.SetBoInterface(mBo as BaseWrapper.BWBoInterface);
             mDocumentController.UpdateActions();
         }

@@ -302,6 +302,10 @@ namespace Tests
                 Assert.True(shell.Command("SaveAction"));
                 CostUnit stored = Stored("NEW");
                 Assert.Equal(new object[] { shell.Company.ObjectID, KtrTypEnum.Standard, "TEST", VDate.MAXDATE }, new object[] { stored.CostUnitShort.Firma, stored.CostUnitShort.Type, stored.AdvisorOpening, stored.CostUnitShort.ValidPeriod.ValidUntil });
+                // saved again in the same detail: who opened it stays
+                frame.ShortNameVEdit.Text = "New";
+                Assert.True(shell.Command("SaveAction"));
+                Assert.Equal("TEST", Stored("NEW").AdvisorOpening);
                 Assert.True(shell.Command("BackAction"));
                 Assert.Equal(new[] { "NEW" }, Codes(form));
             }

@@ -184,6 +184,7 @@ namespace Tests
                 Assert.Equal(Jan1.AddMonths(2), h.GetDateOfStartAAG().GetDate());
                 Assert.True(h.GetDeclarationByBreak());
                 Assert.Equal("Alpha GmbH Lohnbüro", doc.VDEUVSenderListFrame1.Grid.GetCellValueAsString(1, 0));
+                Assert.Equal("Alpha GmbH Lohnbüro", f.DescriptionVEdit.Text);
             }
         }
 

@@ -243,6 +243,7 @@ namespace Tests.P009
                 detail.EmploymentFromVDateField.SetDate(new DateTime(2026, 1, 1));
                 shell.Command("SaveAction");
                 Assert.False(form.GetActionState("BackAction"));
+                Assert.Equal(1, detail.SerialNumberVNumberField.GetInt());
 
                 // A second certificate of the same year gets the next serial number.
                 Assert.True(shell.Command("NewAction"));

@@ -234,6 +234,7 @@ namespace Tests
                 Assert.True(stored.GetHistory().GetBvAttributs().GetActive());
                 Assert.Equal(99, stored.GetHistory().GetBvAttributs().GetKeyMultiEmployment());
                 Assert.Equal(2, stored.GetHistory().GetBvAttributs().GetKeyAgeLimit());
+                Assert.False(frame.RecipientBVKeyVEdit.Enabled);
 
                 Assert.True(shell.Command("BackAction"));
                 Assert.Equal(1, doc.VRecipientBVListFrame1.Grid.GetRowCount());
