@@ -536,7 +536,7 @@ namespace Tests
                 frame.Formula.Text = "REV +";
                 Current(form).EnableSave();
                 Assert.True(shell.Command("SaveAction"));
-                Assert.Contains(shell.Messages, m => m.Contains("10001"));
+                Assert.Equal("Please enter a description.", shell.Messages.Last());
                 frame.DescriptionEdit.Text = "Bad one";
                 Assert.True(shell.Command("SaveAction"));
                 Assert.Contains(shell.Messages, m => m.Contains("position 6"));

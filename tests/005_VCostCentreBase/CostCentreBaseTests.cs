@@ -186,7 +186,7 @@ namespace Tests
                 Shell.Leave(frame.ShortnameVEdit);
                 Assert.Equal("Workshop", frame.DescriptionVEdit.Text);
                 Assert.True(shell.Command("SaveAction"));
-                Assert.Contains("CostCentreBase: error 10003", shell.Messages.Last());
+                Assert.Equal("Please enter a code.", shell.Messages.Last());
                 frame.CodeVEdit.Text = "3000 ";
                 frame.NotesVMemo.Text = "note";
                 Assert.True(shell.Command("SaveAction"));
@@ -327,10 +327,10 @@ namespace Tests
                 Shell.Leave(frame.VNumberFieldPercent1);
                 Assert.Equal(System.Drawing.Color.Yellow, frame.VNumberFieldSumPercent.BackColor);
                 shell.Command("SaveAction");
-                Assert.Contains("error 10002", shell.Messages.Last());
+                Assert.Equal("The per cent values sum must be 100.", shell.Messages.Last());
                 frame.VNumberFieldPercent1.Text = "";
                 shell.Command("SaveAction");
-                Assert.Contains("error 10001", shell.Messages.Last());
+                Assert.Equal("Each accounting cost category chosen needs a per cent value.", shell.Messages.Last());
                 frame.VNumberFieldPercent1.Text = "100";
                 Assert.True(shell.Command("SaveAction"));
                 CostCentreBase stored = Stored("1000");

@@ -261,11 +261,11 @@ namespace Tests
                 TVCostUnitDetailFrame frame = Detail(shell, form);
                 frame.DetailCodeEdit.Text = "";
                 shell.Command("SaveAction");
-                Assert.Equal("CostUnit: error 10001", shell.Messages.Last());
+                Assert.Equal("Please enter a code.", shell.Messages.Last());
                 frame.DetailCodeEdit.Text = "K1";
                 frame.DetailOrderNumberEdit.Text = "4711";
                 shell.Command("SaveAction");
-                Assert.Equal("CostUnit: error 10002", shell.Messages.Last());
+                Assert.Equal("An order number needs an order number range.", shell.Messages.Last());
                 Shell.Choose(frame.CostOrderNoTypeVComboBox, 1);
                 frame.DetailCodeEdit.Text = "K2";
                 shell.Command("SaveAction");
