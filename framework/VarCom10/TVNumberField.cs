@@ -6,7 +6,8 @@ namespace VarCom10
 {
     /// <summary>
     /// An edit for a number: DecimalPlaces digits after the separator, IntegerOnly for whole
-    /// numbers. An empty field is zero unless the caller asks for the text.
+    /// numbers; the value is what the field shows (rounded to those places). An empty field is
+    /// zero unless the caller asks for the text.
     /// </summary>
     public class TVNumberField : TVEdit
     {
@@ -29,12 +30,21 @@ namespace VarCom10
             decimal value;
             if (!decimal.TryParse(Text, NumberStyles.Number, CultureInfo.CurrentCulture, out value))
                 value = 0m;
+            value = Math.Round(value, Places, MidpointRounding.AwayFromZero);
             return mMinValue.HasValue && value < mMinValue.Value ? mMinValue.Value : value;
         }
 
         public void SetDecimal(decimal value)
         {
-            Text = value == 0m && !ShowZero ? "" : value.ToString((ShowThousandSeparator ? "N" : "F") + (IntegerOnly ? 0 : DecimalPlaces), CultureInfo.CurrentCulture);
+            Text = value == 0m && !ShowZero ? "" : value.ToString((ShowThousandSeparator ? "N" : "F") + Places, CultureInfo.CurrentCulture);
+        }
+
+        /// <summary>
+        /// The places after the separator that the field shows, and so keeps.
+        /// </summary>
+        private int Places
+        {
+            get { return IntegerOnly ? 0 : DecimalPlaces; }
         }
 
         public int GetInt()
@@ -70,6 +80,18 @@ namespace VarCom10
         public void SetMinValue(VFixed value)
         {
             mMinValue = value == null ? (decimal?)null : value.GetDecimal();
+        }
+
+        /// <summary>
+        /// A number typed with more places than the field shows is shown as the field keeps it.
+        /// </summary>
+        protected override void OnLeave(EventArgs e)
+        {
+            decimal value;
+            if (IsChanged() && decimal.TryParse(Text, NumberStyles.Number, CultureInfo.CurrentCulture, out value)
+                && Math.Round(value, Places, MidpointRounding.AwayFromZero) != value)
+                SetDecimal(Math.Round(value, Places, MidpointRounding.AwayFromZero));
+            base.OnLeave(e);
         }
 
         /// <summary>

@@ -169,7 +169,10 @@ namespace Tests
                 Choose(detail.TransactionDateVComboBox, 2);
                 Assert.True(detail.TransactionDateVDateField.Enabled);
                 detail.TransactionDateVDateField.SetDate(new DateTime(2024, 1, 31));
-                detail.ToleranceAmountVNumberField.Text = "5";
+                // the amount shows no decimals: 2.5 typed is shown and kept as 3
+                detail.ToleranceAmountVNumberField.SelectedText = "2.5";
+                Shell.Leave(detail.ToleranceAmountVNumberField);
+                Assert.Equal("3", detail.ToleranceAmountVNumberField.Text);
                 detail.TolerancePercentVNumberField.Text = "";
                 detail.RecognitionOfBankDetailsVCheckBox.Checked = true;
                 Choose(detail.ActionPriority2ComboBox, 2);
@@ -184,7 +187,7 @@ namespace Tests
                 Assert.False(stored.HasASCIITransferFormat());
                 Assert.Equal(TransactionDateTypeEnum.TDT_PROVIDE, stored.GetTransactionDateType());
                 Assert.Equal(new DateTime(2024, 1, 31), stored.GetTransactionDate().GetDate());
-                Assert.Equal(5m, stored.GetToleranceAmount().GetDecimal());
+                Assert.Equal(3m, stored.GetToleranceAmount().GetDecimal());
                 Assert.False(stored.HasTolerancePercent());
                 Assert.True(stored.GetRecognitionOfBankDetails());
                 Assert.Equal(SpecialRecognitionActionTypeEnum.SRAT_POST, stored.GetRecognitionPriority2().GetActionType());
