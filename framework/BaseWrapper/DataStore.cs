@@ -183,6 +183,23 @@ namespace BaseWrapper
         }
 
         /// <summary>
+        /// As Select, but each copy is made when it is taken: a job that stops between two
+        /// objects reads no further.
+        /// </summary>
+        public IEnumerable<T> SelectEach<T>(Func<T, bool> where = null)
+        {
+            JToken[] rows;
+            lock (sLock)
+                rows = Table(typeof(T)).ToArray();
+            foreach (JToken row in rows)
+            {
+                T copy = ToObject<T>(row);
+                if (where == null || where(copy))
+                    yield return copy;
+            }
+        }
+
+        /// <summary>
         /// A copy of the object of type T with the given ObjectID, or null.
         /// </summary>
         public T Get<T>(string objectId) where T : class

@@ -9,8 +9,8 @@ namespace BasicCostingWrapper
     /// </summary>
     public class CostUnitCallback : VListCallback<CostUnit>
     {
-        public CostUnitCallback(Func<IEnumerable<CostUnit>> fetch)
-            : base(fetch)
+        public CostUnitCallback(Func<IEnumerable<CostUnit>> fetch, Func<IEnumerable<CostUnit>, IEnumerable<CostUnit>> order = null)
+            : base(fetch, order)
         {
         }
     }

@@ -81,7 +81,8 @@ namespace BasicCostingWrapper
 
         /// <summary>
         /// The job that loads the cost units the filter lets through, by code: those of the
-        /// filter's company and of the consolidation company it belongs to.
+        /// filter's company and of the consolidation company it belongs to. They are read one
+        /// by one, so that a stopped load ends with those read so far.
         /// </summary>
         public static CostUnitCallback GetAllCostUnitsForDisplayWithFilter(CostUnitFilter filter)
         {
@@ -89,9 +90,8 @@ namespace BasicCostingWrapper
             {
                 CompanyShort company = DataStore.Current.Get<CompanyShort>(filter.OidFirma);
                 string group = company == null ? null : company.OidConsolidationCompany;
-                return DataStore.Current.Select<CostUnit>(u => (u.CostUnitShort.Firma == filter.OidFirma || (!string.IsNullOrEmpty(group) && u.CostUnitShort.Firma == group)) && filter.Matches(u))
-                    .OrderBy(u => u.Code, StringComparer.Ordinal);
-            });
+                return DataStore.Current.SelectEach<CostUnit>(u => (u.CostUnitShort.Firma == filter.OidFirma || (!string.IsNullOrEmpty(group) && u.CostUnitShort.Firma == group)) && filter.Matches(u));
+            }, units => units.OrderBy(u => u.Code, StringComparer.Ordinal));
         }
     }
 }

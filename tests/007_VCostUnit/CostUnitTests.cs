@@ -182,7 +182,7 @@ namespace Tests
                 string path = DataStore.Current.FilePath;
                 Newtonsoft.Json.Linq.JObject tables = Newtonsoft.Json.Linq.JObject.Parse(File.ReadAllText(path));
                 Newtonsoft.Json.Linq.JArray units = new Newtonsoft.Json.Linq.JArray();
-                for (int i = 0; i < 3000; i++)
+                for (int i = 0; i < 10000; i++)
                     units.Add(Newtonsoft.Json.Linq.JObject.FromObject(new { ObjectID = "U" + i, CostUnitShort = new { Firma = shell.Company.ObjectID, Code = "K" + i.ToString("0000"), ValidPeriod = new { ValidUntil = VDate.MAXDATE } } }));
                 tables[typeof(CostUnit).FullName] = units;
                 File.WriteAllText(path, tables.ToString());
@@ -193,13 +193,15 @@ namespace Tests
                 form.BeginInvoke(new Action(() =>
                 {
                     enabledWhileLoading = form.StopAction.Enabled;
+                    // the load goes on meanwhile
+                    System.Threading.Thread.Sleep(50);
                     form.StopAction.DoExecute();
                 }));
                 shell.Command("ReloadAction");
                 Assert.True(enabledWhileLoading);
                 Assert.False(form.StopAction.Enabled);
-                Assert.True(form.VCostUnitListFrame1.CostUnitGrid.RowCount < 3000);
-                Assert.Equal(3000, Reload(shell, form).Count);
+                Assert.InRange(form.VCostUnitListFrame1.CostUnitGrid.RowCount, 1, 9999);
+                Assert.Equal(10000, Reload(shell, form).Count);
             }
         }
 
