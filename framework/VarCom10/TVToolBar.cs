@@ -57,12 +57,26 @@ namespace VarCom10
             ApplyLicences();
         }
 
+        private bool mDisposing;
+
+        /// <summary>
+        /// From here on the toolbar is not laid out: its items go (Dispose), or it is finalized.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            mDisposing = true;
+            base.Dispose(disposing);
+        }
+
         /// <summary>
         /// A button meant to show its image alone shows its caption while it has no image (the
-        /// program ships no toolbar images).
+        /// program ships no toolbar images). A toolbar being disposed or finalized (also when
+        /// the program ends, whatever is finalized first) is not laid out.
         /// </summary>
         protected override void OnLayout(LayoutEventArgs e)
         {
+            if (mDisposing || System.Environment.HasShutdownStarted)
+                return;
             foreach (ToolStripItem item in Items)
                 if (item.DisplayStyle == ToolStripItemDisplayStyle.Image && item.Image == null)
                     item.DisplayStyle = ToolStripItemDisplayStyle.Text;

@@ -157,7 +157,24 @@ namespace Tests.P012
                 new SystemOptions { MaxHitsForCallback = 2 }.Commit();
                 shell.Command("ReloadAction");
                 Assert.Equal(new[] { "1001", "1002" }, Column(grid, 1));
+
+                // finalized (as when the program ends): the company box's finalizer takes its
+                // control from the toolbar, which lays itself out no more
+                int layouts = 0;
+                form.ClientToolBar.Layout += (s, e) => layouts++;
+                RunFinalizer(form.ClientToolBar);
+                RunFinalizer(form.FirmaComboBox);
+                Assert.Equal(0, layouts);
             }
+        }
+
+        /// <summary>
+        /// What the finalizer of a component does: Dispose(false).
+        /// </summary>
+        private static void RunFinalizer(System.ComponentModel.Component component)
+        {
+            component.GetType().GetMethod("Dispose", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(bool) }, null)
+                .Invoke(component, new object[] { false });
         }
 
         [Fact]
