@@ -185,7 +185,7 @@ namespace Tests
                 string path = DataStore.Current.FilePath;
                 Newtonsoft.Json.Linq.JObject tables = Newtonsoft.Json.Linq.JObject.Parse(File.ReadAllText(path));
                 Newtonsoft.Json.Linq.JArray units = new Newtonsoft.Json.Linq.JArray();
-                for (int i = 0; i < 3000; i++)
+                for (int i = 0; i < 10000; i++)
                     units.Add(Newtonsoft.Json.Linq.JObject.FromObject(new { ObjectID = "U" + i, CostUnitShort = new { Firma = shell.Company.ObjectID, Code = "K" + i.ToString("0000"), ValidPeriod = new { ValidUntil = VDate.MAXDATE } } }));
                 tables[typeof(CostUnit).FullName] = units;
                 File.WriteAllText(path, tables.ToString());
@@ -196,13 +196,15 @@ namespace Tests
                 form.BeginInvoke(new Action(() =>
                 {
                     enabledWhileLoading = form.StopAction.Enabled;
+                    // the load goes on meanwhile
+                    System.Threading.Thread.Sleep(50);
                     form.StopAction.DoExecute();
                 }));
                 shell.Command("ReloadAction");
                 Assert.True(enabledWhileLoading);
                 Assert.False(form.StopAction.Enabled);
-                Assert.True(form.VCostUnitListFrame1.CostUnitGrid.RowCount < 3000);
-                Assert.Equal(3000, Reload(shell, form).Count);
+                Assert.InRange(form.VCostUnitListFrame1.CostUnitGrid.RowCount, 1, 9999);
+                Assert.Equal(10000, Reload(shell, form).Count);
             }
         }
 
@@ -265,11 +267,11 @@ namespace Tests
                 TVCostUnitDetailFrame frame = Detail(shell, form);
                 frame.DetailCodeEdit.Text = "";
                 shell.Command("SaveAction");
-                Assert.Equal("CostUnit: error 10001", shell.Messages.Last());
+                Assert.Equal("Please enter a code.", shell.Messages.Last());
                 frame.DetailCodeEdit.Text = "K1";
                 frame.DetailOrderNumberEdit.Text = "4711";
                 shell.Command("SaveAction");
-                Assert.Equal("CostUnit: error 10002", shell.Messages.Last());
+                Assert.Equal("An order number needs an order number range.", shell.Messages.Last());
                 Shell.Choose(frame.CostOrderNoTypeVComboBox, 1);
                 frame.DetailCodeEdit.Text = "K2";
                 shell.Command("SaveAction");
