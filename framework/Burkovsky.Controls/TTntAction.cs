@@ -80,13 +80,27 @@ namespace Burkovsky.Controls
         }
 
         /// <summary>
+        /// Whether the action runs (its Execute handlers).
+        /// </summary>
+        internal bool Executing { get; private set; }
+
+        /// <summary>
         /// Runs the action as a click on a bound item does: nothing happens while it is disabled.
         /// </summary>
         public bool DoExecute()
         {
             if (!mEnabled || Execute == null)
                 return false;
-            Execute(this, EventArgs.Empty);
+            bool executing = Executing;
+            Executing = true;
+            try
+            {
+                Execute(this, EventArgs.Empty);
+            }
+            finally
+            {
+                Executing = executing;
+            }
             return true;
         }
     }

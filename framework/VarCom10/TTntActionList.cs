@@ -49,6 +49,15 @@ namespace VarCom10
         }
 
         /// <summary>
+        /// Whether the action bound to component runs.
+        /// </summary>
+        internal static bool IsExecuting(object component)
+        {
+            Binding binding;
+            return component != null && sBindings.TryGetValue(component, out binding) && binding.Action.Executing;
+        }
+
+        /// <summary>
         /// Gives a toolbar item the image at imageIndex of images (else of ActionImages); the
         /// indexes of the hot, disabled and pressed images are kept by the shared images alone.
         /// </summary>
@@ -117,6 +126,11 @@ namespace VarCom10
                 if (disposable != null)
                     disposable.Disposed += ComponentDisposed;
                 ActionStateChanged(null, EventArgs.Empty);
+            }
+
+            public TTntAction Action
+            {
+                get { return mAction; }
             }
 
             public void Release()

@@ -24,11 +24,13 @@ namespace VarCom10
         private string mPressed;
 
         /// <summary>
-        /// Whether the button of the given name is the one being pressed (while its click runs).
+        /// Whether the button of the given name is the one being pressed (from its mouse-down), or
+        /// its command runs however it was given (the button, its place in the overflow menu, a
+        /// menu item, a shortcut).
         /// </summary>
         public bool IsButtonPressed(string name)
         {
-            return mPressed != null && mPressed == name;
+            return (mPressed != null && mPressed == name) || TTntActionList.IsExecuting(Items[name]);
         }
 
         protected override void OnMouseDown(MouseEventArgs e)

@@ -67,6 +67,18 @@ namespace Tests
             return DataStore.Current.Get<FATransactionFromAccounting>(entry.ObjectID);
         }
 
+        /// <summary>
+        /// What Continue does behind the licence check: the entry's input is checked and the new
+        /// asset's detail opens, ready to be saved.
+        /// </summary>
+        private static void ContinueBehindTheLicenceCheck(TVFATransactionFromAccountingForm form)
+        {
+            FixedAssetTransactionDetailState3 entry = form.mFATransactionFromAccountingDetailState;
+            Assert.True(entry.CheckInput());
+            entry.GetState(StateNavigation.EFFECTIVE_STATE).EnableSave();
+            ((FixedAssetBaseController)form.GetDocumentController()).ContinueActionExecute();
+        }
+
         [Fact]
         public void TheEntriesWaitingForAssetPostingAreListedAndFiltered()
         {
@@ -159,7 +171,12 @@ namespace Tests
                 TVFixedAssetTransactionDetailFrame3 frame = form.VFixedAssetTransactionDetailFrame1_2;
                 Shell.Type(frame.GroupEditPanel, "MACH");
                 frame.CodeEditPanel.Text = "M-010";
-                Assert.True(form.ContinueAction.DoExecute());
+                string shown = null;
+                FixedAssetTransactionTests.WithDialog<TVShowLicenseInfo>(d => { shown = d.TextMemo.Text; d.Close(); },
+                    () => Assert.True(form.ContinueAction.DoExecute()));
+                Assert.StartsWith("Attention: Due to this new creation", shown);
+                Assert.IsType<FixedAssetTransactionDetailState3>(Current(form));
+                ContinueBehindTheLicenceCheck(form);
                 Assert.IsType<FixedAssetDetailState>(Current(form));
                 form.VFixedAssetDetailFrame1.ShortNameEdit.Text = "Milling head";
                 Assert.True(shell.Command("SaveAction"));
@@ -189,7 +206,7 @@ namespace Tests
                     .Invoke(split, new object[] { new DataGridViewCellEventArgs(1, 0) });
                 FixedAssetTransactionTests.Edit(split, 3, 1, "M-011");
                 Assert.Equal("M-012", split.GetCellValueAsString(3, 2));
-                Assert.True(form.ContinueAction.DoExecute());
+                ContinueBehindTheLicenceCheck(form);
                 Assert.IsType<FixedAssetDetailState>(Current(form));
                 form.VFixedAssetDetailFrame1.ShortNameEdit.Text = "Drill";
                 Assert.True(shell.Command("SaveAction"));
