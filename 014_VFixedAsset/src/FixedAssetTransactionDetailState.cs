@@ -122,6 +122,7 @@ namespace VFixedAsset
             this.mText = new VarCom10.TTntStringList();
             this.mText.Add("Maximum quantity:");
             this.mText.Add("The transaction is settled for this fixed asset alone and is not allocated to its sub-assets");
+            this.mGrid3Width = this.mFrame.DepreciationAreasGrid3.Width;
             this.mFrame.QuantityUnitComboBox.VItems = this.mQuantityUnitStringList;
             this.mFrame.PartialQuantityUnitComboBox.VItems = this.mQuantityUnitStringList;
             this.mFrame.ReserveCreationComboBox.Items.AddRange(this.mReserveCreationEnumStringList.Strings.ToArray());

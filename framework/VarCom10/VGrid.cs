@@ -658,6 +658,8 @@ namespace VarCom10
             if (e.RowIndex < 0 || e.ColumnIndex < 0)
                 return;
             VCellFormatter formatter = GetCellFormatter(e.ColumnIndex, e.RowIndex);
+            // The amount being edited is shown as the plain number: the editor's text is taken
+            // back into the cell as a number, which group separators would refuse.
             if (formatter != null)
             {
                 e.Value = formatter.FormatValue(e.Value);
@@ -694,9 +696,15 @@ namespace VarCom10
                 ShowComboEditor(e.ColumnIndex, e.RowIndex, editor);
         }
 
+        /// <summary>
+        /// Reports OnCellValidate for a changed cell; an EndEdit of its handler takes the typed
+        /// value into the cell without validating it again.
+        /// </summary>
         protected override void OnCellValidating(DataGridViewCellValidatingEventArgs e)
         {
             base.OnCellValidating(e);
+            if (mValidating)
+                return;
             mValidatedValue = null;
             if (OnCellValidate == null || !IsCurrentCellInEditMode)
                 return;
@@ -705,12 +713,22 @@ namespace VarCom10
             if (value == Convert.ToString(Rows[e.RowIndex].Cells[e.ColumnIndex].FormattedValue))
                 return;
             bool valid = true;
-            OnCellValidate(this, e.ColumnIndex, e.RowIndex, ref value, ref valid);
+            mValidating = true;
+            try
+            {
+                OnCellValidate(this, e.ColumnIndex, e.RowIndex, ref value, ref valid);
+            }
+            finally
+            {
+                mValidating = false;
+            }
             if (!valid)
                 e.Cancel = true;
-            else
+            else if (IsCurrentCellInEditMode)
                 mValidatedValue = value;
         }
+
+        private bool mValidating;
 
         protected override void OnCellEndEdit(DataGridViewCellEventArgs e)
         {

@@ -569,6 +569,23 @@ namespace Tests
         }
 
         [Fact]
+        public void AnExistingAdditionTakesTheTypedAcquisitionValue()
+        {
+            using (Shell shell = new Shell())
+            {
+                FixedAsset group = AssetData.Setup(shell);
+                AssetData.Asset(group, "M-001", new DateTime(DateTime.Today.Year, 2, 10), 0m);
+                TVFixedAssetTransactionsForm form = OpenWith(shell, "M-001");
+                New(shell, "Existing addition");
+                TVFixedAssetTransactionDetailFrame2 frame = form.VFixedAssetTransactionDetailFrame1_1;
+                Assert.True(frame.DepreciationAreasGrid3.Width > 0);
+                Edit(frame.DepreciationAreasGrid3, 2, 0, "1000");
+                Assert.Equal(1000m, frame.DepreciationAreasGrid3.GetCellValueAsFixed(7, 0).ToDecimal());
+                Assert.Empty(shell.Messages);
+            }
+        }
+
+        [Fact]
         public void AnAssetIsPickedAndItsTransactionsListed()
         {
             using (Shell shell = new Shell())
