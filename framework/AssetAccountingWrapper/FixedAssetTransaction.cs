@@ -107,9 +107,11 @@ namespace AssetAccountingWrapper
         [JsonIgnore] public bool HasIncreaseLife { get { return mIncreaseLife.HasValue; } }
         public void ClearIncreaseLife() { mIncreaseLife = null; }
         public short IncreasePeriodInMonths { get; set; }
-        public CalculationMethodShort DepreciationMethodShort { get; set; }
-        [JsonIgnore] public bool HasDepreciationMethod { get { return DepreciationMethodShort != null; } }
-        public void ClearDepreciationMethod() { DepreciationMethodShort = null; }
+        [JsonProperty("DepreciationMethodShort")] private CalculationMethodShort mDepreciationMethodShort;
+        /// <summary>The new method; asked for while there is none, it is created (to be given its ObjectID).</summary>
+        [JsonIgnore] public CalculationMethodShort DepreciationMethodShort { get { return mDepreciationMethodShort ?? (mDepreciationMethodShort = new CalculationMethodShort()); } set { mDepreciationMethodShort = value; } }
+        [JsonIgnore] public bool HasDepreciationMethod { get { return mDepreciationMethodShort != null; } }
+        public void ClearDepreciationMethod() { mDepreciationMethodShort = null; }
         [JsonProperty("ProcessingTime")] private CreditNoteProcessingTimeEnum? mProcessingTime;
         [JsonIgnore] public CreditNoteProcessingTimeEnum ProcessingTime { get { return mProcessingTime.GetValueOrDefault(); } set { mProcessingTime = value; } }
         [JsonIgnore] public bool HasProcessingTime { get { return mProcessingTime.HasValue; } }

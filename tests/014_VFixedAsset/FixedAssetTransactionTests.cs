@@ -586,6 +586,20 @@ namespace Tests
         }
 
         [Fact]
+        public void TheActivationPageOffersTheLifeOfAnActiveArea()
+        {
+            using (Shell shell = new Shell())
+            {
+                FixedAsset group = AssetData.Setup(shell);
+                AssetData.Asset(group, "M-001", new DateTime(DateTime.Today.Year, 1, 10), 6000m);
+                TVFixedAssetTransactionsForm form = OpenWith(shell, "M-001");
+                New(shell, "Activation of asset under construction");
+                Assert.IsType<FixedAssetTransferDetailState>(Current(form));
+                Assert.Equal(60, form.VFixedAssetTransferDetailFrame1.DepreciationAreasGrid.GetCellValueAsInt(6, 0));
+            }
+        }
+
+        [Fact]
         public void AnAssetIsPickedAndItsTransactionsListed()
         {
             using (Shell shell = new Shell())
