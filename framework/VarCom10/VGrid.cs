@@ -660,7 +660,12 @@ namespace VarCom10
             VCellFormatter formatter = GetCellFormatter(e.ColumnIndex, e.RowIndex);
             // The amount being edited is shown as the plain number: the editor's text is taken
             // back into the cell as a number, which group separators would refuse.
-            if (formatter != null)
+            if (e.Value is decimal && IsCurrentCellInEditMode && CurrentCellAddress == new Point(e.ColumnIndex, e.RowIndex))
+            {
+                e.Value = ((decimal)e.Value).ToString(CultureInfo.CurrentCulture);
+                e.FormattingApplied = true;
+            }
+            else if (formatter != null)
             {
                 e.Value = formatter.FormatValue(e.Value);
                 e.FormattingApplied = true;

@@ -586,6 +586,31 @@ namespace Tests
         }
 
         [Fact]
+        public void ACreditNoteFollowsAPostCapitalization()
+        {
+            using (Shell shell = new Shell())
+            {
+                FixedAsset group = AssetData.Setup(shell);
+                new DepreciationArea { ObjectID = "AREA2", CompanyOid = shell.Company.ObjectID, Code = "02", Name = "Tax", Currency = DataStore.Current.Get<FrameworkWrapper.VCurrency>("EUR") }.Commit();
+                group.GroupSpecificData.FixedAssetGroupAreasList.Add(new FixedAssetGroupArea { DepreciationAreaOid = "AREA2", Status = StatusEnum.ACTIVE, DepreciationMethodOid = "LIN", PeriodInYears = 5 });
+                group.Commit();
+                FixedAsset asset = AssetData.Asset(group, "M-001", new DateTime(DateTime.Today.Year, 1, 10), 6000m);
+                TVFixedAssetTransactionsForm form = OpenWith(shell, "M-001");
+                New(shell, "Post capitalization");
+                TVFixedAssetTransactionDetailFrame2 frame = form.VFixedAssetTransactionDetailFrame1_1;
+                frame.VTransactionReferencePanel_1.ReferenceNumberEdit.Text = "PC-1";
+                Edit(frame.DepreciationAreasGrid2, 3, 0, "1000");
+                // Enter goes on to the amount of the next area, which opens for editing
+                frame.DepreciationAreasGrid2.CurrentCell = frame.DepreciationAreasGrid2.Rows[1].Cells[3];
+                Assert.True(shell.Command("SaveAction"));
+                Assert.Equal(7000m, Area(asset).AcqusitionValue);
+                New(shell, "Credit note");
+                Assert.IsType<FixedAssetTransactionDetailState2>(Current(form));
+                Assert.Equal(2, frame.DepreciationAreasGrid5.RowCount);
+            }
+        }
+
+        [Fact]
         public void TheActivationPageOffersTheLifeOfAnActiveArea()
         {
             using (Shell shell = new Shell())
