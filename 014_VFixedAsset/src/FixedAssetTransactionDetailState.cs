@@ -1028,8 +1028,8 @@ namespace VFixedAsset
 
         /// <summary>
         /// Saves the transactions with the ticked sub-assets, reloads the asset and returns to the
-        /// previous state. On a VException, mNewInitialize is cleared so the next Initialize keeps
-        /// the entered values.
+        /// previous state, only after CheckInput passes. On a refused input or a VException,
+        /// mNewInitialize is cleared so the next Initialize keeps the entered values.
         /// </summary>
         public override void Save()
         {
@@ -1038,6 +1038,11 @@ namespace VFixedAsset
 
             using (VWaitCursor wait = new VWaitCursor())
             {
+                if (!this.CheckInput())
+                {
+                    this.mNewInitialize = false;
+                    return;
+                }
                 subs = null;
                 try
                 {

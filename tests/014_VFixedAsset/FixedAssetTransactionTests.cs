@@ -104,8 +104,14 @@ namespace Tests
                 Assert.IsType<FixedAssetTransactionDetailState2>(Current(form));
                 Assert.Empty(shell.Messages);
                 TVFixedAssetTransactionDetailFrame2 frame = form.VFixedAssetTransactionDetailFrame1_1;
-                frame.VTransactionReferencePanel_1.ReferenceNumberEdit.Text = "INV-7";
                 Edit(frame.DepreciationAreasGrid5, 3, 0, "1200");
+                Assert.True(shell.Command("SaveAction"));
+                Assert.Equal(new[] { "\"Reference No.\" must not be empty/Zero" }, shell.Messages);
+                Assert.IsType<FixedAssetTransactionDetailState2>(Current(form));
+                Assert.Empty(FixedAssetTransaction.GetTransactionsOfAsset(asset.ObjectID));
+                shell.Messages.Clear();
+                frame.VTransactionReferencePanel_1.ReferenceNumberEdit.Text = "INV-7";
+                frame.VTransactionReferencePanel_1.PostingTextEdit.Text = "Posting INV-7";
                 Assert.True(shell.Command("SaveAction"));
                 Assert.Empty(shell.Messages);
                 Assert.IsType<FixedAssetTransactionsState>(Current(form));
@@ -455,6 +461,7 @@ namespace Tests
                 TVFixedAssetTransactionDetailFrame2 frame = form.VFixedAssetTransactionDetailFrame1_1;
                 Assert.True(frame.DepreciationAreasGrid1Partial.Visible);
                 frame.VTransactionReferencePanel_1.ReferenceNumberEdit.Text = "PD-1";
+                frame.VTransactionReferencePanel_1.PostingTextEdit.Text = "Posting PD-1";
                 Shell.Choose(frame.DeterminationValueComboBox, 2);
                 frame.PartialPercentNumberField.Text = "25";
                 Shell.Leave(frame.PartialPercentNumberField);
@@ -481,6 +488,7 @@ namespace Tests
                 TVFixedAssetTransactionDetailFrame2 frame = form.VFixedAssetTransactionDetailFrame1_1;
                 Assert.True(frame.DepreciationAreasGrid1.Visible);
                 frame.VTransactionReferencePanel_1.ReferenceNumberEdit.Text = "FD-1";
+                frame.VTransactionReferencePanel_1.PostingTextEdit.Text = "Posting FD-1";
                 frame.FullSalesNumberField.Text = "5000";
                 Shell.Leave(frame.FullSalesNumberField);
                 Assert.True(shell.Command("SaveAction"));
@@ -599,6 +607,7 @@ namespace Tests
                 New(shell, "Post capitalization");
                 TVFixedAssetTransactionDetailFrame2 frame = form.VFixedAssetTransactionDetailFrame1_1;
                 frame.VTransactionReferencePanel_1.ReferenceNumberEdit.Text = "PC-1";
+                frame.VTransactionReferencePanel_1.PostingTextEdit.Text = "Posting PC-1";
                 Edit(frame.DepreciationAreasGrid2, 3, 0, "1000");
                 // Enter goes on to the amount of the next area, which opens for editing
                 frame.DepreciationAreasGrid2.CurrentCell = frame.DepreciationAreasGrid2.Rows[1].Cells[3];
