@@ -122,6 +122,7 @@ namespace VFixedAsset
             this.mText = new VarCom10.TTntStringList();
             this.mText.Add("Maximum quantity:");
             this.mText.Add("The transaction is settled for this fixed asset alone and is not allocated to its sub-assets");
+            this.mGrid3Width = this.mFrame.DepreciationAreasGrid3.Width;
             this.mFrame.QuantityUnitComboBox.VItems = this.mQuantityUnitStringList;
             this.mFrame.PartialQuantityUnitComboBox.VItems = this.mQuantityUnitStringList;
             this.mFrame.ReserveCreationComboBox.Items.AddRange(this.mReserveCreationEnumStringList.Strings.ToArray());
@@ -1027,8 +1028,8 @@ namespace VFixedAsset
 
         /// <summary>
         /// Saves the transactions with the ticked sub-assets, reloads the asset and returns to the
-        /// previous state. On a VException, mNewInitialize is cleared so the next Initialize keeps
-        /// the entered values.
+        /// previous state, only after CheckInput passes. On a refused input or a VException,
+        /// mNewInitialize is cleared so the next Initialize keeps the entered values.
         /// </summary>
         public override void Save()
         {
@@ -1037,6 +1038,11 @@ namespace VFixedAsset
 
             using (VWaitCursor wait = new VWaitCursor())
             {
+                if (!this.CheckInput())
+                {
+                    this.mNewInitialize = false;
+                    return;
+                }
                 subs = null;
                 try
                 {

@@ -658,7 +658,14 @@ namespace VarCom10
             if (e.RowIndex < 0 || e.ColumnIndex < 0)
                 return;
             VCellFormatter formatter = GetCellFormatter(e.ColumnIndex, e.RowIndex);
-            if (formatter != null)
+            // The amount being edited is shown as the plain number: the editor's text is taken
+            // back into the cell as a number, which group separators would refuse.
+            if (e.Value is decimal && IsCurrentCellInEditMode && CurrentCellAddress == new Point(e.ColumnIndex, e.RowIndex))
+            {
+                e.Value = ((decimal)e.Value).ToString(CultureInfo.CurrentCulture);
+                e.FormattingApplied = true;
+            }
+            else if (formatter != null)
             {
                 e.Value = formatter.FormatValue(e.Value);
                 e.FormattingApplied = true;
@@ -694,9 +701,15 @@ namespace VarCom10
                 ShowComboEditor(e.ColumnIndex, e.RowIndex, editor);
         }
 
+        /// <summary>
+        /// Reports OnCellValidate for a changed cell; an EndEdit of its handler takes the typed
+        /// value into the cell without validating it again.
+        /// </summary>
         protected override void OnCellValidating(DataGridViewCellValidatingEventArgs e)
         {
             base.OnCellValidating(e);
+            if (mValidating)
+                return;
             mValidatedValue = null;
             if (OnCellValidate == null || !IsCurrentCellInEditMode)
                 return;
@@ -705,12 +718,22 @@ namespace VarCom10
             if (value == Convert.ToString(Rows[e.RowIndex].Cells[e.ColumnIndex].FormattedValue))
                 return;
             bool valid = true;
-            OnCellValidate(this, e.ColumnIndex, e.RowIndex, ref value, ref valid);
+            mValidating = true;
+            try
+            {
+                OnCellValidate(this, e.ColumnIndex, e.RowIndex, ref value, ref valid);
+            }
+            finally
+            {
+                mValidating = false;
+            }
             if (!valid)
                 e.Cancel = true;
-            else
+            else if (IsCurrentCellInEditMode)
                 mValidatedValue = value;
         }
+
+        private bool mValidating;
 
         protected override void OnCellEndEdit(DataGridViewCellEventArgs e)
         {

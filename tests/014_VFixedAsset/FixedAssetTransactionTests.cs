@@ -104,8 +104,14 @@ namespace Tests
                 Assert.IsType<FixedAssetTransactionDetailState2>(Current(form));
                 Assert.Empty(shell.Messages);
                 TVFixedAssetTransactionDetailFrame2 frame = form.VFixedAssetTransactionDetailFrame1_1;
-                frame.VTransactionReferencePanel_1.ReferenceNumberEdit.Text = "INV-7";
                 Edit(frame.DepreciationAreasGrid5, 3, 0, "1200");
+                Assert.True(shell.Command("SaveAction"));
+                Assert.Equal(new[] { "\"Reference No.\" must not be empty/Zero" }, shell.Messages);
+                Assert.IsType<FixedAssetTransactionDetailState2>(Current(form));
+                Assert.Empty(FixedAssetTransaction.GetTransactionsOfAsset(asset.ObjectID));
+                shell.Messages.Clear();
+                frame.VTransactionReferencePanel_1.ReferenceNumberEdit.Text = "INV-7";
+                frame.VTransactionReferencePanel_1.PostingTextEdit.Text = "Posting INV-7";
                 Assert.True(shell.Command("SaveAction"));
                 Assert.Empty(shell.Messages);
                 Assert.IsType<FixedAssetTransactionsState>(Current(form));
@@ -487,6 +493,7 @@ namespace Tests
                 TVFixedAssetTransactionDetailFrame2 frame = form.VFixedAssetTransactionDetailFrame1_1;
                 Assert.True(frame.DepreciationAreasGrid1Partial.Visible);
                 frame.VTransactionReferencePanel_1.ReferenceNumberEdit.Text = "PD-1";
+                frame.VTransactionReferencePanel_1.PostingTextEdit.Text = "Posting PD-1";
                 Shell.Choose(frame.DeterminationValueComboBox, 2);
                 frame.PartialPercentNumberField.Text = "25";
                 Shell.Leave(frame.PartialPercentNumberField);
@@ -513,6 +520,7 @@ namespace Tests
                 TVFixedAssetTransactionDetailFrame2 frame = form.VFixedAssetTransactionDetailFrame1_1;
                 Assert.True(frame.DepreciationAreasGrid1.Visible);
                 frame.VTransactionReferencePanel_1.ReferenceNumberEdit.Text = "FD-1";
+                frame.VTransactionReferencePanel_1.PostingTextEdit.Text = "Posting FD-1";
                 frame.FullSalesNumberField.Text = "5000";
                 Shell.Leave(frame.FullSalesNumberField);
                 Assert.True(shell.Command("SaveAction"));
@@ -602,6 +610,63 @@ namespace Tests
                 // behind the licence check
                 ((FixedAssetTransactionsState)Current(form)).JumpToArchive();
                 Assert.Equal("The module VArchive.bpl is not installed.", shell.Messages.Last());
+            }
+        }
+
+        [Fact]
+        public void AnExistingAdditionTakesTheTypedAcquisitionValue()
+        {
+            using (Shell shell = new Shell())
+            {
+                FixedAsset group = AssetData.Setup(shell);
+                AssetData.Asset(group, "M-001", new DateTime(DateTime.Today.Year, 2, 10), 0m);
+                TVFixedAssetTransactionsForm form = OpenWith(shell, "M-001");
+                New(shell, "Existing addition");
+                TVFixedAssetTransactionDetailFrame2 frame = form.VFixedAssetTransactionDetailFrame1_1;
+                Assert.True(frame.DepreciationAreasGrid3.Width > 0);
+                Edit(frame.DepreciationAreasGrid3, 2, 0, "1000");
+                Assert.Equal(1000m, frame.DepreciationAreasGrid3.GetCellValueAsFixed(7, 0).ToDecimal());
+                Assert.Empty(shell.Messages);
+            }
+        }
+
+        [Fact]
+        public void ACreditNoteFollowsAPostCapitalization()
+        {
+            using (Shell shell = new Shell())
+            {
+                FixedAsset group = AssetData.Setup(shell);
+                new DepreciationArea { ObjectID = "AREA2", CompanyOid = shell.Company.ObjectID, Code = "02", Name = "Tax", Currency = DataStore.Current.Get<FrameworkWrapper.VCurrency>("EUR") }.Commit();
+                group.GroupSpecificData.FixedAssetGroupAreasList.Add(new FixedAssetGroupArea { DepreciationAreaOid = "AREA2", Status = StatusEnum.ACTIVE, DepreciationMethodOid = "LIN", PeriodInYears = 5 });
+                group.Commit();
+                FixedAsset asset = AssetData.Asset(group, "M-001", new DateTime(DateTime.Today.Year, 1, 10), 6000m);
+                TVFixedAssetTransactionsForm form = OpenWith(shell, "M-001");
+                New(shell, "Post capitalization");
+                TVFixedAssetTransactionDetailFrame2 frame = form.VFixedAssetTransactionDetailFrame1_1;
+                frame.VTransactionReferencePanel_1.ReferenceNumberEdit.Text = "PC-1";
+                frame.VTransactionReferencePanel_1.PostingTextEdit.Text = "Posting PC-1";
+                Edit(frame.DepreciationAreasGrid2, 3, 0, "1000");
+                // Enter goes on to the amount of the next area, which opens for editing
+                frame.DepreciationAreasGrid2.CurrentCell = frame.DepreciationAreasGrid2.Rows[1].Cells[3];
+                Assert.True(shell.Command("SaveAction"));
+                Assert.Equal(7000m, Area(asset).AcqusitionValue);
+                New(shell, "Credit note");
+                Assert.IsType<FixedAssetTransactionDetailState2>(Current(form));
+                Assert.Equal(2, frame.DepreciationAreasGrid5.RowCount);
+            }
+        }
+
+        [Fact]
+        public void TheActivationPageOffersTheLifeOfAnActiveArea()
+        {
+            using (Shell shell = new Shell())
+            {
+                FixedAsset group = AssetData.Setup(shell);
+                AssetData.Asset(group, "M-001", new DateTime(DateTime.Today.Year, 1, 10), 6000m);
+                TVFixedAssetTransactionsForm form = OpenWith(shell, "M-001");
+                New(shell, "Activation of asset under construction");
+                Assert.IsType<FixedAssetTransferDetailState>(Current(form));
+                Assert.Equal(60, form.VFixedAssetTransferDetailFrame1.DepreciationAreasGrid.GetCellValueAsInt(6, 0));
             }
         }
 
