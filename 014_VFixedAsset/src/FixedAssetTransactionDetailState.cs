@@ -2059,7 +2059,8 @@ namespace VFixedAsset
         /// Validates a grid-3 edit and keeps the row consistent: net book value = acquisition value
         /// - depreciation - special depreciation - grant. Negative entries are made positive,
         /// except a net book value in areas that are both calculative and allowed below zero.
-        /// Failures set mMessageInt, post the message and set valid to false.
+        /// Failures set mMessageInt, post the message and set valid to false; a valid edit is a
+        /// field change.
         /// </summary>
         public void DepreciationAreasGrid3CellValidate(int col, int row, ref string value, ref bool valid)
         {
@@ -2369,6 +2370,11 @@ namespace VFixedAsset
                     }
 
                     break;
+            }
+
+            if (valid)
+            {
+                this.FieldChange();
             }
         }
 
@@ -3572,12 +3578,14 @@ namespace VFixedAsset
         }
 
         /// <summary>
-        /// Additions and assets fully disposed in every area never enable saving from a field
-        /// change.
+        /// Assets fully disposed in every area never enable saving from a field change, nor do
+        /// additions on the pages that continue to the asset (Continue saves them there); the page
+        /// of all transactions posts an addition on its asset itself.
         /// </summary>
         public void FieldChange()
         {
-            if (this.IsAdditionTransaction() || this.IsAllFullDisposal())
+            if ((this.IsAdditionTransaction() && (this.mBaseType != AssetAccountingWrapper.AssetExistingEnum.TYPE_ALLTRANSACTIONS))
+                || this.IsAllFullDisposal())
             {
                 return;
             }

@@ -619,14 +619,19 @@ namespace Tests
             using (Shell shell = new Shell())
             {
                 FixedAsset group = AssetData.Setup(shell);
-                AssetData.Asset(group, "M-001", new DateTime(DateTime.Today.Year, 2, 10), 0m);
+                FixedAsset asset = AssetData.Asset(group, "M-001", new DateTime(DateTime.Today.Year, 2, 10), 0m);
                 TVFixedAssetTransactionsForm form = OpenWith(shell, "M-001");
                 New(shell, "Existing addition");
                 TVFixedAssetTransactionDetailFrame2 frame = form.VFixedAssetTransactionDetailFrame1_1;
                 Assert.True(frame.DepreciationAreasGrid3.Width > 0);
+                frame.VTransactionReferencePanel_1.ReferenceNumberEdit.Text = "EA-1";
+                frame.VTransactionReferencePanel_1.PostingTextEdit.Text = "Posting EA-1";
                 Edit(frame.DepreciationAreasGrid3, 2, 0, "1000");
                 Assert.Equal(1000m, frame.DepreciationAreasGrid3.GetCellValueAsFixed(7, 0).ToDecimal());
+                Assert.True(shell.Command("SaveAction"));
                 Assert.Empty(shell.Messages);
+                Assert.Contains(FixedAssetTransaction.GetTransactionsOfAsset(asset.ObjectID), t => t.ReferenceNumber == "EA-1");
+                Assert.Equal(1000m, Area(asset).AcqusitionValue);
             }
         }
 
