@@ -130,6 +130,16 @@ namespace VBea
 			{ "Abfmonat", new[] { "", "01", "02", "03", "04", "05", "06", "07", "08", "09", "10", "11", "12" } },
 		};
 
+		/// <summary>
+		/// The number fields whose values the certificates hold with two places: the euro
+		/// amounts (with cents) and the weekly hours; the other numbers are whole.
+		/// </summary>
+		private static readonly HashSet<string> sTwoPlaces = new HashSet<string>
+		{
+			"Svbreglf", "Nettolfd", "Svbrege", "Nettoeinmal", "Urleg", "Abfhoe", "KeAbfhoe", "Uaghoe",
+			"Azwoech", "Stu1kw", "Stu2kw", "Stu3kw", "Stu4kw", "Stu5kw", "Stu6kw",
+		};
+
 		private static readonly string[] sSuffixes = { "Edit", "NumberField", "DateField", "ComboBox", "CheckBox", "Memo", "EditPanel" };
 		private static readonly Regex sHeaderFlag = new Regex("^(Dsab|Dseu|Dsne)(Db[a-z]{2})V(Edit|NumberField)$");
 
@@ -317,6 +327,8 @@ namespace VBea
 				return;
 			}
 			mKeys[control] = block + "." + stem;
+			if (control is TVNumberField && sTwoPlaces.Contains(stem))
+				((TVNumberField)control).DecimalPlaces = 2;
 			if (control is TVComboBox)
 				((TVComboBox)control).SelectedIndexChanged += Changed;
 			else if (control is TVCheckBox)

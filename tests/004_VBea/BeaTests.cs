@@ -334,6 +334,8 @@ namespace Tests.P004
 
                 detail.VornameVEdit.Text = "Anna";
                 detail.KeAbfVComboBox.SelectedIndex = 1;
+                detail.KeAbfhoeVNumberField.SelectedText = "15000.50";
+                Shell.Leave(detail.KeAbfhoeVNumberField);
                 Assert.True(form.GetActionState("SaveAction"));
                 Assert.True(detail.AddDbfzAction.DoExecute());
                 detail.DbfzVGrid.SetCellValue(0, 0, "2026-01-05");
@@ -345,6 +347,8 @@ namespace Tests.P004
                 BeaAccount stored = DataStore.Current.Get<BeaAccount>(account.ObjectID);
                 Assert.Equal("Anna", stored.GetValue("DBNA.Vorname"));
                 Assert.Equal("J", stored.GetValue("DBKE.KeAbf"));
+                Assert.Equal("15000.50", stored.GetValue("DBKE.KeAbfhoe"));
+                Assert.Equal("15000.50", detail.KeAbfhoeVNumberField.Text);
                 Assert.Equal(new[] { "2026-01-05", "", "Krankheit" }, stored.GetRows("DBFZ").Single());
                 Assert.False(stored.GetRows("DBNE").Any());
 
