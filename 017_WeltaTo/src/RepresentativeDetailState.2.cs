@@ -96,6 +96,10 @@ namespace WeltaTo
             int language = mFrame.LanguageVComboBox.SelectedIndex;
             address.CorrespondanceLanguage = language < 0 ? null : mLanguageStringList.GetObject(ref language);
             mBo.Address = address;
+            // The held copies (shown by FillData, the start of the next RetrieveData) take the
+            // address given to the representative, so that the detail shown after Save keeps it.
+            mPersonalAccountAddress = new PersonalAccountAddress(address);
+            mPostalAddress = new PostalAddress(address.PostalAddress);
 
             mBo.Stop = mFrame.BlockVCheckBox.Checked;
             mBo.StopPeriod.ValidFrom = mBo.Stop ? mFrame.DateFromVDateField.GetDate() : VDate.EMPTYDATE;

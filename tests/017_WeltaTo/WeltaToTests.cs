@@ -83,6 +83,9 @@ namespace Tests
                 frame.PhoneNumberVEdit.Text = "0123";
                 frame.NoteVMemo.Text = "note";
                 Assert.True(shell.Command("SaveAction"));
+                Assert.Equal("Neu GmbH", frame.NameVMemo.Text);
+                frame.PhoneNumberVEdit.Text = "0456";
+                Assert.True(shell.Command("SaveAction"));
 
                 string file = DataStore.Current.FilePath;
                 DataStore.Open(file);
@@ -90,7 +93,7 @@ namespace Tests
                 Assert.Equal(shell.Company.ObjectID, stored.OidCompany);
                 Assert.Equal(AddressTypeEnum.Representative, stored.AddressType);
                 Assert.Equal("Neu GmbH", stored.Address.PostalAddress.Name);
-                Assert.Equal("0123", stored.Address.Phone);
+                Assert.Equal("0456", stored.Address.Phone);
                 Assert.Equal("note", stored.Note);
             }
         }
