@@ -198,14 +198,17 @@ namespace AssetAccountingWrapper
 
         /// <summary>
         /// The search job for the postings that fit the filter, sorted by transaction date (and
-        /// document number), with the accumulated amounts of the area up to each posting.
+        /// document number), with the accumulated amounts of the area up to each posting as the
+        /// list shows them, so that its last row (newest first: its first row) has the area's values.
         /// </summary>
         public static FixedAssetTransactionCallback GetFixedAssetTransactions(FixedAssetTransactionFilter filter, SortEnum sort, int maxCount)
         {
         return new FixedAssetTransactionCallback(() =>
         {
+        // in the list's order (newest first is this order reversed)
         List<FixedAssetTransaction> all = GetTransactionsOfAsset(filter.FixedAssetOid)
-        .Where(t => string.IsNullOrEmpty(filter.DepreciationAreaOid) || (t.DepreciationAreaShort != null && t.DepreciationAreaShort.ObjectID == filter.DepreciationAreaOid)).ToList();
+        .Where(t => string.IsNullOrEmpty(filter.DepreciationAreaOid) || (t.DepreciationAreaShort != null && t.DepreciationAreaShort.ObjectID == filter.DepreciationAreaOid))
+        .OrderBy(t => t.TransactionDate).ThenBy(t => sort == SortEnum.DATEANDDOCUMENTNUMBER ? t.ReferenceNumber : "").ToList();
         decimal acq = 0, depr = 0, spec = 0, grant = 0, repl = 0;
         foreach (FixedAssetTransaction t in all)
         {
@@ -249,10 +252,8 @@ namespace AssetAccountingWrapper
         && (filter.ToProcessingDate == VDate.EMPTYDATE || t.ProcessingDate <= filter.ToProcessingDate)
         && (filter.ShowCanceled || !(t.IsCanceled || t.IsCancellation))
         && !(filter.HideBalanced && balanced.Contains(t.ObjectID)));
-        if (sort == SortEnum.DATEANDDOCUMENTNUMBER)
-        found = found.OrderBy(t => t.TransactionDate).ThenBy(t => t.ReferenceNumber);
-        else if (sort == SortEnum.ByMonth)
-        found = found.OrderByDescending(t => t.TransactionDate).ThenByDescending(t => t.TransactionNumber);
+        if (sort == SortEnum.ByMonth)
+        found = found.Reverse();
         if (maxCount > 0) found = found.Take(maxCount);
         return found.ToList();
         });

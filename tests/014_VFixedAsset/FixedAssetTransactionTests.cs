@@ -658,6 +658,15 @@ namespace Tests
                 New(shell, "Credit note");
                 Assert.IsType<FixedAssetTransactionDetailState2>(Current(form));
                 Assert.Equal(2, frame.DepreciationAreasGrid5.RowCount);
+                frame.VTransactionReferencePanel_1.ReferenceNumberEdit.Text = "CN-2";
+                frame.VTransactionReferencePanel_1.PostingTextEdit.Text = "Posting CN-2";
+                Edit(frame.DepreciationAreasGrid5, 3, 0, "200");
+                frame.DepreciationAreasGrid5.CurrentCell = frame.DepreciationAreasGrid5.Rows[1].Cells[3];
+                Assert.True(shell.Command("SaveAction"));
+                // same day: the list shows CN-2 first, and the running values follow the list
+                VStateGrid grid = form.VFixedAssetTransactionsFrame1_2.Grid;
+                Assert.Equal(new[] { "CN-2", "PC-1" }, Column(grid, 4));
+                Assert.Equal(new[] { -200m, 800m }, Enumerable.Range(0, 2).Select(r => grid.GetCellValueAsFixed(16, r).ToDecimal()));
             }
         }
 
