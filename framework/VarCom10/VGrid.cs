@@ -241,10 +241,16 @@ namespace VarCom10
 
 
 
+        /// <summary>
+        /// Sets the cell's value; the cell being edited shows it in its editor too, so that
+        /// leaving the cell keeps it.
+        /// </summary>
         public void SetCellValue(int col, int row, object value)
         {
             if (IsRowIndexValid(row) && IsColumnIndexValid(col))
                 Rows[row].Cells[col].Value = value;
+            if (CurrentCellAddress == new Point(col, row))
+                RefreshEdit();
         }
 
         /// <summary>

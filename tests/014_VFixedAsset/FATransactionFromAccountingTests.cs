@@ -244,14 +244,20 @@ namespace Tests
                 Assert.True(split.Visible);
                 Assert.Equal(3, split.RowCount);
                 Assert.Equal(1500m, split.GetCellValueAsFixed(9, 2).ToDecimal());
+                // the user double-clicks each Code cell (its editor opens) and chooses in the search,
+                // then clicks the other row: the chosen code stays
                 foreach (int row in new[] { 1, 2 })
                 {
                     string code = "M-00" + row;
                     TVSelectListForm.Responder = (title, rows) => rows.FindIndex(r => r[0] == code);
+                    split.Focus();
+                    split.CurrentCell = split.Rows[row].Cells[3];
+                    Assert.True(split.IsCurrentCellInEditMode || split.BeginEdit(true));
                     typeof(DataGridView).GetMethod("OnCellDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
                         .Invoke(split, new object[] { new DataGridViewCellEventArgs(3, row) });
-                    Assert.Equal(code, split.GetCellValueAsString(3, row));
                 }
+                split.CurrentCell = split.Rows[1].Cells[3];
+                Assert.Equal(new[] { "M-001", "M-002" }, new[] { split.GetCellValueAsString(3, 1), split.GetCellValueAsString(3, 2) });
                 Assert.True(shell.Command("SaveAction"));
                 Assert.Empty(shell.Messages);
                 Assert.Equal(1500m, FixedAsset.GetFixedAsset(first.ObjectID).FixedAssetData.FixedAssetAreasList[0].AcqusitionValue);
