@@ -702,6 +702,23 @@ namespace VarCom10
         }
 
         /// <summary>
+        /// Typing in the cell's editor reports CurrentCellDirtyStateChanged, as .NET's text
+        /// editor tells its grid (Mono's does not); the text the editor is given is no typing.
+        /// </summary>
+        protected override void OnEditingControlShowing(DataGridViewEditingControlShowingEventArgs e)
+        {
+            base.OnEditingControlShowing(e);
+            e.Control.TextChanged -= EditorTextChanged;
+            e.Control.TextChanged += EditorTextChanged;
+        }
+
+        private void EditorTextChanged(object sender, EventArgs e)
+        {
+            if (IsCurrentCellInEditMode && ((Control)sender).Text != Convert.ToString(CurrentCell.FormattedValue))
+                OnCurrentCellDirtyStateChanged(EventArgs.Empty);
+        }
+
+        /// <summary>
         /// Reports OnCellValidate for a changed cell; an EndEdit of its handler takes the typed
         /// value into the cell without validating it again.
         /// </summary>

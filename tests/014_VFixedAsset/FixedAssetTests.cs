@@ -830,6 +830,11 @@ namespace Tests
                 FixedAssetGroupArea area = FixedAsset.GetFixedAsset(asset.ObjectID).FixedAssetData.FixedAssetAreasList[0].FixedAssetGroupArea;
                 Assert.Equal("DEG", area.DepreciationMethodOid);
                 Assert.Equal(40m, area.DepreciationPercent);
+                // A typed useful life is a change that Save stores.
+                FixedAssetTransactionTests.Edit(grid, 0, (int)VAssetaccountingComponents.DepreciationGrid.Row.LifeYears, "10");
+                Assert.True(shell.Command("SaveAction"));
+                area = FixedAsset.GetFixedAsset(asset.ObjectID).FixedAssetData.FixedAssetAreasList[0].FixedAssetGroupArea;
+                Assert.Equal(10, area.PeriodInYears);
             }
         }
     }
