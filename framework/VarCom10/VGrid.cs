@@ -834,6 +834,9 @@ namespace VarCom10
             if (IsBeingDisposed())
                 return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
             bool moves = current.X >= 0 && (current.X != columnIndex || current.Y != rowIndex);
+            // Mono clears the columns before it leaves the cell: an edit whose column is gone is dropped.
+            if (moves && IsCurrentCellInEditMode && current.X >= ColumnCount)
+                CancelEdit();
             if (moves && IsCurrentCellInEditMode && !EndEdit())
                 return false;
             if (moves)

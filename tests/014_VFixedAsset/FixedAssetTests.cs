@@ -835,6 +835,13 @@ namespace Tests
                 Assert.True(shell.Command("SaveAction"));
                 area = FixedAsset.GetFixedAsset(asset.ObjectID).FixedAssetData.FixedAssetAreasList[0].FixedAssetGroupArea;
                 Assert.Equal(10, area.PeriodInYears);
+                // Reload while the next cell is being edited shows the stored asset.
+                grid.CurrentCell = grid.Rows[(int)VAssetaccountingComponents.DepreciationGrid.Row.LifeMonths].Cells[0];
+                Assert.True(grid.IsCurrentCellInEditMode || grid.BeginEdit(true));
+                grid.EditingControl.Text = "3";
+                Assert.True(shell.Command("ReloadAction"));
+                Assert.Equal(10, grid.GetLifeYears(0));
+                Assert.Equal(0, grid.GetLifeMonths(0));
             }
         }
     }
