@@ -708,6 +708,23 @@ namespace VarCom10
         }
 
         /// <summary>
+        /// Typing in the cell's editor reports CurrentCellDirtyStateChanged, as .NET's text
+        /// editor tells its grid (Mono's does not); the text the editor is given is no typing.
+        /// </summary>
+        protected override void OnEditingControlShowing(DataGridViewEditingControlShowingEventArgs e)
+        {
+            base.OnEditingControlShowing(e);
+            e.Control.TextChanged -= EditorTextChanged;
+            e.Control.TextChanged += EditorTextChanged;
+        }
+
+        private void EditorTextChanged(object sender, EventArgs e)
+        {
+            if (IsCurrentCellInEditMode && ((Control)sender).Text != Convert.ToString(CurrentCell.FormattedValue))
+                OnCurrentCellDirtyStateChanged(EventArgs.Empty);
+        }
+
+        /// <summary>
         /// Reports OnCellValidate for a changed cell; an EndEdit of its handler takes the typed
         /// value into the cell without validating it again.
         /// </summary>
@@ -823,6 +840,9 @@ namespace VarCom10
             if (IsBeingDisposed())
                 return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
             bool moves = current.X >= 0 && (current.X != columnIndex || current.Y != rowIndex);
+            // Mono clears the columns before it leaves the cell: an edit whose column is gone is dropped.
+            if (moves && IsCurrentCellInEditMode && current.X >= ColumnCount)
+                CancelEdit();
             if (moves && IsCurrentCellInEditMode && !EndEdit())
                 return false;
             if (moves)
