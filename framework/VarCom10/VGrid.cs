@@ -475,7 +475,8 @@ namespace VarCom10
 
         /// <summary>
         /// Takes item itemIndex of the combo editor (or its typed text) into the cell, then reports
-        /// it (OnComboChange sees the cell holding it and may change the value); the editor closes.
+        /// it (OnComboChange sees the cell holding it and may change the value) and, where the cell
+        /// changed, CurrentCellDirtyStateChanged, as .NET's combo cell does; the editor closes.
         /// </summary>
         public void CommitComboEditor(int itemIndex)
         {
@@ -485,11 +486,14 @@ namespace VarCom10
             mComboCell = new Point(-1, -1);
             string value = itemIndex >= 0 && itemIndex < mComboEditor.Items.Count ? mComboEditor.Items[itemIndex].ToString() : mComboEditor.Text;
             mComboEditor.Visible = false;
+            string before = GetCellValueAsString(col, row);
             SetCellValue(col, row, value);
             string chosen = value;
             ComboChanged(col, row, itemIndex, ref value);
             if (value != chosen)
                 SetCellValue(col, row, value);
+            if (value != before)
+                OnCurrentCellDirtyStateChanged(EventArgs.Empty);
         }
 
         #endregion

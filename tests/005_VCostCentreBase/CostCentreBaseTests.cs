@@ -357,6 +357,7 @@ namespace Tests
                 Assert.True(presets.GetCellValueAsBool(2, 1));
                 Assert.False(presets.CanEditCell(1, 0));
                 ChooseInCell(presets, 1, 1, 1);
+                Assert.True(shell.Command("SaveAction"));
                 ChooseInCell(frame.AnalysisFilterPanel1.Grid, 0, 1, 2);
                 Assert.True(shell.Command("SaveAction"));
                 CostCentreBase stored = Stored("1000");
