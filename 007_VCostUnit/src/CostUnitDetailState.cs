@@ -1157,6 +1157,7 @@ namespace VCostUnit
 						}
 					}
 					mGridSaved = true;
+					mGridEditable = false;
 					mGridHasGroups = false;
 				}
 			}

@@ -455,6 +455,14 @@ namespace Tests
                 Assert.True(shell.Command("SaveAction"));
                 Assert.Equal(new[] { "G1", "G3" }, Stored("K1").OidCostingGroups);
                 Assert.Equal(new[] { "K1" }, CostingHierarchy.GetCostingHierarchies(HierarchyTypeEnum.CostUnit, shell.Company.ObjectID)[0].GetHierarchyGroups()[0].GetHierarchyItems().Select(i => i.TinyCostUnit.Code));
+                // after Save the grid is saved: a choice takes Load groups again, and is stored
+                grid.CurrentCell = grid.Rows[1].Cells[1];
+                grid.BeginEdit(false);
+                Assert.Null(grid.ComboEditor);
+                Shell.Click(frame.LoadGroupsButton);
+                ChooseGroup(grid, 1, 0);
+                Assert.True(shell.Command("SaveAction"));
+                Assert.Equal(new[] { "G1" }, Stored("K1").OidCostingGroups);
 
                 Assert.True(shell.Command("NextAction"));
                 Assert.Equal(new[] { "SERV", "" }, new[] { grid.GetCellValueAsString(1, 0), grid.GetCellValueAsString(1, 1) });
