@@ -373,6 +373,7 @@ namespace VFixedAsset {
 			}
 			StatusComboBoxChange(col, selection);
 			mFrame.DepreciationGrid.Refresh();
+			return;
 		} else if ( mFrame.DepreciationGrid.IsDeprStartRow(row)) {
 			// The order matters: the start date feeds the last depreciation date, processing date
 			// and residual life.
@@ -380,6 +381,7 @@ namespace VFixedAsset {
 			PresetLastDeprDate(col);
 			PresetProcessingDate(col);
 			SetResidualLife(col);
+			return;
 		} else if ( mFrame.DepreciationGrid.IsDeprMethodRow(row)) {
 			mDeprMethodPercent[col] = false;
 			mDeprMethodPerformance[col] = false;

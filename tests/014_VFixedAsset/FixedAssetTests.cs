@@ -821,6 +821,10 @@ namespace Tests
                 Assert.True(shell.Command("DetailAction"));
                 VAssetaccountingComponents.DepreciationGrid grid = form.VFixedAssetDetailFrame1_0.DepreciationGrid;
                 Assert.Equal("LIN", grid.GetDeprMethod(0));
+                // A status and a start rule chosen set their dates and end there.
+                ChooseInCell(grid, 0, (int)VAssetaccountingComponents.DepreciationGrid.Row.Status, "Inactive");
+                ChooseInCell(grid, 0, (int)VAssetaccountingComponents.DepreciationGrid.Row.DeprStart, "Start of next month");
+                Assert.Equal(new DateTime(DateTime.Today.Year, 3, 1), grid.GetDateDeprStart(0));
                 ChooseInCell(grid, 0, (int)VAssetaccountingComponents.DepreciationGrid.Row.DeprMethod, "DEG");
                 Assert.Equal("DEG", grid.GetDeprMethod(0));
                 // A declining method multiplies the straight-line rate (5 years: 20 %) by its factor 2.
@@ -830,6 +834,8 @@ namespace Tests
                 FixedAssetGroupArea area = FixedAsset.GetFixedAsset(asset.ObjectID).FixedAssetData.FixedAssetAreasList[0].FixedAssetGroupArea;
                 Assert.Equal("DEG", area.DepreciationMethodOid);
                 Assert.Equal(40m, area.DepreciationPercent);
+                Assert.Equal(DepreciationStartEnum.NextMonthStart, area.DepreciationStart);
+                Assert.Equal(StatusEnum.INACTIVE, area.Status);
                 // A typed useful life is a change that Save stores.
                 FixedAssetTransactionTests.Edit(grid, 0, (int)VAssetaccountingComponents.DepreciationGrid.Row.LifeYears, "10");
                 Assert.True(shell.Command("SaveAction"));
