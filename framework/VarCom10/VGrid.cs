@@ -833,6 +833,18 @@ namespace VarCom10
         }
 
         /// <summary>
+        /// Return and Tab take an item chosen in the combo editor into the cell first, as a click
+        /// on it does (Mono's combo reports no choice made with the keys).
+        /// </summary>
+        protected override bool ProcessDialogKey(Keys keyData)
+        {
+            Keys key = keyData & Keys.KeyCode;
+            if (ComboEditor != null && (key == Keys.Return || key == Keys.Tab) && mComboEditor.Text != GetCellValueAsString(mComboCell.X, mComboCell.Y))
+                HideInplaceEdit();
+            return base.ProcessDialogKey(keyData);
+        }
+
+        /// <summary>
         /// Asks OnCellChanging and OnRowChanging before the current cell moves (not while the grid
         /// or a control around it is disposed); the value being typed is taken into the cell
         /// first, so they see it.

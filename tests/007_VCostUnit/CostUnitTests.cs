@@ -422,14 +422,21 @@ namespace Tests
         }
 
         /// <summary>
-        /// Chooses item index of the group combo in the row of the group grid.
+        /// Chooses item index of the group combo in the row of the group grid (keys: with the
+        /// arrow keys, which Mono's combo does not report, then Return).
         /// </summary>
-        private static void ChooseGroup(VGrid grid, int row, int index)
+        private static void ChooseGroup(VGrid grid, int row, int index, bool keys = false)
         {
             grid.CurrentCell = grid.Rows[row].Cells[1];
             grid.BeginEdit(false);
             Assert.NotNull(grid.ComboEditor);
-            grid.CommitComboEditor(index);
+            if (!keys)
+                grid.CommitComboEditor(index);
+            else
+            {
+                grid.ComboEditor.SelectedIndex = index;
+                typeof(Control).GetMethod("ProcessDialogKey", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(grid.ComboEditor, new object[] { Keys.Return });
+            }
         }
 
         [Fact]
@@ -449,8 +456,8 @@ namespace Tests
                 Assert.Null(grid.ComboEditor);
 
                 Shell.Click(frame.LoadGroupsButton);
-                ChooseGroup(grid, 0, 1);
-                ChooseGroup(grid, 1, 1);
+                ChooseGroup(grid, 0, 1, true);
+                ChooseGroup(grid, 1, 1, true);
                 Assert.True(form.GetDocumentController().IsSaveable());
                 Assert.True(shell.Command("SaveAction"));
                 Assert.Equal(new[] { "G1", "G3" }, Stored("K1").OidCostingGroups);
