@@ -741,8 +741,10 @@ namespace VarCom10
             if (OnCellValidate == null || !IsCurrentCellInEditMode)
                 return;
             string value = Convert.ToString(e.FormattedValue);
-            // A cell that is only left (the current cell moves) has nothing to validate.
-            if (value == Convert.ToString(Rows[e.RowIndex].Cells[e.ColumnIndex].FormattedValue))
+            // A cell that is only left (its editor shows what the cell shows) has nothing to
+            // validate; Mono's e.FormattedValue is the parsed value (an empty date: 01/01/0001).
+            DataGridViewCell cell = Rows[e.RowIndex].Cells[e.ColumnIndex];
+            if (Convert.ToString(cell.EditedFormattedValue) == Convert.ToString(cell.FormattedValue))
                 return;
             bool valid = true;
             mValidating = true;
