@@ -476,7 +476,8 @@ namespace VarCom10
         /// <summary>
         /// Takes item itemIndex of the combo editor (or its typed text) into the cell, then reports
         /// it (OnComboChange sees the cell holding it and may change the value) and, where the cell
-        /// changed, CurrentCellDirtyStateChanged, as .NET's combo cell does; the editor closes.
+        /// changed, CurrentCellDirtyStateChanged, as .NET's combo cell does; the editor closes. A
+        /// value left as it was is no change and is not reported.
         /// </summary>
         public void CommitComboEditor(int itemIndex)
         {
@@ -487,6 +488,8 @@ namespace VarCom10
             string value = itemIndex >= 0 && itemIndex < mComboEditor.Items.Count ? mComboEditor.Items[itemIndex].ToString() : mComboEditor.Text;
             mComboEditor.Visible = false;
             string before = GetCellValueAsString(col, row);
+            if (value == before)
+                return;
             SetCellValue(col, row, value);
             string chosen = value;
             ComboChanged(col, row, itemIndex, ref value);

@@ -197,6 +197,9 @@ namespace Tests
                 Assert.True(shell.Command("BackAction"));
                 Assert.True(shell.Command("DetailAction"));
                 Assert.Equal("3000", frame.CodeVEdit.Text);
+                // A description only passed through is no change.
+                FixedAssetTransactionTests.Edit(frame.DescriptionGrid, 1, 0, frame.DescriptionGrid.GetCellValueAsString(1, 0));
+                Assert.False(form.GetActionState("SaveAction"));
                 shell.Answers.Enqueue(DialogResult.Yes);
                 Assert.True(shell.Command("DeleteAction"));
                 Assert.Null(Stored("3000"));

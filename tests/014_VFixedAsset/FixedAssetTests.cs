@@ -842,8 +842,9 @@ namespace Tests
                 Assert.True(shell.Command("ReloadAction"));
                 Assert.Equal(10, grid.GetLifeYears(0));
                 Assert.Equal(0, grid.GetLifeMonths(0));
-                // An empty date cell left untyped is no edit.
+                // An empty date cell left untyped and a method left as it was are no edit.
                 FixedAssetTransactionTests.Edit(grid, 0, (int)VAssetaccountingComponents.DepreciationGrid.Row.DateLastDepr, "");
+                ChooseInCell(grid, 0, (int)VAssetaccountingComponents.DepreciationGrid.Row.DeprMethod, "DEG");
                 Assert.False(form.GetActionState("SaveAction"));
             }
         }
