@@ -476,7 +476,8 @@ namespace VarCom10
         /// <summary>
         /// Takes item itemIndex of the combo editor (or its typed text) into the cell, then reports
         /// it (OnComboChange sees the cell holding it and may change the value) and, where the cell
-        /// changed, CurrentCellDirtyStateChanged, as .NET's combo cell does; the editor closes.
+        /// changed, CurrentCellDirtyStateChanged, as .NET's combo cell does; the editor closes. A
+        /// value left as it was is no change and is not reported.
         /// </summary>
         public void CommitComboEditor(int itemIndex)
         {
@@ -487,6 +488,8 @@ namespace VarCom10
             string value = itemIndex >= 0 && itemIndex < mComboEditor.Items.Count ? mComboEditor.Items[itemIndex].ToString() : mComboEditor.Text;
             mComboEditor.Visible = false;
             string before = GetCellValueAsString(col, row);
+            if (value == before)
+                return;
             SetCellValue(col, row, value);
             string chosen = value;
             ComboChanged(col, row, itemIndex, ref value);
@@ -741,8 +744,10 @@ namespace VarCom10
             if (OnCellValidate == null || !IsCurrentCellInEditMode)
                 return;
             string value = Convert.ToString(e.FormattedValue);
-            // A cell that is only left (the current cell moves) has nothing to validate.
-            if (value == Convert.ToString(Rows[e.RowIndex].Cells[e.ColumnIndex].FormattedValue))
+            // A cell that is only left (its editor shows what the cell shows) has nothing to
+            // validate; Mono's e.FormattedValue is the parsed value (an empty date: 01/01/0001).
+            DataGridViewCell cell = Rows[e.RowIndex].Cells[e.ColumnIndex];
+            if (Convert.ToString(cell.EditedFormattedValue) == Convert.ToString(cell.FormattedValue))
                 return;
             bool valid = true;
             mValidating = true;
