@@ -53,6 +53,10 @@ namespace VarCom10
         {
             mLoaded = true;
             mBos = GetBos() ?? new List<T>();
+            // the rows of the objects fetched start empty (no values or ticks of earlier ones)
+            if (mGrid != null)
+                using (new Guard(mDocumentController))
+                    mGrid.RowsCount = 0;
             FillGrid();
             SelectionChanged();
         }

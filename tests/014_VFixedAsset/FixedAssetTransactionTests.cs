@@ -216,6 +216,7 @@ namespace Tests
                 Shell.Choose(frame.FinancialYearComboBox, frame.FinancialYearComboBox.Items.IndexOf(year.ToString()));
                 Assert.True(shell.Command("ReloadAction"));
                 Assert.Equal(new[] { "B", "C" }, Column(frame.Grid, 4));
+                Assert.Equal(new[] { year.ToString(), "" }, Column(frame.Grid, 1));
                 Shell.Choose(frame.ToPeriodComboBox, 2);
                 Assert.True(shell.Command("ReloadAction"));
                 Assert.Equal(new[] { "B" }, Column(frame.Grid, 4));
