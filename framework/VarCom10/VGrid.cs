@@ -292,6 +292,8 @@ namespace VarCom10
             object value = GetCellValue(col, row);
             if (value is int)
                 return (int)value;
+            if (value is decimal)
+                return (int)(decimal)value;
             int number;
             return value != null && int.TryParse(value.ToString(), NumberStyles.Integer, CultureInfo.CurrentCulture, out number) ? number : 0;
         }
@@ -754,7 +756,9 @@ namespace VarCom10
             {
                 mValidating = false;
             }
-            if (!valid)
+            // A handler that moved the current cell has ended the edit: going on, Mono would write
+            // the typed text into the cell now current.
+            if (!valid || CurrentCellAddress != new Point(e.ColumnIndex, e.RowIndex))
                 e.Cancel = true;
             else if (IsCurrentCellInEditMode)
                 mValidatedValue = value;

@@ -179,6 +179,12 @@ namespace Tests
             {
                 FixedAsset group = AssetData.Setup(shell);
                 AssetData.Asset(group, "M-001", new DateTime(DateTime.Today.Year, 2, 10), 6000m);
+                foreach (string code in new[] { "CC1", "CC2" })
+                {
+                    BasicCostingWrapper.CostCentreBase cc = new BasicCostingWrapper.CostCentreBase { OidCompany = shell.Company.ObjectID, FromDate = DateTime.Today.AddYears(-1) };
+                    cc.Code = code;
+                    cc.Commit();
+                }
                 TVFixedAssetForm form = Open(shell);
                 SelectGroup(form, "MACH");
                 Assert.True(shell.Command("DetailAction"));
@@ -189,11 +195,26 @@ namespace Tests
                 Assert.Empty(shell.Messages);
                 detail.ShortNameEdit.Text = "Lathe";
                 detail.SerialNumberEdit.Text = "SN-77";
+                // A code typed into a new cost-centre row takes it; the share cell follows.
+                VGrid grid = detail.CostCentreGrid;
+                for (int row = 0; row < 2; row++)
+                {
+                    Assert.True(detail.AddCostCentreAction.DoExecute());
+                    Assert.True(grid.IsCurrentCellInEditMode || grid.BeginEdit(true));
+                    grid.EditingControl.Text = "CC" + (row + 1);
+                    grid.EndEdit();
+                    Assert.Equal("0", grid.GetCellValueAsString(2, row));
+                    FixedAssetTransactionTests.Edit(grid, 2, row, (60 - 20 * row).ToString());
+                }
                 Assert.True(shell.Command("SaveAction"));
                 Assert.Empty(shell.Messages);
                 FixedAsset stored = Stored("M-001");
                 Assert.Equal("Lathe", stored.LocalizedShortName);
                 Assert.Equal("SN-77", stored.FixedAssetShort.FixedAssetShortData.SerialNumber);
+                // Saved again, the shares shown from the store are kept.
+                detail.SerialNumberEdit.Text = "SN-78";
+                Assert.True(shell.Command("SaveAction"));
+                Assert.Equal(new[] { "CC1 60", "CC2 40" }, Stored("M-001").FixedAssetData.CostCentres.Select(c => c.CostCentre.Code + " " + (int)c.Share));
             }
         }
     
