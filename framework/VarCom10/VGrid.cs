@@ -242,8 +242,8 @@ namespace VarCom10
 
 
         /// <summary>
-        /// Sets the cell's value; the cell being edited shows it in its editor too, so that
-        /// leaving the cell keeps it.
+        /// Sets the cell's value; the cell being edited shows it in its editor (or its combo
+        /// editor) too, so that leaving the cell keeps it.
         /// </summary>
         public void SetCellValue(int col, int row, object value)
         {
@@ -251,6 +251,12 @@ namespace VarCom10
                 Rows[row].Cells[col].Value = value;
             if (CurrentCellAddress == new Point(col, row))
                 RefreshEdit();
+            if (mComboCell == new Point(col, row))
+            {
+                mComboEditor.SelectedIndex = mComboEditor.Items.IndexOf(GetCellValueAsString(col, row));
+                if (mComboEditor.DropDownStyle == ComboBoxStyle.DropDown)
+                    mComboEditor.Text = GetCellValueAsString(col, row);
+            }
         }
 
         /// <summary>
@@ -265,6 +271,9 @@ namespace VarCom10
 
         public object GetCellValue(int col, int row)
         {
+            // While its validation runs, the cell being edited holds the text typed into it.
+            if (mValidating && IsCurrentCellInEditMode && CurrentCellAddress == new Point(col, row))
+                return EditingControl.Text;
             if (IsRowIndexValid(row) && IsColumnIndexValid(col))
                 return Rows[row].Cells[col].Value;
             return null;

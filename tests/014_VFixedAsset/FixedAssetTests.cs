@@ -185,6 +185,8 @@ namespace Tests
                     cc.Code = code;
                     cc.Commit();
                 }
+                new Insurance { CompanyOid = shell.Company.ObjectID, Code = "FIRE", Version = InsuranceVersionEnum.IVE_AmountInPercents }.Commit();
+                new IndexSeries { CompanyOid = shell.Company.ObjectID, Code = "BUILD", BaseForCalc = IndexBaseCalcEnum.IBCE_ReplacementValueTimesCoefficient, Values = { { 2020, 100m }, { 2024, 118.4m } } }.Commit();
                 TVFixedAssetForm form = Open(shell);
                 SelectGroup(form, "MACH");
                 Assert.True(shell.Command("DetailAction"));
@@ -206,15 +208,35 @@ namespace Tests
                     Assert.Equal("0", grid.GetCellValueAsString(2, row));
                     FixedAssetTransactionTests.Edit(grid, 2, row, (60 - 20 * row).ToString());
                 }
+                // A percent insurance raises its base value by the index from the base year to today.
+                grid = detail.InsuranceGrid;
+                Assert.True(detail.AddInsuranceAction.DoExecute());
+                foreach (string text in new[] { "FIRE", "BUILD" })
+                {
+                    grid.CurrentCell = grid.Rows[0].Cells[text == "FIRE" ? 0 : 2];
+                    grid.BeginEdit(false);
+                    grid.CommitComboEditor(grid.ComboEditor.Items.IndexOf(text));
+                }
+                FixedAssetTransactionTests.Tick(grid, 6, 0);
+                FixedAssetTransactionTests.Edit(grid, 5, 0, "25000");
+                FixedAssetTransactionTests.Edit(grid, 3, 0, "2020");
+                Assert.Equal(29600m, grid.GetCellValueAsFixed(8, 0).ToDecimal());
                 Assert.True(shell.Command("SaveAction"));
                 Assert.Empty(shell.Messages);
                 FixedAsset stored = Stored("M-001");
                 Assert.Equal("Lathe", stored.LocalizedShortName);
                 Assert.Equal("SN-77", stored.FixedAssetShort.FixedAssetShortData.SerialNumber);
+                Assert.Equal(29600m, stored.FixedAssetData.FixedAssetCommona.FAInsurances.Single().InsuranceValue);
                 // Saved again, the shares shown from the store are kept.
                 detail.SerialNumberEdit.Text = "SN-78";
                 Assert.True(shell.Command("SaveAction"));
                 Assert.Equal(new[] { "CC1 60", "CC2 40" }, Stored("M-001").FixedAssetData.CostCentres.Select(c => c.CostCentre.Code + " " + (int)c.Share));
+                // Reloaded while the insurance's combo is open, the combo shows the stored insurance.
+                ((TabControl)detail.InsuranceTabSheet.Parent).SelectedTab = detail.InsuranceTabSheet;
+                grid.Focus();
+                grid.CurrentCell = grid.Rows[0].Cells[0];
+                Assert.True(shell.Command("ReloadAction"));
+                Assert.Equal("FIRE", grid.ComboEditor.Text);
             }
         }
     
