@@ -857,8 +857,8 @@ namespace VarCom10
         protected override bool ProcessDialogKey(Keys keyData)
         {
             Keys key = keyData & Keys.KeyCode;
-            if (ComboEditor != null && (key == Keys.Return || key == Keys.Tab) && mComboEditor.Text != GetCellValueAsString(mComboCell.X, mComboCell.Y))
-                HideInplaceEdit();
+            if (ComboEditor != null && (key == Keys.Return || key == Keys.Tab))
+                CommitComboEditor(mComboEditor.SelectedIndex);
             return base.ProcessDialogKey(keyData);
         }
 
