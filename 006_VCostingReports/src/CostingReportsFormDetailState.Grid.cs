@@ -50,8 +50,9 @@ namespace VCostingReports
                 mFrame.PositionGrid.RowsCount = System.Math.Max(1, mBos.Count);
                 for (int row = 0; row < mBos.Count; row++)
                     FillGridData(row);
-                if (mBos.Count == 0)
-                    mFrame.LanguageGrid.SetStrings(new LocalizedString());
+                // The texts of row 0, selected below: GridRowChanging loads none while the
+                // framework fills under its guard (after Save).
+                mFrame.LanguageGrid.SetStrings(mBos.Count == 0 ? new LocalizedString() : mBos[0].Row.FormRowShort.Descriptions);
             }
             if (mBos.Count > 0)
             {

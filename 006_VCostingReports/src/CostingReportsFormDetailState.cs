@@ -265,6 +265,10 @@ namespace VCostingReports
 			mBo.CostingReportFormShort = CostingReportForm;
 			
 			//- Retrieve the grid data
+			// An open editor's text, then the current row's texts (in the language grid until
+			// the row is left).
+			mFrame.PositionGrid.HideInplaceEdit();
+			GridRowChanging(mFrame.PositionGrid.GetSelectedRowIndex(), -1);
 			RetrieveGridData();
 			
 			// Assigns the same list instance that mBos refers to, after RetrieveGridData has

@@ -241,6 +241,19 @@ namespace Tests
                 Assert.Equal(new[] { 2, 3 }, rows[0].SummationRows.Select(r => r.RowForSummation.PosNr));
                 Assert.Equal(new[] { "4100", "4200" }, rows[1].Row.GetCostTypesForHierarchy(stored.CostTypeHierarchies[0], false).Select(c => c.Code));
                 Assert.Equal(new[] { "4000" }, rows[2].Row.GetCostTypesForHierarchy(null, true).Select(c => c.Code));
+
+                // levels chosen and saved row by row; a text typed and saved at once is stored
+                ChooseInCell(grid, 3, 2, "3");
+                Assert.True(shell.Command("SaveAction"));
+                ChooseInCell(grid, 3, 1, "3");
+                Assert.True(shell.Command("SaveAction"));
+                grid.CurrentCell = grid.Rows[1].Cells[1];
+                Assert.True(grid.IsCurrentCellInEditMode || grid.BeginEdit(false));
+                grid.EditingControl.Text = "Operating";
+                frame.NameEdit.Text = "Hierarchy";
+                Assert.True(shell.Command("SaveAction"));
+                rows = CostingReportForm.GetCostingReportForms(shell.Company.ObjectID).Single().ReportRows;
+                Assert.Equal(new[] { "TOTAL Total", "Operating", "PERS Personnel" }, rows.Select(r => r.Row.FormRowShort.LocalizedDescription));
             }
         }
 
