@@ -247,7 +247,8 @@ namespace VarCom10
         /// </summary>
         public void SetCellValue(int col, int row, object value)
         {
-            if (IsRowIndexValid(row) && IsColumnIndexValid(col))
+            // A value set again is no change (Mono reports it as one, .NET does not).
+            if (IsRowIndexValid(row) && IsColumnIndexValid(col) && !Equals(Rows[row].Cells[col].Value, value))
                 Rows[row].Cells[col].Value = value;
             if (CurrentCellAddress == new Point(col, row))
                 RefreshEdit();
@@ -752,14 +753,13 @@ namespace VarCom10
             if (mValidating)
                 return;
             mValidatedValue = null;
-            if (OnCellValidate == null || !IsCurrentCellInEditMode)
-                return;
-            string value = Convert.ToString(e.FormattedValue);
             // A cell that is only left (its editor shows what the cell shows) has nothing to
             // validate; Mono's e.FormattedValue is the parsed value (an empty date: 01/01/0001).
             DataGridViewCell cell = Rows[e.RowIndex].Cells[e.ColumnIndex];
-            if (Convert.ToString(cell.EditedFormattedValue) == Convert.ToString(cell.FormattedValue))
+            mLeftCell = IsCurrentCellInEditMode && Convert.ToString(cell.EditedFormattedValue) == Convert.ToString(cell.FormattedValue) ? cell : null;
+            if (OnCellValidate == null || !IsCurrentCellInEditMode || mLeftCell != null)
                 return;
+            string value = Convert.ToString(e.FormattedValue);
             bool valid = true;
             mValidating = true;
             try
@@ -779,9 +779,21 @@ namespace VarCom10
         }
 
         private bool mValidating;
+        private DataGridViewCell mLeftCell;
+
+        /// <summary>
+        /// Mono takes the editor's text into every cell left: a cell only left reports no change.
+        /// </summary>
+        protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
+        {
+            if (mLeftCell == null || mLeftCell.ColumnIndex != e.ColumnIndex || mLeftCell.RowIndex != e.RowIndex)
+                base.OnCellValueChanged(e);
+            mLeftCell = null;
+        }
 
         protected override void OnCellEndEdit(DataGridViewCellEventArgs e)
         {
+            mLeftCell = null;
             base.OnCellEndEdit(e);
             if (mValidatedValue != null && GetCellValueAsString(e.ColumnIndex, e.RowIndex) != mValidatedValue)
                 SetCellValue(e.ColumnIndex, e.RowIndex, mValidatedValue);

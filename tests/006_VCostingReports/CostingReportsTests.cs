@@ -242,12 +242,17 @@ namespace Tests
                 Assert.Equal(new[] { "4100", "4200" }, rows[1].Row.GetCostTypesForHierarchy(stored.CostTypeHierarchies[0], false).Select(c => c.Code));
                 Assert.Equal(new[] { "4000" }, rows[2].Row.GetCostTypesForHierarchy(null, true).Select(c => c.Code));
 
-                // levels chosen and saved row by row; a text typed and saved at once is stored
+                // levels chosen and saved row by row; cells and texts passed through are no edit;
+                // a text typed and saved at once is stored
                 ChooseInCell(grid, 3, 2, "3");
                 Assert.True(shell.Command("SaveAction"));
                 ChooseInCell(grid, 3, 1, "3");
                 Assert.True(shell.Command("SaveAction"));
+                grid.CurrentCell = grid.Rows[2].Cells[1];
+                Assert.True(grid.IsCurrentCellInEditMode || grid.BeginEdit(false));
                 grid.CurrentCell = grid.Rows[1].Cells[1];
+                ((CostingReportsFormDetailState)Current(form)).DummyEditChange();
+                Assert.False(form.GetActionState("SaveAction"));
                 Assert.True(grid.IsCurrentCellInEditMode || grid.BeginEdit(false));
                 grid.EditingControl.Text = "Operating";
                 frame.NameEdit.Text = "Hierarchy";
