@@ -111,28 +111,13 @@ namespace VarCom10
             }
         }
 
-        /// <summary>
-        /// The text before the edit is taken into the cell: Mono commits the unchanged text of
-        /// every cell passed through, which is no change.
-        /// </summary>
-        protected override void OnCellValidating(DataGridViewCellValidatingEventArgs e)
-        {
-            mTextBeforeCommit = GetCellValueAsString(e.ColumnIndex, e.RowIndex);
-            base.OnCellValidating(e);
-        }
-
-        private string mTextBeforeCommit;
-
         protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
         {
+            bool onlyLeft = IsCellOnlyLeft(e);
             base.OnCellValueChanged(e);
-            string before = mTextBeforeCommit;
-            mTextBeforeCommit = null;
-            if (mSetting || e.ColumnIndex != 1 || e.RowIndex < 0 || e.RowIndex >= mLanguages.Count)
+            if (onlyLeft || mSetting || e.ColumnIndex != 1 || e.RowIndex < 0 || e.RowIndex >= mLanguages.Count)
                 return;
             string text = GetCellValueAsString(1, e.RowIndex);
-            if (text == before)
-                return;
             OnLanguageStringChange?.Invoke(this, mLanguages[e.RowIndex], ref text);
             if (e.RowIndex == CurrentLanguageRow() && mCurrentLanguageEdit != null)
             {

@@ -786,9 +786,14 @@ namespace VarCom10
         /// </summary>
         protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
         {
-            if (mLeftCell == null || mLeftCell.ColumnIndex != e.ColumnIndex || mLeftCell.RowIndex != e.RowIndex)
+            if (!IsCellOnlyLeft(e))
                 base.OnCellValueChanged(e);
             mLeftCell = null;
+        }
+
+        protected bool IsCellOnlyLeft(DataGridViewCellEventArgs e)
+        {
+            return mLeftCell != null && mLeftCell.ColumnIndex == e.ColumnIndex && mLeftCell.RowIndex == e.RowIndex;
         }
 
         protected override void OnCellEndEdit(DataGridViewCellEventArgs e)
