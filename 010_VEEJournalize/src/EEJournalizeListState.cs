@@ -458,6 +458,17 @@ namespace VEEJournalize
     }
 
     /// <summary>
+    /// The ticks are no edits of the row's employee: the row the user selects is only made the
+    /// selected one, no row is filled again, so every tick stays (and mChanged, as in SetSelected).
+    /// </summary>
+    public override bool GridSetSelected(int pos)
+    {
+      mPos = pos;
+      SelectionChanged();
+      return true;
+    }
+
+    /// <summary>
     /// mChanged is kept across base.SetSelected, so moving the row cursor never changes whether
     /// saving is offered.
     /// </summary>

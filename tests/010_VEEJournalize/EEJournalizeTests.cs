@@ -93,10 +93,11 @@ namespace Tests.P010
         }
 
         /// <summary>
-        /// The user clicks the tick of the employee's row.
+        /// The user clicks the tick of the employee's row (which becomes the current row).
         /// </summary>
         private static void Tick(VGrid grid, int pnr)
         {
+            grid.CurrentCell = grid.Rows[Row(grid, pnr)].Cells[SEL];
             typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(grid, new object[] { new DataGridViewCellEventArgs(SEL, Row(grid, pnr)) });
             Application.DoEvents();
