@@ -91,6 +91,32 @@ namespace VWE.Framework.Base.Controls
             base.OnCellBeginEdit(e);
         }
 
+        private DataGridViewCell mLeftCell;
+
+        /// <summary>
+        /// Mono takes the editor's text into every cell left: a cell only left (its editor shows
+        /// what the cell shows) reports no change.
+        /// </summary>
+        protected override void OnCellValidating(DataGridViewCellValidatingEventArgs e)
+        {
+            base.OnCellValidating(e);
+            DataGridViewCell cell = Rows[e.RowIndex].Cells[e.ColumnIndex];
+            mLeftCell = IsCurrentCellInEditMode && Convert.ToString(cell.EditedFormattedValue) == Convert.ToString(cell.FormattedValue) ? cell : null;
+        }
+
+        protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
+        {
+            if (mLeftCell == null || mLeftCell.ColumnIndex != e.ColumnIndex || mLeftCell.RowIndex != e.RowIndex)
+                base.OnCellValueChanged(e);
+            mLeftCell = null;
+        }
+
+        protected override void OnCellEndEdit(DataGridViewCellEventArgs e)
+        {
+            mLeftCell = null;
+            base.OnCellEndEdit(e);
+        }
+
         /// <summary>
         /// An emptied cell of a number or date property takes the type's empty value (0, the
         /// empty date).

@@ -140,6 +140,10 @@ namespace Tests
                 led.Commit();
                 TVCostCentreBaseForm form = Open(shell);
                 DataGridView grid = form.VCostCentreBaseListFrame1.Grid;
+                // a short name only passed through is no edit; a typed one is stored
+                Assert.True(CanEdit(grid, 0, 1));
+                grid.CurrentCell = grid.Rows[0].Cells[6];
+                Assert.False(form.GetActionState("SaveAction"));
                 Assert.True(CanEdit(grid, 0, 1));
                 grid.EditingControl.Text = "Renamed";
                 grid.NotifyCurrentCellDirty(true);
