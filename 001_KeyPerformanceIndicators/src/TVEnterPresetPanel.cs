@@ -152,6 +152,7 @@ namespace KeyPerformanceIndicators
 			// The currency index is the preset's currency enum value itself. The currency list
 			// must keep the enum's order, with the base currency first.
 			this.CurrencyComboBox.SelectedIndex = (int)preset.GetCurrency();
+			this.CurrencyComboBoxChange(this.CurrencyComboBox, new EventArgs());
 
 			if(!string.IsNullOrEmpty(preset.GetOidBudget())) {
 				this.BudgetComboBox.SelectedIndex = this.mBudgetShortStringList.GetIndexByOid(preset.GetOidBudget());
