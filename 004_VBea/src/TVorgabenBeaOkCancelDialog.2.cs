@@ -20,6 +20,7 @@ namespace VBea
 			if(type == TypeOfBeaRecordEnum.DSNE)
 			{
 				if(mPresetDsne == null) SetPresetDsne();
+				if(mPresetDsne == null) return;
 				PresetDsne presetDsne = null;
 				GetPresetDsne(ref presetDsne);
 				mBeaAdvice = new BeaAdvice(type, null, presetDsne);

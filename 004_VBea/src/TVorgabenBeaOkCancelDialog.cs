@@ -339,10 +339,18 @@ namespace VBea
 		//DSNE
 		public void SetPresetDsne()
 		{
-			// Unlike SetPreset, exceptions here are not caught and reach the tab change handler.
+			// As in SetPreset, a VException is shown to the user and leaves the fields untouched.
 			// Only the date is taken from the loaded defaults; contacts and the home-work flag
 			// keep their current values.
-			mPresetDsne = new PresetDsne(Bea.GetPresetDsne(mController.GetCurrentCompany().ObjectID, mOidEmployee));
+			try
+			{
+				mPresetDsne = new PresetDsne(Bea.GetPresetDsne(mController.GetCurrentCompany().ObjectID, mOidEmployee));
+			}
+			catch(VException e)
+			{
+				mController.ShowException(e);
+				return;
+			}
 			SetGueltigFuerDsne(mPresetDsne.GetGueltigFuer());
 		}
 		/// <summary>
