@@ -1509,9 +1509,8 @@ namespace VCostingReports
 
 					// Removes the selected hierarchy and its position-grid column. The new one is
 					// inserted at the same list index and gets a column at that index + 15.
-					RemoveHierarchy();
-
 					row = mFrame.HierarchyGrid.GetSelectedRowIndex();
+					RemoveHierarchy();
 					newHierarchy = new CostingHierarchy();
 
 					newHierarchy = new CostingHierarchy(Hierarchy);
