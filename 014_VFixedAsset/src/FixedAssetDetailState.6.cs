@@ -265,8 +265,7 @@ namespace VFixedAsset {
 		} else if ( this.mFrame.DepreciationGrid.IsResUnitsRow(row)) {
 			resUnits = this.mFrame.DepreciationGrid.GetResUnits(col);
 			maxPerforms = this.mFrame.DepreciationGrid.GetPerformance(col);
-			// On residual units above the performance, the performance is raised to its own value,
-			// so the residual units themselves remain as entered.
+			// Residual units below zero or above the performance are rejected after the message.
 			if ( resUnits < (decimal) nil || resUnits > maxPerforms) {
 				// unable to accept beyond limit
 				sPerform = null;
@@ -278,6 +277,7 @@ namespace VFixedAsset {
 				erMsg= string.Format(this.mMessages.Strings[0], sPerform, sPerfMax);
 				VarCom10.TVMessageDialog.ShowMessage(erMsg);
 				this.mFrame.DepreciationGrid.SetPerformance(col, maxPerforms);
+				valid = false;
 			}
 		} else if ( this.mFrame.DepreciationGrid.IsResValueRow(row)) {
 			resValue = this.mFrame.DepreciationGrid.GetResValue(col);
