@@ -1000,6 +1000,7 @@ namespace VFixedAsset
       if (string.IsNullOrEmpty(value.Trim()))
       {
         mFrame.AnalysisCodeSplitGrid.SetCellValue(col, row, 1);
+        value = "1";
       }
 
       pendingInt = mFrame.AnalysisCodeSplitGrid.GetCellValueAsInt(col, row);
@@ -1010,6 +1011,7 @@ namespace VFixedAsset
         TVMessageDialog.ShowMessage(mMessages.Strings[5]);
 
         mFrame.AnalysisCodeSplitGrid.SetCellValue(col, row, 1);
+        value = "1";
       }
     }
 
