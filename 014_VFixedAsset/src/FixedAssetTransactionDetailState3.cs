@@ -233,7 +233,7 @@ public override void RetrieveData()
                // Quantity
                if (mTransactions[i].HasQuantityUnit)
                {
-                    decimal quantity = demoQuantity;
+                    decimal quantity = (decimal) mSplits[1].Quantity;
                     mTransactions[i].Quantity = quantity;
                }
           }
@@ -500,7 +500,7 @@ public void SearchGroup(BooleanType mustShow, int row)
                          }
 
                          // Set group in child rows
-                         for (int i = row; i < (row + GetRowCount(row)); i++)
+                         for (int i = row; i <= (row + GetRowCount(row)); i++)
                          {
                               if (mSplits[row].HasAssetAccount)
                               {
@@ -1481,7 +1481,7 @@ public void SplitGridCellValidate(int col, int row, ref string value, ref Boolea
                     {
                          decimal demoQuantity4 = demoQuantity2;
                          amount = amount * demoQuantity4;
-                         grid.SetCellValue(col, row, amount);
+                         grid.SetCellValue(col, _row, amount);
                     }
 
                     using (helper = new VFixed(tempAmount))
@@ -1523,7 +1523,7 @@ public void SplitGridCellValidate(int col, int row, ref string value, ref Boolea
                {
                     decimal demoQuantity5 = demoQuantity2;
                     rowQuantity = rowQuantity * demoQuantity5;
-                    grid.SetCellValue(col, row, rowQuantity);
+                    grid.SetCellValue(col, _row, rowQuantity);
                }
 
                quantity += rowQuantity;
@@ -2224,9 +2224,18 @@ private void SetPartialQuantity(int row)
 
      decimal partQuantityValue = grid.GetCellValueAsFixed(11, row).ToDecimal();
 
-     // CountQuantityRows counts quantity rows in the whole grid, not only under this head. It also
-     // sets mLastQuantityRow, which the remainder step below relies on.
-     childsCount = CountQuantityRows();
+     // Only the quantity rows under this head are counted. mLastQuantityRow is set to the last of
+     // them, which the remainder step below relies on.
+     childsCount = 0;
+     mLastQuantityRow = 0;
+     for (int r = row + 1; r < grid.GetRowCount() && !IsHeadRow(r); r++)
+     {
+          if (IsQuantityRow(r))
+          {
+               childsCount++;
+               mLastQuantityRow = r;
+          }
+     }
      // With no quantity rows the share stays 0. The last-row branch below then assigns whatever
      // quantity is left.
      if (childsCount > 0)
