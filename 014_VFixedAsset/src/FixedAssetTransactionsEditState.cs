@@ -652,10 +652,11 @@ namespace VFixedAsset
 				}
 
 				// NetBookValueBeginFY was assigned from the begin-FY field just above and is
-				// overwritten here by the new residual value field, so the residual value field is
-				// the one that is saved.
+				// overwritten here by the new residual value field only when that field is
+				// editable.
 				decimal resvalue = mFrame.NewResidualValueField.GetDecimal();
-				mTa.NetBookValueBeginFY = resvalue;
+				if (mFrame.NewResidualValueField.Enabled)
+					mTa.NetBookValueBeginFY = resvalue;
 				mTa.BasedOnExternalAudit = mFrame.ExternalAuditCheckBox.Checked;
 				mTa.Note = mFrame.NoteMemo.Text;
 				mTa.AnalysisCodesObj = mStateHelper.GetAnalysisCodes(mFrame.AnalysisCodesGrid);
