@@ -753,8 +753,8 @@ namespace VFixedAsset{
 				}
 				this.mCalculationMethodStringList = null;
 				// With no area or no asset data, the unfiltered list is used. Otherwise methods
-				// are filtered by asset type and area. If building the list fails, the field stays
-				// null.
+				// are filtered by asset type and area. If building the filtered list fails, the
+				// unfiltered list is used.
 				if (this.mFrame.DepreciationAreaComboBox.SelectedIndex == -1 || !this.mBo.FixedAssetShort.HasFixedAssetShortData)
 				{
 					this.mCalculationMethodStringList = new VAssetAccountingStringLists.CalculationMethodStringList(true);
@@ -770,6 +770,7 @@ namespace VFixedAsset{
 					catch (VException ex)
 					{
 						this.GeneralExceptionHandler(ex);
+						this.mCalculationMethodStringList = new VAssetAccountingStringLists.CalculationMethodStringList(true);
 					}
 					result = this.mCalculationMethodStringList;
 				}
