@@ -55,7 +55,7 @@ namespace VFixedAsset
                     {
                         mFrame.Refresh();
                         // The previous list is released before loading; if loading throws,
-                        // ShowAllDocuments below runs on whatever mDocuments then holds.
+                        // an empty list is shown instead.
                         NetHelpers.delVec<FixedAssetAttachment>(ref mDocuments);
                         mDocuments = FixedAssetAttachment.GetFixedAssetAttachments(mBo.ObjectID, AttachmentEnum.Document);
                     }
@@ -63,6 +63,7 @@ namespace VFixedAsset
                 catch (VException ex)
                 {
                     GeneralExceptionHandler(ex);
+                    mDocuments = new List<FixedAssetAttachment>();
                 }
                 ShowAllDocuments();
                 UpdateActions();
