@@ -183,11 +183,11 @@ namespace VFixedAsset
         try
         {
           // The default frame size and the stored user settings are applied only the first time.
-          // The settings are read only when mShow is 1.
+          // The settings may set mShow to 1.
           if (mFixedAsset == null)
           {
             SetPictureFrameSize();
-            if (mShow == 1) GetSettings();
+            GetSettings();
             mAllPanelHeight = mFrame.AllPanel.Height;
           }
 
@@ -1776,7 +1776,10 @@ namespace VFixedAsset
     {
       int i;
       for (i = 0; i < mOuterPanels.Count; i++)
+      {
         mOuterPanels[i].Visible = false;
+        mOuterPanels[i].Dispose();
+      }
       (mOuterPanels as IDisposable)?.Dispose();
       mOuterPanels = new List<TVPanel>();
       (mInnerPanels as IDisposable)?.Dispose();
@@ -1788,7 +1791,10 @@ namespace VFixedAsset
       (mImages as IDisposable)?.Dispose();
       mImages = new List<PictureBox>();
       for (i = 0; i < mNamePanels.Count; i++)
+      {
         mNamePanels[i].Visible = false;
+        mNamePanels[i].Dispose();
+      }
       (mNamePanels as IDisposable)?.Dispose();
       mNamePanels = new List<TVLabel>();
     }
