@@ -186,6 +186,8 @@ namespace VFixedAsset
 
                 // Columns 5 to 9 show only the balance-sheet area of each sub-asset, taken at the
                 // index CheckCompany recorded for the main asset.
+                if (mColBalanceSheet >= 0 && mColBalanceSheet < fixedAssetAreasList.Count)
+                {
                 decimal totalAcqusitionValue = fixedAssetAreasList[mColBalanceSheet].AcqusitionValue;
                 mFrame.SubAssetGrid.SetCellValue(5, idx, totalAcqusitionValue);
 
@@ -200,6 +202,7 @@ namespace VFixedAsset
 
                 decimal netBookValue = fixedAssetAreasList[mColBalanceSheet].NetBookValue;
                 mFrame.SubAssetGrid.SetCellValue(9, idx, netBookValue);
+                }
 
                 // Each sub-asset's area list is released once its values are copied into the grid.
                 NetHelpers.delVec(ref fixedAssetAreasList);
@@ -464,6 +467,7 @@ namespace VFixedAsset
         mStateHelper.SetCompanyShort(company);
         fixedAssetAreasList = mBo.FixedAssetData.FixedAssetAreasList;
         num = fixedAssetAreasList.Count;
+        mColBalanceSheet = -1;
         tTntStringList = new TTntStringList();
         for (i = 0; i < num; i++)
         {
