@@ -92,7 +92,7 @@ public class TVFixedAssetRevaluationDetailFrame : ImageListUserControl, ITransac
 
     public virtual VGrid GetAnalysisCodeGrid()
     {
-        VGrid grid = new VGrid();
+        VGrid grid = AnalysisCodesGrid;
         return grid;
     }
 
@@ -629,6 +629,7 @@ this.DepreciationPlan1});
         this.DepreciationAreaComboBox.Size = new System.Drawing.Size(145, 21);
         this.DepreciationAreaComboBox.TabIndex = 2;
         this.DepreciationAreaComboBox.VItems = null;
+        this.DepreciationAreaComboBox.SelectionChangeCommitted += new System.EventHandler(this.DepreciationAreaComboBoxChange);
         // 
         // AnalysisCodesTabSheet
         // 
