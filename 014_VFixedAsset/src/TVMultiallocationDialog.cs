@@ -213,8 +213,7 @@ namespace VFixedAsset
         fixedassettransaction = new FixedAssetTransaction();
         fixedassettransaction.TransactionDate = completeTransaction.TransactionDate;
 
-        // A date outside every financial year only shows a message; the transaction is still built
-        // with FinancialYear left unset and added to the result.
+        // A date outside every financial year shows a message and no transactions are returned.
         try
         {
           DateTime transactiondate = completeTransaction.TransactionDate;
@@ -222,6 +221,7 @@ namespace VFixedAsset
         } catch (VException)
         {
           TVMessageDialog.ShowMessage(mMessages.Strings[MSG_DATE_NOT_IN_FINANCIAL_YEAR]);
+          return null;
         }
     
         DateTime documentdate = completeTransaction.DocumentDate;
@@ -854,14 +854,24 @@ namespace VFixedAsset
     {
       // Appends to the list passed in by the caller; one MultiSelection per accounting
       // transaction, pairing it with its partial transactions.
+      List<MultiSelection> selections = new List<MultiSelection>();
+
       for (int counter = 0; counter < mFATransactions.Count; counter++)
       {
         MultiSelection multiselection = new MultiSelection();
         multiselection.AccTransaction = mFATransactions[counter];
         multiselection.Transactions = CreatePartialTransactions(mFATransactions[counter]);
 
-        mMultiSelections.Add(multiselection);
+        if (multiselection.Transactions == null)
+        {
+          DialogResult = DialogResult.None;
+          return;
+        }
+
+        selections.Add(multiselection);
       }
+
+      mMultiSelections.AddRange(selections);
     }
   }
 }
