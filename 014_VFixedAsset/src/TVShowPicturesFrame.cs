@@ -1800,9 +1800,9 @@ public class TVShowPicturesFrame: VarCom10.ImageListUserControl{
 		System.Windows.Forms.DataGridViewCellEventArgs e
 	){
 
-		// Row 0 is skipped as well as negative indexes, so a click on the first grid row never
-		// reaches the state object; the index is converted to a data row before it is handed on.
-		if (mState != null && e.RowIndex > 0)
+		// Negative indexes (header clicks) are skipped, so only clicks on real grid rows reach the
+		// state object; the index is converted to a data row before it is handed on.
+		if (mState != null && e.RowIndex >= 0)
 		{
 			// The optimal size is worked out for the clicked row before the row is shown, so the
 			// display call can use that size.
