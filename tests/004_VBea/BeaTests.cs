@@ -404,6 +404,27 @@ namespace Tests.P004
         }
 
         [Fact]
+        public void DsneDefaultsThatCannotBeLoadedAreShownAndNothingIsCreated()
+        {
+            using (Shell shell = new Shell())
+            {
+                Employee berger = Hire(shell.Company, 1001, "Berger");
+                TVBeaForm form = Open(shell);
+                SetUpTab(shell, form);
+                Tick(form, 0);
+                DataStore.Current.Delete(berger);
+                WithDialog(d =>
+                {
+                    Shell.Choose(Field<TVComboBox>(d, "TypeOfBeaRecordVComboBox"), 1);
+                    Page(d, 2);
+                    d.OkButton.PerformClick();
+                }, () => form.BeaListFrame1.CreateBeaButton.PerformClick());
+                Assert.Contains(shell.Messages, m => m.Contains("wurde nicht gefunden"));
+                Assert.Empty(DataStore.Current.Select<BeaAccount>());
+            }
+        }
+
+        [Fact]
         public void AnEmptyPeriodDateIsRefusedWithTheNoDateMessage()
         {
             using (Shell shell = new Shell())
