@@ -270,6 +270,27 @@ namespace Tests
         }
 
         [Fact]
+        public void BudgetListFollowsTheCurrencyOfThePreset()
+        {
+            using (Shell shell = new Shell())
+            {
+                Ledger(shell);
+                AccountingBudgetShort eur = DataStore.Current.Select<AccountingBudgetShort>().Single();
+                AccountingBudgetShort usd = new AccountingBudgetShort { CompanyOid = eur.CompanyOid, FinancialYearOid = eur.FinancialYearOid, CurrencyOid = DataStore.Current.Select<VCurrency>().Single(c => c.Code == "USD").ObjectID, Code = "B2", Name = "Budget USD", Active = true };
+                usd.Commit();
+                TVKeyPerformanceIndicatorsForm form = Open(shell);
+                TVKeyPerformanceIndicatorsListFrame frame = ListFrame(form);
+                AddKpi(shell, form);
+                Shell.Choose(Field<TVComboBox>(frame.tvEnterPresetPanel1, "CurrencyComboBox"), 1);
+                Assert.True(shell.Command("DetailAction"));
+                TVKeyPerformanceIndicatorsDetailFrame detail = Field<TVKeyPerformanceIndicatorsDetailFrame>(form, "VKeyPerformanceIndicatorsDetailFrame1");
+                AccountingBudgetShort budget = null;
+                detail.tvEnterPresetPanel1.GetBudget(ref budget);
+                Assert.Equal(usd.ObjectID, budget.ObjectID);
+            }
+        }
+
+        [Fact]
         public void DetailShowsPeriodsChartBandsAndVariables()
         {
             using (Shell shell = new Shell())
