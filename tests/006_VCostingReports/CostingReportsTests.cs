@@ -411,6 +411,32 @@ namespace Tests
         }
 
         [Fact]
+        public void ReplacedLastOfTwoHierarchiesKeepsItsPlace()
+        {
+            using (Shell shell = new Shell())
+            {
+                Costing(shell);
+                new CostingHierarchy { ObjectID = "KB", OidCompany = shell.Company.ObjectID, HierarchyType = HierarchyTypeEnum.CostTypes, Code = "KB" }.Commit();
+                new CostingHierarchy { ObjectID = "KC", OidCompany = shell.Company.ObjectID, HierarchyType = HierarchyTypeEnum.CostTypes, Code = "KC" }.Commit();
+                CostingReportForm scheme = Scheme(shell);
+                scheme.CostTypeHierarchies = new List<CostingHierarchy> { DataStore.Current.Get<CostingHierarchy>("KA"), DataStore.Current.Get<CostingHierarchy>("KB") };
+                scheme.Commit(shell.Company);
+                TVCostingReportsForm form = Open(shell);
+                form.ReportAction.DoExecute();
+                shell.Command("DetailAction");
+                TVCostingReportsFormDetailFrame frame = form.VCostingReportsFormDetailFrame1;
+
+                TVSelectListForm.Responder = (title, rows) => rows.FindIndex(r => r[0] == "KC");
+                frame.HierarchyGrid.CurrentCell = frame.HierarchyGrid.Rows[1].Cells[0];
+                shell.Answers.Enqueue(DialogResult.OK);
+                Assert.True(frame.ReplaceAction.DoExecute());
+                Assert.Equal("KC", frame.PositionGrid.Columns[16].HeaderText);
+                Assert.True(shell.Command("SaveAction"));
+                Assert.Equal(new[] { "KA", "KC" }, CostingReportForm.GetCostingReportForms(shell.Company.ObjectID).Single().CostTypeHierarchies.Select(h => h.Code));
+            }
+        }
+
+        [Fact]
         public void SchemeIsCopiedToAnotherCompanyWithItsCostTypes()
         {
             using (Shell shell = new Shell())
