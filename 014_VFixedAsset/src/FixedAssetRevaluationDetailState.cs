@@ -649,6 +649,7 @@ namespace VFixedAsset
 				}
 				catch (VException ex) {
 					GeneralExceptionHandler(ex);
+					mCalculationMethodStringList = new CalculationMethodStringList(true);
 				}
 				return mCalculationMethodStringList;
 			}
