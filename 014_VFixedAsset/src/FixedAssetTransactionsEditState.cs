@@ -1242,7 +1242,7 @@ namespace VFixedAsset
 				c = new VarCom10.VWaitCursor();
 
 				// The previous list is disposed before a new one is built; if building fails the
-				// field stays null and null is returned.
+				// unfiltered list is used.
 				if (mCalculationMethodStringList != null)
 				{
 					mCalculationMethodStringList.Dispose();
@@ -1263,6 +1263,7 @@ namespace VFixedAsset
 				catch (VException e)
 				{
 					GeneralExceptionHandler(e);
+					mCalculationMethodStringList = new VAssetAccountingStringLists.CalculationMethodStringList(true);
 				}
 
 				return mCalculationMethodStringList;
