@@ -701,5 +701,27 @@ namespace Tests
                 Assert.Empty(shell.Messages);
             }
         }
+
+        [Fact]
+        public void TheEditedNetBookValueAtTheBeginOfTheYearIsSaved()
+        {
+            using (Shell shell = new Shell())
+            {
+                FixedAsset group = AssetData.Setup(shell);
+                FixedAsset asset = AssetData.Asset(group, "M-001", new DateTime(DateTime.Today.Year, 2, 10), 0m);
+                Post(shell, asset, TransactionEnum.ExistingAddition, new DateTime(DateTime.Today.Year, 2, 10), 5000m, "OLD-1");
+                TVFixedAssetTransactionsForm form = OpenWith(shell, "M-001");
+                form.VFixedAssetTransactionsFrame1_2.Grid.SelectRow(0);
+                Assert.True(shell.Command("DetailAction"));
+                TVFixedAssetTransactionsEditFrame edit = form.VFixedAssetTransactionsEditFrame1;
+                edit.DepreciationNumberField.Text = "1000";
+                Shell.Leave(edit.DepreciationNumberField);
+                edit.NetBookValueBeginFYNumberField.Text = "4500";
+                Shell.Leave(edit.NetBookValueBeginFYNumberField);
+                Assert.True(shell.Command("SaveAction"));
+                Assert.Empty(shell.Messages);
+                Assert.Equal(4500m, FixedAssetTransaction.GetTransactionsOfAsset(asset.ObjectID).Single().NetBookValueBeginFY);
+            }
+        }
     }
 }
