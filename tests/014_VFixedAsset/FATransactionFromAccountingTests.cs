@@ -355,5 +355,49 @@ namespace Tests
                 Assert.Equal(new[] { "R-1" }, Column(frame.Grid, 6));
             }
         }
+
+        [Fact]
+        public void EachAssetOfASplitGetsItsOwnQuantity()
+        {
+            using (Shell shell = new Shell())
+            {
+                FixedAsset group = AssetData.Setup(shell);
+                BasicCostingWrapper.QuantityUnit piece = new BasicCostingWrapper.QuantityUnit { Code = "PC" };
+                piece.Commit();
+                List<FixedAsset> assets = new List<FixedAsset>();
+                foreach (string code in new[] { "M-001", "M-002" })
+                {
+                    FixedAsset asset = AssetData.Asset(group, code, new DateTime(DateTime.Today.Year, 1, 10), 0m);
+                    asset.FixedAssetData.FixedAssetCommona.QuantityUnit = piece;
+                    asset.Commit();
+                    assets.Add(asset);
+                }
+                FATransactionFromAccounting entry = Entry(shell, "R-1", 1, 3000m);
+                entry.QuantityUnit = piece;
+                entry.Quantity = entry.RemainingQuantity = 4m;
+                DataStore.Current.Commit(entry);
+                TVFATransactionFromAccountingForm form = Open(shell);
+                ClickRow(form.VFATransactionFromAccountingListFrame1.Grid, 0);
+                Assert.True(shell.Command("DetailAction"));
+                TVFixedAssetTransactionDetailFrame3 frame = form.VFixedAssetTransactionDetailFrame1_2;
+                Shell.Choose(frame.TransactionComboBox, frame.TransactionComboBox.Items.IndexOf("Partial addition split"));
+                VGrid split = frame.SplitGrid;
+                foreach (int row in new[] { 1, 2 })
+                {
+                    string code = "M-00" + row;
+                    TVSelectListForm.Responder = (title, rows) => rows.FindIndex(r => r[0] == code);
+                    split.Focus();
+                    split.CurrentCell = split.Rows[row].Cells[3];
+                    Assert.True(split.IsCurrentCellInEditMode || split.BeginEdit(true));
+                    typeof(DataGridView).GetMethod("OnCellDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(split, new object[] { new DataGridViewCellEventArgs(3, row) });
+                }
+                FixedAssetTransactionTests.Edit(split, 12, 1, "3");
+                FixedAssetTransactionTests.Edit(split, 12, 2, "1");
+                Assert.True(shell.Command("SaveAction"));
+                Assert.Empty(shell.Messages);
+                Assert.Equal(new[] { 3m, 1m }, assets.Select(a => FixedAssetTransaction.GetTransactionsOfAsset(a.ObjectID).Single().Quantity));
+            }
+        }
     }
 }
