@@ -147,6 +147,7 @@ namespace VFixedAsset
         catch (VException e)
         {
           GeneralExceptionHandler(e);
+          mPictures = new List<FixedAssetAttachment>();
         }
 
         ShowAllPictures();
