@@ -897,5 +897,43 @@ namespace Tests
                 Assert.False(form.GetActionState("SaveAction"));
             }
         }
+
+        [Fact]
+        public void SubAssetsAreListedWhenNoAreaBelongsToTheBalanceSheet()
+        {
+            using (Shell shell = new Shell())
+            {
+                FixedAsset group = AssetData.Setup(shell);
+                DepreciationArea area = DataStore.Current.Select<DepreciationArea>(a => a.ObjectID == "AREA1").Single();
+                area.BelongsToBalanceSheet = false;
+                area.Commit();
+                FixedAsset main = AssetData.Asset(group, "M-001", new DateTime(DateTime.Today.Year, 2, 10), 6000m);
+                FixedAsset sub = AssetData.Asset(group, "M-002", new DateTime(DateTime.Today.Year, 3, 10), 500m);
+                sub.FixedAssetShort.FixedAssetShortData.MainSubAsset = MainSubEnum.SUB;
+                sub.FixedAssetData.MainAsset = main.FixedAssetShort;
+                sub.Commit();
+                TVFixedAssetForm form = OpenOnAsset(shell, "MACH");
+                Assert.True(form.SubAssetsAction.DoExecute());
+                Assert.Equal("M-002", form.VSubAssetsFrame1.SubAssetGrid.GetCellValueAsString(0, 0));
+            }
+        }
+
+        [Fact]
+        public void PicturesOpenInTheOverviewStoredForTheUser()
+        {
+            using (Shell shell = new Shell())
+            {
+                FixedAsset group = AssetData.Setup(shell);
+                AssetData.Asset(group, "M-001", new DateTime(DateTime.Today.Year, 2, 10), 6000m);
+                Setting setting = new Setting();
+                setting.SetSection("Init");
+                setting.SetIdent("ShowAll");
+                setting.SetValue("1");
+                Setting.Save(new List<Setting> { setting }, Priravio.Instance().GetUserID(), "FixedAssetPictureSettings");
+                TVFixedAssetForm form = OpenOnAsset(shell, "MACH");
+                Assert.True(form.ShowPicturesAction.DoExecute());
+                Assert.False(Assert.IsType<ShowPicturesState>(Current(form)).IsPrintable());
+            }
+        }
     }
 }
