@@ -4833,6 +4833,7 @@ namespace VFixedAsset
                     {
                         error = error2;
                         this.GeneralExceptionHandler(error);
+                        this.mCalculationMethodStringList = new CalculationMethodStringList(true);
                     }
                 }
                 else
