@@ -1305,6 +1305,7 @@ namespace VFixedAsset {
 				} catch (BaseWrapper.VException e) {
 					BaseWrapper.VException invalidNumberTyped = e;
 					GeneralExceptionHandler(invalidNumberTyped);
+					mCalculationMethodStringList = new VAssetAccountingStringLists.CalculationMethodStringList(true);
 				}
 				return mCalculationMethodStringList;
 			}
