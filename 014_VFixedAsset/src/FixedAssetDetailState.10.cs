@@ -567,8 +567,8 @@ namespace VFixedAsset
     {
       VException baseException = null;
 
-      // Lists are built once per column and cached. After a failed build the entry stays null and
-      // null is returned, so callers that dereference it will throw.
+      // Lists are built once per column and cached. After a failed build the unfiltered list is
+      // used.
       if (mCalculationDeprMethodStringLists[col] == null)
       {
         try
@@ -582,6 +582,7 @@ namespace VFixedAsset
         {
           baseException = baseException_;
           GeneralExceptionHandler(baseException);
+          mCalculationDeprMethodStringLists[col] = new VAssetAccountingStringLists.CalculationMethodStringList(true);
         }
       }
       return mCalculationDeprMethodStringLists[col];
