@@ -182,6 +182,7 @@ namespace VFixedAsset {
 				errMsg = this.mMessages.Strings[1];
 				VarCom10.TVMessageDialog.ShowMessage(errMsg);
 				life = nil;
+				value = "0";
 			}
 			this.mFrame.DepreciationGrid.SetLifeYears(col, life);
 			// Years and months are checked together after either part changes.
@@ -192,6 +193,7 @@ namespace VFixedAsset {
 				errMsg = this.mMessages.Strings[1];
 				VarCom10.TVMessageDialog.ShowMessage(errMsg);
 				life = nil;
+				value = "0";
 			}
 			this.mFrame.DepreciationGrid.SetLifeMonths(col, life);
 			CheckUsefulLife(col);
@@ -230,6 +232,7 @@ namespace VFixedAsset {
 					mFrame.DepreciationGrid.SetFactorForShift(col, nil);
 				if ( mFrame.DepreciationGrid.IsInterestPercentRow(row))
 					mFrame.DepreciationGrid.SetInterestPercent(col, nil);
+				value = "0";
 			}
 		} else if ( this.mFrame.DepreciationGrid.IsPerformanceRow(row)) {
 			performanceValue = this.mFrame.DepreciationGrid.GetPerformance(col);
@@ -239,6 +242,7 @@ namespace VFixedAsset {
 				VarCom10.TVMessageDialog.ShowMessage(performance);
 				resUnits = (decimal) minResUnits;
 				this.mFrame.DepreciationGrid.SetPerformance(col, resUnits);
+				value = "1";
 			} else {
 				performanceVFixed = new VFixed(mPerfUnits[col]);
 				// With no stored performance units, the residual units start equal to the entered
@@ -290,6 +294,7 @@ namespace VFixedAsset {
 				VarCom10.TVMessageDialog.ShowMessage(calcAccMsg);
 				resValue = (decimal) nil;
 				this.mFrame.DepreciationGrid.SetResValue(col, resValue);
+				value = "0";
 			}
 		} else if ( this.mFrame.DepreciationGrid.IsDeprInterruptFromRow(row)) {
 			if ( string.IsNullOrEmpty(value.Trim()))
