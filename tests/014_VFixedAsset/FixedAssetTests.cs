@@ -935,5 +935,37 @@ namespace Tests
                 Assert.False(Assert.IsType<ShowPicturesState>(Current(form)).IsPrintable());
             }
         }
+
+        [Fact]
+        public void AnOutOfRangeEntryIsResetAfterItsMessage()
+        {
+            using (Shell shell = new Shell())
+            {
+                FixedAsset group = AssetData.Setup(shell);
+                AnalysisCodeTable region = new AnalysisCodeTable { OidCompany = shell.Company.ObjectID, Code = "REGION", Codes = new List<string> { "NORTH" } };
+                region.Commit();
+                AssetaccountingSetup setup = AssetaccountingSetup.GetAssetaccountingSetup(shell.Company.ObjectID);
+                setup.AnalysisCodeSplit = true;
+                setup.AnalysisCodeSplitTableOid = region.ObjectID;
+                setup.Commit();
+                FixedAsset asset = AssetData.Asset(group, "M-001", new DateTime(DateTime.Today.Year, 2, 10), 6000m);
+                TVFixedAssetForm form = OpenOnAsset(shell, "MACH");
+                Assert.True(shell.Command("DetailAction"));
+                TVFixedAssetDetailFrame detail = form.VFixedAssetDetailFrame1_0;
+                FixedAssetTransactionTests.Edit(detail.DepreciationGrid, 0, (int)VAssetaccountingComponents.DepreciationGrid.Row.LifeYears, "1000");
+                Assert.True(detail.AddAnalysisCodeSplitAction.DoExecute());
+                VGrid split = detail.AnalysisCodeSplitGrid;
+                split.BeginEdit(false);
+                split.CommitComboEditor(split.ComboEditor.Items.IndexOf("NORTH"));
+                FixedAssetTransactionTests.Edit(split, 2, 0, "-5");
+                Assert.Equal(2, shell.Messages.Count);
+                shell.Messages.Clear();
+                Assert.True(shell.Command("SaveAction"));
+                Assert.Empty(shell.Messages);
+                FixedAssetData stored = FixedAsset.GetFixedAsset(asset.ObjectID).FixedAssetData;
+                Assert.Equal(0, stored.FixedAssetAreasList[0].FixedAssetGroupArea.PeriodInYears);
+                Assert.Equal(1m, stored.AnalysisSplitList.Single().Share);
+            }
+        }
     }
 }
