@@ -11,8 +11,8 @@ namespace VFixedAsset {
     private FixedAssetBaseController mController;
     private VAssetAccountingStringLists.TransactionEnumStringList mTransactionEnumStringList;
 
-    public FixedAssetTransactionDetailState2(TVFixedAssetTransactionDetailFrame2 frame, FixedAssetBaseController controller, VarCom10.DataSource<AssetAccountingWrapper.FixedAsset, AssetAccountingWrapper.FATransactionFromAccounting> __unnamed002)
-      : base(frame, controller, __unnamed002, AssetAccountingWrapper.AssetExistingEnum.TYPE_ALLTRANSACTIONS) {
+    public FixedAssetTransactionDetailState2(TVFixedAssetTransactionDetailFrame2 frame, FixedAssetBaseController controller, VarCom10.DataSource<AssetAccountingWrapper.FixedAsset, AssetAccountingWrapper.FATransactionFromAccounting> dataSource)
+      : base(frame, controller, dataSource, AssetAccountingWrapper.AssetExistingEnum.TYPE_ALLTRANSACTIONS) {
       mFrame = frame;
       mController = controller;
 
