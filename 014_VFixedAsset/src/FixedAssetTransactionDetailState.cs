@@ -1774,7 +1774,6 @@ namespace VFixedAsset
             int i1 = 0;
             FrameworkWrapper.VCurrency previousCurrency = null,
                 currentCurrency = null;
-            decimal temp2;
 
             /* validate value */
             DepreciationAreasGrid1PartialValueValidate(col, row, Value);
@@ -1801,8 +1800,7 @@ namespace VFixedAsset
 
                     previousCurrency = this.mDepreciationAreaStringList.GetObject(ref i).DepreciationAreaShortObject.Currency;
 
-                    temp2 = this.ValueExchange(Value, currentCurrency, previousCurrency);
-                    this.DepreciationAreasGrid1PartialValueValidate(col, i, temp2);
+                    this.DepreciationAreasGrid1PartialValueValidate(col, i, this.ValueExchange(Value, currentCurrency, previousCurrency));
                 }
             }
         }
@@ -2099,8 +2097,6 @@ namespace VFixedAsset
 
                     acquValue = l2;
 
-                    decimal temp2 = 0;
-
                     // A zero acquisition value on a ticked row clears the row's other values. On
                     // the balance-sheet row it also posts a message. A new-addition split rejects
                     // the zero outright, because its balance-sheet area must carry an amount.
@@ -2129,7 +2125,7 @@ namespace VFixedAsset
                         break;
                     }
 
-                    if (acquValue < temp2)
+                    if (acquValue < 0)
                     {
                         l2 = -1;
                         acquValue *= l2;
@@ -2176,9 +2172,7 @@ namespace VFixedAsset
 
                     totalDepr = l1;
 
-                    temp2 = 0;
-
-                    if (totalDepr < temp2)
+                    if (totalDepr < 0)
                     {
                         l2 = -1;
                         totalDepr *= l2;
@@ -2609,8 +2603,7 @@ namespace VFixedAsset
 
                     acquValue = VCostingHelper.MAStringHelper.ToDecimal(value);
 
-                    decimal temp1 = 0;
-                    if ((acquValue == temp1) && grid.GetCellValueAsBool(ACTIVATE_COL, row))
+                    if ((acquValue == 0) && grid.GetCellValueAsBool(ACTIVATE_COL, row))
                     {
                         if (row == this.mRowBalanceSheet)
                         {

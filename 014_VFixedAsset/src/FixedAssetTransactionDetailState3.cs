@@ -116,14 +116,12 @@ private void ReleaseResources()
 
 public override TVTranslator GetTranslator()
 {
-     TVTranslator __result = mFrame.DetailTranslator;
-	return __result;
+     return mFrame.DetailTranslator;
 }
 
 public override string GetId()
 {
-     string __result = STATE_ID;
-	return __result;
+     return STATE_ID;
 }
 
 /// <summary>
