@@ -348,7 +348,7 @@ namespace VFixedAsset
         {
           // Under Italian rules any part-year of months counts as a full 12, so 4 years 3 months
           // is treated as 60 months.
-          if (months > 0) months = (decimal)12;
+          if (months > 0) months = 12;
         }
       }
       percentage = deprMethodData.Percentage;
@@ -668,9 +668,9 @@ namespace VFixedAsset
             {
               using (max = new VFixed((int) usefullLife.PeriodInYearsMax))
               {
-                using (minMonths = new VFixed(min * (int) 12))
+                using (minMonths = new VFixed(min * 12))
                 {
-                  using (maxMonths = new VFixed(max * (int) 12))
+                  using (maxMonths = new VFixed(max * 12))
                   {
                     if (value < minMonths || value > maxMonths)
                     {

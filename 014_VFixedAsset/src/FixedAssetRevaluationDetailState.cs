@@ -99,7 +99,7 @@ namespace VFixedAsset
 					mFrame.IncreaseReslifeField.SetFixed(increasePeriod);
 				}
 				else {
-					decimal noIncrease = (decimal)0;
+					decimal noIncrease = 0;
 					mFrame.IncreaseReslifeField.SetFixed(noIncrease);
 				}
 				if (mTransaction.HasProcessingTime) {
@@ -346,7 +346,7 @@ namespace VFixedAsset
 			// Per-area values are cleared first so that an area without a matching asset area, or
 			// with a bad status, leaves no data from the area chosen before it.
 			mDeprStartDate.op_Assign(VDate.EMPTYDATE);
-			decimal zero = (decimal)0;
+			decimal zero = 0;
 			mMaxAmount = zero;
 			try {
 				int areaIndex = mFrame.DepreciationAreaComboBox.SelectedIndex;
@@ -428,7 +428,7 @@ namespace VFixedAsset
 			if (mController.IsBackToolButtonPressed())
 				return;
 			decimal correction = mFrame.DepreciationCorrectionField.GetDecimal();
-			decimal zero = (decimal)0;
+			decimal zero = 0;
 			int minusOne = -1;
 			// Any entered correction is forced negative: its absolute value is taken, then
 			// negated. For example, 250 or -250 both become -250 in the field.
@@ -453,7 +453,7 @@ namespace VFixedAsset
 		
 		public void NewResidualValueValidation() {
 			decimal residualValue = mFrame.NewResidualValueField.GetDecimal();
-			decimal zero = (decimal)0;
+			decimal zero = 0;
 			// A negative residual value is turned positive. Zero and positive values stay as
 			// entered.
 			if (residualValue < zero) {
