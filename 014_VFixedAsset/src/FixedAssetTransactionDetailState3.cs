@@ -181,7 +181,6 @@ public override void RetrieveData()
 {
      FinancialYear workflowFinancialYear = default;
      VDate helper = default;
-     int demoQuantity = 1;
 
      base.RetrieveData();
      for (int i = 0; i < mSplits.Count; i++)
@@ -231,7 +230,7 @@ public override void RetrieveData()
                // Quantity
                if (mTransactions[i].HasQuantityUnit)
                {
-                    decimal quantity = (decimal) mSplits[1].Quantity;
+                    decimal quantity = mSplits[1].Quantity;
                     mTransactions[i].Quantity = quantity;
                }
           }
@@ -347,7 +346,6 @@ public override bool IsSaveable()
 public  BooleanType IsSplitComplete()
 {
      BooleanType functionResult = default;
-     int demoQuantity = 0;
      BooleanType ok = true;
      BooleanType condition;
      VFixed generalPurposeObject1, generalPurposeObject2, generalPurposeObject3, generalPurposeObject4;
@@ -360,11 +358,9 @@ public  BooleanType IsSplitComplete()
                {
                     if ((generalPurposeObject2 == generalPurposeObject1))
                     {
-                         decimal demoQuantity3 = demoQuantity;
-                         decimal demoQuantity4 = demoQuantity;
                          // Both values at or below zero, or both at or above zero, count as
                          // consistent. Mixed signs block saving.
-                         if ((mFrame.RestQuantityNumberField.GetDecimal() <= demoQuantity3) && (mFrame.QuantityNumberDisplayField.GetDecimal() <= demoQuantity4) || (mFrame.RestQuantityNumberField.GetDecimal() >= demoQuantity3) && (mFrame.QuantityNumberDisplayField.GetDecimal() >= demoQuantity4))
+                         if ((mFrame.RestQuantityNumberField.GetDecimal() <= 0) && (mFrame.QuantityNumberDisplayField.GetDecimal() <= 0) || (mFrame.RestQuantityNumberField.GetDecimal() >= 0) && (mFrame.QuantityNumberDisplayField.GetDecimal() >= 0))
                          {
                               ok = true;
                          } else
@@ -383,7 +379,7 @@ public  BooleanType IsSplitComplete()
      {
           using (generalPurposeObject4 = new VFixed(mFrame.SplitGrid.GetCellValueAsFixed(8, 0)))
           {
-               if ((generalPurposeObject4 == generalPurposeObject3) && ((mFrame.CurrencyRemAmountPanel.GetAmount() <= demoQuantity && mFrame.CurrencyAmountPanel.GetAmount() <= demoQuantity) || (mFrame.CurrencyRemAmountPanel.GetAmount() >= demoQuantity && mFrame.CurrencyAmountPanel.GetAmount() >= demoQuantity)))
+               if ((generalPurposeObject4 == generalPurposeObject3) && ((mFrame.CurrencyRemAmountPanel.GetAmount() <= 0 && mFrame.CurrencyAmountPanel.GetAmount() <= 0) || (mFrame.CurrencyRemAmountPanel.GetAmount() >= 0 && mFrame.CurrencyAmountPanel.GetAmount() >= 0)))
                {
                     condition = true;
                } else
@@ -1345,17 +1341,16 @@ public VCellFormatter SplitGridGetCellFormatter(int col, int row)
 /// </summary>
 public void SplitGridGetCellColor(DataGridViewCellFormattingEventArgs e)
 {
-     int demoQuantity = 2;
      int col = mFrame.SplitGrid.CellToDataColumnIndex(e.ColumnIndex);
      int row = mFrame.SplitGrid.CellToDataRowIndex(e.RowIndex);
 
-     if (IsHeadRow(row) && col == (demoQuantity + 7) && mFrame.SplitGrid.GetCellValueAsFixed(9, row) != mFrame.SplitGrid.GetCellValueAsFixed(8, row))
+     if (IsHeadRow(row) && col == 9 && mFrame.SplitGrid.GetCellValueAsFixed(9, row) != mFrame.SplitGrid.GetCellValueAsFixed(8, row))
      {
           Color color = Color.Red;
           e.CellStyle.ForeColor = color;
      }
 
-     if (IsHeadRow(row) && col == (demoQuantity + 10) && mFrame.SplitGrid.GetCellValueAsFixed(12, row) != mFrame.SplitGrid.GetCellValueAsFixed(11, row))
+     if (IsHeadRow(row) && col == 12 && mFrame.SplitGrid.GetCellValueAsFixed(12, row) != mFrame.SplitGrid.GetCellValueAsFixed(11, row))
      {
           Color color = Color.Red;
           e.CellStyle.ForeColor = color;
@@ -1423,9 +1418,6 @@ public void SplitGridCellValidate(int col, int row, ref string value, ref Boolea
      VGrid grid = default;
      decimal quantity;
      decimal amount;
-     int demoQuantity = 0;
-     int demoQuantity2 = -1;
-     int demoQuantity3 = 1;
      VFixed tempAmount = default;
      int _row;
      VFixed helper;
@@ -1438,10 +1430,10 @@ public void SplitGridCellValidate(int col, int row, ref string value, ref Boolea
      // Column 14 is the child count of a head row. Any value below 1 is rejected. A valid value
      // rebuilds the child rows through BeginInvoke, so the rebuild runs after the grid has
      // finished its current validation.
-     if (col == (demoQuantity3 + 13))
+     if (col == 14)
      {
           // Show input errors
-          if (VCostingHelper.MAStringHelper.ToInt(value) < demoQuantity3)
+          if (VCostingHelper.MAStringHelper.ToInt(value) < 1)
           {
                valid = false;
           } else
@@ -1449,7 +1441,7 @@ public void SplitGridCellValidate(int col, int row, ref string value, ref Boolea
                grid.BeginInvoke(new CreateChildsDelegate(CreateChilds), new object[]{row});
           }
 
-     } else if (col == (demoQuantity3 + 8))
+     } else if (col == 9)
      {
           // Int head amount
           using (tempAmount = new VFixed())
@@ -1475,10 +1467,9 @@ public void SplitGridCellValidate(int col, int row, ref string value, ref Boolea
 
                     // On a credit-note split, child amounts are held as negatives. A positive
                     // entry such as 25 is flipped to -25 before it is added to the total.
-                    if (IsCreditNoteSplit() && (amount > demoQuantity))
+                    if (IsCreditNoteSplit() && (amount > 0))
                     {
-                         decimal demoQuantity4 = demoQuantity2;
-                         amount = amount * demoQuantity4;
+                         amount = amount * -1;
                          grid.SetCellValue(col, _row, amount);
                     }
 
@@ -1494,7 +1485,7 @@ public void SplitGridCellValidate(int col, int row, ref string value, ref Boolea
                grid.SetCellValue(9, SearchHeadRow(row), tempAmount);
           }
 
-     } else if (col == (demoQuantity3 + 11))
+     } else if (col == 12)
      {
           // Init head quantity
           quantity = default;
@@ -1517,10 +1508,9 @@ public void SplitGridCellValidate(int col, int row, ref string value, ref Boolea
                     rowQuantity = grid.GetCellValueAsFixed(12, _row).ToDecimal();
                }
 
-               if (IsCreditNoteSplit() && (rowQuantity > demoQuantity))
+               if (IsCreditNoteSplit() && (rowQuantity > 0))
                {
-                    decimal demoQuantity5 = demoQuantity2;
-                    rowQuantity = rowQuantity * demoQuantity5;
+                    rowQuantity = rowQuantity * -1;
                     grid.SetCellValue(col, _row, rowQuantity);
                }
 
@@ -1846,9 +1836,8 @@ public override BooleanType CheckInput()
 /// </summary>
 public int CountQuantityRows()
 {
-     int demoQuantity = 1;
      int result = 0;
-     int r = demoQuantity;
+     int r = 1;
      VGrid grid = mFrame.SplitGrid;
      result = 0;
      mLastQuantityRow = 0;
@@ -1888,8 +1877,7 @@ public BooleanType IsQuantityRow(int row)
 //******************************************************
 private void InitTransactionSplits()
 {
-     int demoQuantity = 2;
-     int type = demoQuantity;
+     int type = 2;
      int row = 0;
      VGrid grid = default;
      decimal amount;
@@ -1959,8 +1947,7 @@ private void InitTransactionSplits()
      }
 
      // Proc time
-     decimal demoQuantity2 = type;
-     procTime = demoQuantity2;
+     procTime = type;
      grid.SetCellValue(14, row, procTime);
 
      // Create child
@@ -2213,7 +2200,6 @@ private void SetPartialQuantity(int row)
      decimal lastValue;
      decimal counterValue = countQuantityRows;
      decimal dividendValue = countQuantityRows;
-     decimal demoQuantity;
      decimal helper;
      VGrid grid = default;
 
@@ -2238,8 +2224,7 @@ private void SetPartialQuantity(int row)
      // quantity is left.
      if (childsCount > 0)
      {
-          demoQuantity = childsCount;
-          dividendValue = (decimal)(partQuantityValue / demoQuantity);
+          dividendValue = partQuantityValue / childsCount;
      }
 
      // Init
