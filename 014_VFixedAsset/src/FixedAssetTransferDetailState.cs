@@ -221,9 +221,9 @@ namespace VFixedAsset {
 			System.Collections.Generic.List<AssetAccountingWrapper.FixedAssetTransaction> newList = null;
 			lTransaction = null;
 			bool recordFollows;
-			BaseWrapper.VException invalidNumberTyped;
+			BaseWrapper.VException error;
 			AssetAccountingWrapper.FixedAssetShort lAssetGroupShort = null;
-			invalidNumberTyped = null;
+			error = null;
 			mFrame.DepreciationAreasGrid.HideInplaceEdit();
 			mFrame.DepreciationAreasGrid.EditorMode = false;
 			newList = new System.Collections.Generic.List<AssetAccountingWrapper.FixedAssetTransaction>();
@@ -280,8 +280,8 @@ namespace VFixedAsset {
 						try {
 							lTransaction.AccountGroupNew = InitAccountGroupComboBox(i).GetObject(mFrame.DepreciationAreasGrid.GetCellValueAsString(COL_ACCOUNT_GROUP_NEW, i));
 						} catch (BaseWrapper.VException e) {
-							invalidNumberTyped = e;
-							GeneralExceptionHandler(invalidNumberTyped);
+							error = e;
+							GeneralExceptionHandler(error);
 							lTransaction.ClearAccountGroupNew();
 						}
 					}
@@ -297,8 +297,8 @@ namespace VFixedAsset {
 						try {
 							lTransaction.DepreciationMethodShort = InitDepreciationComboBox(i).GetObject(mFrame.DepreciationAreasGrid.GetCellValueAsString(COL_CALCMETHOD, i));
 						} catch (BaseWrapper.VException e2) {
-							invalidNumberTyped = e2;
-							GeneralExceptionHandler(invalidNumberTyped);
+							error = e2;
+							GeneralExceptionHandler(error);
 							lTransaction.ClearDepreciationMethod();
 						}
 					}
@@ -452,7 +452,7 @@ namespace VFixedAsset {
 				BaseWrapper.VDate lDocDate = null;
 				int i;
 				bool period;
-				BaseWrapper.VException invalidNumberTyped = null;
+				BaseWrapper.VException error = null;
 				BaseWrapper.VDate docDate;
 				// The closed-period flags are rebuilt from scratch on every date change; otherwise
 				// a period closed for an earlier date would stay flagged.
@@ -477,8 +477,8 @@ namespace VFixedAsset {
 						}
 					}
 				} catch (BaseWrapper.VException e) {
-					invalidNumberTyped = e;
-					GeneralExceptionHandler(invalidNumberTyped);
+					error = e;
+					GeneralExceptionHandler(error);
 				}
 				// Row activity and the grid's enabled state depend on mPeriodClosed, so they must
 				// be refreshed after the loop above.
@@ -910,7 +910,7 @@ namespace VFixedAsset {
 			AssetAccountingWrapper.FixedAssetTransaction lTransaction;
 			int i;
 			int lNumberOfAreas;
-			BaseWrapper.VException invalidNumberTyped = null;
+			BaseWrapper.VException error = null;
 			mFrame.SetState(this);
 			VarCom10.NetHelpers.delVec(ref mTransactions);
 			mTransactions = new System.Collections.Generic.List<AssetAccountingWrapper.FixedAssetTransaction>();
@@ -940,8 +940,8 @@ namespace VFixedAsset {
 						lTransaction.DepreciationAreaShort = mDepreciationAreaStringList.GetAreaBalanceSheet().DepreciationAreaShortObject;
 					}
 				} catch (BaseWrapper.VException e2) {
-					invalidNumberTyped = e2;
-					GeneralExceptionHandler(invalidNumberTyped);
+					error = e2;
+					GeneralExceptionHandler(error);
 				}
 				lTransaction.TransactionType = mTransactionType;
 				mTransactions.Add(lTransaction);
@@ -1001,8 +1001,8 @@ namespace VFixedAsset {
 					lFixedAsset = AssetAccountingWrapper.FixedAsset.GetFixedAsset(assetGroup.ObjectID);
 					lAreas = lFixedAsset.GroupSpecificData.FixedAssetGroupAreasList;
 				} catch (BaseWrapper.VException e) {
-					BaseWrapper.VException invalidNumberTyped = e;
-					GeneralExceptionHandler(invalidNumberTyped);
+					BaseWrapper.VException error = e;
+					GeneralExceptionHandler(error);
 					return;
 				}
 				for (p = 0; p < mTransactions.Count; p++) {
@@ -1303,8 +1303,8 @@ namespace VFixedAsset {
 				try {
 					mCalculationMethodStringList = new VAssetAccountingStringLists.CalculationMethodStringList(AssetAccountingWrapper.MethodTypeEnum.DEPRECIATION, AssetAccountingWrapper.MethodTypeEnum.DEPRECIATION, mBo.FixedAssetShort.FixedAssetShortData.FixedAssetShortCommon.FixedAssetType, mDepreciationAreaStringList.GetObject(ref row), true, mStateHelper.GetAssetaccountingSetup().IsPerformRelatedDepr);
 				} catch (BaseWrapper.VException e) {
-					BaseWrapper.VException invalidNumberTyped = e;
-					GeneralExceptionHandler(invalidNumberTyped);
+					BaseWrapper.VException error = e;
+					GeneralExceptionHandler(error);
 					mCalculationMethodStringList = new VAssetAccountingStringLists.CalculationMethodStringList(true);
 				}
 				return mCalculationMethodStringList;
@@ -1318,8 +1318,8 @@ namespace VFixedAsset {
 					// call; after a failure the returned list may be null.
 					mAccountGroupStringList = new VAssetAccountingStringLists.AccountGroupStringList(mStateHelper.GetCompanyShort(), mDepreciationAreaStringList.GetObject(ref row).DepreciationAreaShortObject, true);
 				} catch (BaseWrapper.VException e) {
-					BaseWrapper.VException invalidNumberTyped = e;
-					GeneralExceptionHandler(invalidNumberTyped);
+					BaseWrapper.VException error = e;
+					GeneralExceptionHandler(error);
 				}
 				return mAccountGroupStringList;
 			}
