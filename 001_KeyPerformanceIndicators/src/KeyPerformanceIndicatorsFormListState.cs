@@ -31,9 +31,9 @@ namespace KeyPerformanceIndicators
     }
 
     [HandleProcessCorruptedStateExceptions]
-    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-      if (A_0)
+      if (disposing)
       {
         try
         {
@@ -134,7 +134,7 @@ namespace KeyPerformanceIndicators
 
     public override VCellFormatter GridGetCellFormatter(int col, int row) => (VCellFormatter) null;
 
-    public override void CompanySelectionChanged(int A_0) => this.CheckCompany();
+    public override void CompanySelectionChanged(int index) => this.CheckCompany();
 
     public override KPIFormula CreateImpl() => new KPIFormula();
 

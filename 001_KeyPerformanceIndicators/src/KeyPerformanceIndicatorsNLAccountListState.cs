@@ -55,9 +55,9 @@ namespace KeyPerformanceIndicators
         /// When disposing, the frame and grid are detached and the owned helpers released before
         /// the base class disposes. The finally still runs base disposal if that cleanup throws.
         /// </summary>
-        protected override void Dispose(bool A_0)
+        protected override void Dispose(bool disposing)
         {
-            if(A_0)
+            if(disposing)
             {
                 try
                 {

@@ -66,9 +66,9 @@ namespace KeyPerformanceIndicators
             }
 
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose(bool A_0)
+        protected override void Dispose(bool disposing)
             {
-            if (A_0)
+            if (disposing)
                 {
                 try
                     {

@@ -58,9 +58,9 @@ namespace KeyPerformanceIndicators
             }
         }
 
-        protected override void Dispose(bool A_0)
+        protected override void Dispose(bool disposing)
         {
-            if(A_0)
+            if(disposing)
             {
                 try
                 {

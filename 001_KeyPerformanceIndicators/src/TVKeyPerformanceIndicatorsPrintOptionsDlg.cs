@@ -51,9 +51,9 @@ namespace KeyPerformanceIndicators
 			return this.mKPIBudgetVarianceIdlEnumStringList.GetEnum(this.VarianceComboBox.SelectedIndex);
 		}
 
-		public void SetBudgetVariance(KPIBudgetVarianceIdlEnum A_0)
+		public void SetBudgetVariance(KPIBudgetVarianceIdlEnum budgetVariance)
 		{
-			this.VarianceComboBox.SelectedIndex = this.mKPIBudgetVarianceIdlEnumStringList.GetIndex(A_0);
+			this.VarianceComboBox.SelectedIndex = this.mKPIBudgetVarianceIdlEnumStringList.GetIndex(budgetVariance);
 		}
 
 		[return: MarshalAs(UnmanagedType.U1)]
@@ -62,9 +62,9 @@ namespace KeyPerformanceIndicators
 			return this.ZeroPositionsCheckBox.Checked;
 		}
 
-		public void SetPrintZeroPositions([MarshalAs(UnmanagedType.U1)] bool A_0)
+		public void SetPrintZeroPositions([MarshalAs(UnmanagedType.U1)] bool printZeroPositions)
 		{
-			this.ZeroPositionsCheckBox.Checked = A_0;
+			this.ZeroPositionsCheckBox.Checked = printZeroPositions;
 		}
 
 		[return: MarshalAs(UnmanagedType.U1)]
@@ -73,9 +73,9 @@ namespace KeyPerformanceIndicators
 			return this.VariablesCheckBox.Checked;
 		}
 
-		public void SetPrintVariables([MarshalAs(UnmanagedType.U1)] bool A_0)
+		public void SetPrintVariables([MarshalAs(UnmanagedType.U1)] bool printVariables)
 		{
-			this.VariablesCheckBox.Checked = A_0;
+			this.VariablesCheckBox.Checked = printVariables;
 		}
 
 		[return: MarshalAs(UnmanagedType.U1)]
@@ -84,18 +84,18 @@ namespace KeyPerformanceIndicators
 			return this.ValuesCheckBox.Checked;
 		}
 
-		public void SetPrintValues([MarshalAs(UnmanagedType.U1)] bool A_0)
+		public void SetPrintValues([MarshalAs(UnmanagedType.U1)] bool printValues)
 		{
-			this.ValuesCheckBox.Checked = A_0;
+			this.ValuesCheckBox.Checked = printValues;
 		}
 
 		/// <summary>
 		/// Disposes designer components, then always lets the base form finish disposing, even if
 		/// that throws.
 		/// </summary>
-		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{
