@@ -339,19 +339,19 @@ namespace VAssignmentPCompanyZVK
         }
 
         /// <summary>
-        /// A_0 is the general edit flag. The recipient itself can be edited only on a new record,
+        /// enabled is the general edit flag. The recipient itself can be edited only on a new record,
         /// so that choice is fixed once the record is saved.
         /// </summary>
-        public void FieldsEnabled([MarshalAs(UnmanagedType.U1)] bool A_0)
+        public void FieldsEnabled([MarshalAs(UnmanagedType.U1)] bool enabled)
         {
             this.mFrame.RecipientVEditPanel.Enabled = this.mBo.IsNew();
-            this.mFrame.IdentNumberVEdit.Enabled = A_0;
-            this.mFrame.PossibleCertificateVComboBox.Enabled = A_0;
-            this.mFrame.MonthlyrecapitalisationAmountVNumberField.Enabled = A_0;
+            this.mFrame.IdentNumberVEdit.Enabled = enabled;
+            this.mFrame.PossibleCertificateVComboBox.Enabled = enabled;
+            this.mFrame.MonthlyrecapitalisationAmountVNumberField.Enabled = enabled;
             // The two calculation boxes are enabled only when editing and when valid-from is
             // earlier than the VDate built from 1, 0, 2013. From that date onward they stay
             // disabled, matching ValidFromVDateField_Leave, which hides them.
-            if (A_0)
+            if (enabled)
             {
                 bool flag;
                 using (VDate vDate = new VDate(1, 0, 2013))
@@ -365,8 +365,8 @@ namespace VAssignmentPCompanyZVK
                 }
                 else
                 {
-                    this.mFrame.CalculateAddContZvkVCheckBox.Enabled = A_0;
-                    this.mFrame.CalculateAssessmZvkVCheckBox.Enabled = A_0;
+                    this.mFrame.CalculateAddContZvkVCheckBox.Enabled = enabled;
+                    this.mFrame.CalculateAssessmZvkVCheckBox.Enabled = enabled;
                 }
             }
             else
@@ -378,32 +378,32 @@ namespace VAssignmentPCompanyZVK
             // entries, so indexes 0 to 2 are always valid.
             for (int i = 0; i < 3; i++)
             {
-                this.mOverwriteVCheckBoxes[i].Enabled = A_0;
-                this.AccountEnabled(A_0, i);
-                this.mReasonOfTransferPreviousYearVEdits[i].Enabled = A_0;
-                this.mCompanyAccountVComboBoxes[i].Enabled = A_0;
+                this.mOverwriteVCheckBoxes[i].Enabled = enabled;
+                this.AccountEnabled(enabled, i);
+                this.mReasonOfTransferPreviousYearVEdits[i].Enabled = enabled;
+                this.mCompanyAccountVComboBoxes[i].Enabled = enabled;
             }
-            this.mFrame.ContactPersonVEdit.Enabled = A_0;
-            this.mFrame.TelephoneNumberVEdit.Enabled = A_0;
-            this.mFrame.MobilNumberVEdit.Enabled = A_0;
-            this.mFrame.FaxNumberVEdit.Enabled = A_0;
-            this.mFrame.EMailAddressVEditPanel.Enabled = A_0;
-            this.mFrame.InternetAddressVEditPanel.Enabled = A_0;
-            this.mFrame.PContactPanel1.SetGridEditable(A_0);
-            this.mFrame.ValidFromVDateField.Enabled = A_0;
-            this.mFrame.PNotePanel1.SetGridEditable(A_0);
-            this.mFrame.RecipientAdviceVEditPanel.Enabled = A_0;
-            this.mFrame.FileNumberVNumberField.Enabled = A_0;
-            this.mFrame.AdmissionVCheckBox.Enabled = A_0;
-            this.mFrame.AdmissionNumberVEdit.Enabled = A_0;
-            this.mFrame.DateOfAdmissionVDateField.Enabled = A_0;
-            this.mFrame.DateOfAdmissionMonthlyVDateField.Enabled = A_0;
-            this.mFrame.SenderDescriptionVEdit.Enabled = A_0;
-            this.mFrame.SenderTextVEdit.Enabled = A_0;
+            this.mFrame.ContactPersonVEdit.Enabled = enabled;
+            this.mFrame.TelephoneNumberVEdit.Enabled = enabled;
+            this.mFrame.MobilNumberVEdit.Enabled = enabled;
+            this.mFrame.FaxNumberVEdit.Enabled = enabled;
+            this.mFrame.EMailAddressVEditPanel.Enabled = enabled;
+            this.mFrame.InternetAddressVEditPanel.Enabled = enabled;
+            this.mFrame.PContactPanel1.SetGridEditable(enabled);
+            this.mFrame.ValidFromVDateField.Enabled = enabled;
+            this.mFrame.PNotePanel1.SetGridEditable(enabled);
+            this.mFrame.RecipientAdviceVEditPanel.Enabled = enabled;
+            this.mFrame.FileNumberVNumberField.Enabled = enabled;
+            this.mFrame.AdmissionVCheckBox.Enabled = enabled;
+            this.mFrame.AdmissionNumberVEdit.Enabled = enabled;
+            this.mFrame.DateOfAdmissionVDateField.Enabled = enabled;
+            this.mFrame.DateOfAdmissionMonthlyVDateField.Enabled = enabled;
+            this.mFrame.SenderDescriptionVEdit.Enabled = enabled;
+            this.mFrame.SenderTextVEdit.Enabled = enabled;
         }
-        public void SetListType(StateType A_0)
+        public void SetListType(StateType listType)
         {
-            this.mListType = A_0;
+            this.mListType = listType;
         }
         /// <summary>
         /// A recipient is required. On failure the first tab is activated and the field focused
@@ -467,28 +467,28 @@ namespace VAssignmentPCompanyZVK
             this.mContactListState = v;
         }
         /// <summary>
-        /// The bank and account fields of row A_1 are editable only when that row's overwrite box
-        /// is checked. Otherwise they show the recipient's bank account read-only, whatever A_0
+        /// The bank and account fields of row rowIndex are editable only when that row's overwrite box
+        /// is checked. Otherwise they show the recipient's bank account read-only, whatever enabled
         /// says.
         /// </summary>
-        public void AccountEnabled([MarshalAs(UnmanagedType.U1)] bool A_0, int A_1)
+        public void AccountEnabled([MarshalAs(UnmanagedType.U1)] bool enabled, int rowIndex)
         {
-            if (this.mOverwriteVCheckBoxes[A_1].Checked)
+            if (this.mOverwriteVCheckBoxes[rowIndex].Checked)
             {
-                this.mBankCodeNumberVEdits[A_1].Enabled = A_0;
-                this.mBicCodeVEdits[A_1].Enabled = A_0;
-                this.mBankVEditPanels[A_1].Enabled = A_0;
-                this.mAccountNumberVEdits[A_1].Enabled = A_0;
-                this.mIbanVEdits[A_1].Enabled = A_0;
-                this.mReasonOfTransferCurrentYearVEdits[A_1].Enabled = A_0;
+                this.mBankCodeNumberVEdits[rowIndex].Enabled = enabled;
+                this.mBicCodeVEdits[rowIndex].Enabled = enabled;
+                this.mBankVEditPanels[rowIndex].Enabled = enabled;
+                this.mAccountNumberVEdits[rowIndex].Enabled = enabled;
+                this.mIbanVEdits[rowIndex].Enabled = enabled;
+                this.mReasonOfTransferCurrentYearVEdits[rowIndex].Enabled = enabled;
                 return;
             }
-            this.mBankCodeNumberVEdits[A_1].Enabled = false;
-            this.mBicCodeVEdits[A_1].Enabled = false;
-            this.mBankVEditPanels[A_1].Enabled = false;
-            this.mAccountNumberVEdits[A_1].Enabled = false;
-            this.mIbanVEdits[A_1].Enabled = false;
-            this.mReasonOfTransferCurrentYearVEdits[A_1].Enabled = false;
+            this.mBankCodeNumberVEdits[rowIndex].Enabled = false;
+            this.mBicCodeVEdits[rowIndex].Enabled = false;
+            this.mBankVEditPanels[rowIndex].Enabled = false;
+            this.mAccountNumberVEdits[rowIndex].Enabled = false;
+            this.mIbanVEdits[rowIndex].Enabled = false;
+            this.mReasonOfTransferCurrentYearVEdits[rowIndex].Enabled = false;
         }
         /// <summary>
         /// From the 2013 date onward, both calculation flags are cleared and their controls hidden,
@@ -539,24 +539,24 @@ namespace VAssignmentPCompanyZVK
         /// An overwritten row keeps the user's own bank data. Only rows without overwrite are
         /// refilled from the recipient's bank and bank account.
         /// </summary>
-        internal void InitializeBankAccount(int A_0)
+        internal void InitializeBankAccount(int rowIndex)
         {
-            if (!this.mOverwriteVCheckBoxes[A_0].Checked)
+            if (!this.mOverwriteVCheckBoxes[rowIndex].Checked)
             {
-                this.mBankVEditPanels[A_0].Text = this.mBank.GetHistory().GetShortDescription();
-                this.mBankCodeNumberVEdits[A_0].Text = this.mBank.GetHistory().GetBankCodeNumber();
-                this.mBicCodeVEdits[A_0].Text = this.mBank.GetHistory().GetBicCode();
+                this.mBankVEditPanels[rowIndex].Text = this.mBank.GetHistory().GetShortDescription();
+                this.mBankCodeNumberVEdits[rowIndex].Text = this.mBank.GetHistory().GetBankCodeNumber();
+                this.mBicCodeVEdits[rowIndex].Text = this.mBank.GetHistory().GetBicCode();
                 // The cached texts record the last values set by code, so later edits can be
                 // compared with them. The BIC text cache is not refreshed here, unlike in
                 // FillBankAccount.
-                this.mBankCodeNumberVEditTexts[A_0] = this.mBankCodeNumberVEdits[A_0].Text;
-                this.mBankVEditPanelTexts[A_0] = this.mBankVEditPanels[A_0].Text;
-                this.mAccountNumberVEdits[A_0].Text = this.mBankAccount.GetAccountNumber();
-                this.mIbanVEdits[A_0].Text = this.mBankAccount.GetIban();
-                this.mReasonOfTransferCurrentYearVEdits[A_0].Text = this.mBankAccount.GetReasonForTransfer();
+                this.mBankCodeNumberVEditTexts[rowIndex] = this.mBankCodeNumberVEdits[rowIndex].Text;
+                this.mBankVEditPanelTexts[rowIndex] = this.mBankVEditPanels[rowIndex].Text;
+                this.mAccountNumberVEdits[rowIndex].Text = this.mBankAccount.GetAccountNumber();
+                this.mIbanVEdits[rowIndex].Text = this.mBankAccount.GetIban();
+                this.mReasonOfTransferCurrentYearVEdits[rowIndex].Text = this.mBankAccount.GetReasonForTransfer();
                 // The row's bank OID follows the recipient's bank root. RetrieveData ignores it
                 // while the overwrite box is unchecked.
-                this.mOidBanks[A_0] = this.mBank.GetRoot().GetObjectID();
+                this.mOidBanks[rowIndex] = this.mBank.GetRoot().GetObjectID();
             }
         }
         private void GetFields()
@@ -635,11 +635,11 @@ namespace VAssignmentPCompanyZVK
             }
         }
         /// <summary>
-        /// Loads saved row A_0 (0 to 2) from the history: its bank is resolved for the effective
+        /// Loads saved row rowIndex (0 to 2) from the history: its bank is resolved for the effective
         /// date and the valid-from date. Any other index leaves the temporary bank empty. A lookup
         /// failure is shown, and the remaining fields of the row are left as they were.
         /// </summary>
-        private void FillBankAccount(int A_0)
+        private void FillBankAccount(int rowIndex)
         {
             Bank bank = null;
             VException ex = null;
@@ -647,38 +647,38 @@ namespace VAssignmentPCompanyZVK
             {
                 using (bank = new Bank())
                 {
-                    switch (A_0)
+                    switch (rowIndex)
                     {
                         case 0:
                             // The bank is copied into the local instance through Assign, so the
                             // object returned by the lookup is not kept past this call.
                             bank.Assign((BWBoInterface)Bank.GetObjectFromObjectId(this.mBo.GetHistory().GetOidBank1(), this.mBo.GetEffectiveFrom(), this.mFrame.ValidFromVDateField.GetVDate()));
-                            this.mAccountNumberVEdits[A_0].Text = this.mHistory.GetAccountNumber1();
-                            this.mIbanVEdits[A_0].Text = this.mHistory.GetIban1();
-                            this.mReasonOfTransferCurrentYearVEdits[A_0].Text = this.mHistory.GetReasonOfTransferCurrentYear1();
-                            this.mOidBanks[A_0] = this.mBo.GetHistory().GetOidBank1();
+                            this.mAccountNumberVEdits[rowIndex].Text = this.mHistory.GetAccountNumber1();
+                            this.mIbanVEdits[rowIndex].Text = this.mHistory.GetIban1();
+                            this.mReasonOfTransferCurrentYearVEdits[rowIndex].Text = this.mHistory.GetReasonOfTransferCurrentYear1();
+                            this.mOidBanks[rowIndex] = this.mBo.GetHistory().GetOidBank1();
                             break;
                         case 1:
                             bank.Assign((BWBoInterface)Bank.GetObjectFromObjectId(this.mBo.GetHistory().GetOidBank2(), this.mBo.GetEffectiveFrom(), this.mFrame.ValidFromVDateField.GetVDate()));
-                            this.mAccountNumberVEdits[A_0].Text = this.mHistory.GetAccountNumber2();
-                            this.mIbanVEdits[A_0].Text = this.mHistory.GetIban2();
-                            this.mReasonOfTransferCurrentYearVEdits[A_0].Text = this.mHistory.GetReasonOfTransferCurrentYear2();
-                            this.mOidBanks[A_0] = this.mBo.GetHistory().GetOidBank2();
+                            this.mAccountNumberVEdits[rowIndex].Text = this.mHistory.GetAccountNumber2();
+                            this.mIbanVEdits[rowIndex].Text = this.mHistory.GetIban2();
+                            this.mReasonOfTransferCurrentYearVEdits[rowIndex].Text = this.mHistory.GetReasonOfTransferCurrentYear2();
+                            this.mOidBanks[rowIndex] = this.mBo.GetHistory().GetOidBank2();
                             break;
                         case 2:
                             bank.Assign((BWBoInterface)Bank.GetObjectFromObjectId(this.mBo.GetHistory().GetOidBank3(), this.mBo.GetEffectiveFrom(), this.mFrame.ValidFromVDateField.GetVDate()));
-                            this.mAccountNumberVEdits[A_0].Text = this.mHistory.GetAccountNumber3();
-                            this.mIbanVEdits[A_0].Text = this.mHistory.GetIban3();
-                            this.mReasonOfTransferCurrentYearVEdits[A_0].Text = this.mHistory.GetReasonOfTransferCurrentYear3();
-                            this.mOidBanks[A_0] = this.mBo.GetHistory().GetOidBank3();
+                            this.mAccountNumberVEdits[rowIndex].Text = this.mHistory.GetAccountNumber3();
+                            this.mIbanVEdits[rowIndex].Text = this.mHistory.GetIban3();
+                            this.mReasonOfTransferCurrentYearVEdits[rowIndex].Text = this.mHistory.GetReasonOfTransferCurrentYear3();
+                            this.mOidBanks[rowIndex] = this.mBo.GetHistory().GetOidBank3();
                             break;
                     }
-                    this.mBankVEditPanels[A_0].Text = bank.GetHistory().GetShortDescription();
-                    this.mBankCodeNumberVEdits[A_0].Text = bank.GetHistory().GetBankCodeNumber();
-                    this.mBicCodeVEdits[A_0].Text = bank.GetHistory().GetBicCode();
-                    this.mBankCodeNumberVEditTexts[A_0] = this.mBankCodeNumberVEdits[A_0].Text;
-                    this.mBankVEditPanelTexts[A_0] = this.mBankVEditPanels[A_0].Text;
-                    this.mBicCodeVEditTexts[A_0] = this.mBicCodeVEdits[A_0].Text;
+                    this.mBankVEditPanels[rowIndex].Text = bank.GetHistory().GetShortDescription();
+                    this.mBankCodeNumberVEdits[rowIndex].Text = bank.GetHistory().GetBankCodeNumber();
+                    this.mBicCodeVEdits[rowIndex].Text = bank.GetHistory().GetBicCode();
+                    this.mBankCodeNumberVEditTexts[rowIndex] = this.mBankCodeNumberVEdits[rowIndex].Text;
+                    this.mBankVEditPanelTexts[rowIndex] = this.mBankVEditPanels[rowIndex].Text;
+                    this.mBicCodeVEditTexts[rowIndex] = this.mBicCodeVEdits[rowIndex].Text;
                 }
             }
             catch (VException ex2)
