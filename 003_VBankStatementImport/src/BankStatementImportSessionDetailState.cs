@@ -540,11 +540,11 @@ namespace VBankStatementImport
       return result;
     }
 
-    protected override void Dispose(Boolean A_0)
+    protected override void Dispose(Boolean disposing)
     {
       // Managed cleanup runs only on an explicit dispose. The base dispose runs even if cleanup
       // throws.
-      if (A_0)
+      if (disposing)
       {
         try
         {
