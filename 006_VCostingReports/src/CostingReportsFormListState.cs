@@ -232,22 +232,22 @@ namespace VCostingReports
 			this.mFrame.CopyAction.Enabled = this.IsDeleteable();
 		}
 		
-		public override void NextState(int A_0)
+		public override void NextState(int stateId)
 		{
-			if (!this.IsStateEnabled(A_0))
+			if (!this.IsStateEnabled(stateId))
 			{
 				return;
 			}
-			if (A_0 == VarCom10.StateNavigation.PREVIOUS_STATE)
+			if (stateId == VarCom10.StateNavigation.PREVIOUS_STATE)
 			{
 				// Going back refreshes the detail state's report scheme combo box first, so it
 				// reflects changes made here.
 				this.mCostingReportsDetailState.ReloadReportSchemeComboBox();
 			}
-			this.mDocumentController.SetState(this.GetState(A_0));
+			this.mDocumentController.SetState(this.GetState(stateId));
 		}
 		
-		public override VCellFormatter GridGetCellFormatter(int A_0, int A_1)
+		public override VCellFormatter GridGetCellFormatter(int col, int row)
 		{
 			VCellFormatter vCellFormatter = null;
 			VCellFormatter vCellFormatter2 = null;
@@ -257,7 +257,7 @@ namespace VCostingReports
 			vCellFormatter = null;
 			// Only column 2 gets a formatter, a boolean one; every other column returns null and
 			// uses the default.
-			if (A_0 == 2)
+			if (col == 2)
 			{
 				vCellFormatter2.SetInputRequired(true);
 				vCellFormatter = vBoolCellFormatter;
@@ -365,9 +365,9 @@ namespace VCostingReports
 			return false;
 		}
 		
-		public void SetCostingReportsDetailState(CostingReportsDetailState A_0)
+		public void SetCostingReportsDetailState(CostingReportsDetailState state)
 		{
-			this.mCostingReportsDetailState = A_0;
+			this.mCostingReportsDetailState = state;
 		}
 		
 		public override void SaveImpl()

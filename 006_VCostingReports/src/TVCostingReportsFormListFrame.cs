@@ -343,11 +343,11 @@ namespace VCostingReports
 		}
 
 		[System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
-        protected override  void Dispose ([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]bool A_0)
+        protected override  void Dispose ([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]bool disposing)
 		{
 			// Only an explicit Dispose call releases the container that owns the popup menu and
 			// action list; a finalizer call skips them and goes straight to the base.
-			if( A_0 )
+			if( disposing )
 			{
 			    try
 				{

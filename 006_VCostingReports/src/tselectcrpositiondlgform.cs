@@ -1158,9 +1158,9 @@ namespace VCostingReports {
         }
         
         [HandleProcessCorruptedStateExceptions()]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0) {
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) {
             try {
-                if (A_0) {
+                if (disposing) {
                     // fv disposes the lists and both string lists only on an explicit dispose.
                     // base.Dispose runs even if that throws.
                     fv();
@@ -1168,7 +1168,7 @@ namespace VCostingReports {
             }
             finally {
                 // call base dispose
-                base.Dispose(A_0);
+                base.Dispose(disposing);
             }
         }
     }
