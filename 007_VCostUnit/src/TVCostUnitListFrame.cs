@@ -139,8 +139,8 @@ namespace VCostUnit {
         /// Accepts null. Once cleared, every grid and action handler goes quiet until a state is
         /// set again.
         /// </summary>
-        public void SetState(CostUnitListState A_0) {
-            mState = A_0;
+        public void SetState(CostUnitListState state) {
+            mState = state;
         }
         private void DisposeComponents() {
             if (components != null) {
@@ -1401,14 +1401,14 @@ namespace VCostUnit {
         /// the base control is still disposed even if a component throws while disposing.
         /// </summary>
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0) {
-            if (A_0) {
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) {
+            if (disposing) {
                 try {
                     DisposeComponents();                }
                 finally {
                     base.Dispose(true);
                 }                return;
-            }            base.Dispose(A_0);
+            }            base.Dispose(disposing);
         }
         #endregion
         #endregion
