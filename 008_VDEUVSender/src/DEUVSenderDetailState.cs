@@ -20,9 +20,9 @@ namespace VDEUVSender
 		private DEUVSenderController mController = null;
 		private StateType mListType = StateType.STATE_INIT;
 
-		public void SetListType(StateType A_0)
+		public void SetListType(StateType listType)
 		{
-		  mListType = A_0;
+		  mListType = listType;
 		}
 
 		public static string STATE_ID = "DEUVSenderDetailState";
@@ -443,67 +443,67 @@ namespace VDEUVSender
 		}
 
 
-		public void FieldsEnabled(bool A_0)
+		public void FieldsEnabled(bool enabled)
 		{
-			mFrame.ValidFromVDateField.Enabled = A_0;
-			mFrame.StdCompanyNumberVEdit.Enabled = A_0;
-			mFrame.NameVMemo.Enabled = A_0;
-			mFrame.PAddressPanel1.Enabled = A_0;
-			mFrame.DateOfAdmissionVDateField.Enabled = A_0;
-			mFrame.PersonInChargeVEdit.Enabled = A_0;
-			mFrame.PerfidiaPathVEdit.Enabled = A_0;
-			mFrame.SexVComboBox.Enabled = A_0;
-			mFrame.PhoneVEdit.Enabled = A_0;
-			mFrame.FaxVEdit.Enabled = A_0;
-			mFrame.EMailVEditPanel.Enabled = A_0;
-			mFrame.HomepageURLVEditPanel.Enabled = A_0;
-			mFrame.ContactPersonVEdit.Enabled = A_0;
+			mFrame.ValidFromVDateField.Enabled = enabled;
+			mFrame.StdCompanyNumberVEdit.Enabled = enabled;
+			mFrame.NameVMemo.Enabled = enabled;
+			mFrame.PAddressPanel1.Enabled = enabled;
+			mFrame.DateOfAdmissionVDateField.Enabled = enabled;
+			mFrame.PersonInChargeVEdit.Enabled = enabled;
+			mFrame.PerfidiaPathVEdit.Enabled = enabled;
+			mFrame.SexVComboBox.Enabled = enabled;
+			mFrame.PhoneVEdit.Enabled = enabled;
+			mFrame.FaxVEdit.Enabled = enabled;
+			mFrame.EMailVEditPanel.Enabled = enabled;
+			mFrame.HomepageURLVEditPanel.Enabled = enabled;
+			mFrame.ContactPersonVEdit.Enabled = enabled;
 
-			mFrame.DepartmentVEdit.Enabled = A_0;
+			mFrame.DepartmentVEdit.Enabled = enabled;
 
-			mFrame.PCompanyVComboBox.Enabled = A_0;
+			mFrame.PCompanyVComboBox.Enabled = enabled;
 
-			mFrame.DateOfStartPensionVDateField.Enabled = A_0;
-			mFrame.DeclarationByBreakVCheckBox.Enabled = A_0;
-			mFrame.DateOfStartZahlsVDateField.Enabled = A_0;
-			mFrame.DateOfStartAAGVDateField.Enabled = A_0;
-			mFrame.DateOfStartEELVDateField.Enabled = A_0;
-			mFrame.DateOfStartBEAVDateField.Enabled = A_0;
+			mFrame.DateOfStartPensionVDateField.Enabled = enabled;
+			mFrame.DeclarationByBreakVCheckBox.Enabled = enabled;
+			mFrame.DateOfStartZahlsVDateField.Enabled = enabled;
+			mFrame.DateOfStartAAGVDateField.Enabled = enabled;
+			mFrame.DateOfStartEELVDateField.Enabled = enabled;
+			mFrame.DateOfStartBEAVDateField.Enabled = enabled;
 
-			mFrame.SexKvdrVComboBox.Enabled = A_0;
-			mFrame.PhoneKvdrVEdit.Enabled = A_0;
-			mFrame.FaxKvdrVEdit.Enabled = A_0;
-			mFrame.EMailKvdrVEditPanel.Enabled = A_0;
-			mFrame.HomepageURLKvdrVEditPanel.Enabled = A_0;
-			mFrame.ContactPersonKvdrVEdit.Enabled = A_0;
+			mFrame.SexKvdrVComboBox.Enabled = enabled;
+			mFrame.PhoneKvdrVEdit.Enabled = enabled;
+			mFrame.FaxKvdrVEdit.Enabled = enabled;
+			mFrame.EMailKvdrVEditPanel.Enabled = enabled;
+			mFrame.HomepageURLKvdrVEditPanel.Enabled = enabled;
+			mFrame.ContactPersonKvdrVEdit.Enabled = enabled;
 
-			mFrame.SexAAGVComboBox.Enabled = A_0;
-			mFrame.PhoneAAGVEdit.Enabled = A_0;
-			mFrame.FaxAAGVEdit.Enabled = A_0;
-			mFrame.EMailAAGVEditPanel.Enabled = A_0;
-			mFrame.HomepageURLAAGVEditPanel.Enabled = A_0;
-			mFrame.ContactPersonAAGVEdit.Enabled = A_0;
+			mFrame.SexAAGVComboBox.Enabled = enabled;
+			mFrame.PhoneAAGVEdit.Enabled = enabled;
+			mFrame.FaxAAGVEdit.Enabled = enabled;
+			mFrame.EMailAAGVEditPanel.Enabled = enabled;
+			mFrame.HomepageURLAAGVEditPanel.Enabled = enabled;
+			mFrame.ContactPersonAAGVEdit.Enabled = enabled;
 
-			mFrame.SexEELVComboBox.Enabled = A_0;
-			mFrame.PhoneEELVEdit.Enabled = A_0;
-			mFrame.FaxEELVEdit.Enabled = A_0;
-			mFrame.EMailEELVEditPanel.Enabled = A_0;
-			mFrame.HomepageURLEELVEditPanel.Enabled = A_0;
-			mFrame.ContactPersonEELVEdit.Enabled = A_0;
+			mFrame.SexEELVComboBox.Enabled = enabled;
+			mFrame.PhoneEELVEdit.Enabled = enabled;
+			mFrame.FaxEELVEdit.Enabled = enabled;
+			mFrame.EMailEELVEditPanel.Enabled = enabled;
+			mFrame.HomepageURLEELVEditPanel.Enabled = enabled;
+			mFrame.ContactPersonEELVEdit.Enabled = enabled;
 
-			mFrame.SexUVVComboBox.Enabled = A_0;
-			mFrame.PhoneUVVEdit.Enabled = A_0;
-			mFrame.FaxUVVEdit.Enabled = A_0;
-			mFrame.EMailUVVEditPanel.Enabled = A_0;
-			mFrame.HomepageURLUVVEditPanel.Enabled = A_0;
-			mFrame.ContactPersonUVVEdit.Enabled = A_0;
+			mFrame.SexUVVComboBox.Enabled = enabled;
+			mFrame.PhoneUVVEdit.Enabled = enabled;
+			mFrame.FaxUVVEdit.Enabled = enabled;
+			mFrame.EMailUVVEditPanel.Enabled = enabled;
+			mFrame.HomepageURLUVVEditPanel.Enabled = enabled;
+			mFrame.ContactPersonUVVEdit.Enabled = enabled;
 
-			mFrame.SexEAUVComboBox.Enabled = A_0;
-			mFrame.PhoneEAUVEdit.Enabled = A_0;
-			mFrame.FaxEAUVEdit.Enabled = A_0;
-			mFrame.EMailEAUVEditPanel.Enabled = A_0;
-			mFrame.HomepageURLEAUVEditPanel.Enabled = A_0;
-			mFrame.ContactPersonEAUVEdit.Enabled = A_0;
+			mFrame.SexEAUVComboBox.Enabled = enabled;
+			mFrame.PhoneEAUVEdit.Enabled = enabled;
+			mFrame.FaxEAUVEdit.Enabled = enabled;
+			mFrame.EMailEAUVEditPanel.Enabled = enabled;
+			mFrame.HomepageURLEAUVEditPanel.Enabled = enabled;
+			mFrame.ContactPersonEAUVEdit.Enabled = enabled;
 		}
 		
 

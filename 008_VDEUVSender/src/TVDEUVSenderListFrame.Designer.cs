@@ -41,9 +41,9 @@ namespace VDEUVSender
             InitializeComponent();
         }
 
-        protected override void Dispose(bool A_0)
+        protected override void Dispose(bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 Dispose_Renamed();
             }
