@@ -269,75 +269,75 @@ namespace VEECarriedForwardOfEntry {
     /// Enables or disables all editable fields together. The serial number field is not part of
     /// this set.
     /// </summary>
-    public void FieldsEnabled([MarshalAs(UnmanagedType.U1)] bool A_0) {
-      mFrame.YearOfCertificateOfWageTaxDeducationVNumberField.Enabled = A_0;
-      mFrame.EmploymentFromVDateField.Enabled = A_0;
-      mFrame.EmploymentUntilVDateField.Enabled = A_0;
-      mFrame.ExclusionAnnualIncomeTaxReturnVCheckBox.Enabled = A_0;
-      mFrame.NoSignificanceVCheckBox.Enabled = A_0;
-      mFrame.GrossPayVNumberField.Enabled = A_0;
-      mFrame.IncomeTaxVNumberField.Enabled = A_0;
-      mFrame.SolidarityChargeVNumberField.Enabled = A_0;
-      mFrame.ChurchTaxSpouseVNumberField.Enabled = A_0;
-      mFrame.TaxPrivilegedPensionsOfOneYearVNumberField.Enabled = A_0;
-      mFrame.TaxPrivilegedPensionsDiverseYearsVNumberField.Enabled = A_0;
-      mFrame.ChurchTaxEEVNumberField.Enabled = A_0;
-      mFrame.ReducedTaxedPayDiverseYearsVNumberField.Enabled = A_0;
-      mFrame.IncomeTaxDiverseYearsVNumberField.Enabled = A_0;          
-      mFrame.SolidarityChargeDiverseYearsVNumberField.Enabled = A_0;
-      mFrame.ChurchTaxEEDiverseYearsVNumberField.Enabled = A_0;
-      mFrame.ChurchTaxSpouseDiverseYearsVNumberField.Enabled = A_0;
-      mFrame.TaxFreeContributionsOfERVNumberField.Enabled = A_0;
-      mFrame.TaxableCompensationsVNumberField.Enabled = A_0;
-      mFrame.AddressPreviousERVMemo.Enabled = A_0;      
-      mFrame.TaxBracketVNumberField.Enabled = A_0;
-      mFrame.TaxBracketComboBox.Enabled = A_0;
-      mFrame.ChildReliefVNumberField.Enabled = A_0;
-      mFrame.FreeAllowanceYYVNumberField.Enabled = A_0;
-      mFrame.AddAmountYYVNumberField.Enabled = A_0;
-      mFrame.ChurchTaxComboBox.Enabled = A_0;
-      mFrame.ChurchTaxSpouseComboBox.Enabled = A_0;
-      mFrame.GrossPayTherefromBonusVNumberField.Enabled = A_0;
-      mFrame.NumberOfUVNumberField.Enabled = A_0;
-      mFrame.LetterSVCheckBox.Enabled = A_0;
-      mFrame.LetterBVCheckBox.Enabled = A_0;
-      mFrame.LetterVVCheckBox.Enabled = A_0;
-      mFrame.LetterFVCheckBox.Enabled = A_0;
-      mFrame.LetterMVCheckBox.Enabled = A_0;
-      mFrame.WageReplacementBenefitVNumberField.Enabled = A_0;
-      mFrame.TaxfreeWageDBAVNumberField.Enabled = A_0;
-      mFrame.TaxfreeWageATEVNumberField.Enabled = A_0;
-      mFrame.TaxfreeERWorkOfDriveVNumberField.Enabled = A_0;
-      mFrame.LumpSumTaxationERWorkOfDriveVNumberField.Enabled = A_0;
-      mFrame.TaxableCompensationVNumberField.Enabled = A_0;
-      mFrame.TaxfreeAllowanceOfBoardVNumberField.Enabled = A_0;
-      mFrame.TaxfreeERWorkOfHauseholdVNumberField.Enabled = A_0;
-      mFrame.ErPIVNumberField.Enabled = A_0;
-      mFrame.EePIVNumberField.Enabled = A_0;
-      mFrame.TaxfreeERAllowanceHIandNIVNumberField.Enabled = A_0;
-      mFrame.EeTotalSIVNumberField.Enabled = A_0;
-      mFrame.ChildAllowanceVNumberField.Enabled = A_0;
-      mFrame.DeathInServiceBenefitVNumberField.Enabled = A_0;
-      mFrame.EeRateVHIandVNIVNumberField.Enabled = A_0;
-      mFrame.DuesOfEmployeeAssociationVNumberField.Enabled = A_0;
-      mFrame.EeNIVNumberField.Enabled = A_0;
-      mFrame.EeUIVNumberField.Enabled = A_0;
-      mFrame.RateToPHIandPNIevidencedVNumberField.Enabled = A_0;
-      mFrame.ErBVVNumberField.Enabled = A_0;
-      mFrame.EeBVVNumberField.Enabled = A_0;
-      mFrame.TaxfreeERAllowanceVHIVNumberField.Enabled = A_0;
-      mFrame.TaxfreeERAllowanceNIandPNIVNumberField.Enabled = A_0;
-      mFrame.TaxfreeERAllowancePensionVNumberField.Enabled = A_0;
+    public void FieldsEnabled([MarshalAs(UnmanagedType.U1)] bool enabled) {
+      mFrame.YearOfCertificateOfWageTaxDeducationVNumberField.Enabled = enabled;
+      mFrame.EmploymentFromVDateField.Enabled = enabled;
+      mFrame.EmploymentUntilVDateField.Enabled = enabled;
+      mFrame.ExclusionAnnualIncomeTaxReturnVCheckBox.Enabled = enabled;
+      mFrame.NoSignificanceVCheckBox.Enabled = enabled;
+      mFrame.GrossPayVNumberField.Enabled = enabled;
+      mFrame.IncomeTaxVNumberField.Enabled = enabled;
+      mFrame.SolidarityChargeVNumberField.Enabled = enabled;
+      mFrame.ChurchTaxSpouseVNumberField.Enabled = enabled;
+      mFrame.TaxPrivilegedPensionsOfOneYearVNumberField.Enabled = enabled;
+      mFrame.TaxPrivilegedPensionsDiverseYearsVNumberField.Enabled = enabled;
+      mFrame.ChurchTaxEEVNumberField.Enabled = enabled;
+      mFrame.ReducedTaxedPayDiverseYearsVNumberField.Enabled = enabled;
+      mFrame.IncomeTaxDiverseYearsVNumberField.Enabled = enabled;          
+      mFrame.SolidarityChargeDiverseYearsVNumberField.Enabled = enabled;
+      mFrame.ChurchTaxEEDiverseYearsVNumberField.Enabled = enabled;
+      mFrame.ChurchTaxSpouseDiverseYearsVNumberField.Enabled = enabled;
+      mFrame.TaxFreeContributionsOfERVNumberField.Enabled = enabled;
+      mFrame.TaxableCompensationsVNumberField.Enabled = enabled;
+      mFrame.AddressPreviousERVMemo.Enabled = enabled;      
+      mFrame.TaxBracketVNumberField.Enabled = enabled;
+      mFrame.TaxBracketComboBox.Enabled = enabled;
+      mFrame.ChildReliefVNumberField.Enabled = enabled;
+      mFrame.FreeAllowanceYYVNumberField.Enabled = enabled;
+      mFrame.AddAmountYYVNumberField.Enabled = enabled;
+      mFrame.ChurchTaxComboBox.Enabled = enabled;
+      mFrame.ChurchTaxSpouseComboBox.Enabled = enabled;
+      mFrame.GrossPayTherefromBonusVNumberField.Enabled = enabled;
+      mFrame.NumberOfUVNumberField.Enabled = enabled;
+      mFrame.LetterSVCheckBox.Enabled = enabled;
+      mFrame.LetterBVCheckBox.Enabled = enabled;
+      mFrame.LetterVVCheckBox.Enabled = enabled;
+      mFrame.LetterFVCheckBox.Enabled = enabled;
+      mFrame.LetterMVCheckBox.Enabled = enabled;
+      mFrame.WageReplacementBenefitVNumberField.Enabled = enabled;
+      mFrame.TaxfreeWageDBAVNumberField.Enabled = enabled;
+      mFrame.TaxfreeWageATEVNumberField.Enabled = enabled;
+      mFrame.TaxfreeERWorkOfDriveVNumberField.Enabled = enabled;
+      mFrame.LumpSumTaxationERWorkOfDriveVNumberField.Enabled = enabled;
+      mFrame.TaxableCompensationVNumberField.Enabled = enabled;
+      mFrame.TaxfreeAllowanceOfBoardVNumberField.Enabled = enabled;
+      mFrame.TaxfreeERWorkOfHauseholdVNumberField.Enabled = enabled;
+      mFrame.ErPIVNumberField.Enabled = enabled;
+      mFrame.EePIVNumberField.Enabled = enabled;
+      mFrame.TaxfreeERAllowanceHIandNIVNumberField.Enabled = enabled;
+      mFrame.EeTotalSIVNumberField.Enabled = enabled;
+      mFrame.ChildAllowanceVNumberField.Enabled = enabled;
+      mFrame.DeathInServiceBenefitVNumberField.Enabled = enabled;
+      mFrame.EeRateVHIandVNIVNumberField.Enabled = enabled;
+      mFrame.DuesOfEmployeeAssociationVNumberField.Enabled = enabled;
+      mFrame.EeNIVNumberField.Enabled = enabled;
+      mFrame.EeUIVNumberField.Enabled = enabled;
+      mFrame.RateToPHIandPNIevidencedVNumberField.Enabled = enabled;
+      mFrame.ErBVVNumberField.Enabled = enabled;
+      mFrame.EeBVVNumberField.Enabled = enabled;
+      mFrame.TaxfreeERAllowanceVHIVNumberField.Enabled = enabled;
+      mFrame.TaxfreeERAllowanceNIandPNIVNumberField.Enabled = enabled;
+      mFrame.TaxfreeERAllowancePensionVNumberField.Enabled = enabled;
       // The percentage split field follows its own rule, which also depends on the tax bracket.
-      PercentageSplitVNumberFieldEnabled(A_0);
-      mFrame.DoubleTaxacationAgreementTurkeyVNumberField.Enabled = A_0;
-      mFrame.TaxableERAdditionalPensionVNumberField.Enabled = A_0;
-      mFrame.TaxableEEAdditionalPensionVNumberField.Enabled = A_0;
-      mFrame.TaxfreeCarFaresVNumberField.Enabled = A_0;
+      PercentageSplitVNumberFieldEnabled(enabled);
+      mFrame.DoubleTaxacationAgreementTurkeyVNumberField.Enabled = enabled;
+      mFrame.TaxableERAdditionalPensionVNumberField.Enabled = enabled;
+      mFrame.TaxableEEAdditionalPensionVNumberField.Enabled = enabled;
+      mFrame.TaxfreeCarFaresVNumberField.Enabled = enabled;
     }
 
-    public void SetListType(PersonnelGui.StateType A_0) {
-      mListType = A_0;
+    public void SetListType(PersonnelGui.StateType listType) {
+      mListType = listType;
     }
 
     /// <summary>
@@ -440,8 +440,8 @@ namespace VEECarriedForwardOfEntry {
     /// finally, so a failure in one step still runs the later ones.
     /// </summary>
     [HandleProcessCorruptedStateExceptions]
-    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0) {
-      if(A_0) {
+    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) {
+      if(disposing) {
         try {
           this.DisposeMembers();
         } finally {

@@ -719,11 +719,11 @@ namespace VEECarriedForwardOfEntry
 		}
 		
 		[System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-		protected override void  Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+		protected override void  Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
 		{
 	        // The components container is disposed only when disposing is true. The finally block
 	        // makes sure base.Dispose still runs if that throws.
-	        if (A_0)
+	        if (disposing)
 	        {
 	            try
 	            {

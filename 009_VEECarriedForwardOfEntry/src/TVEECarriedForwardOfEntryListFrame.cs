@@ -530,11 +530,11 @@ namespace VEECarriedForwardOfEntry
     }
     
     [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
-    protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+    protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
     {
       // Only an explicit dispose runs dy; finalizer cleanup skips it and goes straight to the
       // base.
-      if (A_0)
+      if (disposing)
       {
         try
         {
