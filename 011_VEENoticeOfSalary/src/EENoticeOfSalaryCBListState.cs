@@ -455,13 +455,13 @@ namespace VEENoticeOfSalary
             }
         }
 
-        public override EENoticeOfSalary PopFront(EENoticeOfSalaryCallback A_0)
+        public override EENoticeOfSalary PopFront(EENoticeOfSalaryCallback callback)
         {
             // A pending error stops further rows from being taken off the callback.
             if (mException != null)
                 throw new InternalException();
 
-            return base.PopFront(A_0);
+            return base.PopFront(callback);
         }
 
         public override void GridEditorExit(int col, int row, ref string value, ref bool valid)
@@ -661,9 +661,9 @@ namespace VEENoticeOfSalary
             mController.GetVDocument().BringToFront();
         }
 
-        protected override List<EENoticeOfSalary> GetEmployeeCopyData(string A_0, System.DateTime A_1)
+        protected override List<EENoticeOfSalary> GetEmployeeCopyData(string oidEmployee, System.DateTime date)
         {
-            List<EENoticeOfSalary> _ret = EENoticeOfSalary.GetNoticeOfSalariesForEmployeeCopy(A_0, A_1);
+            List<EENoticeOfSalary> _ret = EENoticeOfSalary.GetNoticeOfSalariesForEmployeeCopy(oidEmployee, date);
             return _ret;
         }
 
@@ -689,11 +689,11 @@ namespace VEENoticeOfSalary
             }
         }
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             // Each disposal step sits in a finally block, so a throw in an earlier step does not
             // skip the base dispose or the release of the employee and date fields.
-            if (A_0)
+            if (disposing)
             {
 				try
 				{

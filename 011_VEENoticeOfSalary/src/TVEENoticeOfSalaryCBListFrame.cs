@@ -796,16 +796,16 @@ private void NoticeOfSalaryVEditPanelButtonClick(Object Sender) {
 					mState.SearchNoticeOfSalaryForFilter(true,NoticeOfSalaryVEditPanel.Text);
 					}
 
-private void VObjectDetails2ReceiveMessage(int A_0, object A_1) {
+private void VObjectDetails2ReceiveMessage(int message, object parameter) {
 					if (mState != null)
 					             {
-							    mState.LoadPnr((int) A_1);}
+							    mState.LoadPnr((int) parameter);}
 					             }
 #endregion
 	
-protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
 				{
-				    if (A_0)
+				    if (disposing)
 				    {
 				        try
 				        {

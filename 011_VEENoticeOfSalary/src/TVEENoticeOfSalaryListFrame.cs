@@ -511,9 +511,9 @@ namespace VEENoticeOfSalary
 		/// sure base.Dispose(true) still runs if that throws. The finalizer path only calls
 		/// base.Dispose(false).
 		/// </summary>
-		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{
