@@ -54,9 +54,9 @@ namespace VFixedAsset
 				throw;
 			}
 		}
-		protected override void Dispose(bool A_0)
+		protected override void Dispose(bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{

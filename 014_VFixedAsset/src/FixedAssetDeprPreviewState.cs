@@ -819,7 +819,7 @@ namespace VFixedAsset
       }
     }
 
-    private void SetFYEndDate(VDate A_0)
+    private void SetFYEndDate(VDate date)
     {
       VDate lvFYEndDateTemp = null;
       VDate lvEndDateTemp = null;
@@ -837,7 +837,7 @@ namespace VFixedAsset
           mFYEndDate.op_Assign(lvFYEndDateTemp);
         }
 
-        mStateHelper.SetDate(A_0);
+        mStateHelper.SetDate(date);
 
         try
         {
@@ -852,8 +852,8 @@ namespace VFixedAsset
         {
           // When no financial year is found for the date, the next day is tried once. For example,
           // a start on 31 December tries 1 January. A second failure is ignored.
-          A_0.op_Assign(A_0.AddDay(1));
-          mStateHelper.SetDate(A_0);
+          date.op_Assign(date.AddDay(1));
+          mStateHelper.SetDate(date);
 
           try
           {
@@ -871,8 +871,8 @@ namespace VFixedAsset
       }
       finally
       {
-        // This method takes ownership of A_0 and always disposes it.
-        A_0?.Dispose();
+        // This method takes ownership of date and always disposes it.
+        date?.Dispose();
       }
     }
 
@@ -920,9 +920,9 @@ namespace VFixedAsset
     /// The attribute lets corrupted-state exceptions from native cleanup reach the finally blocks.
     /// </summary>
     [HandleProcessCorruptedStateExceptions]
-    protected override void Dispose(Boolean A_0)
+    protected override void Dispose(Boolean disposing)
     {
-      if (A_0)
+      if (disposing)
       {
         try
         {

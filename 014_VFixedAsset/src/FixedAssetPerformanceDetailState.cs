@@ -359,9 +359,9 @@ namespace VFixedAsset
             mFrame.AllocationComboBox.SelectedIndex = idx;
         }
 
-        public void SetFixedAssetPerformanceListState(FixedAssetPerformanceListState A_0)
+        public void SetFixedAssetPerformanceListState(FixedAssetPerformanceListState state)
         {
-            mFixedAssetPerformanceListState = A_0;
+            mFixedAssetPerformanceListState = state;
         }
 
         public void FinancialYearComboBoxChange()

@@ -90,9 +90,9 @@ namespace VFixedAsset
 		}
 		
 		[HandleProcessCorruptedStateExceptions]
-		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{
@@ -711,14 +711,14 @@ namespace VFixedAsset
 			return flag2;
 		}
 		
-		public void SetFixedAssetAdditionDetailState(FixedAssetTransactionDetailState A_0)
+		public void SetFixedAssetAdditionDetailState(FixedAssetTransactionDetailState state)
 		{
-			mFixedAssetAdditionDetailState = A_0;
+			mFixedAssetAdditionDetailState = state;
 		}
 		
-		public void SetFixedAssetHistoryListState(FixedAssetHistoryListState A_0)
+		public void SetFixedAssetHistoryListState(FixedAssetHistoryListState state)
 		{
-			mFixedAssetHistoryListState = A_0;
+			mFixedAssetHistoryListState = state;
 		}
 		
 		public void ClearSelection()
@@ -1214,19 +1214,19 @@ namespace VFixedAsset
 			mController.CopyFixedAsset(mBos, ref mPos, mGrid);
 		}
 		
-		public void ReloadToFixedAssetInMbos(FixedAsset A_0)
+		public void ReloadToFixedAssetInMbos(FixedAsset fixedAsset)
 		{
 			// Only the first matching asset in the list is reloaded. A null argument or an empty
 			// list does nothing.
 			if (!IsEmpty())
 			{
-				if (A_0 == null)
+				if (fixedAsset == null)
 				{
 					return;
 				}
 				for (int i = 0; i < mBos.Count; i++)
 				{
-					if (mBos[i].IsEqual(A_0))
+					if (mBos[i].IsEqual(fixedAsset))
 					{
 						mBos[i].ForceReload();
 						break;

@@ -141,8 +141,8 @@ namespace VFixedAsset {
     }
 
     [HandleProcessCorruptedStateExceptions()]
-    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0) {
-      if (A_0) {
+    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) {
+      if (disposing) {
         // Managed cleanup runs first; the finally makes the base dispose run even if it throws.
         try {
           DisposeManaged();

@@ -438,18 +438,18 @@ namespace VFixedAsset
 			/// throws.
 			/// </summary>
 			[System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-			protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+			protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
 			{
 				try
 				{
-					if (A_0)
+					if (disposing)
 					{
 						this.hh();
 					}
 				}
 				finally
 				{
-					if (A_0)
+					if (disposing)
 					{
 						base.Dispose(true);
 					}

@@ -83,9 +83,9 @@ namespace VFixedAsset
     #region Clean Up Any Resources Being Used
 
 		[System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-    protected override void Dispose(bool A_0)
+    protected override void Dispose(bool disposing)
     {
-      if (A_0)
+      if (disposing)
       {
         try
         {

@@ -363,12 +363,12 @@ namespace VFixedAsset
 		#region OVERRIDES
 
 		[System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
-		protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]bool A_0)
+		protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]bool disposing)
 		{
 
 			// Only an explicit dispose releases the designer components; the finalizer path skips
 			// them and goes straight to the base.
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{

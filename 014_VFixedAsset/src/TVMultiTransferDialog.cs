@@ -76,12 +76,12 @@ namespace VFixedAsset
     #region Init-Functions ( InitializeComponent() & Dispose() )
 
 
-    public TVMultiTransferDialog(CompanyShort A_0, FixedAsset A_1, List<FATransactionMultiTransfer> A_2)
+    public TVMultiTransferDialog(CompanyShort company, FixedAsset fromFixedAsset, List<FATransactionMultiTransfer> multiTransfers)
     {
 
-      mCompany = A_0;
-      mMultiTransfers = A_2;
-      mFromFixedAsset = A_1;
+      mCompany = company;
+      mMultiTransfers = multiTransfers;
+      mFromFixedAsset = fromFixedAsset;
       mToFixedAsset = null;
       mTransferTransactions = null;
       mRowBalanceSheet = -1;
@@ -692,19 +692,19 @@ namespace VFixedAsset
 
     #region Private methods
 
-    private void SetHelperDate(VDate A_0)
+    private void SetHelperDate(VDate helperDate)
     {
       // set vassetaccountingstate
-      VDate date = A_0;
+      VDate date = helperDate;
 
       mStateHelper.SetDate(date);
       // sets transactiondate
       SetTransactionDate();
     }
 
-    private void SetTransactionDate(VDate A_0)
+    private void SetTransactionDate(VDate transactionDate)
     {
-      TransactionDateField.SetDate(A_0);
+      TransactionDateField.SetDate(transactionDate);
     }
 
     private void SetTransactionDate()
@@ -714,23 +714,23 @@ namespace VFixedAsset
       TransactionDateField.SetDate(temp);
     }
 
-    private void SetDocumentDate(VDate A_0)
+    private void SetDocumentDate(VDate documentDate)
     {
-      DocumentDateField.SetDate(A_0);
+      DocumentDateField.SetDate(documentDate);
     }
 
-    private void SetProcessingDate(VDate A_0)
+    private void SetProcessingDate(VDate processingDate)
     {
-      ProcessingDateField.SetDate(A_0);
+      ProcessingDateField.SetDate(processingDate);
     }
 
-    private void GetTransactionDate(out VDate A_0)
+    private void GetTransactionDate(out VDate transactionDate)
     {
       VDate outputDate = null;
       try
       {
         outputDate = new VDate(TransactionDateField.GetVDate());
-        A_0 = outputDate;
+        transactionDate = outputDate;
       }
       catch
       {
@@ -742,13 +742,13 @@ namespace VFixedAsset
       }
     }
 
-    private void GetDocumentDate(out VDate A_0)
+    private void GetDocumentDate(out VDate documentDate)
     {
       VDate outputDate = null;
       try
       {
         outputDate = new VDate(DocumentDateField.GetVDate());
-        A_0 = outputDate;
+        documentDate = outputDate;
       }
       catch
       {
@@ -760,13 +760,13 @@ namespace VFixedAsset
       }
     }
 
-    private void GetProcessingDate(out VDate A_0)
+    private void GetProcessingDate(out VDate processingDate)
     {
       VDate outputDate = null;
       try
       {
         outputDate = new VDate(ProcessingDateField.GetVDate());
-        A_0 = outputDate;
+        processingDate = outputDate;
       }
       catch
       {
@@ -1374,9 +1374,9 @@ namespace VFixedAsset
       mPostingtextChanged = true;
     }
 
-    protected override void Dispose( bool A_0 )
+    protected override void Dispose( bool disposing )
     {
-      if( !A_0 )
+      if( !disposing )
       {
         base.Dispose( false );
         return;

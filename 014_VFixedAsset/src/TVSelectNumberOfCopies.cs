@@ -331,9 +331,9 @@ ByRefParam_1 = (uint) (ByRefParam_1 &  ~ 0x1);
 		}
 
 		[System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-		protected override void  Dispose(bool A_0)
+		protected override void  Dispose(bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{
