@@ -913,9 +913,9 @@ namespace VRecipientBV
         }
 
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 // Base disposal sits in finally, so it still runs if releasing the components
                 // throws.
