@@ -37,12 +37,12 @@ namespace VReEntry
         /// <summary>
         /// When disposing, the frame and grid are detached from this state before the base disposal
         /// runs, and the finally block makes sure the base disposal happens even if that release
-        /// throws. On the finalizer path (A_0 false), managed members are left alone.
+        /// throws. On the finalizer path (disposing false), managed members are left alone.
         /// </summary>
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
