@@ -493,7 +493,7 @@ namespace VSelfservice
         /// Passing true asks the state to search interactively, unlike the silent search on panel
         /// exit.
         /// </summary>
-        private void ReferencePnoVEditPanelButtonClick(object A_0)
+        private void ReferencePnoVEditPanelButtonClick(object sender)
         {
             if ((object) mState != null)
             {
@@ -505,7 +505,7 @@ namespace VSelfservice
         /// A non-empty, changed number triggers a search without the dialog. A cleared number
         /// resets the employee. Actions are refreshed on every exit, even when nothing changed.
         /// </summary>
-        private void ReferencePnoVEditPanelPanelExit(object A_0)
+        private void ReferencePnoVEditPanelPanelExit(object sender)
         {
             if ((object) mState != null)
             {
@@ -556,7 +556,7 @@ namespace VSelfservice
         /// <summary>
         /// Changes made before SetState are ignored because there is no state to notify yet.
         /// </summary>
-        private void Change(object A_0)
+        private void Change(object sender)
         {
             if ((object)mState != null)
             {
@@ -593,9 +593,9 @@ namespace VSelfservice
         /// the components throws.
         /// </summary>
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
-        protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
