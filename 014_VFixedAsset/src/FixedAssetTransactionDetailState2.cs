@@ -11,8 +11,8 @@ namespace VFixedAsset {
     private FixedAssetBaseController mController;
     private VAssetAccountingStringLists.TransactionEnumStringList mTransactionEnumStringList;
 
-    public FixedAssetTransactionDetailState2(TVFixedAssetTransactionDetailFrame2 frame, FixedAssetBaseController controller, VarCom10.DataSource<AssetAccountingWrapper.FixedAsset, AssetAccountingWrapper.FATransactionFromAccounting> __unnamed002)
-      : base(frame, controller, __unnamed002, AssetAccountingWrapper.AssetExistingEnum.TYPE_ALLTRANSACTIONS) {
+    public FixedAssetTransactionDetailState2(TVFixedAssetTransactionDetailFrame2 frame, FixedAssetBaseController controller, VarCom10.DataSource<AssetAccountingWrapper.FixedAsset, AssetAccountingWrapper.FATransactionFromAccounting> dataSource)
+      : base(frame, controller, dataSource, AssetAccountingWrapper.AssetExistingEnum.TYPE_ALLTRANSACTIONS) {
       mFrame = frame;
       mController = controller;
 
@@ -141,8 +141,8 @@ namespace VFixedAsset {
     }
 
     [HandleProcessCorruptedStateExceptions()]
-    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0) {
-      if (A_0) {
+    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) {
+      if (disposing) {
         // Managed cleanup runs first; the finally makes the base dispose run even if it throws.
         try {
           DisposeManaged();

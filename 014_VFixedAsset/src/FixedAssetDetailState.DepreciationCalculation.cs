@@ -348,7 +348,7 @@ namespace VFixedAsset
         {
           // Under Italian rules any part-year of months counts as a full 12, so 4 years 3 months
           // is treated as 60 months.
-          if (months > 0) months = (decimal)12;
+          if (months > 0) months = 12;
         }
       }
       percentage = deprMethodData.Percentage;
@@ -567,8 +567,8 @@ namespace VFixedAsset
     {
       VException baseException = null;
 
-      // Lists are built once per column and cached. After a failed build the entry stays null and
-      // null is returned, so callers that dereference it will throw.
+      // Lists are built once per column and cached. After a failed build the unfiltered list is
+      // used.
       if (mCalculationDeprMethodStringLists[col] == null)
       {
         try
@@ -582,6 +582,7 @@ namespace VFixedAsset
         {
           baseException = baseException_;
           GeneralExceptionHandler(baseException);
+          mCalculationDeprMethodStringLists[col] = new VAssetAccountingStringLists.CalculationMethodStringList(true);
         }
       }
       return mCalculationDeprMethodStringLists[col];
@@ -667,9 +668,9 @@ namespace VFixedAsset
             {
               using (max = new VFixed((int) usefullLife.PeriodInYearsMax))
               {
-                using (minMonths = new VFixed(min * (int) 12))
+                using (minMonths = new VFixed(min * 12))
                 {
-                  using (maxMonths = new VFixed(max * (int) 12))
+                  using (maxMonths = new VFixed(max * 12))
                   {
                     if (value < minMonths || value > maxMonths)
                     {

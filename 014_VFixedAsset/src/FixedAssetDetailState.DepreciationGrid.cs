@@ -182,6 +182,7 @@ namespace VFixedAsset {
 				errMsg = this.mMessages.Strings[1];
 				VarCom10.TVMessageDialog.ShowMessage(errMsg);
 				life = nil;
+				value = "0";
 			}
 			this.mFrame.DepreciationGrid.SetLifeYears(col, life);
 			// Years and months are checked together after either part changes.
@@ -192,6 +193,7 @@ namespace VFixedAsset {
 				errMsg = this.mMessages.Strings[1];
 				VarCom10.TVMessageDialog.ShowMessage(errMsg);
 				life = nil;
+				value = "0";
 			}
 			this.mFrame.DepreciationGrid.SetLifeMonths(col, life);
 			CheckUsefulLife(col);
@@ -230,6 +232,7 @@ namespace VFixedAsset {
 					mFrame.DepreciationGrid.SetFactorForShift(col, nil);
 				if ( mFrame.DepreciationGrid.IsInterestPercentRow(row))
 					mFrame.DepreciationGrid.SetInterestPercent(col, nil);
+				value = "0";
 			}
 		} else if ( this.mFrame.DepreciationGrid.IsPerformanceRow(row)) {
 			performanceValue = this.mFrame.DepreciationGrid.GetPerformance(col);
@@ -239,6 +242,7 @@ namespace VFixedAsset {
 				VarCom10.TVMessageDialog.ShowMessage(performance);
 				resUnits = (decimal) minResUnits;
 				this.mFrame.DepreciationGrid.SetPerformance(col, resUnits);
+				value = "1";
 			} else {
 				performanceVFixed = new VFixed(mPerfUnits[col]);
 				// With no stored performance units, the residual units start equal to the entered
@@ -265,8 +269,7 @@ namespace VFixedAsset {
 		} else if ( this.mFrame.DepreciationGrid.IsResUnitsRow(row)) {
 			resUnits = this.mFrame.DepreciationGrid.GetResUnits(col);
 			maxPerforms = this.mFrame.DepreciationGrid.GetPerformance(col);
-			// On residual units above the performance, the performance is raised to its own value,
-			// so the residual units themselves remain as entered.
+			// Residual units below zero or above the performance are rejected after the message.
 			if ( resUnits < (decimal) nil || resUnits > maxPerforms) {
 				// unable to accept beyond limit
 				sPerform = null;
@@ -278,6 +281,7 @@ namespace VFixedAsset {
 				erMsg= string.Format(this.mMessages.Strings[0], sPerform, sPerfMax);
 				VarCom10.TVMessageDialog.ShowMessage(erMsg);
 				this.mFrame.DepreciationGrid.SetPerformance(col, maxPerforms);
+				valid = false;
 			}
 		} else if ( this.mFrame.DepreciationGrid.IsResValueRow(row)) {
 			resValue = this.mFrame.DepreciationGrid.GetResValue(col);
@@ -290,6 +294,7 @@ namespace VFixedAsset {
 				VarCom10.TVMessageDialog.ShowMessage(calcAccMsg);
 				resValue = (decimal) nil;
 				this.mFrame.DepreciationGrid.SetResValue(col, resValue);
+				value = "0";
 			}
 		} else if ( this.mFrame.DepreciationGrid.IsDeprInterruptFromRow(row)) {
 			if ( string.IsNullOrEmpty(value.Trim()))
