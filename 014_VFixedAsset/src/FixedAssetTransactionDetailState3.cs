@@ -1831,18 +1831,18 @@ public override BooleanType CheckInput()
 }
 
 /// <summary>
-/// Counts child rows that have a quantity unit in column 10, starting at row 1. It also leaves the
-/// last such row in mLastQuantityRow, or 0 when there is none.
+/// Counts the child rows under the head row that have a quantity unit in column 10. It also leaves
+/// the last such row in mLastQuantityRow, or 0 when there is none.
 /// </summary>
-public int CountQuantityRows()
+public int CountQuantityRows(int head)
 {
      int result = 0;
-     int r = 1;
+     int r = head + 1;
      VGrid grid = mFrame.SplitGrid;
      result = 0;
      mLastQuantityRow = 0;
 
-     while (r < grid.GetRowCount())
+     while (r < grid.GetRowCount() && !IsHeadRow(r))
      {
           if (IsQuantityRow(r))
           {
@@ -2208,18 +2208,9 @@ private void SetPartialQuantity(int row)
 
      decimal partQuantityValue = grid.GetCellValueAsFixed(11, row).ToDecimal();
 
-     // Only the quantity rows under this head are counted. mLastQuantityRow is set to the last of
-     // them, which the remainder step below relies on.
-     childsCount = 0;
-     mLastQuantityRow = 0;
-     for (int r = row + 1; r < grid.GetRowCount() && !IsHeadRow(r); r++)
-     {
-          if (IsQuantityRow(r))
-          {
-               childsCount++;
-               mLastQuantityRow = r;
-          }
-     }
+     // Only the quantity rows under this head are counted. CountQuantityRows also sets
+     // mLastQuantityRow, which the remainder step below relies on.
+     childsCount = CountQuantityRows(row);
      // With no quantity rows the share stays 0. The last-row branch below then assigns whatever
      // quantity is left.
      if (childsCount > 0)
