@@ -959,9 +959,8 @@ namespace VFixedAsset
 		{
 			string text = mFrame.FromSequenceNoEdit.Text;
 			string text2 = mFrame.ToSequenceNoEdit.Text;
-			// This is a string comparison, not a numeric one: "9" compared with "10" counts as
-			// greater, so From 9 To 10 is rejected.
-			if (!string.IsNullOrEmpty(text) && !string.IsNullOrEmpty(text2) && text2.CompareTo(text) < 0)
+			// The numbers are compared as the filter takes them, so From 9 To 10 is a valid range.
+			if (int.TryParse(text, out int from) && int.TryParse(text2, out int to) && to < from)
 			{
 				string text3 = null;
 				string text4 = mFrame.FromSequenceNoLabel.Text;

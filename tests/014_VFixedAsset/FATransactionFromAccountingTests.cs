@@ -399,5 +399,27 @@ namespace Tests
                 Assert.Equal(new[] { 3m, 1m }, assets.Select(a => FixedAssetTransaction.GetTransactionsOfAsset(a.ObjectID).Single().Quantity));
             }
         }
+
+        [Fact]
+        public void ASequenceRangeIsTakenByItsNumbers()
+        {
+            using (Shell shell = new Shell())
+            {
+                AssetData.Setup(shell);
+                Entry(shell, "R-2", 2, 1000m);
+                Entry(shell, "R-9", 9, 2000m);
+                Entry(shell, "R-10", 10, 3000m);
+                TVFATransactionFromAccountingForm form = Open(shell);
+                TVFATransactionFromAccountingListFrame frame = form.VFATransactionFromAccountingListFrame1;
+                frame.FromSequenceNoEdit.Text = "9";
+                Shell.Leave(frame.FromSequenceNoEdit);
+                frame.ToSequenceNoEdit.Text = "10";
+                Shell.Leave(frame.ToSequenceNoEdit);
+                Assert.Empty(shell.Messages);
+                Assert.Equal("10", frame.ToSequenceNoEdit.Text);
+                Assert.True(shell.Command("ReloadAction"));
+                Assert.Equal(new[] { "R-9", "R-10" }, Column(frame.Grid, 6));
+            }
+        }
     }
 }
