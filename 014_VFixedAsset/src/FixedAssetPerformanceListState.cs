@@ -389,7 +389,7 @@ namespace VFixedAsset
                   break;
               // Offset 5 is column 8, where FillData writes IsCompletelyDepreciated.
               case 5:
-                  Format = VFormatType.Date;
+                  Format = VFormatType.Checkbox;
                   break;
       }
     }
