@@ -574,7 +574,8 @@ namespace VFixedAsset
         return false;
       }
 
-      // The page may change only while no preview rows exist and no update is running.
+      // True cancels the change (the frame sets e.Cancel): the page may change while preview rows
+      // exist or an update is running.
       if (mPreviewSeq != null && mPreviewSeq.Count > 0)
       {
         return false;
