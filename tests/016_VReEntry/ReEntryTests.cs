@@ -336,6 +336,19 @@ namespace Tests.P016
         }
 
         [Fact]
+        public void DetailShowsThePlantAsItStandsOnTheVersionsValidFrom()
+        {
+            PPlantFoundation plant = Plant("100", "Werk Nord");
+            plant.Versions = new List<PVersion<Plant>> { V(plant.GetPlant(), "2000-01-01"), V(new Plant { PlantKey = "100", LongDescription = "Werk Nord-Ost" }, "2024-06-01") };
+            DataStore.Current.Commit(plant);
+            Employee(1, "Berger", "2024-06-30", assign: e => e.OidPlant = plant.ObjectID);
+            TVReEntryDetailFrame frame = Detail(Open(), 0);
+
+            // The version holding the withdrawal is valid from 01.07.2024, after the plant was renamed.
+            Assert.Equal("Werk Nord-Ost", frame.PlantPanel.Caption);
+        }
+
+        [Fact]
         public void SaveFromTheDetailIsRefusedByTheLicenceCheck()
         {
             Employee(1, "Berger", "2024-06-30");
