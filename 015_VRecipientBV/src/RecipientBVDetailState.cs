@@ -149,8 +149,9 @@ namespace VRecipientBV
 
 		mFrame.PAddressPanel1.SetPostalAddress(mAddress);
 
-		// The bank is only looked up when an oid is present; an empty oid clears all bank fields
-		// instead, so nothing from a previous record stays visible.
+		// The bank is only looked up when an oid is present; an empty oid clears the bank's fields
+		// instead, so nothing from a previous record stays visible. Account number, IBAN and
+		// reason for transfer are the record's own either way.
 		if (mHistory.GetBankAccount().GetOidBank().Length > 0)
 		{
 			try
@@ -183,9 +184,9 @@ namespace VRecipientBV
 			mFrame.BankVEditPanel.Text = ""; 
 			mFrame.BankCodeNumberVEdit.Text = ""; 
 			mFrame.BicCodeVEdit.Text = "";
-			mFrame.AccountNumberVEdit.Text = "";
-			mFrame.ReasonForTransferVEdit.Text = "";
-			mFrame.IbanTextBox.Text = "";
+			mFrame.AccountNumberVEdit.Text = mBankAccount.GetAccountNumber();
+			mFrame.ReasonForTransferVEdit.Text = mBankAccount.GetReasonForTransfer();
+			mFrame.IbanTextBox.Text = mBankAccount.GetIban();
 		}
 		mFrame.StandardCompanyNumberVEdit.Text = mHistory.GetStandardCompanyNumber();
 		mFrame.ModeOfPaymentVComboBox.SelectedIndex = mController.GetModeOfPaymentEnumStringList().GetIndex(mHistory.GetModeOfPayment());

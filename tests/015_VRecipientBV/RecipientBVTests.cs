@@ -208,6 +208,21 @@ namespace Tests
         }
 
         [Fact]
+        public void DetailKeepsTheIbanOfARecipientWithoutBank()
+        {
+            using (Shell shell = new Shell())
+            {
+                Rec("B1", "Anton");
+                TVRecipientBVForm doc = Open(shell);
+                TVRecipientBVDetailFrame frame = doc.VRecipientBVDetailFrame1;
+                Assert.True(shell.Command("DetailAction"));
+                frame.LongDescriptionVEdit.Text = "Anton Neu";
+                Assert.True(shell.Command("SaveAction"));
+                Assert.Equal("DE00123", Stored("B1").GetHistory().GetBankAccount().GetIban());
+            }
+        }
+
+        [Fact]
         public void NewRecipientIsStoredAsBVFromTheStartOfTheYear()
         {
             using (Shell shell = new Shell())
