@@ -1,4 +1,5 @@
 using System;
+using Newtonsoft.Json;
 
 namespace BaseWrapper
 {
@@ -14,6 +15,7 @@ namespace BaseWrapper
             mValue = "";
         }
 
+        [JsonConstructor]
         public VString(string value)
         {
             mValue = value ?? "";

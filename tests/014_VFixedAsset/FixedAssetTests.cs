@@ -241,6 +241,31 @@ namespace Tests
         }
     
         [Fact]
+        public void TheAnalysisCodeOfAnAssetIsShownAndKeptWhenItIsSaved()
+        {
+            using (Shell shell = new Shell())
+            {
+                FixedAsset group = AssetData.Setup(shell);
+                AnalysisCodeTable region = new AnalysisCodeTable { OidCompany = shell.Company.ObjectID, Code = "REGION", Codes = new List<string> { "NORTH", "SOUTH" } };
+                region.ShortName.SetString("Region");
+                region.Commit();
+                new AnalysisCodeCategory { OidCompany = shell.Company.ObjectID, Category = AnalysisCodeCategoryEnum.analysiscodectAssetGroup, CodeCategoryRelations = { new CodeCategoryRelation { OidAnalysisCodeTable = region.ObjectID } } }.Commit();
+                FixedAsset asset = AssetData.Asset(group, "M-001", new DateTime(DateTime.Today.Year, 2, 10), 6000m);
+                asset.FixedAssetData.FixedAssetCommona.AnalysisCodes = new List<VString> { new VString("NORTH") };
+                asset.Commit();
+                TVFixedAssetForm form = Open(shell);
+                SelectGroup(form, "MACH");
+                Assert.True(shell.Command("DetailAction"));
+                VGrid grid = form.VFixedAssetDetailFrame1_0.AnalysisCodesGrid;
+                Assert.Equal("NORTH", grid.GetCellValueAsString(1, 0));
+                form.VFixedAssetDetailFrame1_0.SerialNumberEdit.Text = "SN-77";
+                Assert.True(shell.Command("SaveAction"));
+                Assert.Empty(shell.Messages);
+                Assert.Equal("NORTH", Stored("M-001").FixedAssetData.FixedAssetCommona.AnalysisCodes.Single().ToString());
+            }
+        }
+
+        [Fact]
         public void TheSearchFindsAssetsBelowAGroupByTheirTexts()
         {
             using (Shell shell = new Shell())
