@@ -1275,16 +1275,13 @@ namespace VFixedAsset
                     .GetAnalysisCodeTables();
 
                 initSubstitute = false;
+                this.mBo.FixedAssetData.FixedAssetCommona.AnalysisCodes.Clear();
 
                 /* initialize analysis codes with values from accounting transaction */
                 for (i = 0; i < acTableList.Count; i++)
                 {
                     initSubstitute = false;
                     acTable = acTableList[i];
-                    // The list is cleared on every pass of the outer loop. Only the entry added
-                    // for the last table remains afterwards, so any change to this loop changes
-                    // how many codes the asset ends up with.
-                    this.mBo.FixedAssetData.FixedAssetCommona.AnalysisCodes.Clear();
 
                     for (j = 0; j < methodAcTableList.Count; j++)
                     {

@@ -197,6 +197,46 @@ namespace Tests
         }
 
         [Fact]
+        public void ANewAssetFromAnEntryTakesTheCodeOfEachAnalysisTable()
+        {
+            using (Shell shell = new Shell())
+            {
+                FixedAsset group = AssetData.Setup(shell);
+                List<FrameworkWrapper.AnalysisCodeTable> tables = new List<FrameworkWrapper.AnalysisCodeTable>();
+                foreach (string code in new[] { "REGION", "DEPT" })
+                {
+                    FrameworkWrapper.AnalysisCodeTable table = new FrameworkWrapper.AnalysisCodeTable { OidCompany = shell.Company.ObjectID, Code = code, Codes = new List<string> { "NORTH", "SALES" } };
+                    table.ShortName.SetString(code);
+                    table.Commit();
+                    tables.Add(table);
+                }
+                foreach (FrameworkWrapper.AnalysisCodeCategoryEnum category in new[] { FrameworkWrapper.AnalysisCodeCategoryEnum.ACQUISITIONCALCMETHOD, FrameworkWrapper.AnalysisCodeCategoryEnum.DEPRECIATIONCALCMETHOD, FrameworkWrapper.AnalysisCodeCategoryEnum.analysiscodectAssetGroup })
+                    new FrameworkWrapper.AnalysisCodeCategory { OidCompany = shell.Company.ObjectID, Category = category, CodeCategoryRelations = tables.Select(t => new FrameworkWrapper.CodeCategoryRelation { OidAnalysisCodeTable = t.ObjectID }).ToList() }.Commit();
+                // the group as its detail saves it: one (empty) code for each table
+                group.GroupSpecificData.FixedAssetCommonb.AnalysisCodes = new List<VString> { new VString(), new VString() };
+                group.Commit();
+                FATransactionFromAccounting entry = Entry(shell, "R-1", 1, 4800m);
+                entry.AnalysisCodes.AddRange(new[] { "NORTH", "SALES" });
+                DataStore.Current.Commit(entry);
+                TVFATransactionFromAccountingForm form = Open(shell);
+                ClickRow(form.VFATransactionFromAccountingListFrame1.Grid, 0);
+                Assert.True(shell.Command("DetailAction"));
+                TVFixedAssetTransactionDetailFrame3 frame = form.VFixedAssetTransactionDetailFrame1_2;
+                Shell.Type(frame.GroupEditPanel, "MACH");
+                frame.CodeEditPanel.Text = "M-010";
+                ContinueBehindTheLicenceCheck(form);
+                Assert.IsType<FixedAssetDetailState>(Current(form));
+                VGrid codes = form.VFixedAssetDetailFrame1.AnalysisCodesGrid;
+                Assert.Equal(new[] { "NORTH", "SALES" }, new[] { codes.GetCellValueAsString(1, 0), codes.GetCellValueAsString(1, 1) });
+                form.VFixedAssetDetailFrame1.ShortNameEdit.Text = "Milling head";
+                Assert.True(shell.Command("SaveAction"));
+                Assert.Empty(shell.Messages);
+                FixedAsset asset = DataStore.Current.Select<FixedAsset>(a => a.Type == FolderEnum.ASSET && a.Code == "M-010").Single();
+                Assert.Equal(new[] { "NORTH", "SALES" }, asset.FixedAssetData.FixedAssetCommona.AnalysisCodes.Select(c => c.ToString()));
+            }
+        }
+
+        [Fact]
         public void AnEntryIsSplitOverNewAssetsOfAGroup()
         {
             using (Shell shell = new Shell())
