@@ -244,9 +244,9 @@ namespace VAssetaccountingSetup
         }
 
         /// <summary>
-        /// Only the codes (second column) may be edited.
+        /// Only the codes (second column) may be edited. The frames hand on the row first.
         /// </summary>
-        public void AnalysisCodesGridVOnCanEditCell(int col, int row, ref bool canEdit)
+        public void AnalysisCodesGridVOnCanEditCell(int row, int col, ref bool canEdit)
         {
             canEdit = col == 1 && mAnalysisCodeTables != null && row < mAnalysisCodeTables.Count;
         }

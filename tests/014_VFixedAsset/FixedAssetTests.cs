@@ -258,6 +258,7 @@ namespace Tests
                 Assert.True(shell.Command("DetailAction"));
                 VGrid grid = form.VFixedAssetDetailFrame1_0.AnalysisCodesGrid;
                 Assert.Equal("NORTH", grid.GetCellValueAsString(1, 0));
+                Assert.True(grid.CanEditCell(1, 0));
                 form.VFixedAssetDetailFrame1_0.SerialNumberEdit.Text = "SN-77";
                 Assert.True(shell.Command("SaveAction"));
                 Assert.Empty(shell.Messages);
