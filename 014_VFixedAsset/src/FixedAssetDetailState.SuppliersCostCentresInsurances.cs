@@ -356,7 +356,7 @@ namespace VFixedAsset
 				break;
 			case 9:
 			case 10:
-				formatType = VFormatType.Currency;
+				formatType = VFormatType.Date;
 				break;
 			}
 		}

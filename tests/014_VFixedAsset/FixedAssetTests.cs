@@ -967,5 +967,28 @@ namespace Tests
                 Assert.Equal(1m, stored.AnalysisSplitList.Single().Share);
             }
         }
+
+        [Fact]
+        public void TheInsuranceDatesAreShownAsDates()
+        {
+            using (Shell shell = new Shell())
+            {
+                FixedAsset group = AssetData.Setup(shell);
+                FixedAsset asset = AssetData.Asset(group, "M-001", new DateTime(DateTime.Today.Year, 2, 10), 6000m);
+                Insurance fire = new Insurance { CompanyOid = shell.Company.ObjectID, Code = "FIRE", Version = InsuranceVersionEnum.IVE_AmountInAbsoluteValue };
+                fire.Commit();
+                DateTime start = new DateTime(DateTime.Today.Year, 3, 1);
+                asset.FixedAssetData.FixedAssetCommona.FAInsurances.Add(new FAInsurance { Insurance = fire, InsuranceManualValue = 5000m, InsuranceValue = 5000m, StartDate = start });
+                asset.Commit();
+                TVFixedAssetForm form = Open(shell);
+                SelectGroup(form, "MACH");
+                Assert.True(shell.Command("DetailAction"));
+                VGrid grid = form.VFixedAssetDetailFrame1_0.InsuranceGrid;
+                // the begin date as a date, the empty next begin date as nothing
+                Assert.Equal(new VDate(start).ToString(), Convert.ToString(grid.Rows[0].Cells[9].FormattedValue));
+                Assert.Equal("", Convert.ToString(grid.Rows[0].Cells[10].FormattedValue));
+                Assert.Empty(shell.Messages);
+            }
+        }
     }
 }
