@@ -232,9 +232,8 @@ namespace VFixedAsset
 					{
 						// With multi-select, the first choice replaces the current row and each
 						// further choice gets a new row and entry. AppendRow is told whether it is
-						// the last row. New rows go to the end of the list, so with row + i the
-						// extra choices fill those new entries only when the edited row is the
-						// last one.
+						// the last row. New rows go to the end of the list, so the extra choices
+						// fill those new entries, whichever row is edited.
 						if (i > 0)
 						{
 							Boolean tempVar = i == vNewCCsList.Count - 1 ? true : false;
@@ -242,9 +241,10 @@ namespace VFixedAsset
 							mFrame.CostCentreGrid.AppendRow(vIsLast);
 							mCostCentresSeq.Add(new FACostCentre());
 						}
-						mCostCentresSeq[row + i].CostCentre = vNewCCsList[i];
-						mFrame.CostCentreGrid.SelectCellAt(2, row + i);
-						ShowCostCentre(mCostCentresSeq[row + i], row + i);
+						int vRow = i > 0 ? mCostCentresSeq.Count - 1 : row;
+						mCostCentresSeq[vRow].CostCentre = vNewCCsList[i];
+						mFrame.CostCentreGrid.SelectCellAt(2, vRow);
+						ShowCostCentre(mCostCentresSeq[vRow], vRow);
 					}
 				}
 				MainCostCentre();
