@@ -205,6 +205,12 @@ namespace VFixedAsset
 			List<CostCentreBase> vNewCCsList = null;
 			vAlreadySelCCsList = null;
 			InternalException exc = null;
+			// The blank row of a grid without cost centres has no entry yet (Add Cost Centre
+			// makes it), so there is nothing to choose for.
+			if (row > mCostCentresSeq.Count - 1)
+			{
+				return;
+			}
 			mCCDialog = new TVTinyCCForm();
 			mCCDialog.DefaultParameter(mFrame.CostCentreGrid.GetCellValueAsString(col, row).Trim(), mController.GetCurrentCompany().ObjectID);
 			vAlreadySelCCsList = new List<CostCentreBase>();

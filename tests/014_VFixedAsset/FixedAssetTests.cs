@@ -990,5 +990,23 @@ namespace Tests
                 Assert.Empty(shell.Messages);
             }
         }
+
+        [Fact]
+        public void TheBlankCostCentreRowOfAnAssetWithoutCostCentresTakesNoDetailRequest()
+        {
+            using (Shell shell = new Shell())
+            {
+                FixedAsset group = AssetData.Setup(shell);
+                AssetData.Asset(group, "M-001", new DateTime(DateTime.Today.Year, 2, 10), 6000m);
+                TVFixedAssetForm form = Open(shell);
+                SelectGroup(form, "MACH");
+                Assert.True(shell.Command("DetailAction"));
+                TVSelectListForm.Responder = (title, rows) => -1;
+                // the user double-clicks (F4) the grid's only, blank row
+                form.VFixedAssetDetailFrame1_0.CostCentreGrid.PostGridDetailInvoked(0, 0, true);
+                Assert.Empty(Stored("M-001").FixedAssetData.CostCentres);
+                Assert.Empty(shell.Messages);
+            }
+        }
     }
 }
