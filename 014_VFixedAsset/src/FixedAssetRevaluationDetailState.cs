@@ -146,11 +146,15 @@ namespace VFixedAsset
 			mTransaction.Amount = amount;
 			decimal netBookValue = mFrame.NewResidualValueField.GetDecimal();
 			mTransaction.NetBookValueBeginFY = netBookValue;
-			// The life extension is written only for a positive month count. A zero leaves
-			// IncreaseLife and the period on the transaction as they were.
+			// The life extension is written only for a positive month count. A zero clears
+			// IncreaseLife and the period, which a failed save may have left on the transaction.
 			if (mFrame.IncreaseReslifeField.GetInt() > 0) {
 				mTransaction.IncreaseLife = IncreaseLifeEnum.ADD;
 				mTransaction.IncreasePeriodInMonths = (short)mFrame.IncreaseReslifeField.GetInt();
+			}
+			else {
+				mTransaction.ClearIncreaseLife();
+				mTransaction.IncreasePeriodInMonths = 0;
 			}
 			// Index 0 of the method list is treated as no method. Index 0 or no selection clears
 			// the method instead of storing one.

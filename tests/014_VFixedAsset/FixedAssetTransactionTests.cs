@@ -386,6 +386,38 @@ namespace Tests
         }
 
         [Fact]
+        public void ALifeExtensionSetBackToZeroAfterAFailedSaveIsNotSaved()
+        {
+            using (Shell shell = new Shell())
+            {
+                FixedAsset group = AssetData.Setup(shell);
+                FixedAsset asset = AssetData.Asset(group, "M-001", new DateTime(DateTime.Today.Year, 1, 10), 6000m);
+                new DepreciationArea { ObjectID = "AREA2", CompanyOid = shell.Company.ObjectID, Code = "02", Name = "Tax", Currency = DataStore.Current.Get<FrameworkWrapper.VCurrency>("EUR") }.Commit();
+                TVFixedAssetTransactionsForm form = OpenWith(shell, "M-001");
+                New(shell, "Revaluation");
+                TVFixedAssetRevaluationDetailFrame frame = form.VFixedAssetRevaluationDetailFrame1;
+                int area = frame.DepreciationAreaComboBox.SelectedIndex;
+                frame.VTransactionReferencePanel_1.ReferenceNumberEdit.Text = "RV-1";
+                frame.RevaluationAmountField.Text = "800";
+                Shell.Leave(frame.RevaluationAmountField);
+                frame.IncreaseReslifeField.Text = "12";
+                Shell.Leave(frame.IncreaseReslifeField);
+                // the asset has no values in the other area: the save fails
+                Shell.Choose(frame.DepreciationAreaComboBox, 1 - area);
+                Assert.True(shell.Command("SaveAction"));
+                Assert.Single(shell.Messages);
+                shell.Messages.Clear();
+                Shell.Choose(frame.DepreciationAreaComboBox, area);
+                frame.IncreaseReslifeField.Text = "0";
+                Shell.Leave(frame.IncreaseReslifeField);
+                Assert.True(shell.Command("SaveAction"));
+                Assert.Empty(shell.Messages);
+                Assert.False(FixedAssetTransaction.GetTransactionsOfAsset(asset.ObjectID).Single().HasIncreaseLife);
+                Assert.Equal(5, Area(asset).ResPeriodInYears);
+            }
+        }
+
+        [Fact]
         public void ACostCentreAndLocationTransferChangesTheAssetUntilItIsCanceled()
         {
             using (Shell shell = new Shell())
