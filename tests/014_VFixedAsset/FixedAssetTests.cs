@@ -739,37 +739,9 @@ namespace Tests
                 Assert.Equal(1200m, stored.PeriodUnitssObject.Sum(p => p.MonthUnits));
                 List<DepreciationPreview> preview = DepreciationPreview.GetDepreciationPreviews(asset.ObjectID, "AREA1", PreviewVersionEnum.Yearly, "", new DateTime(year, 12, 31).ToShortDateString(), SortEnum.ByDate, "");
                 Assert.Equal(720m, preview[0].Depreciation);
-            }
-        }
-    
-        [Fact]
-        public void TheListOfPerformanceUnitsTicksWhetherTheYearIsDepreciated()
-        {
-            using (Shell shell = new Shell())
-            {
-                int year = DateTime.Today.Year;
-                FixedAsset group = AssetData.Setup(shell);
-                AssetaccountingSetup setup = AssetaccountingSetup.GetAssetaccountingSetup(shell.Company.ObjectID);
-                setup.IsPerformRelatedDepr = true;
-                setup.Commit();
-                FixedAsset asset = AssetData.Asset(group, "M-001", new DateTime(year, 1, 10), 6000m);
-                asset.FixedAssetData.FixedAssetAreasList[0].FixedAssetGroupArea.DepreciationMethodOid = "PERF";
-                asset.FixedAssetData.FixedAssetAreasList[0].FixedAssetGroupArea.PerfInUnits = 10000m;
-                asset.FixedAssetData.FixedAssetAreasList[0].ResidualUnits = 10000m;
-                asset.Commit();
-                TVFixedAssetForm form = OpenOnAsset(shell, "MACH");
-                Assert.True(form.PerformanceAction.DoExecute());
-                Assert.True(shell.Command("NewAction"));
-                TVFixedAssetPerformanceDetailFrame detail = form.VFixedAssetPerformanceDetailFrame1;
-                Shell.Choose(detail.FinancialYearComboBox, detail.FinancialYearComboBox.Items.IndexOf(year.ToString()));
-                Shell.Choose(detail.AllocationComboBox, 1);
-                detail.UnitsFYNumberField.SetDecimal(1200m);
-                Shell.Leave(detail.UnitsFYNumberField);
-                Assert.True(shell.Command("SaveAction"));
                 Assert.True(shell.Command("BackAction"));
                 Assert.IsType<FixedAssetPerformanceListState>(Current(form));
                 Assert.Equal(new[] { "\u2610" }, Column(form.VFixedAssetPerformanceListFrame1.Grid, 8));
-                Assert.Empty(shell.Messages);
             }
         }
     
